@@ -1,6 +1,5 @@
 using System;
 
-using EdgeCmn;
 
 namespace EdgeApp {
 	public partial class CounterData {

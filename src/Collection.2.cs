@@ -5,9 +5,7 @@ using System.Linq;
 using System.Data;
 using System.Windows.Forms;
 using static EdgeApp.Setting;
-using AdvEdgeApp.SystemErrors;
 using EdgeApp.Common;
-using EdgeApp.Services;
 using static EdgeApp.Common.Constant;
 
 namespace EdgeApp

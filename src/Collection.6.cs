@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Linq;
 using System.Net.NetworkInformation;
 using EdgeApp.Common;
-using EdgeApp.Common.Utility;
 using System.Text.RegularExpressions;
 using System.Collections.Concurrent;
 using Microsoft.VisualBasic;

@@ -1,12 +1,8 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using EdgeApp.Common;
-using EdgeApp.DataBase;
-using EdgeApp.Logics;
 using EdgeApp.Models;
 using EdgeApp.Properties;
-using EdgeApp.Tasks;
-using EdgeApp.Tasks.Interface;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

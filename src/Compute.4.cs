@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using EdgeApp.Common;
-using EdgeApp.Common.Util;
 using EdgeApp.Models;
 
 namespace EdgeApp

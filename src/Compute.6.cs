@@ -6,8 +6,6 @@ using System.Diagnostics;
 using System.Collections;
 using System.Windows;
 using EdgeApp.Models;
-using EdgeApp.DAL;
-using EdgeApp.Misc;
 
 namespace EdgeApp
 {

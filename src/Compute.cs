@@ -4,11 +4,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text.RegularExpressions;
-using EdgeApp.Main.Scheduler;
+using static EdgeApp.Main.Scheduler;
 using EdgeApp.Models;
-using EdgeApp.PointPane;
-using EdgeApp.Resource;
-using EdgeApp.Utility;
 using static EdgeApp.ReferenceData;
 
 namespace EdgeApp

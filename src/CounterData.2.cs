@@ -1,9 +1,6 @@
 using System;
 using System.Data;
 using EdgeApp.Common;
-using EdgeApp.Common.Constant;
-using EdgeApp.Setting;
-using EdgeApp.Setting.DataOperate;
 
 namespace EdgeApp
 {

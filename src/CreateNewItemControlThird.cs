@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Data.Filtering;
 using DevExpress.Utils;
-using EdgeApp.Data.PanelData;
 
 namespace EdgeApp
 {

@@ -3,7 +3,6 @@ namespace EdgeApp
     using System.Data;
 
     using EdgeApp.Main;
-    using EdgeApp.Property;
 
     /// <summary>
     /// One automatic data-file export setting, keyed by No in datafile_output_setting.

@@ -30,7 +30,6 @@ namespace EdgeApp
         // 非同期処理用
         public delegate void UpdateCollectTableDelegate(PanelControl panel, bool waitPanelFlg);
 
-        public delegate void updateTableDelegate(string tableName);
 
         #endregion
 

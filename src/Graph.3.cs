@@ -12,7 +12,7 @@ using DevExpress.XtraSpreadsheet.Commands.Internal;
 using DevExpress.XtraTreeList;
 using EdgeApp.Common;
 using EdgeApp.Main;
-using EdgeApp.Main.Scheduler;
+using static EdgeApp.Main.Scheduler;
 using EdgeApp.Models;
 using System;
 using System.Collections.Generic;

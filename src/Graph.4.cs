@@ -13,11 +13,8 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraLayout.Customization;
 using EdgeApp.Common;
-using EdgeApp.Forms;
 using EdgeApp.Models;
 using EdgeApp.Properties;
-using EdgeApp.UserControls;
-using EdgeApp.Views;
 
 namespace EdgeApp
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using EdgeApp.Common;
 using DevExpress.XtraCharts.Native;
 using DevExpress.Charts.Native;
-using EdgeApp.全体.デ_タベ_ス.デ_タアクセスファサ_ド;
 using EdgeApp._Demo;
 
 namespace EdgeApp

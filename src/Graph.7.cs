@@ -2,37 +2,23 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using EdgeApp.DBManager.DataSetEdgeTableAdapters;
-using EdgeApp.DBManager.DataSetTableAdapters;
 using DevExpress.XtraCharts;
 using System.Linq;
 using DevExpress.XtraBars;
-using EdgeApp.DBService;
 using EdgeApp.Common;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
-using EdgeApp.DBManager.LanguageDataSetTableAdapters;
 using DevExpress.Data.Helpers;
 using static EdgeApp.Common.Constant;
 using static EdgeApp.DBService.DBConst;
 using DevExpress.XtraCharts.Designer.Native;
-using EdgeApp.DBManager.common;
-using DataSetTableAdapters;
 using DevExpress.XtraEditors.DXErrorProvider;
-using EdgeApp.DBManager.DataSetShareTableAdapters;
 using static EdgeApp.DBService.DBUtil;
 using DevExpress.XtraLayout;
-using EdgeApp.DBManager.LocalDataSetTableAdapters;
 using DevExpress.XtraRichEdit.Fields;
 using DevExpress.Charts.Native;
 using System.Runtime.CompilerServices;
 using DevExpress.XtraEditors.Controls;
-using EdgeCommon;
-using EdgeApp.Manager.DeviceConfiguration;
-using EdgeApp.Manager.DeviceConfiguration.Data;
-using EdgeApp.UpperCommunication;
-using EdgeApp.UpperCommunication.Object;
-using EdgeApp.Manager;
 
 namespace EdgeApp
 {

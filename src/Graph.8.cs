@@ -19,11 +19,8 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 
 using EdgeApp.Common;
-using EdgeApp.Main.Config;
-using EdgeApp.Main.Config.Device;
 using EdgeApp.Models;
 using System.Data.SQLite;
-using EdgeApp.Common.Files;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraGrid.Views.Grid;

@@ -1,5 +1,4 @@
 using EdgeApp.Common;
-using EdgeApp.Manager;
 using EdgeApp.Main;
 using System;
 using System.Collections.Generic;
@@ -13,7 +12,6 @@ using DevExpress.Utils;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraBars.ViewInfo;
 using DevExpress.XtraEditors;
-using EdgeApp.FacilityEdit;
 using EdgeApp._Demo;
 
 namespace EdgeApp

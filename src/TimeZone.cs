@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using EdgeApp.Common;
-using EdgeApp.Main.Scheduler;
+using static EdgeApp.Main.Scheduler;
 using System.Linq;
 
 namespace EdgeApp

@@ -2,11 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using EdgeApp.Utils;
 using EdgeApp.Models;
 using EdgeApp.Common;
 using System.Runtime.Versioning;
-using EdgeApp.Main.EdgeScheduler;
+using static EdgeApp.Main.EdgeScheduler;
 using EdgeApp.CauseDiagnosis.Extention;
 
 namespace EdgeApp.Cause

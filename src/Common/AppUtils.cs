@@ -16,7 +16,6 @@ using DevExpress.XtraWaitForm;
 using System.Collections;
 using Microsoft.VisualBasic;
 using DevExpress.XtraGrid.Views.Grid;
-using EdgeApp.DbOperate;
 using System.Runtime.InteropServices;
 
 namespace EdgeApp.Common

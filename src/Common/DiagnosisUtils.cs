@@ -1,6 +1,4 @@
-using EdgeApp.DA;
 using EdgeApp.Common;
-using EdgeApp.ConstDBData;
 using System;
 using System.Collections.Generic;
 using System.Text;

@@ -10,7 +10,6 @@ using System.Diagnostics;
 using System.Threading;
 using System.Threading.Tasks;
 using DevExpress.XtraBars;
-using EdgeApp.QueryCom;
 using static EdgeApp.Dashboard.DashboardCommon;
 using System.IO;
 using DevExpress.XtraEditors;

@@ -25,9 +25,7 @@ namespace EdgeApp.Dashboard {
     using DevExpress.XtraSpreadsheet.Commands;
     using DevExpress.XtraTab;
     using DevExpress.XtraTab.ViewInfo;
-    using EdgeApp.API;
     using EdgeApp.Common;
-    using EdgeApp.Manager;
     using EdgeApp.Main;
 
     public partial class Dashboard : DevExpress.XtraEditors.XtraUserControl {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars;
 using EdgeApp.Common;
-using EdgeApp.InfraStructure.Command.ActionLog;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using EdgeApp.Main;

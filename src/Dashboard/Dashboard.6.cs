@@ -11,15 +11,10 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTab;
 using EdgeApp.Common;
-using EdgeApp.Grid;
 
 namespace EdgeApp.Dashboard
 {
-    using EdgeApp.DS;
-    using EdgeApp.DSTableAdapters;
-    using EdgeApp.Manager;
     using EdgeApp.Models;
-    using EdgeApp.Service;
 
     public partial class Dashboard : DevExpress.XtraEditors.XtraUserControl
     {

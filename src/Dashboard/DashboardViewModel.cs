@@ -16,7 +16,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using EdgeApp.Common;
 using EdgeApp.Main;
-using EdgeApp.Main.Graph;
 using EdgeApp.Models;
 
 namespace EdgeApp.Dashboard

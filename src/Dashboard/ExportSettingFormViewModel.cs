@@ -1,7 +1,6 @@
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 using System.Windows.Forms;
-using EdgeApp.DbOperate;
 
 namespace EdgeApp.Dashboard
 {

@@ -4,7 +4,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using EdgeApp.Common;
-using EdgeApp.DataAccess;
 using EdgeApp.Main;
 using EdgeApp.Models;
 using EdgeApp._Demo;

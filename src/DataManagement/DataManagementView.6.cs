@@ -1,6 +1,5 @@
 using EdgeApp.Common;
-using EdgeApp.Main.Scheduler;
-using EdgeApp.ManualEdit;
+using static EdgeApp.Main.Scheduler;
 using EdgeApp.Models;
 using EdgeApp._Demo;
 using DevExpress.XtraEditors;

@@ -1657,58 +1657,6 @@ namespace EdgeApp.DataManagement
 
         #endregion
 
-        private DevExpress.XtraLayout.LayoutControl collectionLayoutControl;
-        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
-        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem3;
-        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem1;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
-        private DevExpress.XtraLayout.LayoutControlItem collectionStartTimePeriodLayoutControlItem;
-        private DevExpress.XtraLayout.LayoutControlItem collectionEndTimePeriodLayoutControlItem;
-        private DevExpress.XtraLayout.LayoutControlItem collectionTildeLayoutControlItem;
-        private DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonSettingGroup;
-        private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPage1;
-        private DevExpress.XtraLayout.LayoutControl extractionLayoutControl;
-        private DevExpress.XtraLayout.LayoutControlGroup Root;
-        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem4;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem10;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem6;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem7;
-        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem6;
-        private System.Windows.Forms.SaveFileDialog outputDataFileDialog;
-        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem2;
-        private DevExpress.XtraLayout.SplitterItem collectionSplitterItem;
-        private DevExpress.XtraLayout.SplitterItem extractionSplitterItem;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem12;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem11;
-        private DevExpress.XtraLayout.LayoutControlGroup collectionMethodLayoutGroup;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonDataGroup;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonFileGroup;
-        private DevExpress.XtraBars.BarCheckItem barCheckExtraction;
-        private DevExpress.XtraBars.BarCheckItem barCheckManualEdit;
-        private DevExpress.XtraBars.BarCheckItem barCheckCollection;
-        private DevExpress.XtraLayout.LayoutControlGroup collectionLowsytemGridLayoutGroup;
-        private DevExpress.XtraBars.BarButtonItem barButtonSettinNew;
-        private DevExpress.XtraBars.BarButtonItem barButtonSettingDelete;
-        private DevExpress.XtraBars.BarButtonItem barButtonSettingOpen;
-        private DevExpress.XtraBars.BarButtonItem barButtonImport;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonProjectGroup;
-        private DevExpress.XtraBars.BarSubItem barSubSave;
-        private DevExpress.XtraBars.BarButtonItem barButtonSave;
-        private DevExpress.XtraBars.BarButtonItem barButtonSaveAs;
-        private DevExpress.XtraBars.BarButtonItem barButtonExport;
-        private DevExpress.XtraBars.BarCheckItem barCheckCalculation;
-        private DevExpress.XtraLayout.SplitterItem collectionSplitterInGrids;
-        private System.Windows.Forms.SaveFileDialog exportXlsxDialog;
-        private DevExpress.XtraGrid.GridControl collectionFileGrid;
-        private DevExpress.XtraGrid.Views.Grid.GridView collectionFileGridView;
-        private DevExpress.XtraGrid.GridControl collectionLowsystemGrid;
-        private DevExpress.XtraGrid.Views.Grid.GridView collectionLowsystemGridView;
-        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit1;
-        private DevExpress.XtraEditors.CheckEdit collectionByPeriodCheckEdit;
-        private DevExpress.XtraEditors.CheckEdit collectionByFileCheckEdit;
-        private System.Windows.Forms.OpenFileDialog importXlsxDialog;
-        private DevExpress.XtraBars.BarButtonItem outputFormatSettingBarItem;
-        private DevExpress.XtraBars.BarButtonItem barButtonSettingList;
     }
 }

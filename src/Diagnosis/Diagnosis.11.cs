@@ -21,9 +21,6 @@ using DevExpress.Utils.Menu;
 
 using EdgeApp.Common;
 using EdgeApp.Main;
-using EdgeApp.Base;
-using EdgeApp.Diagnosis.Setting;
-using EdgeApp.Diagnosis.Resources;
 using EdgeApp.Dashboard;
 
 namespace EdgeApp.Diagnosis

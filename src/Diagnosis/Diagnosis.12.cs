@@ -19,7 +19,6 @@ using DevExpress.XtraWaitForm;
 
 
 using EdgeApp.Main;
-using EdgeApp.Sett;
 using EdgeApp.Common;
 using DTUtils = EdgeApp.Common.DiagnosisUtils;
 
@@ -417,9 +416,6 @@ namespace EdgeApp.Diagnosis
             }
         }
         
-        public delegate void updateDiagnosisTableDelegate();     // フォーム更新用デリゲート
-        public delegate void updateDiagnosisTableDelegate2();    // フォーム更新用デリゲート
-        public delegate void updateTableDelegate();              // フォーム更新用デリゲート
 
         private enum PointNum
         {

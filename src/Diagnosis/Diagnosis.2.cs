@@ -9,8 +9,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 
 using EdgeApp.Common;
-using EdgeApp.DbDataSet;
-using EdgeApp.Application;
 using EdgeApp.Cause;
 
 using CauseDiagnosis = EdgeApp.Cause.CauseDiagnosis;

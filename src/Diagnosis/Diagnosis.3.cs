@@ -15,15 +15,8 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using EdgeApp.Chart;
-using EdgeApp.Chart.Object;
 using EdgeApp.Common;
-using EdgeApp.DSettings;
-using EdgeApp.FormEL;
-using EdgeApp.Report;
-using EdgeApp.Threshold;
 using EdgeApp.Main;
-using EdgeApp.Logger;
 using PopupMenuEventArgs = DevExpress.XtraGrid.Views.Grid.PopupMenuEventArgs;
 using static EdgeApp.Report.PullDownReportUtil;
 #endregion

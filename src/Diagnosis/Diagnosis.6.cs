@@ -8,7 +8,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraSpreadsheet.Model;
 using EdgeApp.Common;
-using EdgeApp.Utilities;
 using System;
 
 using System.Data;

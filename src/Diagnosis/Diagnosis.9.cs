@@ -1,16 +1,12 @@
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraRichEdit;
-using EdgeApp.DataAccess.Repositories;
 using EdgeApp.Common;
 using System;
 using System.Linq;
 using System.Data;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using EdgeApp.Filter;
-using EdgeApp.EdgeApp.Filter;
-using EdgeApp.Utils;
 
 namespace EdgeApp.Diagnosis
 {

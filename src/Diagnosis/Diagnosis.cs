@@ -16,8 +16,6 @@ namespace EdgeApp.Diagnosis
 	using DevExpress.XtraTab;
 	using EdgeApp.Common;
 	using EdgeApp.Main;
-	using EdgeApp.Manage;
-	using EdgeApp.Report;
 	using System;
 	using System.Collections.Generic;
 	using System.Data;

@@ -12,10 +12,9 @@ using System.Data.SQLite;
 using System.Collections.Generic;
 using EdgeApp.Cause;
 using EdgeApp.Models;
-using EdgeApp.Util;
 using DevExpress.XtraGrid.Views.Base;
 using System.Linq;
-using EdgeApp.Main.EdgeScheduler;
+using static EdgeApp.Main.EdgeScheduler;
 using DevExpress.XtraGrid.Localization;
 
 namespace EdgeApp.Diagnosis

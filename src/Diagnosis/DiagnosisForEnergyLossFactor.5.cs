@@ -1,14 +1,11 @@
 using DevExpress.XtraEditors;
 using EdgeApp.Common;
-using EdgeApp.ExceptionHandling;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using System;
 using System.Windows.Forms;
-using EdgeApp.Connectivity;
 using DevExpress.XtraCharts;
 using System.Data;
-using EdgeApp.Common.Controls;
 using EdgeApp.Main;
 using DevExpress.Utils;
 using System.Drawing;

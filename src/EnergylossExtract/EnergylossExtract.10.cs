@@ -1,12 +1,9 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;
-using EdgeApp.BL;
 using EdgeApp.Cause;
 using EdgeApp.Common;
 using EdgeApp.EnergylossExtract;
-using EdgeApp.Home;
 using EdgeApp.Models;
-using EdgeApp.UpLoadCSV;
 using System;
 using System.Collections.Generic;
 using System.Data;

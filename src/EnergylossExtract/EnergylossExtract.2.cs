@@ -1,5 +1,4 @@
 using EdgeApp.Common;
-using EdgeApp.DA;
 using EdgeApp.Models;
 using System;
 using System.Collections.Generic;

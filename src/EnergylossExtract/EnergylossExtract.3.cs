@@ -5,7 +5,6 @@ using System.Linq;
 using EdgeApp.Common;
 using EdgeApp.Models;
 using System.Windows;
-using EdgeApp.DBAceess;
 
 namespace EdgeApp.EnergylossExtract
 {

@@ -12,10 +12,8 @@ namespace EdgeApp.EnergylossExtract
     /// marks the day's extraction status. Every step logs and returns false or -1 when a database
     /// call fails.
     /// </summary>
-    public class EnergylossExtract
+    public partial class EnergylossExtract
     {
-        private List<LineInfo> _lineInfoList;
-        private EnergylossDataInfo _energylossDateInfo;
 
 
         /// <summary>

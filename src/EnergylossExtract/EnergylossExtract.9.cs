@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 
 namespace EdgeApp.EnergylossExtract
 {
-    public class EnergylossExtract
+    public partial class EnergylossExtract
     {
         /// <summary>
         /// Sums one line's daily records over the monthly counter term and upserts the month

@@ -1,4 +1,3 @@
-using EdgeApp.Forms;
 
 namespace EdgeApp.Main
 {

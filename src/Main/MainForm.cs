@@ -10,8 +10,6 @@ using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using EdgeApp.Common;
-using EdgeApp.Forms;
-using EdgeApp.Utility;
 using EdgeApp._Demo;
 using System.IO;
 using System.Reflection;

@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using EdgeApp.Common;
 using EdgeApp._Demo;
 
-using EdgeApp.DB.SQLite;
 using System.Linq;
 
 namespace EdgeApp.ServerSetting

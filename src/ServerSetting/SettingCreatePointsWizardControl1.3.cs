@@ -7,7 +7,6 @@ using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 
 using EdgeApp.Common;
-using EdgeApp.DataMeister;
 
 namespace EdgeApp.ServerSetting
 {

@@ -2,14 +2,12 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using EdgeApp.Common;
-using EdgeApp.Common.CommonModel;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Reflection;
 using static ConstDBData;
-using EdgeApp.EdgeAppCommon;
 
 namespace EdgeApp.ServerSetting
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DevExpress.Utils.MVVM;
 
 using EdgeApp.Common;
-using EdgeApp.Common.Models;
 
 namespace EdgeApp.ServerSetting
 {

@@ -12,7 +12,6 @@ using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet;
 using EdgeApp.Common;
 using EdgeApp.Main;
-using EdgeApp.Management;
 using EdgeApp.Models;
 
 namespace EdgeApp.ServerSetting

@@ -15,7 +15,6 @@ using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.API.Native;
 using EdgeApp.Common;
-using EdgeApp.DBSet;
 using EdgeApp.Models;
 using static ConstDBData;
 

@@ -15,7 +15,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using EdgeApp.Common;
 using EdgeApp.Main;
 using EdgeApp.Models;
-using EdgeApp.Views;
 
 namespace EdgeApp.ServerSetting
 {

@@ -8,14 +8,8 @@ using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 
-using EdgeApp.ColorSetting;
-using EdgeApp.Database;
-using EdgeApp.Setting;
 using EdgeApp.Common;
 using DevExpress.XtraTreeList.ViewInfo;
-using Constant.Const;
-using EdgeApp.Logger;
-using Constant.ColorSetting;
 
 namespace EdgeApp.SettingDiagnosis
 {

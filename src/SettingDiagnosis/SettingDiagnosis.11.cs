@@ -10,10 +10,8 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils.Drawing.Helpers;
 
 using EdgeApp.Common;
-using EdgeApp.DBAccess;
 using DevExpress.XtraBars;
 using EdgeApp.Main;
-using EdgeApp.WorkProgress.DataForm;
 
 namespace EdgeApp.SettingDiagnosis
 {

@@ -12,9 +12,7 @@ using System.Data;
 using System.Data.SQLite;
 using DevExpress.XtraEditors.Repository;
 using EdgeApp.Models;
-using EdgeApp.ExceptionManage;
-using EdgeApp.PrivateDB;
-using EdgeApp.Main.Scheduler;
+using static EdgeApp.Main.Scheduler;
 
 namespace EdgeApp.SettingDiagnosis
 {

@@ -10,13 +10,10 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraBars;
-using EdgeApp.SettingCommon;
-using EdgeApp.ServerCommon;
 using DevExpress.XtraGrid.Views.Base;
 using System.Drawing.Drawing2D;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
-using EdgeApp.Main.Draw;
 
 namespace EdgeApp.SettingDiagnosis
 {

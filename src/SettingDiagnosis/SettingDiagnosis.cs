@@ -1,10 +1,8 @@
 using DevExpress.XtraEditors;
-using EdgeApp.Settings.EnergyMngSystem.AddInfo;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using EdgeApp.Extension;
 using EdgeApp.Common;
 using EdgeApp.Main;
 using DevExpress.Spreadsheet;

@@ -5,8 +5,8 @@ using System.Data.SqlClient;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-using SolnoTo.Common;
-using SolnoTo.Models;
+using EdgeApp.Common;
+using EdgeApp.Models;
 
 
 using DevExpress.XtraBars;
@@ -22,7 +22,7 @@ using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTab;
 
-namespace SolnoTo
+namespace EdgeApp
 {
     public partial class Graph : XtraUserControl
     {
@@ -83,7 +83,7 @@ namespace SolnoTo
                 periodTreeList.Nodes[2].Checked = panelData.ExistDate3;
 
                 // グラフの種類変更
-                if (panelData.Graph == PanelData.GraphType.DIFFERENT_PERIOD_COMPARISON)
+                if (panelData.Graph == PanelData.GraphType.LINE)
                 {
                     graphTypeChangeButtonItem.Enabled = true;
                 }
@@ -93,7 +93,7 @@ namespace SolnoTo
                 }
 
                 // グラフに表示できるポイント数
-                if (panelData.Graph == PanelData.GraphType.DIFFERENT_PERIOD_COMPARISON && panelData.AxisY == PanelData.Axis.COMP_DATE)
+                if (panelData.Graph == PanelData.GraphType.LINE && panelData.AxisY == PanelData.Axis.COMP_DATE)
                 {
                     _targetPointLimit = 1;
                 }
@@ -140,7 +140,7 @@ namespace SolnoTo
                 }
                 
                 // 日時、時刻の活性化
-                if (panelData.Graph == PanelData.GraphType.DIFFERENT_PERIOD_COMPARISON && panelData.AxisY == PanelData.Axis.COMP_DATE)
+                if (panelData.Graph == PanelData.GraphType.LINE && panelData.AxisY == PanelData.Axis.COMP_DATE)
                 {
                     fromDateEdit.Enabled = false;
                     fromHourEdit.Enabled = false;
@@ -300,9 +300,9 @@ namespace SolnoTo
             typeColumn.FilterMode = DevExpress.XtraGrid.ColumnFilterMode.DisplayText;
 
             // カラム名称の変更
-            nameColumn.Caption = SolnoTo.Common.Constant.POINT_NAME;
-            typeColumn.Caption = SolnoTo.Common.Constant.POINT_TYPE;
-            unitColumn.Caption = SolnoTo.Common.Constant.POINT_UNIT;
+            nameColumn.Caption = Constant.POINT_NAME;
+            typeColumn.Caption = Constant.POINT_TYPE;
+            unitColumn.Caption = Constant.POINT_UNIT;
 
             // ツリーのデータを更新
             await UpdatePointTreeList();
@@ -606,7 +606,7 @@ namespace SolnoTo
             // The tree node itself may still show the new check state.
             if (IsExecuteOther())
             {
-                AppUtils.ShowMessageOK(SolnoTo.Common.Constant.DATA_OTHER_EXECUTE_MESSAGE);
+                AppUtils.ShowMessageOK(Constant.DATA_OTHER_EXECUTE_MESSAGE);
                 return;
             }
 
@@ -646,19 +646,19 @@ namespace SolnoTo
                 {
                     XtraTabPage existPage = ((XtraTabControl)panelControl).TabPages[0];
 
-                    ((JALBEBEXChart)existPage.Controls[0]).Series.Clear();
+                    ((EDGChart)existPage.Controls[0]).Series.Clear();
 
                     // A scatter chart carries a second title for its sub point. It is removed only
                     // when exactly two titles exist, so the remaining title is index 0, which is
                     // blanked next.
-                    if (_selectedGraphData.Graph == PanelData.GraphType.SCATTER && ((JALBEBEXChart)existPage.Controls[0]).Titles.Count == 2)
+                    if (_selectedGraphData.Graph == PanelData.GraphType.SCATTER && ((EDGChart)existPage.Controls[0]).Titles.Count == 2)
                     {
-                        ((JALBEBEXChart)existPage.Controls[0]).Titles.Remove(((JALBEBEXChart)existPage.Controls[0]).Titles[1]);
+                        ((EDGChart)existPage.Controls[0]).Titles.Remove(((EDGChart)existPage.Controls[0]).Titles[1]);
                     }
 
-                    if (((JALBEBEXChart)existPage.Controls[0]).Titles.Count != 0)
+                    if (((EDGChart)existPage.Controls[0]).Titles.Count != 0)
                     {
-                        ((JALBEBEXChart)existPage.Controls[0]).Titles[0].Text = "";
+                        ((EDGChart)existPage.Controls[0]).Titles[0].Text = "";
                     }
                 }
             }
