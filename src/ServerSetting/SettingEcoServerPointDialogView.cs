@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Reflection;
-using static ConstDBData;
+using static EdgeApp.ConstDBData;
 
 namespace EdgeApp.ServerSetting
 {

@@ -1,4 +1,4 @@
-using ConstDBData = EdgeApp.Common.Constant.DBData;
+using ConstDBData = EdgeApp.ConstDBData;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -16,7 +16,7 @@ using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.API.Native;
 using EdgeApp.Common;
 using EdgeApp.Models;
-using static ConstDBData;
+using static EdgeApp.ConstDBData;
 
 namespace EdgeApp.ServerSetting
 {

@@ -16,7 +16,7 @@ using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraGrid;
 using DevExpress.Utils;
 using DevExpress.XtraRichEdit;
-using ConstDBData = EdgeApp.DBWork.ConstDBData;
+using ConstDBData = EdgeApp.ConstDBData;
 using ConstAI = EdgeApp.Common.ConstantAI;
 
 namespace EdgeApp.SettingDiagnosis
