@@ -1,4 +1,5 @@
 using EdgeApp.Common;
+using static EdgeApp.ConstDBData;
 using System;
 using System.Collections.Generic;
 using System.Text;
