@@ -1,4 +1,3 @@
-using DevExpress.Charts.Native;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,4 +1,3 @@
-using DevExpress.Charts.Native;
 using DevExpress.Utils;
 using DevExpress.XtraCharts;
 using EdgeApp.Common;

@@ -1,4 +1,3 @@
-using DevExpress.Charts.Native;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using EdgeApp.Common;
 using DevExpress.XtraCharts.Native;
-using DevExpress.Charts.Native;
 using EdgeApp._Demo;
 
 namespace EdgeApp

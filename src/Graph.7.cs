@@ -11,12 +11,10 @@ using DevExpress.Utils;
 using DevExpress.Data.Helpers;
 using static EdgeApp.Common.Constant;
 using static EdgeApp.DBService.DBConst;
-using DevExpress.XtraCharts.Designer.Native;
 using DevExpress.XtraEditors.DXErrorProvider;
 using static EdgeApp.DBService.DBUtil;
 using DevExpress.XtraLayout;
 using DevExpress.XtraRichEdit.Fields;
-using DevExpress.Charts.Native;
 using System.Runtime.CompilerServices;
 using DevExpress.XtraEditors.Controls;
 

@@ -27,8 +27,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting.Preview;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrintingLinks;
-using DevExpress.XtraCharts.Printing;
-using DevExpress.XtraCharts.Designer;
 using DevExpress.Mvvm;
 
 namespace EdgeApp

@@ -11,7 +11,6 @@ using EdgeApp.Models;
 using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraCharts;
-using DevExpress.Charts.Native;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
 using DevExpress.XtraTab;

@@ -15,7 +15,6 @@ namespace EdgeApp.Dashboard {
     using DevExpress.XtraBars;
     using DevExpress.XtraBars.Ribbon;
     using DevExpress.XtraCharts;
-    using DevExpress.XtraCharts.Designer;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Drawing;
     using DevExpress.XtraGrid;

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using DevExpress.Utils.MVVM;
 using DevExpress.XtraBars;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Designer;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Container;
 using DevExpress.XtraEditors.Controls;

@@ -6,7 +6,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraCharts;
 using DevExpress.XtraCharts.Native;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraCharts.UserDesigner;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.XtraSpreadsheet.Api.Native;
