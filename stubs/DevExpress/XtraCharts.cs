@@ -123,7 +123,8 @@ namespace DevExpress.XtraCharts
         internal ChartControl Owner;
         public string Name { get; set; }
         public object Tag { get; set; }
-        public SeriesViewBase View { get; set; }
+        public SeriesViewBase View { get => _view; set { _view = value; if (value != null) value.Series = this; } }
+        private SeriesViewBase _view;
         public SeriesPointCollection Points { get { Bind(); return _points; } private set { _points = value; } }
         private SeriesPointCollection _points;
         public ValueDataMemberCollection ValueDataMembers { get; }
@@ -135,9 +136,9 @@ namespace DevExpress.XtraCharts
         public string LegendTextPattern { get; set; }
         public bool ShowInLegend { get; set; } = true;
         public bool Visible { get; set; } = true;
-        public DefaultBoolean CrosshairHighlightPoints { get; set; }
-        public DefaultBoolean CrosshairEnabled { get; set; }
-        public DefaultBoolean LabelsVisibility { get; set; }
+        public DefaultBoolean CrosshairHighlightPoints { get; set; } = DefaultBoolean.Default;
+        public DefaultBoolean CrosshairEnabled { get; set; } = DefaultBoolean.Default;
+        public DefaultBoolean LabelsVisibility { get; set; } = DefaultBoolean.Default;
         public string CrosshairLabelPattern { get; set; }
         public SeriesLabelBase Label { get => _label ?? (_label = View is BarSeriesView ? new SideBySideBarSeriesLabel() : new SeriesLabelBase()); set => _label = value; }
         private SeriesLabelBase _label;
@@ -145,6 +146,17 @@ namespace DevExpress.XtraCharts
         public void ChangeView(ViewType viewType) { View = SeriesViewBase.Create(viewType); _label = null; }
         internal void Invalidate() => Owner?.Invalidate();
         internal void Rebind() { _bound = false; Invalidate(); }
+
+        private DataTable _watched;
+        private void OnTableChanged(object sender, EventArgs e) => Rebind();
+        /// <summary>Refills the points when the bound table's rows change.</summary>
+        private void Watch(DataTable table)
+        {
+            if (_watched == table) return;
+            if (_watched != null) { _watched.RowChanged -= OnTableChanged; _watched.RowDeleted -= OnTableChanged; _watched.TableCleared -= OnTableChanged; }
+            _watched = table;
+            if (table != null) { table.RowChanged += OnTableChanged; table.RowDeleted += OnTableChanged; table.TableCleared += OnTableChanged; }
+        }
 
         internal object EffectiveDataSource => _dataSource ?? Owner?.BoundDataSource;
 
@@ -154,6 +166,7 @@ namespace DevExpress.XtraCharts
             if (_bound) return;
             _bound = true;
             DataTable table = EffectiveDataSource as DataTable ?? (EffectiveDataSource as DataView)?.ToTable();
+            Watch(EffectiveDataSource as DataTable);
             if (table == null || string.IsNullOrEmpty(ArgumentDataMember) || !ValueDataMembers.IsSet) return;
             if (!table.Columns.Contains(ArgumentDataMember) || ValueDataMembers.Any(m => !table.Columns.Contains(m))) { _points.Clear(); return; }
             var points = new List<SeriesPoint>();
@@ -163,6 +176,8 @@ namespace DevExpress.XtraCharts
                 object arg = row[ArgumentDataMember];
                 if (arg == DBNull.Value) continue;
                 if (ArgumentScaleType == ScaleType.Qualitative) arg = Convert.ToString(arg);
+                else if (ArgumentScaleType == ScaleType.Numerical) arg = Convert.ToDouble(arg);
+                else if (ArgumentScaleType == ScaleType.DateTime) arg = Convert.ToDateTime(arg);
                 var values = ValueDataMembers.Select(m => row[m] == DBNull.Value ? double.NaN : Convert.ToDouble(row[m])).ToArray();
                 points.Add(new SeriesPoint(arg, values) { Tag = row, IsEmpty = values.Any(double.IsNaN) });
             }
@@ -189,7 +204,7 @@ namespace DevExpress.XtraCharts
     {
         public BarSeriesLabelPosition Position { get; set; }
         public BorderOptions Border { get; } = new BorderOptions();
-        public DefaultBoolean LineVisibility { get; set; }
+        public DefaultBoolean LineVisibility { get; set; } = DefaultBoolean.Default;
         public bool ShowForZeroValues { get; set; }
     }
 

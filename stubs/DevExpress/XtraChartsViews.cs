@@ -14,6 +14,7 @@ namespace DevExpress.XtraCharts
         public Color Color { get; set; } = Color.Empty;
         public bool ColorEach { get; set; }
         internal ViewType Kind;
+        internal Series Series;
         internal static SeriesViewBase Create(ViewType t)
         {
             SeriesViewBase v;
@@ -34,14 +35,18 @@ namespace DevExpress.XtraCharts
         }
     }
 
+    /// <summary>An XY view plots on the diagram's primary axes unless it is given secondary ones.</summary>
     public class XYDiagramSeriesViewBase : SeriesViewBase
     {
-        public AxisXBase AxisX { get; set; }
-        public AxisYBase AxisY { get; set; }
+        private AxisXBase _x, _detachedX;
+        private AxisYBase _y, _detachedY;
+        private XYDiagram Diagram => Series?.Owner?.Diagram as XYDiagram;
+        public AxisXBase AxisX { get => _x ?? Diagram?.AxisX ?? (_detachedX ?? (_detachedX = new AxisX())); set => _x = value; }
+        public AxisYBase AxisY { get => _y ?? Diagram?.AxisY ?? (_detachedY ?? (_detachedY = new AxisY())); set => _y = value; }
     }
     public class XYDiagram2DSeriesViewBase : XYDiagramSeriesViewBase { }
 
-    public class BorderOptions { public DefaultBoolean Visibility { get; set; } public Color Color { get; set; } public int Thickness { get; set; } = 1; }
+    public class BorderOptions { public DefaultBoolean Visibility { get; set; } = DefaultBoolean.Default; public Color Color { get; set; } public int Thickness { get; set; } = 1; }
     public class FillStyle2D { public FillMode FillMode { get; set; } }
     public class LineStyle { public int Thickness { get; set; } = 2; }
     public class MarkerOptions { public int Size { get; set; } = 8; public MarkerKind Kind { get; set; } = MarkerKind.Circle; }
