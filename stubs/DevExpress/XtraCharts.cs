@@ -131,7 +131,8 @@ namespace DevExpress.XtraCharts
         public DataFilterCollection DataFilters { get; }
         public string ArgumentDataMember { get => _argumentDataMember; set { _argumentDataMember = value; Rebind(); } }
         public object DataSource { get => _dataSource; set { _dataSource = value; Rebind(); } }
-        public ScaleType ArgumentScaleType { get; set; }
+        public ScaleType ArgumentScaleType { get => _argumentScaleType; set { _argumentScaleType = value; Rebind(); } }
+        private ScaleType _argumentScaleType;
         public ScaleType ValueScaleType { get; set; }
         public string LegendTextPattern { get; set; }
         public bool ShowInLegend { get; set; } = true;
