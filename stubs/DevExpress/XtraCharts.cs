@@ -11,7 +11,7 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraCharts
 {
-    public enum ViewType { Bar, StackedBar, FullStackedBar, Line, Point, Area, Pie, RangeBar, ScatterLine }
+    public enum ViewType { Bar, StackedBar, FullStackedBar, Line, Point, Pie, RangeBar, ScatterLine }
     public enum ScaleType { Auto, Qualitative, Numerical, DateTime }
     public enum DateTimeMeasureUnit { Millisecond, Second, Minute, Hour, Day, Week, Month, Quarter, Year }
     public enum LegendAlignmentHorizontal { LeftOutside, Left, Center, Right, RightOutside }
@@ -140,7 +140,6 @@ namespace DevExpress.XtraCharts
         public DefaultBoolean CrosshairHighlightPoints { get; set; } = DefaultBoolean.Default;
         public DefaultBoolean CrosshairEnabled { get; set; } = DefaultBoolean.Default;
         public DefaultBoolean LabelsVisibility { get; set; } = DefaultBoolean.Default;
-        public string CrosshairLabelPattern { get; set; }
         public SeriesLabelBase Label { get => _label ?? (_label = View is BarSeriesView ? new SideBySideBarSeriesLabel() : new SeriesLabelBase()); set => _label = value; }
         private SeriesLabelBase _label;
 
@@ -198,7 +197,7 @@ namespace DevExpress.XtraCharts
     {
         public string TextPattern { get; set; }
         public Font Font { get; set; }
-        public Color TextColor { get; set; }
+       
     }
     public enum BarSeriesLabelPosition { Auto, Top, Center, TopInside, BottomInside }
     public class SideBySideBarSeriesLabel : SeriesLabelBase
@@ -213,7 +212,7 @@ namespace DevExpress.XtraCharts
     {
         public string Text { get; set; }
         public Font Font { get; set; }
-        public Color TextColor { get; set; }
+       
         public DefaultBoolean Visibility { get; set; } = DefaultBoolean.Default;
         public ChartTitleDockStyle Dock { get; set; }
         internal bool Shown => Visibility != DefaultBoolean.False && !string.IsNullOrEmpty(Text);
@@ -232,23 +231,20 @@ namespace DevExpress.XtraCharts
     public class PaletteEntry
     {
         public PaletteEntry(Color color) : this(color, color) { }
-        public PaletteEntry(Color color, Color color2) { Color = color; Color2 = color2; }
+        public PaletteEntry(Color color, Color color2) { Color = color; }
         public Color Color { get; set; }
-        public Color Color2 { get; set; }
     }
 
     public class Palette : ChartCollection<PaletteEntry>
     {
         public Palette(string name) { Name = name; }
-        public Palette(string name, PaletteScaleMode scaleMode, params PaletteEntry[] entries) : this(name) { ScaleMode = scaleMode; AddRange(entries); }
+        public Palette(string name, PaletteScaleMode scaleMode, params PaletteEntry[] entries) : this(name) { AddRange(entries); }
         public string Name { get; }
-        public PaletteScaleMode ScaleMode { get; set; }
     }
 
     public class PaletteRepository : Dictionary<string, Palette>
     {
         internal static readonly Palette Default = new Palette("Office", PaletteScaleMode.Repeat,
             new[] { "4F81BD", "C0504D", "9BBB59", "8064A2", "4BACC6", "F79646" }.Select(h => new PaletteEntry(ColorTranslator.FromHtml("#" + h))).ToArray());
-        public string[] PaletteNames => Keys.ToArray();
     }
 }

@@ -23,7 +23,6 @@ namespace DevExpress.XtraCharts
                 case ViewType.Line: v = new LineSeriesView(); break;
                 case ViewType.ScatterLine: v = new ScatterLineSeriesView(); break;
                 case ViewType.Point: v = new PointSeriesView(); break;
-                case ViewType.Area: v = new AreaSeriesView(); break;
                 case ViewType.StackedBar: v = new StackedBarSeriesView(); break;
                 case ViewType.FullStackedBar: v = new FullStackedBarSeriesView(); break;
                 case ViewType.RangeBar: v = new RangeBarSeriesView(); break;
@@ -60,12 +59,10 @@ namespace DevExpress.XtraCharts
     public class SideBySideBarSeriesView : BarSeriesView
     {
         public int BarDistanceFixed { get; set; }
-        public double BarDistance { get; set; }
     }
     public class StackedBarSeriesView : BarSeriesView { }
     public class FullStackedBarSeriesView : BarSeriesView { }
     public class RangeBarSeriesView : BarSeriesView { }
-    public class AreaSeriesView : XYDiagram2DSeriesViewBase { }
     public class PieSeriesView : SeriesViewBase { }
 
     public class PointSeriesView : XYDiagram2DSeriesViewBase
@@ -84,15 +81,14 @@ namespace DevExpress.XtraCharts
     {
         public string Text { get; set; }
         public Font Font { get; set; }
-        public Color TextColor { get; set; }
+       
         public DefaultBoolean Visibility { get; set; } = DefaultBoolean.Default;
     }
     public class AxisLabel
     {
         public string TextPattern { get; set; }
         public Font Font { get; set; }
-        public Color TextColor { get; set; }
-        public int Angle { get; set; }
+       
         public bool Visible { get; set; } = true;
     }
     public class Tickmarks { public bool Visible { get; set; } = true; public bool MinorVisible { get; set; } = true; public int MinorLength { get; set; } = 2; }
@@ -101,7 +97,6 @@ namespace DevExpress.XtraCharts
     public class DateTimeScaleOptions
     {
         public DateTimeMeasureUnit MeasureUnit { get; set; } = DateTimeMeasureUnit.Day;
-        public DateTimeMeasureUnit GridAlignment { get; set; } = DateTimeMeasureUnit.Day;
         public double GridSpacing { get; set; } = 1;
         public bool AutoGrid { get; set; } = true;
     }
@@ -118,7 +113,6 @@ namespace DevExpress.XtraCharts
         public void SetMinMaxValues(object min, object max) { MinValue = min; MaxValue = max; }
     }
     public class WholeAxisRange : Range { }
-    public class VisualAxisRange : Range { }
 
     public abstract class ChartElementNamed { public string Name { get; set; } }
     public abstract class AxisBase : ChartElementNamed
@@ -130,10 +124,8 @@ namespace DevExpress.XtraCharts
         public NumericScaleOptions NumericScaleOptions { get; } = new NumericScaleOptions();
         public DateTimeScaleOptions DateTimeScaleOptions { get; } = new DateTimeScaleOptions();
         public WholeAxisRange WholeRange { get; } = new WholeAxisRange();
-        public VisualAxisRange VisualRange { get; } = new VisualAxisRange();
         public int MinorCount { get; set; } = 2;
         public bool Reverse { get; set; }
-        public bool Logarithmic { get; set; }
     }
     public abstract class Axis : AxisBase
     {
@@ -160,7 +152,5 @@ namespace DevExpress.XtraCharts
         public SecondaryAxisXCollection SecondaryAxesX { get; } = new SecondaryAxisXCollection();
         public SecondaryAxisYCollection SecondaryAxesY { get; } = new SecondaryAxisYCollection();
         public bool Rotated { get; set; }
-        public bool EnableAxisXScrolling { get; set; }
-        public bool EnableAxisXZooming { get; set; }
     }
 }
