@@ -1,5 +1,4 @@
 using DevExpress.Charts.Native;
-using DevExpress.XtraBars.Docking;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Mask;

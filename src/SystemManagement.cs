@@ -10,7 +10,6 @@ using System.Text;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraBars.Navigation;
-using DevExpress.XtraBars.ViewInfo;
 using DevExpress.XtraEditors;
 using EdgeApp._Demo;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraEditors;
 using DevExpress.XtraCharts;
 

@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraLayout.Customization.Controls;
 using EdgeApp.Common;
 using EdgeApp.Models;
 using System;

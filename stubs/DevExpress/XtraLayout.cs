@@ -1,0 +1,265 @@
+// Stand-in for DevExpress (not available here): the layout control. It hosts its controls where the designer
+// placed them, scales them with its own size, shows the items' and groups' captions as labels, and hides the
+// control of an item (or group) whose Visibility is Never.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraLayout.Utils;
+
+namespace DevExpress.XtraLayout.Utils
+{
+    public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime }
+    public enum LayoutMode { Regular, Flow, Table }
+    public enum LayoutType { Horizontal, Vertical }
+
+    public struct Padding
+    {
+        public Padding(int all) : this(all, all, all, all) { }
+        public Padding(int left, int right, int top, int bottom) { Left = left; Right = right; Top = top; Bottom = bottom; }
+        public int Left { get; set; }
+        public int Right { get; set; }
+        public int Top { get; set; }
+        public int Bottom { get; set; }
+        public int Width => Left + Right;
+        public int Height => Top + Bottom;
+        public int All { get => Left; set { Left = Right = Top = Bottom = value; } }
+        public static readonly Padding Empty = new Padding(0);
+    }
+}
+
+namespace DevExpress.XtraLayout
+{
+    public enum SizeConstraintsType { Default, SupportHorzAlignment, SupportVertAlignment, Custom }
+    public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize }
+    public enum TextAlignModeGroup { AlignLocal, AlignWithChildren, AutoSize, CustomSize, UseParentOptions }
+    public enum GroupStyle { Inherited, Light, Title, Card, Group }
+    public enum Locations { Default, Top, Left, Bottom, Right }
+
+    public class OptionsTableLayoutItem
+    {
+        public int RowIndex { get; set; }
+        public int ColumnIndex { get; set; }
+        public int RowSpan { get; set; } = 1;
+        public int ColumnSpan { get; set; } = 1;
+    }
+    public class OptionsPrintItem { public bool AllowPrint { get; set; } = true; }
+
+    public abstract class BaseLayoutItem : Component
+    {
+        LayoutVisibility visibility; string text;
+        public string Name { get; set; }
+        public string Text { get => text; set { text = value; Owner?.Relayout(); } }
+        public string CustomizationFormText { get; set; }
+        public Point Location { get; set; }
+        public Size Size { get; set; }
+        public int Width { get => Size.Width; set => Size = new Size(value, Size.Height); }
+        public int Height { get => Size.Height; set => Size = new Size(Size.Width, value); }
+        public Utils.Padding Padding { get; set; } = new Utils.Padding(2);
+        public Utils.Padding Spacing { get; set; }
+        public bool TextVisible { get; set; } = true;
+        public Size TextSize { get; set; }
+        public Locations TextLocation { get; set; }
+        public int TextToControlDistance { get; set; }
+        public bool AllowHotTrack { get; set; }
+        public bool AllowHtmlStringInCaption { get; set; }
+        public Size MinSize { get; set; }
+        public Size MaxSize { get; set; }
+        public SizeConstraintsType SizeConstraintsType { get; set; }
+        public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
+        public OptionsTableLayoutItem OptionsTableLayoutItem { get; } = new OptionsTableLayoutItem();
+        public OptionsPrintItem OptionsPrint { get; } = new OptionsPrintItem();
+        public object Tag { get; set; }
+        public LayoutControlGroup Parent { get; internal set; }
+        internal LayoutControl owner;
+        internal LayoutControl Owner => owner ?? Parent?.Owner;
+        public LayoutVisibility Visibility { get => visibility; set { visibility = value; Owner?.Relayout(); } }
+        public bool IsHidden => !Shown;
+        internal bool Shown => visibility != LayoutVisibility.Never && visibility != LayoutVisibility.OnlyInCustomization && (Parent == null || Parent.Shown);
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class LayoutControlItem : BaseLayoutItem, ISupportInitialize
+    {
+        Control control;
+        public LayoutControlItem() { }
+        public LayoutControlItem(LayoutControl layoutControl, Control control) { this.control = control; owner = layoutControl; }
+        public Control Control { get => control; set { control = value; Owner?.Relayout(); } }
+        public ContentAlignment ControlAlignment { get; set; }
+        public TextAlignModeItem TextAlignMode { get; set; }
+        public float BestFitWeight { get; set; }
+        public bool ContentVisible { get; set; } = true;
+        public bool FillControlToClientArea { get; set; } = true;
+        public ImageOptionsItem ImageOptions { get; } = new ImageOptionsItem();
+    }
+    public class ImageOptionsItem { public Image Image { get; set; } }
+
+    public class EmptySpaceItem : BaseLayoutItem, ISupportInitialize { }
+    public class SimpleSeparator : BaseLayoutItem, ISupportInitialize { }
+    public class SimpleLabelItem : BaseLayoutItem, ISupportInitialize { }
+    public class SplitterItem : BaseLayoutItem, ISupportInitialize { }
+
+    public class LayoutGroupItemCollection : List<BaseLayoutItem>
+    {
+        readonly LayoutControlGroup group;
+        internal LayoutGroupItemCollection(LayoutControlGroup group) { this.group = group; }
+        public new void Add(BaseLayoutItem item) { base.Add(item); item.Parent = group; group.Owner?.Relayout(); }
+        public new void AddRange(IEnumerable<BaseLayoutItem> items) { foreach (var i in items) Add(i); }
+    }
+
+    public class LayoutControlGroup : BaseLayoutItem, ISupportInitialize
+    {
+        bool expanded = true;
+        public LayoutControlGroup() { Items = new LayoutGroupItemCollection(this); }
+        public LayoutGroupItemCollection Items { get; }
+        public bool GroupBordersVisible { get; set; } = true;
+        public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
+        public GroupStyle GroupStyle { get; set; }
+        public bool ExpandButtonVisible { get; set; }
+        public bool Expanded { get => expanded; set { expanded = value; Owner?.Relayout(); } }
+        public TextAlignModeGroup TextAlignMode { get; set; }
+        public LayoutMode LayoutMode { get; set; }
+        public AppearanceObject AppearanceGroup { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceTabPage { get; } = new AppearanceObject();
+        public LayoutControlItem AddItem(string text, Control control) { var i = new LayoutControlItem { Text = text, Control = control }; Items.Add(i); return i; }
+        public BaseLayoutItem AddItem(BaseLayoutItem item) { Items.Add(item); return item; }
+        public LayoutControlGroup AddGroup(string text) { var g = new LayoutControlGroup { Text = text }; Items.Add(g); return g; }
+        public IEnumerable<BaseLayoutItem> AllItems() => Items.SelectMany(i => i is LayoutControlGroup g ? new[] { i }.Concat(g.AllItems()) : new[] { i });
+    }
+
+    public class OptionsCustomizationForm
+    {
+        public Rectangle? DesignTimeCustomizationFormPositionAndSize { get; set; }
+        public bool ShowPropertyGrid { get; set; }
+        public bool ShowLoadButton { get; set; }
+        public bool ShowSaveButton { get; set; }
+    }
+    public class OptionsFocus { public bool EnableAutoTabOrder { get; set; } = true; public bool AllowFocusGroups { get; set; } }
+    public class OptionsView
+    {
+        public bool UseDefaultDragAndDropRendering { get; set; }
+        public bool AlwaysScrollActiveControlIntoView { get; set; }
+        public bool ShareLookAndFeelWithChildren { get; set; }
+        public bool HighlightFocusedItem { get; set; }
+        public bool UseParentAutoScaleFactor { get; set; }
+    }
+    public class OptionsPrintControl { public bool AppearanceGroupCaption { get; set; } }
+
+    /// <summary>Hosts its controls at the designer's places, scaled with its size; hides the controls of hidden items.</summary>
+    public class LayoutControl : Panel, ISupportInitialize
+    {
+        LayoutControlGroup root; bool init; Size design;
+        readonly Dictionary<Control, Rectangle> bounds = new Dictionary<Control, Rectangle>();
+        readonly Dictionary<BaseLayoutItem, Label> captions = new Dictionary<BaseLayoutItem, Label>();
+        public LayoutControl() { }
+        public LayoutControlGroup Root { get => root; set { root = value; if (root != null) root.owner = this; Relayout(); } }
+        public bool AllowCustomization { get; set; }
+        public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
+        public OptionsFocus OptionsFocus { get; } = new OptionsFocus();
+        public OptionsView OptionsView { get; } = new OptionsView();
+        public OptionsPrintControl OptionsPrint { get; } = new OptionsPrintControl();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public IEnumerable<BaseLayoutItem> Items => root?.AllItems() ?? Enumerable.Empty<BaseLayoutItem>();
+        public void BeginInit() { init = true; }
+        public void EndInit() { init = false; design = Size; Relayout(); }
+        public void BeginUpdate() { init = true; }
+        public void EndUpdate() { init = false; Relayout(); }
+        public BaseLayoutItem GetItemByControl(Control c) => Items.OfType<LayoutControlItem>().FirstOrDefault(i => i.Control == c);
+
+        /// <summary>Shows or hides each item's control and caption after the items' Visibility.</summary>
+        internal void Relayout()
+        {
+            if (init || root == null) return;
+            var pos = new Dictionary<LayoutControlGroup, Point>();
+            foreach (var item in Items)
+            {
+                var label = Caption(item, pos);
+                if (item is LayoutControlItem li && li.Control != null)
+                {
+                    if (li.Control.Parent != this) Controls.Add(li.Control);
+                    li.Control.Visible = li.Shown && li.ContentVisible;
+                    if (label != null) label.Visible = li.Shown;
+                }
+                else if (label != null) label.Visible = item.Shown;
+            }
+            PerformLayout();
+        }
+
+        // Where a group's inner area starts on this control, found from a hosted control inside it.
+        Point? Origin(LayoutControlGroup g, Dictionary<LayoutControlGroup, Point> pos)
+        {
+            if (pos.TryGetValue(g, out var p)) return p;
+            foreach (var i in g.Items)
+            {
+                if (i is LayoutControlItem li && li.Control != null)
+                {
+                    var r = Design(li.Control);
+                    int textW = li.TextVisible && (li.TextLocation == Locations.Default || li.TextLocation == Locations.Left) ? li.TextSize.Width + 5 : 0;
+                    int textH = li.TextVisible && li.TextLocation == Locations.Top ? li.TextSize.Height + 5 : 0;
+                    return pos[g] = new Point(r.X - li.Location.X - li.Padding.Left - textW, r.Y - li.Location.Y - li.Padding.Top - textH);
+                }
+                if (i is LayoutControlGroup sub && Origin(sub, pos) is Point sp)
+                    return pos[g] = new Point(sp.X - sub.Location.X - (sub.GroupBordersVisible ? 12 : 0), sp.Y - sub.Location.Y - (sub.GroupBordersVisible ? 33 : 0));
+            }
+            return null;
+        }
+
+        Rectangle Design(Control c) => bounds.TryGetValue(c, out var r) ? r : c.Bounds;
+
+        Label Caption(BaseLayoutItem item, Dictionary<LayoutControlGroup, Point> pos)
+        {
+            string text = item.Text;
+            bool wanted = item is SimpleLabelItem || (item is LayoutControlItem li0 && li0.Control != null && item.TextVisible)
+                || (item is LayoutControlGroup g0 && g0 != root && g0.TextVisible && g0.GroupBordersVisible);
+            if (!wanted || string.IsNullOrEmpty(text)) { if (captions.TryGetValue(item, out var old)) old.Visible = false; return null; }
+            if (!captions.TryGetValue(item, out var label))
+            {
+                label = new Label { AutoSize = true, BackColor = Color.Transparent };
+                Rectangle? at = null;
+                if (item is LayoutControlItem li)
+                {
+                    var r = Design(li.Control);
+                    at = li.TextLocation == Locations.Top ? new Rectangle(r.X, r.Y - li.TextSize.Height - 4, r.Width, li.TextSize.Height)
+                        : new Rectangle(Math.Max(0, r.X - Math.Max(li.TextSize.Width, TextRenderer.MeasureText(text, Font).Width) - 5), r.Y + 3, li.TextSize.Width, r.Height);
+                }
+                else if (item.Parent != null && Origin(item.Parent, pos) is Point o)
+                {
+                    at = item is LayoutControlGroup g
+                        ? new Rectangle(o.X + g.Location.X + 4, o.Y + g.Location.Y + 4, g.Size.Width, 20)
+                        : new Rectangle(o.X + item.Location.X + item.Padding.Left, o.Y + item.Location.Y + item.Padding.Top, item.Size.Width, item.Size.Height);
+                    if (item is LayoutControlGroup) label.Font = new Font(Font, FontStyle.Bold);
+                }
+                if (at == null) return null;
+                label.Location = at.Value.Location;
+                Controls.Add(label);
+                label.SendToBack();
+                bounds[label] = at.Value;
+                captions[item] = label;
+            }
+            label.Text = text;
+            return label;
+        }
+
+        /// <summary>Scales the designer's places with the control's size (heights only for tall controls).</summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            if (init || design.Width <= 0 || design.Height <= 0) return;
+            foreach (Control c in Controls)
+                if (!bounds.ContainsKey(c) && c.Dock == DockStyle.None) bounds[c] = c.Bounds;
+            float sx = (float)ClientSize.Width / design.Width, sy = (float)ClientSize.Height / design.Height;
+            foreach (var kv in bounds)
+            {
+                var r = kv.Value; var c = kv.Key;
+                if (c.Parent != this || c.Dock != DockStyle.None) continue;
+                int h = r.Height > 60 ? (int)(r.Height * sy) : r.Height;
+                c.Bounds = new Rectangle((int)(r.X * sx), (int)(r.Y * sy), c is Label ? r.Width : (int)(r.Width * sx), h);
+            }
+        }
+    }
+}
+
