@@ -95,7 +95,7 @@ namespace DevExpress.XtraBars
         public int GroupIndex { get; set; }
         public bool AllowAllUp { get; set; }
         public bool ActAsDropDown { get; set; }
-        public PopupMenu DropDownControl { get; set; }
+        public Component DropDownControl { get; set; }
         public bool DropDownEnabled { get; set; } = true;
         public bool Down
         {
@@ -119,7 +119,8 @@ namespace DevExpress.XtraBars
                 if (!Down) Down = true;
                 else if (GroupIndex == 0 || AllowAllUp) Down = false;
             }
-            if (ActAsDropDown && DropDownControl != null) { DropDownControl.ShowPopup(Control.MousePosition); return; }
+            if (ActAsDropDown && DropDownControl is PopupMenu menu) { menu.ShowPopup(Control.MousePosition); return; }
+            if (ActAsDropDown && DropDownControl is PopupControlContainer box) { box.ShowPopup(Control.MousePosition); return; }
             base.OnClick(link);
         }
         internal override void Sync(ToolStripItem t)
@@ -179,6 +180,8 @@ namespace DevExpress.XtraBars
     {
         object editValue;
         public event EventHandler EditValueChanged;
+        public event ItemClickEventHandler ShownEditor;
+        public event ItemCancelEventHandler ShowingEditor;
         public RepositoryItem Edit { get; set; }
         public int EditWidth { get; set; } = 100;
         public HorzAlignment CaptionAlignment { get; set; }
@@ -273,6 +276,7 @@ namespace DevExpress.XtraBars
         public int Count => list.Count;
         public BarItemLink this[int index] => list[index];
         public BarItemLink Add(BarItem item) => Add(item, false);
+        public BarItemLink Add(BarItem item, bool beginGroup, string keyTip, string dropDownKeyTip, bool visible) => Add(item, beginGroup);
         public BarItemLink Add(BarItem item, bool beginGroup)
         {
             var l = new BarItemLink(item, this) { BeginGroup = beginGroup };
@@ -386,15 +390,32 @@ namespace DevExpress.XtraBars
         public void EndInit() { }
     }
 
-    /// <summary>A panel shown as a drop-down.</summary>
-    public class PopupControlContainer : Panel
+    /// <summary>A panel shown as a drop-down at a screen point.</summary>
+    public class PopupControlContainer : Panel, ISupportInitialize
     {
+        ToolStripDropDown drop;
+        public PopupControlContainer() { }
+        public PopupControlContainer(IContainer container) { container?.Add(this); }
         public BarManager Manager { get; set; }
         public RibbonControl Ribbon { get; set; }
         public bool ShowCloseButton { get; set; }
         public bool ShowSizeGrip { get; set; }
-        public void ShowPopup(Point p) { Location = p; Show(); BringToFront(); }
-        public void HidePopup() => Hide();
+        public event EventHandler Popup;
+        public event EventHandler CloseUp;
+        public void ShowPopup(Point p)
+        {
+            HidePopup();
+            Parent?.Controls.Remove(this);
+            Visible = true;
+            var d = drop = new ToolStripDropDown { Padding = System.Windows.Forms.Padding.Empty };
+            d.Items.Add(new ToolStripControlHost(this) { AutoSize = false, Size = Size, Margin = System.Windows.Forms.Padding.Empty });
+            d.Closed += (s, e) => { if (drop == d) drop = null; CloseUp?.Invoke(this, EventArgs.Empty); };
+            Popup?.Invoke(this, EventArgs.Empty);
+            d.Show(p);
+        }
+        public void HidePopup() { drop?.Close(); drop = null; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class SkinPaletteRibbonGalleryBarItem : BarItem { }

@@ -118,6 +118,7 @@ namespace DevExpress.XtraBars.Ribbon
         public ShowPageHeadersMode ShowPageHeadersMode { get; set; }
         public RibbonQuickAccessToolbarLocation ToolbarLocation { get; set; }
         public RibbonControlStyle RibbonStyle { get; set; }
+        public PopupMenuAlignment PopupMenuAlignment { get; set; }
         public bool Minimized { get => minimized; set { minimized = value; Rebuild(); } }
         public event RibbonCustomizationMenuEventHandler ShowCustomizationMenu;
         public RibbonPage SelectedPage

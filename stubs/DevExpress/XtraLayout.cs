@@ -46,7 +46,7 @@ namespace DevExpress.XtraLayout
         public int RowSpan { get; set; } = 1;
         public int ColumnSpan { get; set; } = 1;
     }
-    public class OptionsPrintItem { public bool AllowPrint { get; set; } = true; }
+    public class OptionsPrintItem { public bool AllowPrint { get; set; } = true; public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject(); }
 
     public abstract class BaseLayoutItem : Component
     {
@@ -65,6 +65,11 @@ namespace DevExpress.XtraLayout
         public Locations TextLocation { get; set; }
         public int TextToControlDistance { get; set; }
         public bool AllowHotTrack { get; set; }
+        public int BestFitWeight { get; set; } = 100;
+        public bool ShowInCustomizationForm { get; set; } = true;
+        public int X { get => Location.X; set => Location = new Point(value, Location.Y); }
+        public int Y { get => Location.Y; set => Location = new Point(Location.X, value); }
+        public virtual bool Enabled { get; set; } = true;
         public bool AllowHtmlStringInCaption { get; set; }
         public Size MinSize { get; set; }
         public Size MaxSize { get; set; }
@@ -78,7 +83,8 @@ namespace DevExpress.XtraLayout
         internal LayoutControl Owner => owner ?? Parent?.Owner;
         public LayoutVisibility Visibility { get => visibility; set { visibility = value; Owner?.Relayout(); } }
         public bool IsHidden => !Shown;
-        internal bool Shown => visibility != LayoutVisibility.Never && visibility != LayoutVisibility.OnlyInCustomization && (Parent == null || Parent.Shown);
+        internal bool InHiddenItems { get; set; }
+        internal bool Shown => !InHiddenItems && visibility != LayoutVisibility.Never && visibility != LayoutVisibility.OnlyInCustomization && (Parent == null || Parent.Shown);
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -89,9 +95,9 @@ namespace DevExpress.XtraLayout
         public LayoutControlItem() { }
         public LayoutControlItem(LayoutControl layoutControl, Control control) { this.control = control; owner = layoutControl; }
         public Control Control { get => control; set { control = value; Owner?.Relayout(); } }
+        public override bool Enabled { get => control?.Enabled ?? base.Enabled; set { base.Enabled = value; if (control != null) control.Enabled = value; } }
         public ContentAlignment ControlAlignment { get; set; }
         public TextAlignModeItem TextAlignMode { get; set; }
-        public float BestFitWeight { get; set; }
         public bool ContentVisible { get; set; } = true;
         public bool FillControlToClientArea { get; set; } = true;
         public ImageOptionsItem ImageOptions { get; } = new ImageOptionsItem();
@@ -111,6 +117,14 @@ namespace DevExpress.XtraLayout
         public new void AddRange(IEnumerable<BaseLayoutItem> items) { foreach (var i in items) Add(i); }
     }
 
+    public class HiddenItemCollection : List<BaseLayoutItem>
+    {
+        readonly LayoutControl owner;
+        internal HiddenItemCollection(LayoutControl owner) { this.owner = owner; }
+        public new void Add(BaseLayoutItem item) { base.Add(item); item.InHiddenItems = true; item.owner = owner; owner.Relayout(); }
+        public new void AddRange(IEnumerable<BaseLayoutItem> items) { foreach (var i in items) Add(i); }
+    }
+
     public class LayoutControlGroup : BaseLayoutItem, ISupportInitialize
     {
         bool expanded = true;
@@ -120,6 +134,7 @@ namespace DevExpress.XtraLayout
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public GroupStyle GroupStyle { get; set; }
         public bool ExpandButtonVisible { get; set; }
+        public bool AllowCustomizeChildren { get; set; } = true;
         public bool Expanded { get => expanded; set { expanded = value; Owner?.Relayout(); } }
         public TextAlignModeGroup TextAlignMode { get; set; }
         public LayoutMode LayoutMode { get; set; }
@@ -155,7 +170,7 @@ namespace DevExpress.XtraLayout
         LayoutControlGroup root; bool init; Size design;
         readonly Dictionary<Control, Rectangle> bounds = new Dictionary<Control, Rectangle>();
         readonly Dictionary<BaseLayoutItem, Label> captions = new Dictionary<BaseLayoutItem, Label>();
-        public LayoutControl() { }
+        public LayoutControl() { HiddenItems = new HiddenItemCollection(this); }
         public LayoutControlGroup Root { get => root; set { root = value; if (root != null) root.owner = this; Relayout(); } }
         public bool AllowCustomization { get; set; }
         public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
@@ -163,7 +178,9 @@ namespace DevExpress.XtraLayout
         public OptionsView OptionsView { get; } = new OptionsView();
         public OptionsPrintControl OptionsPrint { get; } = new OptionsPrintControl();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public IEnumerable<BaseLayoutItem> Items => root?.AllItems() ?? Enumerable.Empty<BaseLayoutItem>();
+        public IEnumerable<BaseLayoutItem> Items => (root?.AllItems() ?? Enumerable.Empty<BaseLayoutItem>()).Concat(HiddenItems.SelectMany(i => i is LayoutControlGroup g ? new[] { i }.Concat(g.AllItems()) : new[] { i }));
+        /// <summary>Items kept out of the layout: their controls stay hidden.</summary>
+        public HiddenItemCollection HiddenItems { get; }
         public void BeginInit() { init = true; }
         public void EndInit() { init = false; design = Size; Relayout(); }
         public void BeginUpdate() { init = true; }
