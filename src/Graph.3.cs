@@ -1,4 +1,3 @@
-using DevExpress.Charts.Native;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Mask;
