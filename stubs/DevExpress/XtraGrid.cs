@@ -1,0 +1,252 @@
+// Stand-in for DevExpress (not available here): the grid control. GridControl hosts a DataGridView in virtual
+// mode that shows the main view's visible columns and rows; the view (XtraGridViews.cs) reads and writes the
+// bound data source's rows.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace DevExpress.XtraGrid
+{
+    public enum ColumnFilterMode { Value, DisplayText }
+    public enum ColumnSortMode { Default, Value, DisplayText, Custom }
+
+    /// <summary>A conditional format of a grid view (kept, not drawn).</summary>
+    public class GridFormatRule
+    {
+        public string Name { get; set; }
+        public GridColumn Column { get; set; }
+        public GridColumn ColumnApplyTo { get; set; }
+        public bool ApplyToRow { get; set; }
+        public object Rule { get; set; }
+    }
+
+    public class GridFormatRuleCollection : List<GridFormatRule> { }
+
+    /// <summary>Editors held by a grid or tree list for its cells.</summary>
+    public class RepositoryItemCollection : List<RepositoryItem> { }
+
+    public class ViewCollection : List<BaseView> { }
+
+    public class ControlNavigator
+    {
+        public bool AllowDrop { get; set; }
+        public bool Visible { get; set; }
+    }
+
+    public partial class GridControl : UserControl
+    {
+        public const int InvalidRowHandle = int.MinValue;
+        internal readonly GridDisplay Display;
+        object dataSource;
+        string dataMember = "";
+        BaseView mainView;
+        int updateCount;
+
+        public GridControl()
+        {
+            Display = new GridDisplay(this) { Dock = DockStyle.Fill };
+            Controls.Add(Display);
+        }
+
+        public event EventHandler DataSourceChanged;
+
+        public object DataSource
+        {
+            get { return dataSource; }
+            set { dataSource = value; if (mainView != null) mainView.DataSourceChanged(); DataSourceChanged?.Invoke(this, EventArgs.Empty); }
+        }
+
+        public string DataMember
+        {
+            get { return dataMember; }
+            set { dataMember = value ?? ""; if (mainView != null) mainView.DataSourceChanged(); }
+        }
+
+        public BaseView MainView
+        {
+            get { return mainView; }
+            set
+            {
+                if (mainView == value) return;
+                mainView = value;
+                if (value != null)
+                {
+                    if (!ViewCollection.Contains(value)) ViewCollection.Add(value);
+                    if (value.GridControl != this) value.GridControl = this; else value.DataSourceChanged();
+                }
+            }
+        }
+
+        public BaseView FocusedView { get { return mainView; } set { MainView = value; } }
+        public BaseView DefaultView => mainView;
+        public ViewCollection ViewCollection { get; } = new ViewCollection();
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+        public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
+        public bool UseEmbeddedNavigator { get; set; }
+        public bool IsUpdateLocked => updateCount > 0;
+
+        public void BeginUpdate() { updateCount++; }
+        public void EndUpdate() { if (updateCount > 0 && --updateCount == 0) RefreshDataSource(); }
+        public void RefreshDataSource() { mainView?.RefreshData(); }
+        public void ForceInitialize() { mainView?.RefreshData(); }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            mainView?.RefreshData();
+        }
+    }
+
+    /// <summary>What the grid control shows: the main view's visible columns and rows, edited in place.</summary>
+    internal class GridDisplay : DataGridView
+    {
+        readonly GridControl owner;
+        internal bool Syncing;
+
+        internal GridDisplay(GridControl owner)
+        {
+            this.owner = owner;
+            VirtualMode = true;
+            AllowUserToAddRows = false;
+            AllowUserToDeleteRows = false;
+            AllowUserToResizeRows = false;
+            RowHeadersWidth = 24;
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            MultiSelect = false;
+            BackgroundColor = SystemColors.Window;
+            EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
+        }
+
+        GridView View => owner.MainView as GridView;
+        GridColumn Col(int index) => index >= 0 && index < Columns.Count ? Columns[index].Tag as GridColumn : null;
+
+        protected override void OnCellValueNeeded(DataGridViewCellValueEventArgs e)
+        {
+            var v = View; var c = Col(e.ColumnIndex);
+            if (v == null || c == null || e.RowIndex >= v.RowCount) return;
+            e.Value = Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn ? ToBool(v.GetRowCellValue(e.RowIndex, c)) : (object)v.GetRowCellDisplayText(e.RowIndex, c);
+        }
+
+        static bool ToBool(object o) { try { return o != null && o != DBNull.Value && Convert.ToBoolean(o); } catch { return false; } }
+
+        protected override void OnCellValuePushed(DataGridViewCellValueEventArgs e)
+        {
+            var v = View; var c = Col(e.ColumnIndex);
+            if (v != null && c != null) v.EditorPush(e.RowIndex, c, e.Value);
+        }
+
+        protected override void OnCurrentCellDirtyStateChanged(EventArgs e)
+        {
+            base.OnCurrentCellDirtyStateChanged(e);
+            if (IsCurrentCellDirty && CurrentCell is DataGridViewCheckBoxCell) CommitEdit(DataGridViewDataErrorContexts.Commit);
+        }
+
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            base.OnCellBeginEdit(e);
+            var v = View; var c = Col(e.ColumnIndex);
+            if (v != null && c != null && !v.EditorShowing(e.RowIndex, c)) e.Cancel = true;
+        }
+
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            base.OnCellFormatting(e);
+            var v = View; var c = Col(e.ColumnIndex);
+            if (v == null || c == null || e.RowIndex < 0 || e.RowIndex >= v.RowCount) return;
+            var app = v.CellAppearance(e.RowIndex, c);
+            if (app == null) return;
+            if (!app.BackColor.IsEmpty) e.CellStyle.BackColor = app.BackColor;
+            if (!app.ForeColor.IsEmpty) e.CellStyle.ForeColor = app.ForeColor;
+            if (app.Font != null) e.CellStyle.Font = app.Font;
+        }
+
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            base.OnCellPainting(e);
+            var v = View; var c = Col(e.ColumnIndex);
+            if (v != null && c != null && e.RowIndex >= 0 && e.RowIndex < v.RowCount && v.CustomDrawCellHandled(e.Graphics, e.CellBounds, e.RowIndex, c, e.CellStyle))
+                e.Handled = true;
+        }
+
+        protected override void OnCurrentCellChanged(EventArgs e)
+        {
+            base.OnCurrentCellChanged(e);
+            if (!Syncing && View != null && CurrentCell != null) View.FocusRowFromDisplay(CurrentCell.RowIndex, Col(CurrentCell.ColumnIndex));
+        }
+
+        protected override void OnSelectionChanged(EventArgs e)
+        {
+            base.OnSelectionChanged(e);
+            if (!Syncing && View != null) View.SelectionFromDisplay();
+        }
+
+        protected override void OnColumnHeaderMouseClick(DataGridViewCellMouseEventArgs e)
+        {
+            base.OnColumnHeaderMouseClick(e);
+            var c = Col(e.ColumnIndex);
+            if (e.Button == MouseButtons.Left && c != null && View != null) View.ToggleSort(c);
+        }
+
+        protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e)
+        {
+            base.OnCellMouseClick(e);
+            if (e.RowIndex >= 0 && View != null) View.RowClicked(e, e.RowIndex);
+        }
+
+        protected override void OnCellMouseDoubleClick(DataGridViewCellMouseEventArgs e)
+        {
+            base.OnCellMouseDoubleClick(e);
+            if (e.RowIndex >= 0 && View != null) View.RowDoubleClicked(e, e.RowIndex);
+        }
+
+        protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; }
+
+        // マウス・キー・ドラッグの入力はグリッドコントロールとビューのイベントとして上げる
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            if (e.Button == MouseButtons.Right && View != null)
+            {
+                var h = HitTest(e.X, e.Y);
+                if (h.RowIndex >= 0 && h.RowIndex < RowCount && View.OptionsSelection.MultiSelect == false)
+                    CurrentCell = Rows[h.RowIndex].Cells[Math.Max(0, h.ColumnIndex)];
+            }
+            owner.RaiseMouseDown(e); View?.RaiseMouse(0, e);
+            if (e.Button == MouseButtons.Right) View?.ShowPopupMenu(e.Location);
+        }
+        protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); owner.RaiseMouseUp(e); View?.RaiseMouse(1, e); }
+        protected override void OnMouseMove(MouseEventArgs e) { base.OnMouseMove(e); owner.RaiseMouseMove(e); View?.RaiseMouse(2, e); }
+        protected override void OnMouseClick(MouseEventArgs e) { base.OnMouseClick(e); owner.RaiseMouseClick(e); View?.RaiseClick(e); }
+        protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); owner.RaiseDoubleClick(e); View?.RaiseDoubleClick(e); }
+        protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); if (!e.Handled) owner.RaiseKeyDown(e); if (!e.Handled) View?.RaiseKeyDown(e); }
+        protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); owner.RaiseKeyUp(e); View?.RaiseKeyUp(e); }
+        protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); owner.RaiseKeyPress(e); View?.RaiseKeyPress(e); }
+        protected override void OnDragEnter(DragEventArgs e) { base.OnDragEnter(e); owner.RaiseDragEnter(e); }
+        protected override void OnDragOver(DragEventArgs e) { base.OnDragOver(e); owner.RaiseDragOver(e); }
+        protected override void OnDragDrop(DragEventArgs e) { base.OnDragDrop(e); owner.RaiseDragDrop(e); }
+        protected override void OnDragLeave(EventArgs e) { base.OnDragLeave(e); owner.RaiseDragLeave(e); }
+    }
+
+    public partial class GridControl
+    {
+        internal void RaiseMouseDown(MouseEventArgs e) => OnMouseDown(e);
+        internal void RaiseMouseUp(MouseEventArgs e) => OnMouseUp(e);
+        internal void RaiseMouseMove(MouseEventArgs e) => OnMouseMove(e);
+        internal void RaiseMouseClick(MouseEventArgs e) { OnClick(e); OnMouseClick(e); }
+        internal void RaiseDoubleClick(EventArgs e) => OnDoubleClick(e);
+        internal void RaiseKeyDown(KeyEventArgs e) => OnKeyDown(e);
+        internal void RaiseKeyUp(KeyEventArgs e) => OnKeyUp(e);
+        internal void RaiseKeyPress(KeyPressEventArgs e) => OnKeyPress(e);
+        internal void RaiseDragEnter(DragEventArgs e) => OnDragEnter(e);
+        internal void RaiseDragOver(DragEventArgs e) => OnDragOver(e);
+        internal void RaiseDragDrop(DragEventArgs e) => OnDragDrop(e);
+        internal void RaiseDragLeave(EventArgs e) => OnDragLeave(e);
+
+        public override bool AllowDrop { get { return base.AllowDrop; } set { base.AllowDrop = value; Display.AllowDrop = value; } }
+    }
+}

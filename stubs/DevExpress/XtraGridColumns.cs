@@ -1,0 +1,121 @@
+// Stand-in for DevExpress (not available here): grid columns. A column names a field of the bound rows, how it
+// is shown (caption, place, width, format) and whether it may be edited; changes reach the view's display.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Views.Base;
+
+namespace DevExpress.XtraGrid.Columns
+{
+    public class OptionsColumn
+    {
+        public bool AllowEdit { get; set; } = true;
+        public bool AllowFocus { get; set; } = true;
+        public bool AllowMove { get; set; } = true;
+        public bool AllowSize { get; set; } = true;
+        public bool AllowSort { get; set; } = true;
+        public bool ReadOnly { get; set; }
+        public bool FixedWidth { get; set; }
+        public bool ShowCaption { get; set; } = true;
+    }
+
+    public class OptionsColumnFilter { public bool AllowFilter { get; set; } = true; public bool AllowAutoFilter { get; set; } = true; }
+
+    public class ColumnFilterInfo
+    {
+        public ColumnFilterInfo() { }
+        public ColumnFilterInfo(string filterString, string displayText) { FilterString = filterString; DisplayText = displayText; }
+        public string FilterString { get; }
+        public string DisplayText { get; }
+    }
+
+    public class GridColumn
+    {
+        string caption, fieldName = "";
+        int visibleIndex = -1, width = 75;
+        internal ColumnSortOrder sortOrder;
+
+        public ColumnView View { get; internal set; }
+        public string Name { get; set; }
+        public object Tag { get; set; }
+        public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+        public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
+        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+        public FormatInfo DisplayFormat { get; } = new FormatInfo();
+        public ColumnFilterMode FilterMode { get; set; }
+        public ColumnSortMode SortMode { get; set; }
+        public int SortIndex { get; set; } = -1;
+        public int MinWidth { get; set; }
+        public int MaxWidth { get; set; }
+        public UnboundColumnType UnboundType { get; set; }
+        public string UnboundExpression { get; set; }
+        public RepositoryItem ColumnEdit { get; set; }
+        public string ColumnEditName => ColumnEdit?.GetType().GetProperty("Name")?.GetValue(ColumnEdit) as string ?? "";
+        public int AbsoluteIndex => View?.Columns.IndexOf(this) ?? -1;
+
+        public string Caption { get { return caption; } set { caption = value; View?.LayoutChanged(); } }
+        public string FieldName { get { return fieldName; } set { fieldName = value ?? ""; View?.LayoutChanged(); } }
+        public int Width { get { return width; } set { width = value; View?.LayoutChanged(); } }
+        public string GetCaption() => string.IsNullOrEmpty(caption) ? fieldName : caption;
+        public string GetTextCaption() => GetCaption();
+
+        public bool Visible
+        {
+            get { return visibleIndex >= 0; }
+            set
+            {
+                if (value == Visible) return;
+                visibleIndex = value ? (View?.Columns.Count(c => c.Visible) ?? 0) : -1;
+                View?.LayoutChanged();
+            }
+        }
+
+        public int VisibleIndex { get { return visibleIndex; } set { visibleIndex = Math.Max(-1, value); View?.LayoutChanged(); } }
+
+        public ColumnSortOrder SortOrder
+        {
+            get { return sortOrder; }
+            set { sortOrder = value; if (value != ColumnSortOrder.None && SortIndex < 0) SortIndex = View?.Columns.Count(c => c.SortOrder != ColumnSortOrder.None && c != this) ?? 0; if (value == ColumnSortOrder.None) SortIndex = -1; View?.RefreshData(); }
+        }
+
+        public void BestFit() { }
+
+        internal string FormatValue(object v)
+        {
+            if (v == null || v == DBNull.Value) return "";
+            var f = DisplayFormat;
+            if (f.Format is IFormatProvider p && v is IFormattable pf) return pf.ToString(f.FormatString, p);
+            if (!string.IsNullOrEmpty(f.FormatString) && v is IFormattable fv)
+            {
+                try { return f.FormatString.Contains("{") ? string.Format(f.FormatString, v) : fv.ToString(f.FormatString, null); }
+                catch (FormatException) { }
+            }
+            return Convert.ToString(v);
+        }
+
+        public override string ToString() => GetCaption();
+    }
+
+    public class GridColumnCollection : List<GridColumn>
+    {
+        readonly ColumnView view;
+        internal GridColumnCollection(ColumnView view) { this.view = view; }
+
+        public GridColumn this[string fieldName] => this.FirstOrDefault(c => c.FieldName == fieldName) ?? this.FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase));
+        public GridColumn ColumnByFieldName(string fieldName) => this[fieldName];
+        public GridColumn ColumnByName(string name) => this.FirstOrDefault(c => c.Name == name);
+
+        public new GridColumn Add(GridColumn c) { c.View = view; base.Add(c); view.LayoutChanged(); return c; }
+        public GridColumn Add() => Add(new GridColumn());
+        public GridColumn AddField(string fieldName) => Add(new GridColumn { FieldName = fieldName });
+        public GridColumn AddVisible(string fieldName) => Add(new GridColumn { FieldName = fieldName, Visible = true, VisibleIndex = this.Count(c => c.Visible) });
+        public GridColumn AddVisible(string fieldName, string caption) { var c = AddVisible(fieldName); c.Caption = caption; return c; }
+        public void AddRange(GridColumn[] columns) { foreach (var c in columns) { c.View = view; base.Add(c); } view.LayoutChanged(); }
+        public new void Remove(GridColumn c) { if (base.Remove(c)) { c.View = null; view.LayoutChanged(); } }
+        public new void Clear() { foreach (var c in this) c.View = null; base.Clear(); view.LayoutChanged(); }
+    }
+}

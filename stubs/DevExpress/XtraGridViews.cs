@@ -1,0 +1,906 @@
+// Stand-in for DevExpress (not available here): grid views. A view reads and writes the rows of its grid
+// control's data source (DataTable, DataView, BindingList, List<T> …); row handles number the rows that pass
+// the view's filter, in the view's sort order. GridView raises the events the program handles.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
+    public enum ScrollVisibility { Never, Always, Auto }
+    public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
+
+    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+    public class FocusedRowChangedEventArgs : EventArgs
+    {
+        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
+        public int PrevFocusedRowHandle { get; }
+        public int FocusedRowHandle { get; }
+    }
+
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+    public class CellValueChangedEventArgs : EventArgs
+    {
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object Value { get; }
+    }
+
+    public class CustomRowCellEventArgs : EventArgs
+    {
+        public CustomRowCellEventArgs(int rowHandle, GridColumn column) { RowHandle = rowHandle; Column = column; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+    }
+
+    public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
+    public class RowCellCustomDrawEventArgs : CustomRowCellEventArgs
+    {
+        public RowCellCustomDrawEventArgs(Graphics g, Rectangle bounds, AppearanceObject appearance, int rowHandle, GridColumn column, object cellValue, string displayText)
+            : base(rowHandle, column) { Graphics = g; Bounds = bounds; Appearance = appearance; CellValue = cellValue; DisplayText = displayText; }
+        public Graphics Graphics { get; }
+        public Rectangle Bounds { get; }
+        public AppearanceObject Appearance { get; }
+        public object CellValue { get; }
+        public string DisplayText { get; set; }
+        public bool Handled { get; set; }
+    }
+
+    public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
+    public class RowCellStyleEventArgs : CustomRowCellEventArgs
+    {
+        public RowCellStyleEventArgs(int rowHandle, GridColumn column, AppearanceObject appearance) : base(rowHandle, column) { Appearance = appearance; }
+        public AppearanceObject Appearance { get; }
+    }
+
+    public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
+    public class CustomColumnDisplayTextEventArgs : EventArgs
+    {
+        public CustomColumnDisplayTextEventArgs(GridColumn column, object value, string displayText, int listSourceRowIndex) { Column = column; Value = value; DisplayText = displayText; ListSourceRowIndex = listSourceRowIndex; }
+        public GridColumn Column { get; }
+        public object Value { get; }
+        public string DisplayText { get; set; }
+        public int ListSourceRowIndex { get; }
+    }
+
+    public delegate void RowFilterEventHandler(object sender, RowFilterEventArgs e);
+    public class RowFilterEventArgs : EventArgs
+    {
+        public RowFilterEventArgs(int listSourceRow) { ListSourceRow = listSourceRow; Visible = true; }
+        public int ListSourceRow { get; }
+        public bool Visible { get; set; }
+        public bool Handled { get; set; }
+    }
+
+    public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
+    public class CustomRowCellEditEventArgs : CustomRowCellEventArgs
+    {
+        public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem item) : base(rowHandle, column) { RepositoryItem = item; }
+        public RepositoryItem RepositoryItem { get; set; }
+    }
+
+    public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
+    public class ValidateRowEventArgs : EventArgs
+    {
+        public ValidateRowEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; Valid = true; }
+        public int RowHandle { get; }
+        public object Row { get; }
+        public bool Valid { get; set; }
+        public string ErrorText { get; set; }
+    }
+
+    public class OptionsSelection
+    {
+        public bool MultiSelect { get; set; }
+        public bool EnableAppearanceFocusedCell { get; set; } = true;
+        public bool EnableAppearanceFocusedRow { get; set; } = true;
+        public bool EnableAppearanceHideSelection { get; set; } = true;
+    }
+
+    public class ViewColumnFilterInfo
+    {
+        public ViewColumnFilterInfo(GridColumn column, ColumnFilterInfo filter) { Column = column; Filter = filter; }
+        public GridColumn Column { get; }
+        public ColumnFilterInfo Filter { get; }
+    }
+
+    /// <summary>Filters set on a view; a row is shown when it meets all of them.</summary>
+    public class ViewFilter : List<ViewColumnFilterInfo>
+    {
+        internal ColumnView View;
+        public new void Add(ViewColumnFilterInfo info) { RemoveAll(f => f.Column == info.Column); base.Add(info); View?.RefreshData(); }
+        public new void Clear() { base.Clear(); View?.RefreshData(); }
+    }
+
+    /// <summary>Base of the grid's views.</summary>
+    public class BaseView : Component
+    {
+        GridControl grid;
+        int updateCount;
+        public string Name { get; set; }
+        public object Tag { get; set; }
+        public int DetailHeight { get; set; }
+        public bool IsUpdateLocked => updateCount > 0;
+
+        public GridControl GridControl
+        {
+            get { return grid; }
+            set { grid = value; if (value != null && value.MainView == null) value.MainView = this; DataSourceChanged(); }
+        }
+
+        internal virtual void DataSourceChanged() { }
+        public virtual void RefreshData() { }
+        public virtual void LayoutChanged() { }
+        public void BeginUpdate() { updateCount++; }
+        public void EndUpdate() { if (updateCount > 0 && --updateCount == 0) RefreshData(); }
+        public void BeginDataUpdate() => BeginUpdate();
+        public void EndDataUpdate() => EndUpdate();
+        public void Invalidate() { grid?.Display.Invalidate(); }
+    }
+
+    /// <summary>A view with columns over the bound list: row handles, cell values, filter, sort, selection.</summary>
+    public class ColumnView : BaseView
+    {
+        IList list;
+        PropertyDescriptorCollection props;
+        List<int> rows = new List<int>();
+        bool dirty = true;
+        string activeFilterString = "";
+        int focused = GridControl.InvalidRowHandle;
+        internal readonly HashSet<object> selected = new HashSet<object>();
+
+        public ColumnView()
+        {
+            Columns = new GridColumnCollection(this);
+            ActiveFilter = new ViewFilter { View = this };
+        }
+
+        public GridColumnCollection Columns { get; }
+        public ViewFilter ActiveFilter { get; }
+        public GridFormatRuleCollection FormatRules { get; } = new GridFormatRuleCollection();
+        public object Images { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public bool ActiveFilterEnabled { get; set; } = true;
+
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+        public event CellValueChangedEventHandler CellValueChanged;
+        public event CellValueChangedEventHandler CellValueChanging;
+        public event RowFilterEventHandler CustomRowFilter;
+        public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+        public event ValidateRowEventHandler ValidateRow;
+        public event CustomColumnDataEventHandler CustomUnboundColumnData;
+        public event SelectionChangedEventHandler SelectionChanged;
+        public event EventHandler ColumnFilterChanged;
+        public event EventHandler DataSourceChanged_;
+
+        public List<GridColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ThenBy(c => Columns.IndexOf(c)).ToList();
+
+        public string ActiveFilterString
+        {
+            get { return activeFilterString; }
+            set { activeFilterString = value ?? ""; RefreshData(); ColumnFilterChanged?.Invoke(this, EventArgs.Empty); }
+        }
+
+        public void ClearColumnsFilter() { ActiveFilter.Clear(); ActiveFilterString = ""; }
+        public void ClearSorting() { foreach (var c in Columns) { c.sortOrder = ColumnSortOrder.None; c.SortIndex = -1; } RefreshData(); }
+
+        #region data source
+        internal IList List { get { EnsureRows(); return list; } }
+        object ListItem(int listIndex) => list != null && listIndex >= 0 && listIndex < list.Count ? list[listIndex] : null;
+
+        internal override void DataSourceChanged()
+        {
+            if (list is IBindingList old) old.ListChanged -= OnListChanged;
+            list = ResolveList(GridControl?.DataSource, GridControl?.DataMember);
+            props = list == null ? null : ListBindingHelper.GetListItemProperties(list);
+            if (list is IBindingList bl) bl.ListChanged += OnListChanged;
+            if (Columns.Count == 0 && props != null && props.Count > 0) PopulateColumns();
+            selected.Clear();
+            focused = GridControl.InvalidRowHandle;
+            dirty = true;
+            RefreshData();
+        }
+
+        internal static IList ResolveList(object ds, string member)
+        {
+            if (ds is DataSet set) ds = string.IsNullOrEmpty(member) ? (set.Tables.Count > 0 ? set.Tables[0] : null) : set.Tables[member];
+            if (ds is DataTable t) return t.DefaultView;
+            if (ds is IList l) return l;
+            if (ds is IListSource s) return s.GetList();
+            if (ds is IEnumerable e) return e.Cast<object>().ToList();
+            return null;
+        }
+
+        void OnListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted || e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
+                props = ListBindingHelper.GetListItemProperties(list);
+            dirty = true;
+            var d = GridControl?.Display;
+            if (d == null || !d.IsHandleCreated || pendingSync) return;
+            pendingSync = true;
+            try { d.BeginInvoke((Action)(() => { pendingSync = false; RefreshData(); })); } catch { pendingSync = false; }
+        }
+        bool pendingSync;
+
+        void EnsureRows()
+        {
+            if (!dirty) return;
+            dirty = false;
+            var r = new List<int>();
+            if (list != null)
+            {
+                var filters = new List<Func<int, bool>>();
+                if (ActiveFilterEnabled)
+                {
+                    if (!string.IsNullOrWhiteSpace(activeFilterString)) filters.Add(MakeFilter(activeFilterString));
+                    foreach (var f in ActiveFilter) if (!string.IsNullOrWhiteSpace(f.Filter?.FilterString)) filters.Add(MakeFilter(f.Filter.FilterString));
+                }
+                for (int i = 0; i < list.Count; i++)
+                {
+                    if (list[i] is DataRowView drv && drv.Row.RowState == DataRowState.Deleted) continue;
+                    if (!filters.All(f => f(i))) continue;
+                    if (CustomRowFilter != null)
+                    {
+                        var fe = new RowFilterEventArgs(i);
+                        CustomRowFilter(this, fe);
+                        if (fe.Handled && !fe.Visible) continue;
+                    }
+                    r.Add(i);
+                }
+                var sorted = Columns.Where(c => c.SortOrder != ColumnSortOrder.None).OrderBy(c => c.SortIndex < 0 ? int.MaxValue : c.SortIndex).ToList();
+                if (sorted.Count > 0)
+                {
+                    var cmp = Comparer<object>.Create(CompareValues);
+                    IOrderedEnumerable<int> q = null;
+                    foreach (var c in sorted)
+                    {
+                        Func<int, object> key = i => GetListSourceRowCellValue(i, c);
+                        q = q == null ? (c.SortOrder == ColumnSortOrder.Descending ? r.OrderByDescending(key, cmp) : r.OrderBy(key, cmp))
+                                      : (c.SortOrder == ColumnSortOrder.Descending ? q.ThenByDescending(key, cmp) : q.ThenBy(key, cmp));
+                    }
+                    r = q.ToList();
+                }
+            }
+            rows = r;
+        }
+
+        static int CompareValues(object a, object b)
+        {
+            if (a == DBNull.Value) a = null;
+            if (b == DBNull.Value) b = null;
+            if (a == null || b == null) return a == null ? (b == null ? 0 : -1) : 1;
+            if (a.GetType() == b.GetType() && a is IComparable ca) return ca.CompareTo(b);
+            try { return Convert.ToDouble(a).CompareTo(Convert.ToDouble(b)); } catch { return string.Compare(a.ToString(), b.ToString(), StringComparison.CurrentCulture); }
+        }
+
+        static readonly Regex FilterTerm = new Regex(@"^\s*\[(?<f>[^\]]+)\]\s*(?<op>=|<>|!=)\s*(?:'(?<v>(?:[^']|'')*)'|(?<v>[^\s)]+))\s*$");
+
+        /// <summary>Filter text: terms "[field] = 'value'" (or &lt;&gt;) joined by And/Or.</summary>
+        Func<int, bool> MakeFilter(string text)
+        {
+            var ors = Regex.Split(text, @"\s+or\s+", RegexOptions.IgnoreCase).Select(part =>
+                Regex.Split(part.Trim().Trim('(', ')'), @"\s+and\s+", RegexOptions.IgnoreCase).Select(term =>
+                {
+                    var m = FilterTerm.Match(term.Trim().Trim('(', ')'));
+                    if (!m.Success) return (Func<int, bool>)(i => true);
+                    string f = m.Groups["f"].Value, v = m.Groups["v"].Value.Replace("''", "'");
+                    bool eq = m.Groups["op"].Value == "=";
+                    return i =>
+                    {
+                        var val = GetListSourceRowCellValue(i, f);
+                        string s = val == null || val == DBNull.Value ? "" : Convert.ToString(val);
+                        return string.Equals(s, v, StringComparison.OrdinalIgnoreCase) == eq;
+                    };
+                }).ToList()).ToList();
+            return i => ors.Any(ands => ands.All(t => t(i)));
+        }
+
+        public override void RefreshData()
+        {
+            dirty = true;
+            if (IsUpdateLocked || (GridControl?.IsUpdateLocked ?? false)) return;
+            EnsureRows();
+            int prev = focused;
+            if (rows.Count == 0) focused = GridControl.InvalidRowHandle;
+            else if (focused < 0 || focused >= rows.Count) focused = Math.Max(0, Math.Min(rows.Count - 1, focused));
+            SyncDisplay();
+            if (prev != focused) OnFocusedRowChanged(prev, focused);
+        }
+
+        internal virtual void SyncDisplay() { }
+
+        public virtual void PopulateColumns()
+        {
+            Columns.Clear();
+            if (props == null) return;
+            int i = 0;
+            foreach (PropertyDescriptor p in props)
+                Columns.Add(new GridColumn { FieldName = p.Name, Caption = p.DisplayName, VisibleIndex = i++ });
+        }
+
+        internal Type ColumnType(GridColumn c)
+        {
+            if (c.UnboundType != UnboundColumnType.Bound) return c.UnboundType == UnboundColumnType.Boolean ? typeof(bool) : typeof(object);
+            return props?.Find(c.FieldName, true)?.PropertyType;
+        }
+        #endregion
+
+        #region rows and cells
+        public int RowCount { get { EnsureRows(); return rows.Count; } }
+        public int DataRowCount => RowCount;
+        public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount;
+        public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
+        public bool IsEmpty => RowCount == 0;
+
+        public int GetDataSourceRowIndex(int rowHandle) { EnsureRows(); return rowHandle >= 0 && rowHandle < rows.Count ? rows[rowHandle] : -1; }
+        public int GetRowHandle(int dataSourceIndex) { EnsureRows(); return rows.IndexOf(dataSourceIndex) is int h && h >= 0 ? h : GridControl.InvalidRowHandle; }
+        public int GetVisibleRowHandle(int rowVisibleIndex) => IsValidRowHandle(rowVisibleIndex) ? rowVisibleIndex : GridControl.InvalidRowHandle;
+        public int GetVisibleIndex(int rowHandle) => IsValidRowHandle(rowHandle) ? rowHandle : -1;
+        public int GetFocusedDataSourceRowIndex() => GetDataSourceRowIndex(FocusedRowHandle);
+
+        public object GetRow(int rowHandle) => ListItem(GetDataSourceRowIndex(rowHandle));
+        public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
+        public object GetFocusedRow() => GetRow(FocusedRowHandle);
+        public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
+
+        public object GetListSourceRowCellValue(int listSourceRowIndex, string fieldName)
+        {
+            var c = Columns[fieldName];
+            return c != null ? GetListSourceRowCellValue(listSourceRowIndex, c) : ItemValue(ListItem(listSourceRowIndex), fieldName);
+        }
+
+        public object GetListSourceRowCellValue(int listSourceRowIndex, GridColumn column)
+        {
+            var item = ListItem(listSourceRowIndex);
+            if (item == null || column == null) return null;
+            if (column.UnboundType != UnboundColumnType.Bound)
+            {
+                var e = new CustomColumnDataEventArgs(column, listSourceRowIndex, item, true, null);
+                CustomUnboundColumnData?.Invoke(this, e);
+                return e.Value;
+            }
+            return ItemValue(item, column.FieldName);
+        }
+
+        object ItemValue(object item, string field)
+        {
+            if (item == null || string.IsNullOrEmpty(field)) return null;
+            if (item is DataRowView drv) return drv.Row.Table.Columns.Contains(field) && drv.Row.RowState != DataRowState.Deleted && drv.Row.RowState != DataRowState.Detached ? drv[field] : null;
+            var p = props?.Find(field, true) ?? TypeDescriptor.GetProperties(item).Find(field, true);
+            return p?.GetValue(item);
+        }
+
+        public object GetRowCellValue(int rowHandle, string fieldName) => GetListSourceRowCellValue(GetDataSourceRowIndex(rowHandle), fieldName);
+        public object GetRowCellValue(int rowHandle, GridColumn column) => GetListSourceRowCellValue(GetDataSourceRowIndex(rowHandle), column);
+        public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
+        public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
+
+        public string GetRowCellDisplayText(int rowHandle, string fieldName) => GetRowCellDisplayText(rowHandle, Columns[fieldName]);
+        public string GetRowCellDisplayText(int rowHandle, GridColumn column)
+        {
+            if (column == null) return "";
+            int src = GetDataSourceRowIndex(rowHandle);
+            var v = GetListSourceRowCellValue(src, column);
+            string text = column.FormatValue(v);
+            if (CustomColumnDisplayText != null)
+            {
+                var e = new CustomColumnDisplayTextEventArgs(column, v, text, src);
+                CustomColumnDisplayText(this, e);
+                text = e.DisplayText;
+            }
+            return text ?? "";
+        }
+
+        public void SetRowCellValue(int rowHandle, string fieldName, object value)
+        {
+            var c = Columns[fieldName];
+            if (c != null) SetRowCellValue(rowHandle, c, value);
+            else { SetItemValue(GetRow(rowHandle), fieldName, value); RefreshRow(rowHandle); }
+        }
+
+        public void SetRowCellValue(int rowHandle, GridColumn column, object value)
+        {
+            int src = GetDataSourceRowIndex(rowHandle);
+            var item = ListItem(src);
+            if (item == null || column == null) return;
+            if (column.UnboundType != UnboundColumnType.Bound)
+                CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, src, item, false, value));
+            else SetItemValue(item, column.FieldName, value);
+            RefreshRow(rowHandle);
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
+        }
+
+        public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(FocusedRowHandle, fieldName, value);
+        public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(FocusedRowHandle, column, value);
+
+        void SetItemValue(object item, string field, object value)
+        {
+            if (item is DataRowView drv)
+            {
+                var col = drv.Row.Table.Columns[field];
+                if (col == null) return;
+                drv.Row[col] = ConvertTo(value, col.DataType) ?? DBNull.Value;
+                return;
+            }
+            var p = props?.Find(field, true) ?? TypeDescriptor.GetProperties(item).Find(field, true);
+            if (p != null && !p.IsReadOnly) p.SetValue(item, ConvertTo(value, p.PropertyType));
+        }
+
+        internal static object ConvertTo(object value, Type type)
+        {
+            if (value == null || value == DBNull.Value || type == null) return value == DBNull.Value ? null : value;
+            var t = Nullable.GetUnderlyingType(type) ?? type;
+            if (t.IsInstanceOfType(value)) return value;
+            if (value is string s && s.Length == 0 && t != typeof(string)) return null;
+            return t.IsEnum ? Enum.Parse(t, value.ToString()) : Convert.ChangeType(value, t);
+        }
+
+        public virtual void RefreshRow(int rowHandle) { Invalidate(); }
+
+        /// <summary>Adds a new row to the bound list and focuses it.</summary>
+        public void AddNewRow()
+        {
+            var l = List;
+            if (l is DataView dv) { var r = dv.Table.NewRow(); dv.Table.Rows.Add(r); }
+            else if (l is IBindingList bl && bl.AllowNew) bl.AddNew();
+            else return;
+            dirty = true;
+            RefreshData();
+            FocusedRowHandle = RowCount - 1;
+        }
+
+        public void DeleteRow(int rowHandle)
+        {
+            var item = GetRow(rowHandle);
+            if (item == null) return;
+            if (item is DataRowView drv) drv.Row.Delete();
+            else if (!List.IsFixedSize) List.Remove(item);
+            selected.Remove(item);
+            dirty = true;
+            RefreshData();
+        }
+
+        public void DeleteSelectedRows() { foreach (var h in GetSelectedRows().OrderByDescending(h => h)) DeleteRow(h); }
+
+        internal bool RaiseValidateRow(int rowHandle)
+        {
+            if (ValidateRow == null) return true;
+            var e = new ValidateRowEventArgs(rowHandle, GetRow(rowHandle));
+            ValidateRow(this, e);
+            return e.Valid;
+        }
+
+        internal void RaiseCellValueChanging(int rowHandle, GridColumn column, object value) => CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
+        #endregion
+
+        #region focus and selection
+        public OptionsSelection OptionsSelection { get; } = new OptionsSelection();
+        public GridColumn FocusedColumn { get; set; }
+
+        public int FocusedRowHandle
+        {
+            get { EnsureRows(); return focused; }
+            set
+            {
+                int v = IsValidRowHandle(value) ? value : (RowCount > 0 && value >= RowCount ? RowCount - 1 : GridControl.InvalidRowHandle);
+                if (v == focused) return;
+                int prev = focused;
+                focused = v;
+                SyncFocus();
+                OnFocusedRowChanged(prev, v);
+            }
+        }
+
+        internal void OnFocusedRowChanged(int prev, int now) => FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, now));
+        internal virtual void SyncFocus() { }
+        internal void SetFocusedSilently(int h) { focused = h; }
+
+        public int[] GetSelectedRows()
+        {
+            if (!OptionsSelection.MultiSelect) return FocusedRowHandle >= 0 ? new[] { FocusedRowHandle } : new int[0];
+            EnsureRows();
+            var r = new List<int>();
+            for (int h = 0; h < rows.Count; h++) if (selected.Contains(list[rows[h]])) r.Add(h);
+            return r.ToArray();
+        }
+
+        public int SelectedRowsCount => GetSelectedRows().Length;
+        public bool IsRowSelected(int rowHandle) => OptionsSelection.MultiSelect ? GetRow(rowHandle) is object o && selected.Contains(o) : rowHandle == FocusedRowHandle && rowHandle >= 0;
+
+        public void SelectRow(int rowHandle) { var o = GetRow(rowHandle); if (o != null && selected.Add(o)) SelectionDone(CollectionChangeAction.Add, rowHandle); }
+        public void UnselectRow(int rowHandle) { var o = GetRow(rowHandle); if (o != null && selected.Remove(o)) SelectionDone(CollectionChangeAction.Remove, rowHandle); }
+        public void ClearSelection() { selected.Clear(); SelectionDone(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle); }
+        public void SelectAll() { EnsureRows(); foreach (var i in rows) selected.Add(list[i]); SelectionDone(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle); }
+        public void SelectRange(int startRowHandle, int endRowHandle) { for (int h = Math.Min(startRowHandle, endRowHandle); h <= Math.Max(startRowHandle, endRowHandle); h++) { var o = GetRow(h); if (o != null) selected.Add(o); } SelectionDone(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle); }
+
+        internal void SelectionDone(CollectionChangeAction action, int rowHandle)
+        {
+            SyncSelection();
+            SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(action, rowHandle));
+        }
+        internal virtual void SyncSelection() { }
+        #endregion
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    using DevExpress.XtraGrid.Views.Base;
+
+    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
+    public enum EditFormBindingMode { Default, Direct, Cached }
+    public enum GridBestFitMode { Default, Fast, Full }
+    public enum GridMenuType { User, Column, Group, Summary, AutoFilter, Row }
+
+    public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
+    public class RowStyleEventArgs : EventArgs
+    {
+        public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
+        public int RowHandle { get; }
+        public AppearanceObject Appearance { get; }
+        public bool HighPriority { get; set; }
+    }
+
+    public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
+    public class PopupMenuShowingEventArgs : EventArgs
+    {
+        public PopupMenuShowingEventArgs(GridMenuType menuType, GridHitInfo hitInfo, Point point) { MenuType = menuType; HitInfo = hitInfo; Point = point; Allow = true; }
+        public GridMenuType MenuType { get; }
+        public GridHitInfo HitInfo { get; }
+        public Point Point { get; }
+        public bool Allow { get; set; }
+    }
+
+    public class RowClickEventArgs : MouseEventArgs
+    {
+        public RowClickEventArgs(MouseEventArgs e, int rowHandle, GridHitInfo hitInfo) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; HitInfo = hitInfo; }
+        public int RowHandle { get; }
+        public GridHitInfo HitInfo { get; }
+        public bool Handled { get; set; }
+    }
+    public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
+
+    public class OptionsBehavior
+    {
+        public bool Editable { get; set; } = true;
+        public bool ReadOnly { get; set; }
+        public DefaultBoolean AllowAddRows { get; set; }
+        public DefaultBoolean AllowDeleteRows { get; set; }
+        public EditorShowMode EditorShowMode { get; set; }
+    }
+    public class OptionsCustomization
+    {
+        public bool AllowColumnMoving { get; set; } = true;
+        public bool AllowColumnResizing { get; set; } = true;
+        public bool AllowFilter { get; set; } = true;
+        public bool AllowSort { get; set; } = true;
+        public bool AllowGroup { get; set; } = true;
+    }
+    public class OptionsView
+    {
+        public bool ShowGroupPanel { get; set; } = true;
+        public bool ShowIndicator { get; set; } = true;
+        public bool ColumnAutoWidth { get; set; } = true;
+        public bool ColumnHeaderAutoHeight { get; set; }
+        public bool RowAutoHeight { get; set; }
+        public bool ShowColumnHeaders { get; set; } = true;
+        public bool ShowHorizontalLines { get; set; } = true;
+        public bool ShowVerticalLines { get; set; } = true;
+        public bool AllowHtmlDrawHeaders { get; set; }
+        public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
+        public GridBestFitMode BestFitMode { get; set; }
+    }
+    public class OptionsFilter { public bool AllowFilterEditor { get; set; } = true; public bool FilterEditorUseMenuForOperandsAndOperators { get; set; } }
+    public class OptionsFind { public bool AllowFindPanel { get; set; } = true; }
+    public class OptionsMenu { public bool EnableColumnMenu { get; set; } = true; public bool EnableFooterMenu { get; set; } = true; public bool EnableGroupPanelMenu { get; set; } = true; public bool ShowAutoFilterRowItem { get; set; } = true; }
+    public class OptionsPrint { public bool AutoWidth { get; set; } = true; }
+    public class OptionsHint { public bool ShowColumnHeaderHints { get; set; } = true; }
+    public class OptionsEditForm { public EditFormBindingMode BindingMode { get; set; } }
+
+    /// <summary>The grid's table view: shows its rows in the grid control and raises the user's actions as events.</summary>
+    public class GridView : ColumnView
+    {
+        public GridView() { }
+        public GridView(GridControl grid) { GridControl = grid; }
+
+        public OptionsBehavior OptionsBehavior { get; } = new OptionsBehavior();
+        public OptionsCustomization OptionsCustomization { get; } = new OptionsCustomization();
+        public OptionsView OptionsView { get; } = new OptionsView();
+        public OptionsFilter OptionsFilter { get; } = new OptionsFilter();
+        public OptionsFind OptionsFind { get; } = new OptionsFind();
+        public OptionsMenu OptionsMenu { get; } = new OptionsMenu();
+        public OptionsPrint OptionsPrint { get; } = new OptionsPrint();
+        public OptionsHint OptionsHint { get; } = new OptionsHint();
+        public OptionsEditForm OptionsEditForm { get; } = new OptionsEditForm();
+        public DrawFocusRectStyle FocusRectStyle { get; set; }
+        public string GroupFormat { get; set; }
+        public int HorzScrollStep { get; set; }
+        public ScrollVisibility HorzScrollVisibility { get; set; }
+        public ScrollVisibility VertScrollVisibility { get; set; }
+
+        public event RowStyleEventHandler RowStyle;
+        public event RowCellStyleEventHandler RowCellStyle;
+        public event RowCellCustomDrawEventHandler CustomDrawCell;
+        public event CustomRowCellEditEventHandler CustomRowCellEdit;
+        public event PopupMenuShowingEventHandler PopupMenuShowing;
+        public event RowClickEventHandler RowClick;
+        public event CancelEventHandler ShowingEditor;
+        public event DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler ValidatingEditor;
+        public event EventHandler Click, DoubleClick;
+        public event MouseEventHandler MouseDown, MouseUp, MouseMove;
+        public event KeyEventHandler KeyDown, KeyUp;
+        public event KeyPressEventHandler KeyPress;
+
+        GridDisplay Display => GridControl?.MainView == this ? GridControl.Display : null;
+
+        public int TopRowIndex
+        {
+            get { var d = Display; return d != null && d.RowCount > 0 ? d.FirstDisplayedScrollingRowIndex : 0; }
+            set { var d = Display; if (d != null && value >= 0 && value < d.RowCount) d.FirstDisplayedScrollingRowIndex = value; }
+        }
+
+        public void MakeRowVisible(int rowHandle) { TopRowIndex = rowHandle; }
+        public void BestFitColumns() { Display?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells); }
+        public override void LayoutChanged() { SyncDisplay(); }
+        public override void RefreshRow(int rowHandle) { var d = Display; if (d != null && rowHandle >= 0 && rowHandle < d.RowCount) d.InvalidateRow(rowHandle); }
+
+        /// <summary>Copies the selected rows' visible cells to the clipboard, tab-separated.</summary>
+        public void CopyToClipboard()
+        {
+            var cols = VisibleColumns;
+            var lines = GetSelectedRows().Select(h => string.Join("\t", cols.Select(c => GetRowCellDisplayText(h, c))));
+            var text = string.Join(Environment.NewLine, lines);
+            if (text.Length > 0) try { Clipboard.SetText(text); } catch (Exception) { }
+        }
+
+        public GridHitInfo CalcHitInfo(Point pt)
+        {
+            var hi = new GridHitInfo { HitPoint = pt };
+            var d = Display;
+            if (d == null) return hi;
+            var h = d.HitTest(pt.X, pt.Y);
+            hi.Column = h.ColumnIndex >= 0 && h.ColumnIndex < d.Columns.Count ? d.Columns[h.ColumnIndex].Tag as GridColumn : null;
+            if (h.Type == DataGridViewHitTestType.Cell || h.Type == DataGridViewHitTestType.RowHeader)
+            {
+                hi.RowHandle = h.RowIndex;
+                hi.HitTest = h.Type == DataGridViewHitTestType.Cell ? GridHitTest.RowCell : GridHitTest.RowIndicator;
+            }
+            else if (h.Type == DataGridViewHitTestType.ColumnHeader) hi.HitTest = GridHitTest.Column;
+            else if (h.Type == DataGridViewHitTestType.TopLeftHeader) hi.HitTest = GridHitTest.ColumnPanel;
+            else hi.HitTest = GridHitTest.EmptyRow;
+            return hi;
+        }
+        public GridHitInfo CalcHitInfo(int x, int y) => CalcHitInfo(new Point(x, y));
+
+        public void ShowEditor() { var d = Display; if (d?.CurrentCell != null) d.BeginEdit(true); }
+        public void CloseEditor() { Display?.EndEdit(); }
+        public bool PostEditor() { return Display?.EndEdit() ?? true; }
+        public bool UpdateCurrentRow() { PostEditor(); return RaiseValidateRow(FocusedRowHandle); }
+        public void HideEditor() { Display?.CancelEdit(); }
+        public void MoveFirst() { FocusedRowHandle = 0; }
+        public void MoveLast() { FocusedRowHandle = RowCount - 1; }
+        public void MoveNext() { FocusedRowHandle = FocusedRowHandle + 1; }
+        public void MovePrev() { if (FocusedRowHandle > 0) FocusedRowHandle = FocusedRowHandle - 1; }
+
+        #region display
+        internal override void SyncDisplay()
+        {
+            var d = Display;
+            if (d == null) return;
+            d.Syncing = true;
+            try
+            {
+                d.CancelEdit();
+                var cols = VisibleColumns;
+                bool same = d.Columns.Count == cols.Count && cols.Select((c, i) => d.Columns[i].Tag == c).All(b => b);
+                if (!same)
+                {
+                    d.RowCount = 0;
+                    d.Columns.Clear();
+                    foreach (var c in cols)
+                    {
+                        var t = ColumnType(c);
+                        DataGridViewColumn dc = t == typeof(bool) || t == typeof(bool?) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                        dc.Tag = c;
+                        dc.SortMode = DataGridViewColumnSortMode.Programmatic;
+                        d.Columns.Add(dc);
+                    }
+                }
+                for (int i = 0; i < cols.Count; i++)
+                {
+                    var c = cols[i]; var dc = d.Columns[i];
+                    dc.HeaderText = c.GetCaption();
+                    if (c.Width > 0 && !OptionsView.ColumnAutoWidth) dc.Width = c.Width;
+                    dc.AutoSizeMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.NotSet;
+                    dc.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
+                    dc.HeaderCell.SortGlyphDirection = c.SortOrder == ColumnSortOrder.Ascending ? SortOrder.Ascending : c.SortOrder == ColumnSortOrder.Descending ? SortOrder.Descending : SortOrder.None;
+                }
+                d.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
+                d.RowHeadersVisible = OptionsView.ShowIndicator;
+                d.MultiSelect = OptionsSelection.MultiSelect;
+                d.AllowUserToResizeColumns = OptionsCustomization.AllowColumnResizing;
+                d.AllowUserToOrderColumns = false;
+                if (d.RowCount != RowCount) d.RowCount = RowCount;
+                d.Invalidate();
+            }
+            finally { d.Syncing = false; }
+            SyncFocus();
+            SyncSelection();
+        }
+
+        internal override void SyncFocus()
+        {
+            var d = Display;
+            if (d == null || d.RowCount != RowCount || d.Columns.Count == 0) return;
+            int h = FocusedRowHandle;
+            d.Syncing = true;
+            try
+            {
+                if (h >= 0 && h < d.RowCount)
+                {
+                    int ci = d.CurrentCell != null ? d.CurrentCell.ColumnIndex : 0;
+                    if (d.CurrentCell == null || d.CurrentCell.RowIndex != h) d.CurrentCell = d.Rows[h].Cells[Math.Max(0, Math.Min(ci, d.Columns.Count - 1))];
+                }
+                else d.CurrentCell = null;
+            }
+            catch (InvalidOperationException) { }
+            finally { d.Syncing = false; }
+        }
+
+        internal override void SyncSelection()
+        {
+            var d = Display;
+            if (d == null || d.RowCount != RowCount) return;
+            d.Syncing = true;
+            try
+            {
+                if (!OptionsSelection.MultiSelect) return;
+                for (int h = 0; h < d.RowCount; h++)
+                {
+                    bool s = IsRowSelected(h);
+                    if (d.Rows[h].Selected != s) d.Rows[h].Selected = s;
+                }
+            }
+            finally { d.Syncing = false; }
+        }
+
+        internal void FocusRowFromDisplay(int rowHandle, GridColumn column)
+        {
+            FocusedColumn = column;
+            if (rowHandle == FocusedRowHandle) return;
+            int prev = FocusedRowHandle;
+            if (prev >= 0 && !RaiseValidateRow(prev)) { SyncFocus(); return; }
+            SetFocusedSilently(rowHandle);
+            OnFocusedRowChanged(prev, rowHandle);
+        }
+
+        internal void SelectionFromDisplay()
+        {
+            if (!OptionsSelection.MultiSelect) return;
+            var d = Display;
+            selected.Clear();
+            foreach (DataGridViewRow r in d.SelectedRows) { var o = GetRow(r.Index); if (o != null) selected.Add(o); }
+            SelectionDone(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle);
+        }
+
+        internal void ToggleSort(GridColumn c)
+        {
+            if (!OptionsCustomization.AllowSort || !c.OptionsColumn.AllowSort) return;
+            var next = c.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
+            foreach (var o in Columns) if (o != c) { o.sortOrder = ColumnSortOrder.None; o.SortIndex = -1; }
+            c.SortIndex = 0;
+            c.SortOrder = next;
+        }
+
+        internal bool EditorShowing(int rowHandle, GridColumn c)
+        {
+            var e = new CancelEventArgs();
+            ShowingEditor?.Invoke(this, e);
+            return !e.Cancel;
+        }
+
+        internal void EditorPush(int rowHandle, GridColumn c, object value)
+        {
+            if (ValidatingEditor != null)
+            {
+                var ve = new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs(value);
+                ValidatingEditor(this, ve);
+                if (!ve.Valid) { if (!string.IsNullOrEmpty(ve.ErrorText)) MessageBox.Show(ve.ErrorText); return; }
+                value = ve.Value;
+            }
+            try { value = ConvertTo(value, ColumnType(c)); } catch (Exception) { return; }
+            RaiseCellValueChanging(rowHandle, c, value);
+            SetRowCellValue(rowHandle, c, value);
+        }
+
+        internal AppearanceObject CellAppearance(int rowHandle, GridColumn c)
+        {
+            if (RowStyle == null && RowCellStyle == null) return null;
+            var app = new AppearanceObject();
+            RowStyle?.Invoke(this, new RowStyleEventArgs(rowHandle, app));
+            RowCellStyle?.Invoke(this, new RowCellStyleEventArgs(rowHandle, c, app));
+            return app;
+        }
+
+        internal bool CustomDrawCellHandled(Graphics g, Rectangle bounds, int rowHandle, GridColumn c, DataGridViewCellStyle style)
+        {
+            if (CustomDrawCell == null) return false;
+            var app = new AppearanceObject { BackColor = style.BackColor, ForeColor = style.ForeColor, Font = style.Font };
+            var e = new RowCellCustomDrawEventArgs(g, bounds, app, rowHandle, c, GetRowCellValue(rowHandle, c), GetRowCellDisplayText(rowHandle, c));
+            CustomDrawCell(this, e);
+            return e.Handled;
+        }
+
+        internal RepositoryItem CellEdit(int rowHandle, GridColumn c)
+        {
+            var e = new CustomRowCellEditEventArgs(rowHandle, c, c.ColumnEdit);
+            CustomRowCellEdit?.Invoke(this, e);
+            return e.RepositoryItem;
+        }
+
+        internal void RowClicked(MouseEventArgs m, int rowHandle)
+        {
+            var d = Display;
+            var pt = d.PointToClient(Control.MousePosition);
+            RowClick?.Invoke(this, new RowClickEventArgs(new MouseEventArgs(m.Button, m.Clicks, pt.X, pt.Y, 0), rowHandle, CalcHitInfo(pt)));
+        }
+
+        internal void RowDoubleClicked(MouseEventArgs m, int rowHandle)
+        {
+            var d = Display;
+            var pt = d.PointToClient(Control.MousePosition);
+            RowClick?.Invoke(this, new RowClickEventArgs(new MouseEventArgs(m.Button, 2, pt.X, pt.Y, 0), rowHandle, CalcHitInfo(pt)));
+        }
+
+        internal void ShowPopupMenu(Point pt)
+        {
+            var hi = CalcHitInfo(pt);
+            var type = hi.InColumn ? GridMenuType.Column : hi.InRow ? GridMenuType.Row : GridMenuType.User;
+            PopupMenuShowing?.Invoke(this, new PopupMenuShowingEventArgs(type, hi, pt));
+        }
+
+        internal void RaiseMouse(int kind, MouseEventArgs e) { (kind == 0 ? MouseDown : kind == 1 ? MouseUp : MouseMove)?.Invoke(this, e); }
+        internal void RaiseClick(EventArgs e) => Click?.Invoke(this, e);
+        internal void RaiseDoubleClick(EventArgs e) => DoubleClick?.Invoke(this, e);
+        internal void RaiseKeyDown(KeyEventArgs e) => KeyDown?.Invoke(this, e);
+        internal void RaiseKeyUp(KeyEventArgs e) => KeyUp?.Invoke(this, e);
+        internal void RaiseKeyPress(KeyPressEventArgs e) => KeyPress?.Invoke(this, e);
+        #endregion
+    }
+
+}
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
+{
+    public enum GridHitTest { None, Column, ColumnPanel, RowCell, RowIndicator, EmptyRow, Row }
+
+    /// <summary>What lies under a point of a grid view.</summary>
+    public class GridHitInfo
+    {
+        public Point HitPoint { get; set; }
+        public int RowHandle { get; set; } = GridControl.InvalidRowHandle;
+        public Columns.GridColumn Column { get; set; }
+        public GridHitTest HitTest { get; set; }
+        public bool InRow => HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator || HitTest == GridHitTest.Row;
+        public bool InRowCell => HitTest == GridHitTest.RowCell;
+        public bool InDataRow => InRow && RowHandle >= 0;
+        public bool InColumn => HitTest == GridHitTest.Column;
+        public bool InColumnPanel => HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel;
+        public bool IsValid => HitTest != GridHitTest.None;
+    }
+}
