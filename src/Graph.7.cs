@@ -8,7 +8,6 @@ using DevExpress.XtraBars;
 using EdgeApp.Common;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
-using DevExpress.Data.Helpers;
 using static EdgeApp.Common.Constant;
 using static EdgeApp.DBService.DBConst;
 using DevExpress.XtraCharts.Designer.Native;

@@ -1,7 +1,6 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
-using DevExpress.XtraTreeList.Blending;
 using static EdgeApp.Main.Scheduler;
 using System;
 using System.Collections.Generic;

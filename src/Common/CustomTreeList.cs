@@ -1,6 +1,5 @@
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.ViewInfo;
-using DevExpress.XtraTreeList.ViewInfo.Internal;
 using System.Drawing;
 
 namespace EdgeApp.Common

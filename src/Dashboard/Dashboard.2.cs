@@ -16,7 +16,6 @@ using EdgeApp._Demo;
 using EdgeApp.Dashboard;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Utils;
 using DevExpress.XtraRichEdit.API.Native;
 using DevExpress.XtraSpreadsheet.Model;
 using DevExpress.XtraTab;

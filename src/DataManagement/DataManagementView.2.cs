@@ -8,7 +8,6 @@ namespace EdgeApp.DataManagement
     using DevExpress.XtraCharts;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraGrid.Columns;
-    using DevExpress.XtraGrid.Views.BandedGrid;
     using DevExpress.XtraTreeList;
 
     using EdgeApp.Common;

@@ -17,7 +17,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using EdgeApp.Common;
 using EdgeApp.Main;
-using PopupMenuEventArgs = DevExpress.XtraGrid.Views.Grid.PopupMenuEventArgs;
 using static EdgeApp.Report.PullDownReportUtil;
 #endregion
 

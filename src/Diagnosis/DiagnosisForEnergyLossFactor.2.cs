@@ -15,7 +15,6 @@ using EdgeApp.Models;
 using DevExpress.XtraGrid.Views.Base;
 using System.Linq;
 using static EdgeApp.Main.EdgeScheduler;
-using DevExpress.XtraGrid.Localization;
 
 namespace EdgeApp.Diagnosis
 {

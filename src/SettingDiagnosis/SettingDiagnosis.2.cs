@@ -7,7 +7,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using EdgeApp.Main;
 using DevExpress.XtraBars;
-using DevExpress.XtraTreeList.Data;
 using EdgeApp.Common;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;

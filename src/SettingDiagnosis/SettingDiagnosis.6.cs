@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Mvvm.Native;
-using DevExpress.Data.PivotGrid;
 using DevExpress.XtraCharts;
 using System.Data;
 using System.Data.SQLite;

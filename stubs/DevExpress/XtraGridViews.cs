@@ -86,13 +86,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool Handled { get; set; }
     }
 
-    public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
-    public class CustomRowCellEditEventArgs : CustomRowCellEventArgs
-    {
-        public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem item) : base(rowHandle, column) { RepositoryItem = item; }
-        public RepositoryItem RepositoryItem { get; set; }
-    }
-
     public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
     public class ValidateRowEventArgs : EventArgs
     {
@@ -546,6 +539,13 @@ namespace DevExpress.XtraGrid.Views.Grid
     public enum EditFormBindingMode { Default, Direct, Cached }
     public enum GridBestFitMode { Default, Fast, Full }
     public enum GridMenuType { User, Column, Group, Summary, AutoFilter, Row }
+
+    public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
+    public class CustomRowCellEditEventArgs : CustomRowCellEventArgs
+    {
+        public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem item) : base(rowHandle, column) { RepositoryItem = item; }
+        public RepositoryItem RepositoryItem { get; set; }
+    }
 
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
     public class RowStyleEventArgs : EventArgs
