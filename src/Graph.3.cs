@@ -8,7 +8,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraSpreadsheet.Commands.Internal;
 using DevExpress.XtraTreeList;
 using EdgeApp.Common;
 using EdgeApp.Main;

@@ -15,7 +15,6 @@ using DevExpress.XtraCharts.Designer.Native;
 using DevExpress.XtraEditors.DXErrorProvider;
 using static EdgeApp.DBService.DBUtil;
 using DevExpress.XtraLayout;
-using DevExpress.XtraRichEdit.Fields;
 using DevExpress.Charts.Native;
 using System.Runtime.CompilerServices;
 using DevExpress.XtraEditors.Controls;

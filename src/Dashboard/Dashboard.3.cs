@@ -22,7 +22,6 @@ namespace EdgeApp.Dashboard {
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraSpreadsheet;
-    using DevExpress.XtraSpreadsheet.Commands;
     using DevExpress.XtraTab;
     using DevExpress.XtraTab.ViewInfo;
     using EdgeApp.Common;

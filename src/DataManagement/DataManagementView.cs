@@ -10,7 +10,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using DevExpress.XtraLayout.Utils;
-using DevExpress.XtraSpreadsheet.Commands;
 using DevExpress.XtraTreeList.Nodes;
 using EdgeApp.Common;
 using EdgeApp.Main;

@@ -13,8 +13,6 @@ using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraTreeList;
 using DevExpress.Utils;
 using DevExpress.Spreadsheet;
-using DevExpress.Spreadsheet.Export.Xls;
-using DevExpress.XtraRichEdit.Services;
 using DevExpress.XtraBars;
 using DevExpress.Utils.Layout;
 using DevExpress.Utils.Menu;

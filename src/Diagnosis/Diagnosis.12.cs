@@ -9,8 +9,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraCharts.UserDesigner;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraSpreadsheet;
-using DevExpress.XtraSpreadsheet.Api.Native;
-using DevExpress.XtraSpreadsheet.Commands;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
@@ -22,7 +20,6 @@ using EdgeApp.Main;
 using EdgeApp.Common;
 using DTUtils = EdgeApp.Common.DiagnosisUtils;
 
-using DevExpress.XtraSpreadsheet.Export.Xlsx;
 
 
 namespace EdgeApp.Diagnosis

@@ -12,7 +12,6 @@ namespace EdgeApp.Diagnosis
 	using DevExpress.XtraGrid.Views.Grid;
 	using DevExpress.XtraLayout;
 	using DevExpress.XtraLayout.Utils;
-	using DevExpress.XtraSpreadsheet.Model;
 	using DevExpress.XtraTab;
 	using EdgeApp.Common;
 	using EdgeApp.Main;

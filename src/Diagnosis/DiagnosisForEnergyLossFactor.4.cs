@@ -2,7 +2,6 @@ using DevExpress.Spreadsheet;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraExport;
 using DevExpress.XtraSpreadsheet;
 using System;
 using System.Collections.Generic;

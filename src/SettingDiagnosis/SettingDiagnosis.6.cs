@@ -5,7 +5,6 @@ using EdgeApp.Common;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.Mvvm.Native;
 using DevExpress.Data.PivotGrid;
 using DevExpress.XtraCharts;
 using System.Data;

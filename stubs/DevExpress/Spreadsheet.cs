@@ -5,13 +5,11 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using ClosedXML.Excel;
 
 namespace DevExpress.Spreadsheet
 {
-    public enum DocumentFormat { Undefined, Xlsx }
     public enum BorderLineStyle { None, Thin, Medium, Dashed, Dotted, Thick, Double, Hair }
     public enum SpreadsheetHorizontalAlignment { General, Left, Center, Right, Fill, Justify, CenterContinuous, Distributed }
 
@@ -23,9 +21,6 @@ namespace DevExpress.Spreadsheet
         WorksheetCollection Worksheets { get; }
         void BeginUpdate();
         void EndUpdate();
-        bool LoadDocument(string fileName);
-        bool LoadDocument(Stream stream);
-        void SaveDocument(string fileName, DocumentFormat format = DocumentFormat.Xlsx);
     }
 
     /// <summary>A workbook: its sheets live in a ClosedXML workbook, replaced as a whole on load.</summary>
@@ -37,9 +32,7 @@ namespace DevExpress.Spreadsheet
 
         public bool CreateNewDocument() { Set(new XLWorkbook()); Book.AddWorksheet("Sheet1"); return true; }
         public bool LoadDocument(string fileName) { Set(new XLWorkbook(fileName)); return true; }
-        public bool LoadDocument(Stream stream) { Set(new XLWorkbook(stream)); return true; }
-        public void SaveDocument(string fileName, DocumentFormat format = DocumentFormat.Xlsx) => Book.SaveAs(fileName);
-        public void SaveDocument(Stream stream, DocumentFormat format = DocumentFormat.Xlsx) => Book.SaveAs(stream);
+        public void SaveDocument(string fileName) => Book.SaveAs(fileName);
         public void BeginUpdate() { }
         public void EndUpdate() { }
         public void Dispose() { }
@@ -303,6 +296,5 @@ namespace DevExpress.XtraSpreadsheet
             catch (Exception) { return false; }
         }
         public void SaveDocument(string fileName) => document.SaveDocument(fileName);
-        public void SaveDocument(string fileName, DocumentFormat format) => document.SaveDocument(fileName, format);
     }
 }
