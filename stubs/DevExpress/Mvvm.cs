@@ -169,7 +169,7 @@ namespace DevExpress.Utils.MVVM
         }
 
         /// <summary>Keeps one target item (a control, a tab page) per item of the view model's collection.</summary>
-        public void SetItemsSourceBinding<TTarget, TTargetItem, TSourceItem>(TTarget target, Expression<Func<TTarget, IEnumerable<TTargetItem>>> targetItems,
+        public void SetItemsSourceBinding<TTarget, TTargetItem, TSourceItem>(TTarget target, Expression<Func<TTarget, IEnumerable>> targetItems,
             Expression<Func<TViewModel, IEnumerable<TSourceItem>>> sourceItems, Func<TTargetItem, TSourceItem, bool> match, Func<TSourceItem, TTargetItem> create,
             Action<TTargetItem, TSourceItem> clear = null, Action<TTargetItem, TSourceItem> update = null)
         {
@@ -199,7 +199,7 @@ namespace DevExpress.Utils.MVVM
                     if (p.Value is INotifyPropertyChanged n) n.PropertyChanged -= itemChanged;
                     clear?.Invoke(p.Key, p.Value);
                     var targets = getTargets(target);
-                    if (targets.Contains(p.Key)) Invoke(targets, "Remove", p.Key);
+                    if (targets.Cast<object>().Contains(p.Key)) Invoke(targets, "Remove", p.Key);
                 }
                 foreach (var d in source.Where(d => !made.Any(p => match(p.Key, d))))
                 {
@@ -207,7 +207,7 @@ namespace DevExpress.Utils.MVVM
                     if (t == null) continue;
                     made.Add(new KeyValuePair<TTargetItem, TSourceItem>(t, d));
                     var targets = getTargets(target);
-                    if (!targets.Contains(t)) Invoke(targets, "Add", t);
+                    if (!targets.Cast<object>().Contains(t)) Invoke(targets, "Add", t);
                     if (d is INotifyPropertyChanged n) n.PropertyChanged += itemChanged;
                     update?.Invoke(t, d);
                 }
