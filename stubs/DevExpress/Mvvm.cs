@@ -222,9 +222,11 @@ namespace DevExpress.Utils.MVVM
             else collection.GetType().GetMethod(method, new[] { item.GetType() })?.Invoke(collection, new[] { item });
         }
 
-        static void OnUiThread(object target, Action a)
+        // Changes raised off the UI thread are handed to the control (or the context's container) to apply.
+        void OnUiThread(object target, Action a)
         {
-            if (target is Control c && c.InvokeRequired && c.IsHandleCreated) c.Invoke(a); else a();
+            var c = target as Control ?? context.ContainerControl;
+            if (c != null && c.InvokeRequired && c.IsHandleCreated) c.Invoke(a); else a();
         }
 
         static object ChangeType(object v, Type type)
