@@ -163,15 +163,3 @@ namespace DevExpress.XtraRichEdit.API.Native
         }
     }
 }
-
-namespace DevExpress.Office.Utils
-{
-    /// <summary>Document units are 1/300 inch.</summary>
-    public static class Units
-    {
-        public static Point PixelsToDocuments(Point point, float dpiX, float dpiY)
-            => new Point((int)(point.X * 300f / dpiX), (int)(point.Y * 300f / dpiY));
-        public static Point DocumentsToPixels(Point point, float dpiX, float dpiY)
-            => new Point((int)(point.X * dpiX / 300f), (int)(point.Y * dpiY / 300f));
-    }
-}
