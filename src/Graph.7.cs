@@ -13,7 +13,11 @@ using static EdgeApp.DBService.DBConst;
 using DevExpress.XtraEditors.DXErrorProvider;
 using static EdgeApp.DBService.DBUtil;
 using DevExpress.XtraLayout;
+<<<<<<< HEAD
 using DevExpress.XtraRichEdit.Fields;
+=======
+using DevExpress.Charts.Native;
+>>>>>>> sheet
 using System.Runtime.CompilerServices;
 using DevExpress.XtraEditors.Controls;
 
