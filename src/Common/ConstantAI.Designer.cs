@@ -3468,5 +3468,86 @@ namespace EdgeApp.Common {
                 return ResourceManager.GetString("TIME_FORMAT_YYYYMMDDHHMM", resourceCulture);
             }
         }
+        
+        public static string DIALOG_TITLE_MESSAGE {
+            get {
+                return ResourceManager.GetString("DIALOG_TITLE_MESSAGE", resourceCulture);
+            }
+        }
+        
+        public static string GL_IROHA_OCU_LINE_ID {
+            get {
+                return ResourceManager.GetString("GL_IROHA_OCU_LINE_ID", resourceCulture);
+            }
+        }
+        
+        public static string LSTG05_MSG_WRITE_ERROR {
+            get {
+                return ResourceManager.GetString("LSTG05_MSG_WRITE_ERROR", resourceCulture);
+            }
+        }
+        
+        public static string LSTG05_MSG_WRITE_SUCCEED {
+            get {
+                return ResourceManager.GetString("LSTG05_MSG_WRITE_SUCCEED", resourceCulture);
+            }
+        }
+        
+        public static string LSTR_BREAKTIME1_NOSET {
+            get {
+                return ResourceManager.GetString("LSTR_BREAKTIME1_NOSET", resourceCulture);
+            }
+        }
+        
+        public static string LSTR_BREAKTIME2_NOSET {
+            get {
+                return ResourceManager.GetString("LSTR_BREAKTIME2_NOSET", resourceCulture);
+            }
+        }
+        
+        public static string LSTR_BREAKTIME3_NOSET {
+            get {
+                return ResourceManager.GetString("LSTR_BREAKTIME3_NOSET", resourceCulture);
+            }
+        }
+        
+        public static string LSTR_DIAGNOSISSETTING_SYNC_DB_INFO_CANCELL {
+            get {
+                return ResourceManager.GetString("LSTR_DIAGNOSISSETTING_SYNC_DB_INFO_CANCELL", resourceCulture);
+            }
+        }
+        
+        public static string LSTR_DIAGNOSISSETTING_SYNC_DB_INFO_ERROR {
+            get {
+                return ResourceManager.GetString("LSTR_DIAGNOSISSETTING_SYNC_DB_INFO_ERROR", resourceCulture);
+            }
+        }
+        
+        public static string LSTR_DIAGNOSISSETTING_SYNC_DIAGNOSIS_BREAKTIME {
+            get {
+                return ResourceManager.GetString("LSTR_DIAGNOSISSETTING_SYNC_DIAGNOSIS_BREAKTIME", resourceCulture);
+            }
+        }
+        
+        public static string LSTR_DIAGNOSISSETTING_SYNC_DIAGNOSIS_TIME {
+            get {
+                return ResourceManager.GetString("LSTR_DIAGNOSISSETTING_SYNC_DIAGNOSIS_TIME", resourceCulture);
+            }
+        }
+        
+        public static string LSTR_DIAGNOSISSETTING_SYNC_NOTARGETNORECORD {
+            get {
+                return ResourceManager.GetString("LSTR_DIAGNOSISSETTING_SYNC_NOTARGETNORECORD", resourceCulture);
+            }
+        }
+        
+        // 数値として使われる定数（リソースではない）
+        public const int DASHBOARD_COUNT_ZERO = 0;
+        public const int DASHBOARD_TAB_COUNT_ZERO = 0;
+        public const int DASHBOARD_DIAGNOSIS_PANEL_TYPE_INDEX_ZERO = 0;
+        public const int DASHBOARD_DIAGNOSIS_PANEL_LIST_CHART_INDEX_ZERO = 0;
+        public const int DASHBOARD_DIAGNOSIS_PANEL_LIST_CHART_INDEX_ONE = 1;
+        // line_info.p_setting: 1 = 生産数あり
+        public const int LSTG01_CTRL_NUM_OF_PROD = 1;
     }
 }
