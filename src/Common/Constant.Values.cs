@@ -19,12 +19,12 @@ namespace EdgeApp.Common {
         internal const int PANEL_TYPE_GRAPH = 0;
         internal const int PANEL_TYPE_NUMERICAL = 1;
         internal const int PANEL_TYPE_IMAGE = 2;
-        internal const int PANEL_TYPE_WORST_ORDER = PanelData.WORST_RANKING;
-        internal const int PANEL_TYPE_ENERGY_LOSS = PanelData.ENERGY_LOSS;
-        internal const int PANEL_TYPE_FACTOR = PanelData.FACTOR_EV;
-        internal const int PANEL_TYPE_KAIZEN_COST = PanelData.KAIZEN_EV;
-        internal const int PANEL_TYPE_KAIZEN_FACTOR = PanelData.KAIZEN_FACTOR;
-        internal const int PANEL_ENERGYLOSS_EMPHASIS5 = (int)PanelData.Energyloss_Type.EMPHASIS5;
+        internal const int PANEL_TYPE_WORST_ORDER = 10;     // PanelData.WORST_RANKING
+        internal const int PANEL_TYPE_ENERGY_LOSS = 11;     // PanelData.ENERGY_LOSS
+        internal const int PANEL_TYPE_FACTOR = 12;          // PanelData.FACTOR_EV
+        internal const int PANEL_TYPE_KAIZEN_COST = 14;     // PanelData.KAIZEN_EV
+        internal const int PANEL_TYPE_KAIZEN_FACTOR = 15;   // PanelData.KAIZEN_FACTOR
+        internal const int PANEL_ENERGYLOSS_EMPHASIS5 = 0;  // PanelData.Energyloss_Type.EMPHASIS5
 
         // カードパネルの期間種別 (CreateCardPanel の差分期間ラジオの順)
         internal const int PANEL_KIND_THIS_HOUR = 0;
