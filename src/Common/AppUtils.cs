@@ -466,6 +466,56 @@ namespace EdgeApp.Common
         }
 
         /// <summary>
+        /// 情報メッセージ表示
+        /// </summary>
+        /// <param name='message'>表示するメッセージ文字列</param>
+        /// <param name='title'>タイトル</param>
+        public static void ShowInformationMessage(string message, string title)
+        {
+            if (message == null)
+            {
+                throw new ArgumentNullException();
+            }
+
+            XtraMessageBox.Show(message, title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>
+        /// 確認YesNoメッセージ表示
+        /// </summary>
+        /// <param name='message'>表示するメッセージ文字列</param>
+        /// <returns>ダイアログ結果</returns>
+        public static DialogResult ShowConfirmMessageYesNo(string message)
+        {
+            if (message == null)
+            {
+                throw new ArgumentNullException();
+            }
+
+            return XtraMessageBox.Show(message, Constant.APP_PETNAME, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+        }
+
+        /// <summary>
+        /// 処理結果コードを判定し、失敗時はエラーメッセージを表示する
+        /// </summary>
+        /// <param name='resultCode'>EdgeApp.Main.ProcessCode の値</param>
+        /// <returns>正常終了の場合はTrue</returns>
+        public static bool CheckResultCode(int resultCode)
+        {
+            switch ((EdgeApp.Main.ProcessCode)resultCode)
+            {
+                case EdgeApp.Main.ProcessCode.NO_ERROR:
+                    return true;
+                case EdgeApp.Main.ProcessCode.FAILED_SELECT:
+                    ShowErrorMessage(Constant.SETTING_MSG_ERROR_DB_READ);
+                    return false;
+                default:
+                    ShowErrorMessage(Constant.SETTING_MSG_ERROR_DB_WRITE);
+                    return false;
+            }
+        }
+
+        /// <summary>
         /// ExcelファイルからDataTableを読み込みます。
         /// </summary>
         /// <param name='filePath'>ファイルパス</param>
@@ -1092,7 +1142,7 @@ namespace EdgeApp.Common
         /// 初期パス設定
         /// </summary>
         /// <param name='inPath'>初期指定パス</param>
-        public static string GetInitialPath(string inPath)
+        public static string GetInitialPath(this string inPath)
         {
             string initPath;
             if (!System.IO.Directory.Exists(inPath))

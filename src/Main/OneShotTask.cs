@@ -58,12 +58,61 @@ namespace EdgeApp.Main
             }
         }
 
+        // 名前なしで処理を準備し、ExecuteAsync / EmbedProgressBar で実行する呼び方
+        Func<OneShotTask, object[], int> _pendingAction;
+        object[] _pendingDatas;
+        string _message;
+
+        /// <summary>Doに渡す処理</summary>
+        public delegate int OneShotMethod(OneShotTask task, object[] userDatas);
+
+        public OneShotTask() { }
+
+        /// <summary>進捗メッセージと表示間隔(ms)を持つタスク</summary>
+        public OneShotTask(string message, int interval) { _message = message; }
+
+        /// <summary>Doで実行した処理の戻り値</summary>
+        public int RetValue { get; private set; }
+
+        /// <summary>処理が残す完了メッセージ</summary>
+        public string RetMessage { get; set; }
+
+        public OneShotTask Start(Func<OneShotTask, object[], int> userAction, object[] userDatas)
+        {
+            _pendingAction = userAction;
+            _pendingDatas = userDatas;
+            return this;
+        }
+
+        public Task<int> ExecuteAsync()
+        {
+            return Start(nameof(OneShotTask), _pendingAction, _pendingDatas);
+        }
+
+        public static OneShotTask Call(Func<OneShotTask, object[], int> userAction)
+        {
+            return new OneShotTask().Start(userAction, null);
+        }
+
+        /// <summary>準備した処理を実行し、0(正常)ならtrue</summary>
+        public async Task<bool> EmbedProgressBar()
+        {
+            return await ExecuteAsync() == 0;
+        }
+
+        /// <summary>処理を実行し、正常終了で完了メッセージがある場合にtrue（それ以外はRetValueで判定）</summary>
+        public async Task<bool> Do(OneShotMethod method, params object[] userDatas)
+        {
+            RetValue = await Start(method.Method.Name, new Func<OneShotTask, object[], int>(method), userDatas);
+            return RetValue == 0 && !string.IsNullOrEmpty(RetMessage);
+        }
+
         /// <summary>
         /// Queues a one-off scheduler entry under taskName and waits until the scheduler's observer
         /// has run userAction; returns its result, 1 when cancelled, or -1 if the observer never
         /// assigned one.
         /// </summary>
-        public async Task<int> Start(string taskName, Func<OneShotTask, object[], int> userAction, object[] userDatas)
+        public async Task<int> Start(string taskName, Func<OneShotTask, object[], int> userAction, params object[] userDatas)
         {
             //nullが設定されていれば例外
             if (taskName == null || userAction == null)
@@ -122,7 +171,7 @@ namespace EdgeApp.Main
         // ==========================================================================
         //  非同期呼出し版
         // ==========================================================================
-        public async Task<int> StartAsync(string taskName, Func<OneShotTask, object[], Task<int>> userAction, object[] userDatas)
+        public async Task<int> StartAsync(string taskName, Func<OneShotTask, object[], Task<int>> userAction, params object[] userDatas)
         {
             //nullが設定されていれば例外
             if (taskName == null || userAction == null)

@@ -378,7 +378,7 @@ namespace EdgeApp.Main
         /// Ignores the names and only reports whether the scheduler loop is busy with any task at
         /// all.
         /// </summary>
-        public virtual Boolean IsExecutingTask(string[] taskNames)
+        public virtual Boolean IsExecutingTask(params string[] taskNames)
         {
             if (taskNames == null || taskNames.Length == 0)
             {
@@ -389,7 +389,7 @@ namespace EdgeApp.Main
         }
 
         // ==============================================================================
-        public virtual Boolean IsExecutingTaskNew(string[] taskNames)
+        public virtual Boolean IsExecutingTaskNew(params string[] taskNames)
         {
             if (taskNames == null || taskNames.Length == 0)
             {
@@ -453,6 +453,19 @@ namespace EdgeApp.Main
             {
                 this._cancelTokenSource.Cancel();
             }
+        }
+
+        /// <summary>
+        /// 実行中のタスクにキャンセルを通知する（スケジューラのループは止めない）
+        /// </summary>
+        public virtual Task CancelAsync()
+        {
+            var task = ExecuteTask;
+            if (task != null)
+            {
+                task.IsCanceled = true;
+            }
+            return Task.CompletedTask;
         }
 
         // 非同期処理版。

@@ -136,7 +136,7 @@ namespace EdgeApp._Demo
         {
             // Read on every call, so a language change in SystemSettings takes effect on the next
             // path lookup without restarting.
-            get { return EdgeApp.Common.Setting.SystemSettings.Instance.Language; }
+            get { return EdgeApp.SystemSettings.Instance.Language; }
         }
 
         // データ取れる機器 MES3-EAP1-AI-DEMO
