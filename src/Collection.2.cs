@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Data;
 using System.Windows.Forms;
-using static EdgeApp.Setting;
 using EdgeApp.Common;
 using static EdgeApp.Common.Constant;
 
