@@ -1,14 +1,569 @@
-// Stand-in for DevExpress (not available here): base forms, user controls and the editors' repository items.
+// Stand-in for DevExpress (not available here): base forms, user controls, labels, buttons, panels, group boxes,
+// split containers, list boxes, the message box and the global settings, each on the nearest WinForms control.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors
 {
-    public class XtraForm : Form { }
-    public class XtraUserControl : UserControl { }
-}
+    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+    public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
+    [Flags] public enum VistaCalendarViewStyle { Default = 0, MonthView = 1, YearView = 2, YearsGroupView = 4, CenturyView = 8, QuarterView = 16, All = 31 }
+    public enum VistaCalendarInitialViewStyle { Default, MonthView, YearView, YearsGroupView, CenturyView, QuarterView }
+    public enum CalendarView { Default, Classic, Vista, TouchUI, Fluent }
+    public enum SplitPanelVisibility { Both, Panel1, Panel2 }
+    public enum SplitFixedPanel { None, Panel1, Panel2 }
+    public enum SplitCollapsePanel { None, Panel1, Panel2 }
+    public enum BaseButtonPaintStyle { Default, Light }
+    public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
+    public enum LineOrientation { Default, Horizontal, Vertical }
+    public enum FormatConditionValueType { Automatic, Number, Percent }
+    public enum FormatConditionComparisonType { Greater, GreaterOrEqual }
 
-namespace DevExpress.XtraEditors.Repository
-{
-    /// <summary>Settings of an in-place editor (grid cells, bar edit items, tree cells).</summary>
-    public class RepositoryItem : System.ComponentModel.Component { }
+    public class EditorButtonImageOptions : ImageOptions { }
+    public class SimpleButtonImageOptions : ImageOptions { }
+    public class LabelControlImageOptions : ImageOptions { }
+    public class GroupControlImageOptions : ImageOptions { }
+
+    /// <summary>Where an editor takes its look from (a layout control, a style controller).</summary>
+    public interface IStyleController { }
+
+    /// <summary>Look shared by several editors.</summary>
+    public class StyleController : Component, IStyleController
+    {
+        public StyleController() { }
+        public StyleController(IContainer container) { container?.Add(this); }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
+        public BorderStyles BorderStyle { get; set; }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
+    }
+
+    #region Format conditions (icon sets used by grid format rules)
+    public abstract class FormatConditionRuleBase
+    {
+        public object Tag { get; set; }
+        /// <summary>Whether the rule applies to a value.</summary>
+        public virtual bool IsFit(object value) { return true; }
+    }
+    public class FormatConditionIconSetIcon
+    {
+        public Image Icon { get; set; }
+        public string PredefinedName { get; set; }
+        public decimal Value { get; set; }
+        public FormatConditionComparisonType ValueComparison { get; set; }
+    }
+    public class FormatConditionIconSet
+    {
+        public string Name { get; set; }
+        public string CategoryName { get; set; }
+        public string Title { get; set; }
+        public FormatConditionValueType ValueType { get; set; }
+        public List<FormatConditionIconSetIcon> Icons { get; } = new List<FormatConditionIconSetIcon>();
+        /// <summary>The icon for a value: the last one (in order) whose comparison the value passes, as icons are listed from the lowest threshold up.</summary>
+        public FormatConditionIconSetIcon GetIcon(decimal value)
+        {
+            FormatConditionIconSetIcon best = null;
+            foreach (var i in Icons)
+            {
+                bool fits = i.ValueComparison == FormatConditionComparisonType.Greater ? value > i.Value : value >= i.Value;
+                if (fits && (best == null || i.Value >= best.Value)) best = i;
+            }
+            return best;
+        }
+    }
+    public class FormatConditionRuleIconSet : FormatConditionRuleBase
+    {
+        public FormatConditionIconSet IconSet { get; set; }
+        public bool AllowAnimation { get; set; }
+        public Image GetIcon(object value)
+        {
+            if (IconSet == null || value == null || value is DBNull) return null;
+            try { return IconSet.GetIcon(Convert.ToDecimal(value))?.Icon; } catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException) { return null; }
+        }
+    }
+    public class FormatConditionRuleValue : FormatConditionRuleBase
+    {
+        public FormatCondition Condition { get; set; }
+        public object Value1 { get; set; }
+        public object Value2 { get; set; }
+        public string Expression { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public string PredefinedName { get; set; }
+    }
+    public class FormatConditionRuleExpression : FormatConditionRuleBase
+    {
+        public string Expression { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public string PredefinedName { get; set; }
+    }
+    public enum FormatCondition { None, Equal, NotEqual, Between, NotBetween, Less, Greater, GreaterOrEqual, LessOrEqual, Expression }
+    #endregion
+
+    /// <summary>Base form.</summary>
+    public class XtraForm : Form
+    {
+        public UserLookAndFeel LookAndFeel { get; }
+        public XtraForm() { LookAndFeel = new UserLookAndFeel(this); }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public FormIconOptions IconOptions { get; } = new FormIconOptions();
+        public DefaultBoolean FormBorderEffect { get; set; }
+        public bool AllowFormGlass { get; set; }
+        public Color ActiveGlowColor { get; set; }
+        public Color InactiveGlowColor { get; set; }
+        public bool ShowMdiChildCaptionInParentTitle { get; set; }
+    }
+    public class FormIconOptions
+    {
+        public Image Image { get; set; }
+        public Icon Icon { get; set; }
+        public bool ShowIcon { get; set; } = true;
+        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
+    }
+    public class DirectXForm : XtraForm { }
+
+    /// <summary>Base user control.</summary>
+    public class XtraUserControl : UserControl
+    {
+        public UserLookAndFeel LookAndFeel { get; }
+        public XtraUserControl() { LookAndFeel = new UserLookAndFeel(this); }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+
+    /// <summary>A panel that scrolls its contents.</summary>
+    public class XtraScrollableControl : Panel
+    {
+        public XtraScrollableControl() { AutoScroll = true; }
+        public bool AlwaysScrollActiveControlIntoView { get; set; } = true;
+        public bool FireScrollEventOnMouseWheel { get; set; }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        protected override Point ScrollToControl(Control activeControl) { return AlwaysScrollActiveControlIntoView ? base.ScrollToControl(activeControl) : DisplayRectangle.Location; }
+    }
+
+    /// <summary>Applies an appearance to a WinForms control (font, colours).</summary>
+    internal static class AppearanceHelper
+    {
+        public static void Apply(AppearanceObject a, Control c)
+        {
+            if (a == null || c == null) return;
+            if (a.Options.UseFont || a.FontStyleDelta != FontStyle.Regular || a.FontSizeDelta != 0)
+            {
+                var f = a.Options.UseFont ? a.Font : c.Font;
+                if (a.FontStyleDelta != FontStyle.Regular || a.FontSizeDelta != 0) f = new Font(f.FontFamily, Math.Max(1, f.Size + a.FontSizeDelta), f.Style | a.FontStyleDelta);
+                if (!Equals(c.Font, f)) c.Font = f;
+            }
+            if (a.Options.UseForeColor && !a.ForeColor.IsEmpty && c.ForeColor != a.ForeColor) c.ForeColor = a.ForeColor;
+            if (a.Options.UseBackColor && !a.BackColor.IsEmpty && c.BackColor != a.BackColor) { try { c.BackColor = a.BackColor; } catch (ArgumentException) { } }
+        }
+        public static ContentAlignment Align(TextOptions t, ContentAlignment def)
+        {
+            int col = t.HAlignment == HorzAlignment.Center ? 1 : t.HAlignment == HorzAlignment.Far ? 2 : t.HAlignment == HorzAlignment.Near ? 0 : ColOf(def);
+            int row = t.VAlignment == VertAlignment.Top ? 0 : t.VAlignment == VertAlignment.Bottom ? 2 : t.VAlignment == VertAlignment.Center ? 1 : RowOf(def);
+            return (ContentAlignment)(1 << (row * 4 + col));
+        }
+        static int ColOf(ContentAlignment a) { int v = (int)a; while (v >= 16) v >>= 4; return v == 1 ? 0 : v == 2 ? 1 : 2; }
+        static int RowOf(ContentAlignment a) { int v = (int)a; return v < 16 ? 0 : v < 256 ? 1 : 2; }
+        public static HorizontalAlignment HAlign(HorzAlignment h) { return h == HorzAlignment.Center ? HorizontalAlignment.Center : h == HorzAlignment.Far ? HorizontalAlignment.Right : HorizontalAlignment.Left; }
+    }
+
+    /// <summary>A text label (WinForms Label) whose appearance sets font, colours and alignment.</summary>
+    public class LabelControl : Label
+    {
+        LabelAutoSizeMode autoSizeMode;
+        BorderStyles borderStyle = BorderStyles.Default;
+        public LabelControl()
+        {
+            AutoSize = true;
+            Appearance.Changed += (s, e) => ApplyAppearance();
+            ImageOptions.Changed += (s, e) => { Image = ImageOptions.Image; };
+        }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
+        public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
+        public LabelControlImageOptions ImageOptions { get; } = new LabelControlImageOptions();
+        public object StyleController { get; set; }
+        public bool AllowHtmlString { get; set; }
+        public ImageAlignToText ImageAlignToText { get; set; }
+        public bool LineVisible { get; set; }
+        public LineOrientation LineOrientation { get; set; }
+        public Color LineColor { get; set; }
+        public bool ShowLineShadow { get; set; }
+        public string ToolTip { get { return toolTip; } set { toolTip = value; ToolTipController.SetToolTip(this, value); } }
+        string toolTip;
+        public SuperToolTip SuperTip { get { return superTip; } set { superTip = value; ToolTipController.SetSuperTip(this, value); } }
+        SuperToolTip superTip;
+        public ToolTipController ToolTipController
+        {
+            get { return toolTipController ?? ToolTipController.DefaultController; }
+            set { toolTipController = value; if (superTip != null) ToolTipController.SetSuperTip(this, superTip); }
+        }
+        ToolTipController toolTipController;
+        public ToolTipIconType ToolTipIconType { get; set; }
+        public string ToolTipTitle { get; set; }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
+        public new BorderStyles BorderStyle
+        {
+            get { return borderStyle; }
+            set { borderStyle = value; base.BorderStyle = value == BorderStyles.Simple || value == BorderStyles.Flat || value == BorderStyles.HotFlat || value == BorderStyles.UltraFlat ? System.Windows.Forms.BorderStyle.FixedSingle : value == BorderStyles.Style3D ? System.Windows.Forms.BorderStyle.Fixed3D : System.Windows.Forms.BorderStyle.None; }
+        }
+        public LabelAutoSizeMode AutoSizeMode
+        {
+            get { return autoSizeMode; }
+            set { autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; if (value == LabelAutoSizeMode.Vertical) FitHeight(); }
+        }
+        void FitHeight()
+        {
+            if (autoSizeMode != LabelAutoSizeMode.Vertical || Width <= 0) return;
+            var h = TextRenderer.MeasureText(Text ?? "", Font, new Size(Width - Padding.Horizontal, int.MaxValue), TextFormatFlags.WordBreak).Height + Padding.Vertical;
+            if (h > 0 && h != Height) Height = h;
+        }
+        protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); FitHeight(); }
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); FitHeight(); }
+        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); FitHeight(); }
+        void ApplyAppearance()
+        {
+            AppearanceHelper.Apply(Appearance, this);
+            var a = AppearanceHelper.Align(Appearance.TextOptions, ContentAlignment.TopLeft);
+            if (TextAlign != a) TextAlign = a;
+            UseMnemonic = Appearance.TextOptions.HotkeyPrefix != HKeyPrefix.None && UseMnemonic;
+            AutoEllipsis = Appearance.TextOptions.Trimming == Trimming.EllipsisCharacter || Appearance.TextOptions.Trimming == Trimming.EllipsisWord;
+        }
+        protected override void OnPaint(PaintEventArgs e) { ApplyAppearance(); base.OnPaint(e); }
+        protected override void OnCreateControl() { base.OnCreateControl(); ApplyAppearance(); }
+    }
+
+    /// <summary>A push button (WinForms Button) with an appearance and image options.</summary>
+    public class SimpleButton : Button, IButtonControl
+    {
+        public SimpleButton()
+        {
+            Appearance.Changed += (s, e) => AppearanceHelper.Apply(Appearance, this);
+            ImageOptions.Changed += (s, e) => ApplyImage();
+            UseVisualStyleBackColor = true;
+        }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
+        public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
+        public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
+        public object StyleController { get; set; }
+        public BorderStyles ButtonStyle { get; set; }
+        public BaseButtonPaintStyle PaintStyle { get; set; }
+        public bool AllowFocus { get { return allowFocus; } set { allowFocus = value; SetStyle(ControlStyles.Selectable, value); } }
+        bool allowFocus = true;
+        public DefaultBoolean ShowFocusRectangle { get; set; }
+        public bool AllowHtmlDraw { get; set; }
+        public bool AutoWidthInLayoutControl { get; set; }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
+        public string ToolTip { get { return toolTip; } set { toolTip = value; ToolTipController.DefaultController.SetToolTip(this, value); } }
+        string toolTip;
+        public SuperToolTip SuperTip { get; set; }
+        public ToolTipController ToolTipController { get; set; }
+        public new Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
+        void ApplyImage()
+        {
+            base.Image = ImageOptions.Image;
+            if (ImageOptions.Image != null) { ImageAlign = ContentAlignment.MiddleLeft; TextImageRelation = string.IsNullOrEmpty(Text) ? TextImageRelation.Overlay : TextImageRelation.ImageBeforeText; if (string.IsNullOrEmpty(Text)) ImageAlign = ContentAlignment.MiddleCenter; }
+        }
+        protected override void OnPaint(PaintEventArgs pevent)
+        {
+            if (Appearance.Options.UseBackColor && !Appearance.BackColor.IsEmpty && BackColor != Appearance.BackColor) { UseVisualStyleBackColor = false; BackColor = Appearance.BackColor; }
+            base.OnPaint(pevent);
+        }
+    }
+
+    public class DropDownButton : SimpleButton
+    {
+        public object DropDownControl { get; set; }
+        public bool ShowArrowButton { get; set; } = true;
+        public bool ActAsDropDown { get; set; }
+        public event EventHandler ArrowButtonClick;
+    }
+
+    public class CheckButton : SimpleButton
+    {
+        bool isChecked;
+        public bool Checked { get { return isChecked; } set { if (isChecked == value) return; isChecked = value; CheckedChanged?.Invoke(this, EventArgs.Empty); Invalidate(); } }
+        public int GroupIndex { get; set; } = -1;
+        public bool AllowAllUnchecked { get; set; }
+        public event EventHandler CheckedChanged;
+        protected override void OnClick(EventArgs e) { Checked = GroupIndex >= 0 && !AllowAllUnchecked ? true : !Checked; base.OnClick(e); }
+    }
+
+    /// <summary>A panel (WinForms Panel) with a border style and an appearance.</summary>
+    public class PanelControl : Panel
+    {
+        BorderStyles borderStyle = BorderStyles.Default;
+        public PanelControl()
+        {
+            Appearance.Changed += (s, e) => AppearanceHelper.Apply(Appearance, this);
+            LookAndFeel = new UserLookAndFeel(this);
+            base.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+        }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public UserLookAndFeel LookAndFeel { get; }
+        public Image ContentImage { get; set; }
+        public ContentAlignment ContentImageAlignment { get; set; }
+        public bool AllowTouchScroll { get; set; }
+        public new BorderStyles BorderStyle
+        {
+            get { return borderStyle; }
+            set { borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : value == BorderStyles.Style3D ? System.Windows.Forms.BorderStyle.Fixed3D : System.Windows.Forms.BorderStyle.FixedSingle; }
+        }
+        protected override void OnPaint(PaintEventArgs e) { AppearanceHelper.Apply(Appearance, this); base.OnPaint(e); }
+    }
+
+    /// <summary>A group box with a caption (WinForms GroupBox).</summary>
+    public class GroupControl : GroupBox
+    {
+        public GroupControl()
+        {
+            Appearance.Changed += (s, e) => AppearanceHelper.Apply(Appearance, this);
+            LookAndFeel = new UserLookAndFeel(this);
+        }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
+        public GroupControlImageOptions CaptionImageOptions { get; } = new GroupControlImageOptions();
+        public UserLookAndFeel LookAndFeel { get; }
+        public GroupStyle GroupStyle { get; set; }
+        public bool ShowCaption { get { return showCaption; } set { showCaption = value; Invalidate(); } }
+        bool showCaption = true;
+        public Locations CaptionLocation { get; set; }
+        public BorderStyles BorderStyle { get; set; }
+        public bool AllowHtmlText { get; set; }
+        public bool AllowTouchScroll { get; set; }
+        public override string Text { get { return base.Text; } set { base.Text = value; } }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (!showCaption) { var t = base.Text; base.Text = ""; base.OnPaint(e); base.Text = t; return; }
+            base.OnPaint(e);
+        }
+    }
+
+    /// <summary>One side of a split container: a panel with a caption and a minimum size.</summary>
+    public class SplitGroupPanel : Panel
+    {
+        readonly SplitContainerControl owner; readonly bool first;
+        internal SplitGroupPanel(SplitContainerControl owner, bool first) { this.owner = owner; this.first = first; Dock = DockStyle.Fill; }
+        public int MinSize
+        {
+            get { return first ? owner.Panel1MinSize : owner.Panel2MinSize; }
+            set { try { if (first) owner.Panel1MinSize = value; else owner.Panel2MinSize = value; } catch (Exception ex) when (ex is ArgumentException || ex is InvalidOperationException) { } }
+        }
+        public bool ShowCaption { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
+        public GroupStyle GroupStyle { get; set; }
+        public Locations CaptionLocation { get; set; }
+        public BorderStyles BorderStyle { get; set; }
+    }
+
+    /// <summary>Two panels with a movable splitter (WinForms SplitContainer, each side holding a SplitGroupPanel).</summary>
+    public class SplitContainerControl : SplitContainer
+    {
+        SplitPanelVisibility panelVisibility; SplitFixedPanel fixedPanel = SplitFixedPanel.Panel1; int splitterPosition = -1; bool horizontal = true;
+        public SplitContainerControl()
+        {
+            Panel1 = new SplitGroupPanel(this, true); Panel2 = new SplitGroupPanel(this, false);
+            base.Panel1.Controls.Add(Panel1); base.Panel2.Controls.Add(Panel2);
+            base.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
+        }
+        public new SplitGroupPanel Panel1 { get; }
+        public new SplitGroupPanel Panel2 { get; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
+        public bool Horizontal
+        {
+            get { return horizontal; }
+            set { horizontal = value; try { Orientation = value ? Orientation.Vertical : Orientation.Horizontal; } catch (Exception ex) when (ex is ArgumentException || ex is InvalidOperationException) { } ApplyPosition(); }
+        }
+        public SplitCollapsePanel CollapsePanel { get; set; }
+        public bool ShowSplitGlyph { get; set; }
+        public bool AllowTouchScroll { get; set; }
+        public new SplitFixedPanel FixedPanel
+        {
+            get { return fixedPanel; }
+            set { fixedPanel = value; base.FixedPanel = value == SplitFixedPanel.Panel1 ? System.Windows.Forms.FixedPanel.Panel1 : value == SplitFixedPanel.Panel2 ? System.Windows.Forms.FixedPanel.Panel2 : System.Windows.Forms.FixedPanel.None; }
+        }
+        public SplitPanelVisibility PanelVisibility
+        {
+            get { return panelVisibility; }
+            set { panelVisibility = value; Panel1Collapsed = value == SplitPanelVisibility.Panel2; Panel2Collapsed = value == SplitPanelVisibility.Panel1; }
+        }
+        /// <summary>Size of the fixed panel (the second one when it is fixed).</summary>
+        public int SplitterPosition
+        {
+            get
+            {
+                if (splitterPosition < 0 || IsHandleCreated) return fixedPanel == SplitFixedPanel.Panel2 ? (Orientation == Orientation.Vertical ? Width : Height) - SplitterDistance - SplitterWidth : SplitterDistance;
+                return splitterPosition;
+            }
+            set { splitterPosition = value; ApplyPosition(); SplitterPositionChanged?.Invoke(this, EventArgs.Empty); }
+        }
+        void ApplyPosition()
+        {
+            if (splitterPosition < 0) return;
+            int total = Orientation == Orientation.Vertical ? Width : Height;
+            int d = fixedPanel == SplitFixedPanel.Panel2 ? total - splitterPosition - SplitterWidth : splitterPosition;
+            if (d < Panel1MinSize || d > total - Panel2MinSize - SplitterWidth) return;
+            try { SplitterDistance = d; } catch (Exception ex) when (ex is ArgumentException || ex is InvalidOperationException) { }
+        }
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (!IsHandleCreated) ApplyPosition(); }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ApplyPosition(); }
+        public void SwapPanels()
+        {
+            var a = new List<Control>(); foreach (Control c in Panel1.Controls) a.Add(c);
+            var b = new List<Control>(); foreach (Control c in Panel2.Controls) b.Add(c);
+            Panel1.Controls.Clear(); Panel2.Controls.Clear();
+            Panel1.Controls.AddRange(b.ToArray()); Panel2.Controls.AddRange(a.ToArray());
+            var t = Panel1.Text; Panel1.Text = Panel2.Text; Panel2.Text = t;
+        }
+        public void SetPanelCollapsed(bool collapsed)
+        {
+            if (CollapsePanel == SplitCollapsePanel.Panel1) Panel1Collapsed = collapsed; else if (CollapsePanel == SplitCollapsePanel.Panel2) Panel2Collapsed = collapsed;
+        }
+        public bool Collapsed { get { return Panel1Collapsed || Panel2Collapsed; } set { SetPanelCollapsed(value); } }
+        public event EventHandler SplitterPositionChanged;
+        public event EventHandler SplitGroupPanelCollapsed;
+    }
+
+    public class SidePanel : Panel
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public bool AllowResize { get; set; } = true;
+    }
+
+    /// <summary>A horizontal line between controls.</summary>
+    public class SeparatorControl : Control
+    {
+        public SeparatorControl() { Height = 20; }
+        public Color LineColor { get; set; } = SystemColors.ControlDark;
+        public int LineThickness { get; set; } = 1;
+        public Orientation LineOrientation { get; set; }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            using (var p = new Pen(LineColor, LineThickness))
+                if (LineOrientation == Orientation.Horizontal) e.Graphics.DrawLine(p, 0, Height / 2, Width, Height / 2); else e.Graphics.DrawLine(p, Width / 2, 0, Width / 2, Height);
+        }
+    }
+
+    public delegate void ListBoxDrawItemEventHandler(object sender, ListBoxDrawItemEventArgs e);
+    public class ListBoxDrawItemEventArgs : EventArgs
+    {
+        public ListBoxDrawItemEventArgs(Graphics g, AppearanceObject appearance, Rectangle bounds, object item, int index) { Graphics = g; Appearance = appearance; Bounds = bounds; Item = item; Index = index; }
+        public Graphics Graphics { get; }
+        public AppearanceObject Appearance { get; }
+        public Rectangle Bounds { get; }
+        public object Item { get; }
+        public int Index { get; }
+        public bool Handled { get; set; }
+    }
+
+    /// <summary>A list box (WinForms ListBox); items show their description.</summary>
+    public class BaseListBoxControl : ListBox
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
+        public object StyleController { get; set; }
+        public bool HotTrackItems { get; set; }
+        public object GetItem(int index) { return index >= 0 && index < Items.Count ? Items[index] : null; }
+        public object GetItemValue(int index) { var i = GetItem(index); return i is ListBoxItem l ? l.Value : i; }
+        public new string GetItemText(object item) { return item is ListBoxItem ? item.ToString() : base.GetItemText(item); }
+        public string GetItemText(int index) { return GetItemText(GetItem(index)); }
+        public int IndexFromPoint(int x, int y) { return IndexFromPoint(new Point(x, y)); }
+    }
+    public class ListBoxControl : BaseListBoxControl { }
+
+    /// <summary>A list box whose items carry an image beside their description.</summary>
+    public class ImageListBoxControl : BaseListBoxControl
+    {
+        public ImageListBoxControl() { DrawMode = DrawMode.OwnerDrawFixed; ItemHeight = 20; }
+        public object ImageList { get; set; }
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0 && e.Index < Items.Count)
+            {
+                var item = Items[e.Index];
+                var img = (item as ImageListBoxItem)?.ImageOptions?.Image;
+                if (img == null && item is ImageListBoxItem li && li.ImageIndex >= 0 && ImageList is ImageCollection ic) img = ic.Images[li.ImageIndex];
+                int x = e.Bounds.X + 2;
+                if (img != null) { e.Graphics.DrawImage(img, new Rectangle(x, e.Bounds.Y + (e.Bounds.Height - 16) / 2, 16, 16)); x += 20; }
+                TextRenderer.DrawText(e.Graphics, GetItemText(item), e.Font, new Rectangle(x, e.Bounds.Y, e.Bounds.Right - x, e.Bounds.Height), e.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+            }
+            e.DrawFocusRectangle();
+            base.OnDrawItem(e);
+        }
+    }
+
+    /// <summary>A list box with check boxes (WinForms CheckedListBox).</summary>
+    public class CheckedListBoxControl : CheckedListBox
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public object StyleController { get; set; }
+        public object GetItemValue(int index) { var i = Items[index]; return i is ListBoxItem l ? l.Value : i; }
+    }
+
+    /// <summary>Container of a popup shown by a popup container editor.</summary>
+    public class PopupContainerControl : PanelControl
+    {
+        public PopupContainerEdit OwnerEdit { get; internal set; }
+    }
+
+    /// <summary>Message box with the suite's look: the WinForms MessageBox underneath.</summary>
+    public static class XtraMessageBox
+    {
+        public static bool AllowCustomLookAndFeel { get; set; }
+        public static DefaultBoolean SmartTextWrap { get; set; }
+        public static DialogResult Show(string text) { return MessageBox.Show(text); }
+        public static DialogResult Show(string text, string caption) { return MessageBox.Show(text, caption); }
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(text, caption, buttons); }
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) { return MessageBox.Show(text, caption, buttons, icon, defaultButton); }
+        public static DialogResult Show(IWin32Window owner, string text) { return MessageBox.Show(owner, text); }
+        public static DialogResult Show(IWin32Window owner, string text, string caption) { return MessageBox.Show(owner, text, caption); }
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(owner, text, caption, buttons); }
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(owner, text, caption, buttons, icon); }
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) { return MessageBox.Show(owner, text, caption, buttons, icon, defaultButton); }
+        public static DialogResult Show(UserLookAndFeel lookAndFeel, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
+        public static DialogResult Show(UserLookAndFeel lookAndFeel, IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(owner, text, caption, buttons, icon); }
+    }
+
+    /// <summary>Global settings of the suite: default fonts and look, kept as plain values.</summary>
+    public static class WindowsFormsSettings
+    {
+        static Font defaultFont = Control.DefaultFont;
+        public static Font DefaultFont { get { return defaultFont; } set { defaultFont = value ?? Control.DefaultFont; } }
+        public static Font DefaultMenuFont { get; set; } = Control.DefaultFont;
+        public static Font DefaultPrintFont { get; set; } = Control.DefaultFont;
+        public static DefaultBoolean AllowDpiScale { get; set; }
+        public static DefaultBoolean AllowAutoFilterConditionChange { get; set; }
+        public static bool AllowDefaultSvgImages { get; set; }
+        public static DefaultBoolean AllowHoverAnimation { get; set; }
+        public static DefaultBoolean ShowTouchScrollBarOnMouseMove { get; set; }
+        public static DefaultBoolean SmartMouseWheelProcessing { get; set; }
+        public static void LoadApplicationSettings() { }
+        public static void SetDPIAware() { }
+        public static void SetPerMonitorDpiAware() { }
+        public static void EnableFormSkins() { }
+        public static void ForceDirectXPaint() { }
+        public static void ForcePaintApiDiagnostics(object level) { }
+        public static void ApplyDemoSettings() { }
+    }
+
+    /// <summary>Look-and-feel provider interface of controls.</summary>
+    public interface ISupportLookAndFeel
+    {
+        UserLookAndFeel LookAndFeel { get; }
+        bool IgnoreChildren { get; }
+    }
 }

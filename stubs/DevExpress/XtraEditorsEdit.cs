@@ -1,0 +1,999 @@
+// Stand-in for DevExpress (not available here): the value editors. Each is a Control that hosts the nearest
+// WinForms control (TextBox, ComboBox, DateTimePicker, NumericUpDown, CheckBox, radio buttons, PictureBox,
+// ProgressBar) and keeps an EditValue: EditValueChanging (cancellable) and EditValueChanged are raised for
+// changes made by the user and in code alike.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>Base of the value editors: an EditValue shown by a hosted WinForms control.</summary>
+    public class BaseEdit : Control, ISupportInitialize
+    {
+        RepositoryItem properties;
+        object editValue;
+        protected Control InnerControl;
+        protected int updating;
+        int initCount;
+
+        public BaseEdit()
+        {
+            properties = CreateRepositoryItem();
+            properties.OwnerEdit = this;
+            editValue = DefaultEditValue;
+            InnerControl = CreateInnerControl();
+            if (InnerControl != null) { InnerControl.Dock = DockStyle.Fill; Controls.Add(InnerControl); HookInner(InnerControl); }
+            LookAndFeel = new UserLookAndFeel(this);
+            UpdateDisplay();
+        }
+        protected virtual RepositoryItem CreateRepositoryItem() { return new RepositoryItem(); }
+        protected virtual Control CreateInnerControl() { return null; }
+        protected virtual object DefaultEditValue { get { return null; } }
+        protected override Size DefaultSize { get { return new Size(100, 20); } }
+
+        public RepositoryItem Properties { get { return properties; } }
+        internal void SetProperties(RepositoryItem item) { if (item == null) return; properties = item; item.OwnerEdit = this; OnPropertiesChanged(); }
+        public object StyleController { get; set; }
+        public UserLookAndFeel LookAndFeel { get; }
+        public virtual string EditorTypeName { get { return Properties.EditorTypeName; } }
+        public bool IsModified { get; set; }
+        public bool ReadOnly { get { return Properties.ReadOnly; } set { Properties.ReadOnly = value; } }
+        public bool EnterMoveNextControl { get; set; }
+        public bool InplaceType { get; set; }
+        public object OldEditValue { get; private set; }
+        public string ErrorText { get { return errorText; } set { errorText = value; Invalidate(); } }
+        string errorText;
+        public ErrorIconAlignment ErrorIconAlignment { get; set; }
+        public Image ErrorIcon { get; set; }
+        public string ToolTip { get; set; }
+        public string ToolTipTitle { get; set; }
+        public SuperToolTip SuperTip { get; set; }
+        public ToolTipController ToolTipController { get; set; }
+        public ToolTipIconType ToolTipIconType { get; set; }
+        public bool IsEditorActive { get { return ContainsFocus; } }
+        public bool IsLoading { get { return initCount > 0; } }
+
+        public event ChangingEventHandler EditValueChanging;
+        public event EventHandler EditValueChanged;
+        public event ConvertEditValueEventHandler ParseEditValue;
+        public event ConvertEditValueEventHandler FormatEditValue;
+        public event CustomDisplayTextEventHandler CustomDisplayText;
+        public event InvalidValueExceptionEventHandler InvalidValue;
+
+        /// <summary>The editor's value; setting it raises EditValueChanging (Cancel keeps the old value) and EditValueChanged.</summary>
+        [Bindable(true)]
+        public virtual object EditValue { get { return editValue; } set { SetEditValue(value); } }
+
+        protected virtual bool ValuesEqual(object a, object b)
+        {
+            if (a is DBNull) a = null; if (b is DBNull) b = null;
+            return Equals(a, b);
+        }
+        /// <summary>Sets the value as the user or the code does; false when a handler cancelled it.</summary>
+        protected bool SetEditValue(object value)
+        {
+            if (ValuesEqual(value, editValue) && (value == null) == (editValue == null)) { UpdateDisplay(); return true; }
+            var e = new ChangingEventArgs(editValue, value);
+            OnEditValueChanging(e);
+            if (e.Cancel) { UpdateDisplay(); return false; }
+            OldEditValue = editValue;
+            editValue = e.NewValue;
+            IsModified = true;
+            UpdateDisplay();
+            OnEditValueChanged();
+            return true;
+        }
+        protected virtual void OnEditValueChanging(ChangingEventArgs e) { EditValueChanging?.Invoke(this, e); Properties.RaiseEditValueChanging(this, e); }
+        protected virtual void OnEditValueChanged()
+        {
+            EditValueChanged?.Invoke(this, EventArgs.Empty);
+            Properties.RaiseEditValueChanged(this, EventArgs.Empty);
+            base.OnTextChanged(EventArgs.Empty);
+            DataBindingsPush();
+        }
+        void DataBindingsPush()
+        {
+            foreach (Binding b in DataBindings)
+                if (b.DataSourceUpdateMode == DataSourceUpdateMode.OnPropertyChanged && (b.PropertyName == "EditValue" || b.PropertyName == "Text" || b.PropertyName == "Checked")) b.WriteValue();
+        }
+
+        /// <summary>Shows the value in the hosted control.</summary>
+        protected void UpdateDisplay()
+        {
+            if (InnerControl == null) return;
+            updating++;
+            try { UpdateInner(); } finally { updating--; }
+        }
+        protected virtual void UpdateInner() { }
+
+        /// <summary>Text shown for the value.</summary>
+        public virtual string GetDisplayText(object value)
+        {
+            var text = Properties.GetDisplayText(value);
+            if (CustomDisplayText != null) { var e = new CustomDisplayTextEventArgs(value, text); CustomDisplayText(this, e); text = e.DisplayText; }
+            return text;
+        }
+        public virtual string DisplayText { get { return GetDisplayText(EditValue); } }
+        public override string Text { get { return DisplayText; } set { EditValue = value; } }
+
+        protected internal virtual void OnPropertiesChanged()
+        {
+            if (InnerControl != null)
+            {
+                AppearanceHelper.Apply(Properties.Appearance, InnerControl);
+                ApplyProperties();
+            }
+            UpdateDisplay();
+        }
+        protected virtual void ApplyProperties() { }
+
+        void HookInner(Control c)
+        {
+            c.KeyDown += (s, e) => OnKeyDown(e);
+            c.KeyUp += (s, e) => OnKeyUp(e);
+            c.KeyPress += (s, e) => OnKeyPress(e);
+            c.PreviewKeyDown += (s, e) => OnPreviewKeyDown(e);
+            c.MouseDown += (s, e) => OnMouseDown(e);
+            c.MouseUp += (s, e) => OnMouseUp(e);
+            c.MouseMove += (s, e) => OnMouseMove(e);
+            c.MouseClick += (s, e) => OnMouseClick(e);
+            c.MouseDoubleClick += (s, e) => OnMouseDoubleClick(e);
+            c.MouseEnter += (s, e) => OnMouseEnter(e);
+            c.MouseLeave += (s, e) => OnMouseLeave(e);
+            c.MouseWheel += (s, e) => OnMouseWheel(e);
+            c.Click += (s, e) => OnClick(e);
+            c.DoubleClick += (s, e) => OnDoubleClick(e);
+            c.DragDrop += (s, e) => OnDragDrop(e);
+            c.DragEnter += (s, e) => OnDragEnter(e);
+            c.DragOver += (s, e) => OnDragOver(e);
+            c.DragLeave += (s, e) => OnDragLeave(e);
+        }
+        protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); Properties.RaiseKeyDown(this, e); if (!e.Handled && EnterMoveNextControl && e.KeyCode == Keys.Enter) { Parent?.SelectNextControl(this, true, true, true, true); e.Handled = true; } }
+        protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); Properties.RaiseKeyUp(this, e); }
+        protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); Properties.RaiseKeyPress(this, e); }
+        protected override void OnMouseDown(MouseEventArgs e) { base.OnMouseDown(e); Properties.RaiseMouseDown(this, e); }
+        protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); Properties.RaiseMouseUp(this, e); }
+        protected override void OnMouseMove(MouseEventArgs e) { base.OnMouseMove(e); Properties.RaiseMouseMove(this, e); }
+        protected override void OnMouseEnter(EventArgs e) { base.OnMouseEnter(e); Properties.RaiseMouseEnter(this, e); }
+        protected override void OnMouseLeave(EventArgs e) { base.OnMouseLeave(e); Properties.RaiseMouseLeave(this, e); }
+        protected override void OnClick(EventArgs e) { base.OnClick(e); Properties.RaiseClick(this, e); }
+        protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); Properties.RaiseDoubleClick(this, e); }
+        protected override void OnDragDrop(DragEventArgs e) { base.OnDragDrop(e); Properties.RaiseDragDrop(this, e); }
+        protected override void OnDragEnter(DragEventArgs e) { base.OnDragEnter(e); Properties.RaiseDragEnter(this, e); }
+        protected override void OnDragOver(DragEventArgs e) { base.OnDragOver(e); Properties.RaiseDragOver(this, e); }
+        protected override void OnEnter(EventArgs e) { base.OnEnter(e); Properties.RaiseEnter(this, e); }
+        protected override void OnLeave(EventArgs e) { base.OnLeave(e); Properties.RaiseLeave(this, e); }
+        protected override void OnValidating(CancelEventArgs e) { base.OnValidating(e); Properties.RaiseValidating(this, e); }
+        protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); if (InnerControl != null && InnerControl.CanFocus) InnerControl.Focus(); }
+        public override bool AllowDrop { get { return base.AllowDrop; } set { base.AllowDrop = value; if (InnerControl != null) InnerControl.AllowDrop = value; } }
+        public override ContextMenu ContextMenu { get { return base.ContextMenu; } set { base.ContextMenu = value; if (InnerControl != null) InnerControl.ContextMenu = value; } }
+        public override ContextMenuStrip ContextMenuStrip { get { return base.ContextMenuStrip; } set { base.ContextMenuStrip = value; if (InnerControl != null) InnerControl.ContextMenuStrip = value; } }
+
+        public virtual void SelectAll() { (InnerControl as TextBoxBase)?.SelectAll(); }
+        public virtual void Reset() { EditValue = DefaultEditValue; }
+        public virtual bool DoValidate() { var e = new CancelEventArgs(); OnValidating(e); return !e.Cancel; }
+        public virtual void ClosePopup() { }
+        public virtual void ShowPopup() { }
+        public virtual void CancelPopup() { }
+        public void SendKey(KeyEventArgs e) { OnKeyDown(e); }
+        public void BeginInit() { initCount++; }
+        public void EndInit() { if (--initCount <= 0) { initCount = 0; OnPropertiesChanged(); } }
+        public void ResetBackColor2() { }
+        protected override void OnCreateControl() { base.OnCreateControl(); OnPropertiesChanged(); }
+    }
+
+    /// <summary>A single-line text editor (a TextBox). A regular-expression mask limits what can be typed.</summary>
+    public class TextEdit : BaseEdit
+    {
+        string lastValidText = "";
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTextEdit(); }
+        public new RepositoryItemTextEdit Properties { get { return (RepositoryItemTextEdit)base.Properties; } }
+        protected override Control CreateInnerControl()
+        {
+            var t = new TextBox { BorderStyle = BorderStyle.FixedSingle };
+            t.TextChanged += (s, e) => OnInnerTextChanged();
+            return t;
+        }
+        protected TextBox TextBox { get { return InnerControl as TextBox; } }
+        protected virtual void OnInnerTextChanged()
+        {
+            if (updating > 0 || TextBox == null) return;
+            var text = TextBox.Text;
+            if (!IsAllowedText(text))
+            {
+                updating++;
+                try { int pos = Math.Max(0, TextBox.SelectionStart - (text.Length - lastValidText.Length)); TextBox.Text = lastValidText; TextBox.SelectionStart = Math.Min(pos, lastValidText.Length); } finally { updating--; }
+                if (Properties.Mask.BeepOnError) System.Media.SystemSounds.Beep.Play();
+                return;
+            }
+            lastValidText = text;
+            object value = text;
+            if (text.Length == 0 && EditValue == null) return;
+            value = Properties.RaiseParseEditValue(value);
+            SetEditValueFromText(value);
+        }
+        protected virtual void SetEditValueFromText(object value)
+        {
+            int sel = TextBox.SelectionStart;
+            SetEditValue(value);
+            if (TextBox.Focused && sel <= TextBox.TextLength) TextBox.SelectionStart = sel;
+        }
+        /// <summary>Whether the text can still become a match of a regular-expression mask.</summary>
+        bool IsAllowedText(string text)
+        {
+            var m = Properties.Mask;
+            if (m.MaskType != Mask.MaskType.RegEx || string.IsNullOrEmpty(m.EditMask) || string.IsNullOrEmpty(text)) return true;
+            string pattern = "^(?:" + m.EditMask.Replace(@"\R.", @"\.").Replace(@"\R:", ":").Replace(@"\R/", "/").Replace(@"\R,", ",") + ")$";
+            try
+            {
+                var rx = new System.Text.RegularExpressions.Regex(pattern);
+                if (rx.IsMatch(text)) return true;
+                foreach (var tail in new[] { "0", "1", "5", "00", "10", "000", ".0", "0.0", "00.0", "a", "a.a" })
+                    if (rx.IsMatch(text + tail)) return true;
+                return false;
+            }
+            catch (ArgumentException) { return true; }
+        }
+        protected override void UpdateInner()
+        {
+            var t = TextBox; if (t == null) return;
+            var text = Focused || ContainsFocus ? EditText : DisplayText;
+            if (t.Text != text) { int sel = t.SelectionStart; t.Text = text; if (t.Focused) t.SelectionStart = Math.Min(sel, text.Length); }
+            lastValidText = t.Text;
+        }
+        /// <summary>Text of the value as edited (edit format).</summary>
+        protected virtual string EditText
+        {
+            get
+            {
+                var v = Properties.RaiseFormatEditValue(EditValue);
+                if (v == null || v is DBNull) return "";
+                if (v is string s) return s;
+                return Properties.EditFormat.IsEmpty ? DisplayTextOf(v) : Properties.EditFormat.GetDisplayText(v);
+            }
+        }
+        string DisplayTextOf(object v) { return Properties.GetDisplayText(v); }
+        public override string GetDisplayText(object value) { return value is string s ? s : base.GetDisplayText(value); }
+        protected override void ApplyProperties()
+        {
+            var t = TextBox; if (t == null) return;
+            t.ReadOnly = Properties.ReadOnly || (Properties as RepositoryItemButtonEdit)?.TextEditStyle == TextEditStyles.DisableTextEditor;
+            t.MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767;
+            t.PasswordChar = Properties.PasswordChar;
+            t.UseSystemPasswordChar = Properties.UseSystemPasswordChar;
+            t.CharacterCasing = Properties.CharacterCasing;
+            t.BorderStyle = Properties.BorderStyle == BorderStyles.NoBorder ? BorderStyle.None : BorderStyle.FixedSingle;
+            if (Properties.Appearance.Options.UseTextOptions || Properties.Appearance.TextOptions.HAlignment != HorzAlignment.Default) t.TextAlign = AppearanceHelper.HAlign(Properties.Appearance.TextOptions.HAlignment);
+        }
+        protected override void OnEnter(EventArgs e) { base.OnEnter(e); UpdateDisplay(); if (Properties.AutoSelectAllOnFocus) SelectAll(); }
+        protected override void OnLeave(EventArgs e) { base.OnLeave(e); UpdateDisplay(); }
+        public int SelectionStart { get { return TextBox?.SelectionStart ?? 0; } set { if (TextBox != null) TextBox.SelectionStart = value; } }
+        public int SelectionLength { get { return TextBox?.SelectionLength ?? 0; } set { if (TextBox != null) TextBox.SelectionLength = value; } }
+        public string SelectedText { get { return TextBox?.SelectedText ?? ""; } set { if (TextBox != null) TextBox.SelectedText = value; } }
+        public int MaskBoxSelectionStart { get { return SelectionStart; } }
+        public void Select(int start, int length) { TextBox?.Select(start, length); }
+        public void DeselectAll() { TextBox?.DeselectAll(); }
+        public void Copy() { TextBox?.Copy(); }
+        public void Paste() { TextBox?.Paste(); }
+        public void Cut() { TextBox?.Cut(); }
+        public void Undo() { TextBox?.Undo(); }
+        public void ScrollToCaret() { TextBox?.ScrollToCaret(); }
+        public bool CanUndo { get { return TextBox?.CanUndo ?? false; } }
+        public override string Text { get { return TextBox != null && updating == 0 && EditValue is string ? TextBox.Text : DisplayText; } set { EditValue = value; } }
+    }
+
+    /// <summary>A multi-line text editor.</summary>
+    public class MemoEdit : TextEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemMemoEdit(); }
+        public new RepositoryItemMemoEdit Properties { get { return (RepositoryItemMemoEdit)base.Properties; } }
+        protected override Control CreateInnerControl()
+        {
+            var t = (TextBox)base.CreateInnerControl();
+            t.Multiline = true; t.ScrollBars = ScrollBars.Vertical; t.AcceptsReturn = true; t.WordWrap = true;
+            return t;
+        }
+        protected override void ApplyProperties()
+        {
+            base.ApplyProperties();
+            TextBox.ScrollBars = Properties.ScrollBars; TextBox.WordWrap = Properties.WordWrap; TextBox.AcceptsTab = Properties.AcceptsTab; TextBox.AcceptsReturn = Properties.AcceptsReturn;
+        }
+        public string[] Lines { get { return TextBox.Lines; } set { EditValue = string.Join(Environment.NewLine, value ?? new string[0]); } }
+    }
+
+    /// <summary>A text editor with buttons beside it (ButtonClick tells which was pressed).</summary>
+    public class ButtonEdit : TextEdit
+    {
+        readonly FlowLayoutPanel buttonPanel = new FlowLayoutPanel { Dock = DockStyle.Right, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false, Margin = Padding.Empty, Padding = Padding.Empty };
+        public ButtonEdit() { Controls.Add(buttonPanel); buttonPanel.SendToBack(); InnerControl?.BringToFront(); BuildButtons(); }
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemButtonEdit(); }
+        public new RepositoryItemButtonEdit Properties { get { return (RepositoryItemButtonEdit)base.Properties; } }
+        public event ButtonPressedEventHandler ButtonClick;
+        public event ButtonPressedEventHandler ButtonPressed;
+        /// <summary>Whether the hosted control draws this kind of button itself (a combo box's arrow).</summary>
+        protected virtual bool IsOwnButton(EditorButton b) { return false; }
+        protected override void ApplyProperties() { base.ApplyProperties(); BuildButtons(); }
+        void BuildButtons()
+        {
+            if (buttonPanel == null) return;
+            buttonPanel.SuspendLayout();
+            foreach (Control c in buttonPanel.Controls) c.Dispose();
+            buttonPanel.Controls.Clear();
+            bool hideText = Properties.TextEditStyle == TextEditStyles.HideTextEditor;
+            foreach (var b in Properties.Buttons)
+            {
+                if (!b.Visible || IsOwnButton(b)) continue;
+                var eb = b;
+                var btn = new Button { Text = GlyphText(b), Image = b.ImageOptions?.Image, Enabled = b.Enabled, Margin = Padding.Empty, FlatStyle = FlatStyle.Flat, Tag = b, TabStop = false };
+                btn.FlatAppearance.BorderSize = 1;
+                btn.Size = new Size(b.Width > 0 ? b.Width : hideText ? Math.Max(Width, 20) : 20, Math.Max(Height, 18));
+                btn.Click += (s, e) => PerformClick(eb);
+                buttonPanel.Controls.Add(btn);
+            }
+            buttonPanel.Dock = hideText ? DockStyle.Fill : DockStyle.Right;
+            if (InnerControl != null) InnerControl.Visible = !hideText;
+            buttonPanel.ResumeLayout();
+        }
+        static string GlyphText(EditorButton b)
+        {
+            if (b.ImageOptions?.Image != null) return "";
+            switch (b.Kind)
+            {
+                case ButtonPredefines.Glyph: return b.Caption ?? "";
+                case ButtonPredefines.Combo: case ButtonPredefines.Down: case ButtonPredefines.DropDown: case ButtonPredefines.SpinDown: return "v";
+                case ButtonPredefines.Up: case ButtonPredefines.SpinUp: return "^";
+                case ButtonPredefines.Left: case ButtonPredefines.SpinLeft: return "<";
+                case ButtonPredefines.Right: case ButtonPredefines.SpinRight: return ">";
+                case ButtonPredefines.Close: case ButtonPredefines.Delete: case ButtonPredefines.Clear: return "x";
+                case ButtonPredefines.Plus: return "+";
+                case ButtonPredefines.Minus: return "-";
+                case ButtonPredefines.OK: return "OK";
+                case ButtonPredefines.Ellipsis: return "...";
+                default: return string.IsNullOrEmpty(b.Caption) ? "..." : b.Caption;
+            }
+        }
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); foreach (Control c in buttonPanel.Controls) c.Height = Math.Max(Height, 18); }
+        /// <summary>Presses a button as the user does.</summary>
+        public void PerformClick(EditorButton button)
+        {
+            if (button == null || !Enabled) return;
+            var e = new ButtonPressedEventArgs(button);
+            ButtonPressed?.Invoke(this, e);
+            ButtonClick?.Invoke(this, e);
+            Properties.RaiseButtonClick(this, e);
+            OnButtonPressed(button);
+        }
+        protected virtual void OnButtonPressed(EditorButton button) { }
+    }
+
+    /// <summary>Base of editors with a drop-down.</summary>
+    public class PopupBaseEdit : ButtonEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPopupBase(); }
+        public new RepositoryItemPopupBase Properties { get { return (RepositoryItemPopupBase)base.Properties; } }
+        public event ClosedEventHandler Closed;
+        public event CloseUpEventHandler CloseUp;
+        public event CancelEventHandler QueryPopUp;
+        public event CancelEventHandler QueryCloseUp;
+        public event EventHandler Popup;
+        public bool IsPopupOpen { get; protected set; }
+        protected bool RaiseQueryPopUp() { var e = new CancelEventArgs(); QueryPopUp?.Invoke(this, e); return !e.Cancel && Properties.RaiseQueryPopUp(this); }
+        protected void RaisePopup() { IsPopupOpen = true; Popup?.Invoke(this, EventArgs.Empty); Properties.RaisePopup(this); }
+        protected void RaiseClosed(PopupCloseMode mode)
+        {
+            IsPopupOpen = false;
+            var cu = new CloseUpEventArgs(EditValue, true, mode);
+            CloseUp?.Invoke(this, cu); Properties.RaiseCloseUp(this, cu);
+            var e = new ClosedEventArgs(mode);
+            Closed?.Invoke(this, e); Properties.RaiseClosed(this, e);
+        }
+        protected override bool IsOwnButton(EditorButton b) { return b.Kind == ButtonPredefines.Combo && !(InnerControl is TextBox); }
+    }
+
+    /// <summary>A combo box editor (WinForms ComboBox): Properties.Items, SelectedIndex, SelectedItem.</summary>
+    public class ComboBoxEdit : PopupBaseEdit
+    {
+        int lastIndex = -1;
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemComboBox(); }
+        public new RepositoryItemComboBox Properties { get { return (RepositoryItemComboBox)base.Properties; } }
+        protected ComboBox ComboBox { get { return InnerControl as ComboBox; } }
+        protected override Control CreateInnerControl()
+        {
+            var c = new ComboBox { DropDownStyle = ComboBoxStyle.DropDown, IntegralHeight = false };
+            c.SelectedIndexChanged += (s, e) => { if (updating == 0 && c.SelectedIndex >= 0) SelectedIndex = c.SelectedIndex; };
+            c.TextChanged += (s, e) => { if (updating == 0 && c.DropDownStyle == ComboBoxStyle.DropDown && c.SelectedIndex < 0) SetEditValue(c.Text); };
+            c.DropDown += (s, e) => RaisePopup();
+            c.DropDownClosed += (s, e) => RaiseClosed(PopupCloseMode.Normal);
+            return c;
+        }
+        public event EventHandler SelectedIndexChanged;
+        public event EventHandler SelectedValueChanged;
+        public int SelectedIndex
+        {
+            get { return Properties.Items.IndexOf(EditValue); }
+            set { if (value < -1 || value >= Properties.Items.Count) return; SetEditValue(value < 0 ? null : Properties.Items[value]); }
+        }
+        public object SelectedItem { get { return SelectedIndex >= 0 ? EditValue : null; } set { EditValue = value; } }
+        protected override void OnEditValueChanged()
+        {
+            base.OnEditValueChanged();
+            int idx = SelectedIndex;
+            if (idx != lastIndex) { lastIndex = idx; SelectedIndexChanged?.Invoke(this, EventArgs.Empty); Properties.RaiseSelectedIndexChanged(this, EventArgs.Empty); }
+            SelectedValueChanged?.Invoke(this, EventArgs.Empty); Properties.RaiseSelectedValueChanged(this, EventArgs.Empty);
+        }
+        protected override void ApplyProperties()
+        {
+            base.ApplyProperties();
+            var c = ComboBox; if (c == null) return;
+            var style = Properties.TextEditStyle == TextEditStyles.Standard && !Properties.ReadOnly ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
+            if (c.DropDownStyle != style) c.DropDownStyle = style;
+            c.MaxDropDownItems = Math.Max(1, Properties.DropDownRows);
+            c.FlatStyle = Properties.BorderStyle == BorderStyles.NoBorder ? FlatStyle.Flat : FlatStyle.Standard;
+            bool same = c.Items.Count == Properties.Items.Count;
+            for (int i = 0; same && i < c.Items.Count; i++) same = ReferenceEquals(c.Items[i], Properties.Items[i]) || Equals(c.Items[i], Properties.Items[i]);
+            if (!same)
+            {
+                c.BeginUpdate(); c.Items.Clear();
+                foreach (var it in Properties.Items) c.Items.Add(it ?? "");
+                c.EndUpdate();
+            }
+            lastIndex = SelectedIndex;
+        }
+        protected override void UpdateInner()
+        {
+            var c = ComboBox; if (c == null) return;
+            int idx = SelectedIndex;
+            if (idx >= c.Items.Count) { ApplyProperties(); idx = SelectedIndex; }
+            if (c.SelectedIndex != idx) c.SelectedIndex = idx;
+            if (idx < 0 && c.DropDownStyle == ComboBoxStyle.DropDown && c.Text != DisplayText) c.Text = DisplayText;
+        }
+        public override string GetDisplayText(object value) { return value == null ? Properties.NullText ?? "" : value is string s ? s : Properties.GetDisplayText(value); }
+        public override void ShowPopup() { if (ComboBox != null && RaiseQueryPopUp()) ComboBox.DroppedDown = true; }
+        public override void ClosePopup() { if (ComboBox != null) ComboBox.DroppedDown = false; }
+        public override void SelectAll() { ComboBox?.SelectAll(); }
+        public override string Text { get { return DisplayText; } set { EditValue = value; } }
+    }
+
+    /// <summary>A combo box whose items carry a value, a description and an image index.</summary>
+    public class ImageComboBoxEdit : ComboBoxEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemImageComboBox(); }
+        public new RepositoryItemImageComboBox Properties { get { return (RepositoryItemImageComboBox)base.Properties; } }
+        public new int SelectedIndex
+        {
+            get { var i = Properties.Items.GetItem(EditValue); return i == null ? -1 : Properties.Items.IndexOf(i); }
+            set { if (value >= -1 && value < Properties.Items.Count) EditValue = value < 0 ? null : Properties.Items[value].Value; }
+        }
+        public new ImageComboBoxItem SelectedItem { get { return Properties.Items.GetItem(EditValue); } set { EditValue = value?.Value; } }
+        protected override void ApplyProperties()
+        {
+            var c = ComboBox; if (c == null) return;
+            c.DropDownStyle = ComboBoxStyle.DropDownList;
+            c.BeginUpdate(); c.Items.Clear(); foreach (var it in Properties.Items) c.Items.Add(it); c.EndUpdate();
+        }
+        protected override Control CreateInnerControl()
+        {
+            var c = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+            c.SelectedIndexChanged += (s, e) => { if (updating == 0 && c.SelectedIndex >= 0) SelectedIndex = c.SelectedIndex; };
+            return c;
+        }
+        protected override void UpdateInner() { var c = ComboBox; if (c != null && c.Items.Count == Properties.Items.Count && c.SelectedIndex != SelectedIndex) c.SelectedIndex = SelectedIndex; }
+    }
+
+    /// <summary>An editor that shows an image picked from an image list by its value.</summary>
+    public class ImageEdit : PopupBaseEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemImageEdit(); }
+        public new RepositoryItemImageEdit Properties { get { return (RepositoryItemImageEdit)base.Properties; } }
+        public Image Image { get { return EditValue as Image; } set { EditValue = value; } }
+    }
+
+    /// <summary>A combo box whose rows come from a data source: shows the display member, keeps the value member.</summary>
+    public class LookUpEdit : PopupBaseEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemLookUpEdit(); }
+        public new RepositoryItemLookUpEdit Properties { get { return (RepositoryItemLookUpEdit)base.Properties; } }
+        protected ComboBox ComboBox { get { return InnerControl as ComboBox; } }
+        IList rows = new object[0];
+        protected override Control CreateInnerControl()
+        {
+            var c = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+            c.SelectedIndexChanged += (s, e) => { if (updating == 0 && c.SelectedIndex >= 0 && c.SelectedIndex < rows.Count) EditValue = RepositoryItemLookUpEditBase.GetMember(rows[c.SelectedIndex], Properties.ValueMember); };
+            c.DropDown += (s, e) => RaisePopup();
+            c.DropDownClosed += (s, e) => RaiseClosed(PopupCloseMode.Normal);
+            return c;
+        }
+        protected override void ApplyProperties()
+        {
+            var c = ComboBox; if (c == null) return;
+            rows = Properties.GetRows();
+            c.BeginUpdate(); c.Items.Clear();
+            foreach (var r in rows) c.Items.Add(Convert.ToString(RepositoryItemLookUpEditBase.GetMember(r, Properties.DisplayMember)) ?? "");
+            c.EndUpdate();
+            c.MaxDropDownItems = Math.Max(1, Properties.DropDownRows);
+        }
+        int IndexOfValue(object v) { for (int i = 0; i < rows.Count; i++) if (Equals(RepositoryItemLookUpEditBase.GetMember(rows[i], Properties.ValueMember), v)) return i; return -1; }
+        protected override void UpdateInner() { var c = ComboBox; if (c == null) return; int i = IndexOfValue(EditValue); if (i < c.Items.Count && c.SelectedIndex != i) c.SelectedIndex = i; }
+        public object GetSelectedDataRow() { int i = IndexOfValue(EditValue); return i >= 0 ? rows[i] : null; }
+        public int ItemIndex { get { return IndexOfValue(EditValue); } set { if (value >= 0 && value < rows.Count) EditValue = RepositoryItemLookUpEditBase.GetMember(rows[value], Properties.ValueMember); else EditValue = null; } }
+        public object GetColumnValue(string fieldName) { return RepositoryItemLookUpEditBase.GetMember(GetSelectedDataRow(), fieldName); }
+        public override string Text { get { return DisplayText; } set { } }
+    }
+
+    /// <summary>A drop-down of check boxes; the value lists the checked items' values.</summary>
+    public class CheckedComboBoxEdit : PopupBaseEdit
+    {
+        ToolStripDropDown dropDown;
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemCheckedComboBoxEdit(); }
+        public new RepositoryItemCheckedComboBoxEdit Properties { get { return (RepositoryItemCheckedComboBoxEdit)base.Properties; } }
+        protected override Control CreateInnerControl() { var t = (TextBox)base.CreateInnerControl(); t.ReadOnly = true; t.Click += (s, e) => ShowPopup(); return t; }
+        protected override void OnInnerTextChanged() { }
+        protected override void ApplyProperties() { base.ApplyProperties(); if (TextBox != null) TextBox.ReadOnly = true; }
+        protected override void OnButtonPressed(EditorButton button) { if (button.Kind == ButtonPredefines.Combo || button.Kind == ButtonPredefines.DropDown) ShowPopup(); }
+        protected override void OnEditValueChanged() { SyncChecksFromValue(); base.OnEditValueChanged(); }
+        void SyncChecksFromValue()
+        {
+            var v = EditValue;
+            var set = new List<string>();
+            if (v is string s) foreach (var p in s.Split(Properties.SeparatorChar)) { if (p.Trim().Length > 0) set.Add(p.Trim()); }
+            else if (v is IEnumerable e) foreach (var o in e) set.Add(Convert.ToString(o));
+            else if (v != null) set.Add(Convert.ToString(v));
+            foreach (var i in Properties.Items) i.CheckState = set.Contains(Convert.ToString(i.Value)) ? CheckState.Checked : CheckState.Unchecked;
+        }
+        object ValueFromChecks()
+        {
+            var vals = Properties.Items.GetCheckedValues();
+            if (Properties.EditValueType == EditValueTypeCollection.List) return vals;
+            var parts = new List<string>(); foreach (var o in vals) parts.Add(Convert.ToString(o));
+            return string.Join(Properties.SeparatorChar + " ", parts);
+        }
+        public override string GetDisplayText(object value) { return Properties.GetCheckedItemsText(); }
+        public override void ShowPopup()
+        {
+            if (!RaiseQueryPopUp()) return;
+            var list = new CheckedListBox { CheckOnClick = true, BorderStyle = BorderStyle.None, IntegralHeight = false };
+            foreach (var i in Properties.Items) list.Items.Add(i, i.CheckState == CheckState.Checked);
+            list.Size = new Size(Math.Max(Width, 120), Math.Min(Properties.Items.Count, Math.Max(Properties.DropDownRows, 1)) * list.ItemHeight + 4);
+            list.ItemCheck += (s, e) =>
+            {
+                var it = (CheckedListBoxItem)list.Items[e.Index];
+                Properties.RaiseItemCheck(this, e);
+                it.CheckState = e.NewValue;
+            };
+            dropDown = new ToolStripDropDown { Padding = Padding.Empty };
+            dropDown.Items.Add(new ToolStripControlHost(list) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = list.Size });
+            dropDown.Closed += (s, e) => { if (!SetEditValue(ValueFromChecks())) SyncChecksFromValue(); UpdateDisplay(); RaiseClosed(PopupCloseMode.Normal); };
+            RaisePopup();
+            dropDown.Show(this, new Point(0, Height));
+        }
+        public override void ClosePopup() { dropDown?.Close(); }
+        public void CheckAll() { foreach (var i in Properties.Items) i.CheckState = CheckState.Checked; EditValue = ValueFromChecks(); }
+        public void UnCheckAll() { foreach (var i in Properties.Items) i.CheckState = CheckState.Unchecked; EditValue = ValueFromChecks(); }
+        public void RefreshEditValue() { EditValue = ValueFromChecks(); }
+        protected override void UpdateInner() { var t = TextBox; if (t != null) t.Text = DisplayText; }
+    }
+
+    /// <summary>A container popup editor.</summary>
+    public class PopupContainerEdit : PopupBaseEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPopupContainerEdit(); }
+        public new RepositoryItemPopupContainerEdit Properties { get { return (RepositoryItemPopupContainerEdit)base.Properties; } }
+    }
+
+    /// <summary>A date editor (WinForms DateTimePicker, custom format from the mask or display format). A null value shows blank.</summary>
+    public class DateEdit : PopupBaseEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemDateEdit(); }
+        public new RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)base.Properties; } }
+        protected DateTimePicker Picker { get { return InnerControl as DateTimePicker; } }
+        protected override Control CreateInnerControl()
+        {
+            var p = new DateTimePicker { Format = DateTimePickerFormat.Custom };
+            p.ValueChanged += (s, e) => { if (updating == 0) SetEditValue(p.Value); };
+            p.DropDown += (s, e) => RaisePopup();
+            p.CloseUp += (s, e) => RaiseClosed(PopupCloseMode.Normal);
+            return p;
+        }
+        public event EventHandler DateTimeChanged;
+        public DateTime DateTime
+        {
+            get { return EditValue is DateTime d ? d : DateTime.MinValue; }
+            set { EditValue = value; }
+        }
+        protected override void OnEditValueChanged() { base.OnEditValueChanged(); DateTimeChanged?.Invoke(this, EventArgs.Empty); }
+        public override object EditValue
+        {
+            get { return base.EditValue; }
+            set { if (value is string s) { DateTime d; value = DateTime.TryParse(s, out d) ? (object)d : null; } base.EditValue = value; }
+        }
+        protected override void ApplyProperties()
+        {
+            var p = Picker; if (p == null) return;
+            updating++;
+            try
+            {
+                p.MinDate = Properties.MinValue > DateTimePicker.MinimumDateTime ? Properties.MinValue : DateTimePicker.MinimumDateTime;
+                p.MaxDate = Properties.MaxValue > DateTimePicker.MinimumDateTime && Properties.MaxValue < DateTimePicker.MaximumDateTime ? Properties.MaxValue : DateTimePicker.MaximumDateTime;
+                p.Enabled = !Properties.ReadOnly;
+            }
+            catch (ArgumentException) { }
+            finally { updating--; }
+        }
+        protected override void UpdateInner()
+        {
+            var p = Picker; if (p == null) return;
+            if (EditValue is DateTime d)
+            {
+                p.CustomFormat = Properties.GetDateFormat();
+                if (d < p.MinDate) d = p.MinDate; if (d > p.MaxDate) d = p.MaxDate;
+                if (p.Value != d) p.Value = d;
+            }
+            else p.CustomFormat = " ";
+        }
+        public override string GetDisplayText(object value) { return Properties.GetDisplayText(value); }
+        public override string Text { get { return DisplayText; } set { EditValue = value; } }
+        protected override void OnInnerTextChanged() { }
+    }
+
+    public class BaseSpinEdit : ButtonEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemBaseSpinEdit(); }
+        protected override bool IsOwnButton(EditorButton b) { return true; }
+    }
+
+    /// <summary>A time editor (WinForms DateTimePicker with up/down buttons).</summary>
+    public class TimeEdit : BaseSpinEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTimeEdit(); }
+        public new RepositoryItemTimeEdit Properties { get { return (RepositoryItemTimeEdit)base.Properties; } }
+        protected DateTimePicker Picker { get { return InnerControl as DateTimePicker; } }
+        protected override object DefaultEditValue { get { return DateTime.Today; } }
+        protected override Control CreateInnerControl()
+        {
+            var p = new DateTimePicker { Format = DateTimePickerFormat.Custom, ShowUpDown = true };
+            p.ValueChanged += (s, e) => { if (updating == 0) SetEditValue(p.Value); };
+            return p;
+        }
+        public DateTime Time { get { return EditValue is DateTime d ? d : DateTime.MinValue; } set { EditValue = value; } }
+        public override object EditValue
+        {
+            get { return base.EditValue; }
+            set { if (value is TimeSpan ts) value = DateTime.Today + ts; else if (value is string s) { DateTime d; value = DateTime.TryParse(s, out d) ? (object)d : null; } base.EditValue = value; }
+        }
+        protected override void ApplyProperties() { }
+        protected override void UpdateInner()
+        {
+            var p = Picker; if (p == null) return;
+            if (EditValue is DateTime d && d >= DateTimePicker.MinimumDateTime && d <= DateTimePicker.MaximumDateTime) { p.CustomFormat = Properties.GetTimeFormat(); if (p.Value != d) p.Value = d; }
+            else p.CustomFormat = " ";
+        }
+        public override string GetDisplayText(object value) { return value is DateTime d ? d.ToString(Properties.GetTimeFormat()) : Properties.GetDisplayText(value); }
+        public override string Text { get { return DisplayText; } set { EditValue = value; } }
+        protected override void OnInnerTextChanged() { }
+    }
+
+    /// <summary>A number editor (WinForms NumericUpDown); Value is decimal.</summary>
+    public class SpinEdit : BaseSpinEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemSpinEdit(); }
+        public new RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)base.Properties; } }
+        protected NumericUpDown UpDown { get { return InnerControl as NumericUpDown; } }
+        protected override object DefaultEditValue { get { return 0m; } }
+        protected override Control CreateInnerControl()
+        {
+            var n = new NumericUpDown { Minimum = decimal.MinValue, Maximum = decimal.MaxValue, DecimalPlaces = 0 };
+            n.ValueChanged += (s, e) => { if (updating == 0) SetEditValue(n.Value); };
+            return n;
+        }
+        public decimal Value
+        {
+            get { try { return EditValue == null || EditValue is DBNull ? 0m : Convert.ToDecimal(EditValue); } catch (Exception ex) when (ex is FormatException || ex is InvalidCastException) { return 0m; } }
+            set { EditValue = value; }
+        }
+        public override object EditValue
+        {
+            get { return base.EditValue; }
+            set
+            {
+                if (value != null && !(value is DBNull) && !(value is decimal)) { try { value = Convert.ToDecimal(value); } catch (Exception ex) when (ex is FormatException || ex is InvalidCastException) { value = 0m; } }
+                if (value is decimal d) value = Clamp(d);
+                base.EditValue = value;
+            }
+        }
+        decimal Clamp(decimal d)
+        {
+            if (Properties.MinValue == 0m && Properties.MaxValue == 0m) return d;
+            return Math.Min(Math.Max(d, Properties.MinValue), Properties.MaxValue);
+        }
+        protected override void ApplyProperties()
+        {
+            var n = UpDown; if (n == null) return;
+            updating++;
+            try
+            {
+                bool limited = !(Properties.MinValue == 0m && Properties.MaxValue == 0m);
+                n.Minimum = limited ? Properties.MinValue : decimal.MinValue;
+                n.Maximum = limited ? Properties.MaxValue : decimal.MaxValue;
+                n.Increment = Properties.Increment;
+                n.DecimalPlaces = Properties.IsFloatValue ? Places() : 0;
+                n.ReadOnly = Properties.ReadOnly;
+                n.TextAlign = AppearanceHelper.HAlign(Properties.Appearance.TextOptions.HAlignment == HorzAlignment.Default ? HorzAlignment.Far : Properties.Appearance.TextOptions.HAlignment);
+            }
+            finally { updating--; }
+        }
+        int Places()
+        {
+            var f = !string.IsNullOrEmpty(Properties.Mask.EditMask) ? Properties.Mask.EditMask : Properties.DisplayFormat.FormatString ?? "";
+            if (f.Length >= 2 && "nNfFpP".IndexOf(f[0]) >= 0 && int.TryParse(f.Substring(1), out int p)) return Math.Min(p, 10);
+            int dot = f.IndexOf('.'); return dot >= 0 ? f.Length - dot - 1 : 0;
+        }
+        protected override void UpdateInner()
+        {
+            var n = UpDown; if (n == null) return;
+            var v = Value; if (v < n.Minimum) v = n.Minimum; if (v > n.Maximum) v = n.Maximum;
+            if (n.Value != v) n.Value = v;
+        }
+        public override string Text { get { return DisplayText; } set { decimal d; EditValue = decimal.TryParse(value, out d) ? d : 0m; } }
+        protected override void OnInnerTextChanged() { }
+    }
+
+    public class CalcEdit : PopupBaseEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemCalcEdit(); }
+        public decimal Value { get { try { return Convert.ToDecimal(EditValue); } catch (Exception ex) when (ex is FormatException || ex is InvalidCastException) { return 0m; } } set { EditValue = value; } }
+    }
+
+    /// <summary>A check box editor: Checked/CheckState mirror EditValue (ValueChecked/ValueUnchecked). Editors sharing a
+    /// RadioGroupIndex in one parent act as radio buttons.</summary>
+    public class CheckEdit : BaseEdit
+    {
+        bool lastChecked;
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemCheckEdit(); }
+        public new RepositoryItemCheckEdit Properties { get { return (RepositoryItemCheckEdit)base.Properties; } }
+        protected CheckBox CheckBox { get { return InnerControl as CheckBox; } }
+        protected override object DefaultEditValue { get { return false; } }
+        protected override Size DefaultSize { get { return new Size(75, 19); } }
+        protected override Control CreateInnerControl()
+        {
+            var c = new CheckBox { AutoCheck = false, UseMnemonic = false };
+            c.Click += (s, e) => Toggle();
+            return c;
+        }
+        void Toggle()
+        {
+            if (Properties.ReadOnly || !Enabled) return;
+            if (Properties.RadioGroupIndex >= 0) { if (!Checked) Checked = true; return; }
+            if (Properties.AllowGrayed) CheckState = CheckState == CheckState.Unchecked ? CheckState.Checked : CheckState == CheckState.Checked ? CheckState.Indeterminate : CheckState.Unchecked;
+            else Checked = !Checked;
+        }
+        public event EventHandler CheckedChanged;
+        public event EventHandler CheckStateChanged;
+        public bool Checked { get { return CheckState == CheckState.Checked; } set { CheckState = value ? CheckState.Checked : CheckState.Unchecked; } }
+        public CheckState CheckState
+        {
+            get { return Properties.GetStateByValue(EditValue); }
+            set { EditValue = Properties.GetValueByState(value); }
+        }
+        public override object EditValue
+        {
+            get { return base.EditValue; }
+            set
+            {
+                if (value is bool b && !(Properties.ValueChecked is bool)) value = b ? Properties.ValueChecked : Properties.ValueUnchecked;
+                base.EditValue = value;
+            }
+        }
+        protected override void OnEditValueChanged()
+        {
+            base.OnEditValueChanged();
+            bool c = Checked;
+            if (c && Properties.RadioGroupIndex >= 0 && Parent != null)
+                foreach (Control sib in Parent.Controls)
+                    if (sib != this && sib is CheckEdit ce && ce.Properties.RadioGroupIndex == Properties.RadioGroupIndex && ce.Checked) ce.Checked = false;
+            if (c != lastChecked) { lastChecked = c; OnCheckedChanged(); }
+            CheckStateChanged?.Invoke(this, EventArgs.Empty); Properties.RaiseCheckStateChanged(this, EventArgs.Empty);
+        }
+        protected virtual void OnCheckedChanged() { CheckedChanged?.Invoke(this, EventArgs.Empty); Properties.RaiseCheckedChanged(this, EventArgs.Empty); }
+        protected override void ApplyProperties()
+        {
+            var c = CheckBox; if (c == null) return;
+            c.Text = CaptionText;
+            c.Enabled = true;
+            c.CheckAlign = Properties.GlyphAlignment == HorzAlignment.Far ? ContentAlignment.MiddleRight : Properties.GlyphAlignment == HorzAlignment.Center ? ContentAlignment.MiddleCenter : ContentAlignment.MiddleLeft;
+        }
+        protected virtual string CaptionText { get { return Properties.Caption; } }
+        protected override void UpdateInner() { var c = CheckBox; if (c == null) return; c.Text = CaptionText; if (c.CheckState != CheckState) c.CheckState = CheckState; lastChecked = Checked; }
+        public override string Text { get { return Properties.Caption; } set { Properties.Caption = value; } }
+    }
+
+    /// <summary>An on/off switch (a check box showing the on or off text); IsOn mirrors EditValue.</summary>
+    public class ToggleSwitch : CheckEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemToggleSwitch(); }
+        public new RepositoryItemToggleSwitch Properties { get { return (RepositoryItemToggleSwitch)base.Properties; } }
+        public bool IsOn { get { return Checked; } set { Checked = value; } }
+        public event EventHandler Toggled;
+        protected override void OnCheckedChanged() { base.OnCheckedChanged(); Toggled?.Invoke(this, EventArgs.Empty); }
+        protected override string CaptionText { get { return Properties.ShowText ? (Checked ? Properties.OnText : Properties.OffText) : ""; } }
+        public void Toggle() { IsOn = !IsOn; }
+    }
+
+    /// <summary>A group of radio buttons built from Properties.Items; EditValue is the selected item's value.</summary>
+    public class RadioGroup : BaseEdit
+    {
+        int selectedIndex = -1;
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemRadioGroup(); }
+        public new RepositoryItemRadioGroup Properties { get { return (RepositoryItemRadioGroup)base.Properties; } }
+        protected TableLayoutPanel Table { get { return InnerControl as TableLayoutPanel; } }
+        protected override Control CreateInnerControl() { return new TableLayoutPanel { Margin = Padding.Empty, Padding = Padding.Empty }; }
+        public event EventHandler SelectedIndexChanged;
+        public int SelectedIndex
+        {
+            get { return selectedIndex; }
+            set
+            {
+                if (value < -1 || value >= Properties.Items.Count || value == selectedIndex) return;
+                int old = selectedIndex; selectedIndex = value;
+                if (!SetEditValue(value < 0 ? null : Properties.Items[value].Value)) { selectedIndex = old; UpdateDisplay(); return; }
+                UpdateDisplay();
+                RaiseSelectedIndexChanged();
+            }
+        }
+        void RaiseSelectedIndexChanged() { SelectedIndexChanged?.Invoke(this, EventArgs.Empty); Properties.RaiseSelectedIndexChanged(this, EventArgs.Empty); }
+        public override object EditValue
+        {
+            get { return base.EditValue; }
+            set
+            {
+                int idx = Properties.Items.GetItemIndexByValue(value);
+                if (selectedIndex >= 0 && selectedIndex < Properties.Items.Count && Equals(Properties.Items[selectedIndex].Value, value)) idx = selectedIndex;
+                int old = selectedIndex; selectedIndex = idx;
+                if (!SetEditValue(value)) { selectedIndex = old; UpdateDisplay(); return; }
+                UpdateDisplay();
+                if (old != idx) RaiseSelectedIndexChanged();
+            }
+        }
+        protected override void ApplyProperties()
+        {
+            var t = Table; if (t == null) return;
+            t.SuspendLayout();
+            foreach (Control c in t.Controls) c.Dispose();
+            t.Controls.Clear(); t.ColumnStyles.Clear(); t.RowStyles.Clear();
+            int n = Properties.Items.Count;
+            int cols = Properties.Columns > 0 ? Properties.Columns : Math.Max(n, 1);
+            int rows = Math.Max(1, (n + cols - 1) / cols);
+            t.ColumnCount = cols; t.RowCount = rows;
+            for (int i = 0; i < cols; i++) t.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f / cols));
+            for (int i = 0; i < rows; i++) t.RowStyles.Add(new RowStyle(SizeType.Percent, 100f / rows));
+            for (int i = 0; i < n; i++)
+            {
+                var item = Properties.Items[i]; int index = i;
+                var rb = new RadioButton { Text = item.Description, AutoCheck = false, Enabled = item.Enabled, Visible = item.Visible, Dock = DockStyle.Fill, Margin = Padding.Empty, UseMnemonic = false };
+                rb.Click += (s, e) => { if (!Properties.ReadOnly) SelectedIndex = index; };
+                t.Controls.Add(rb, i % cols, i / cols);
+            }
+            t.ResumeLayout();
+        }
+        protected override void UpdateInner()
+        {
+            var t = Table; if (t == null) return;
+            if (t.Controls.Count != Properties.Items.Count) ApplyProperties();
+            for (int i = 0; i < t.Controls.Count; i++) ((RadioButton)t.Controls[i]).Checked = i == selectedIndex;
+        }
+        public override string GetDisplayText(object value) { return selectedIndex >= 0 && selectedIndex < Properties.Items.Count ? Properties.Items[selectedIndex].Description : ""; }
+        public override string Text { get { return DisplayText; } set { } }
+    }
+
+    /// <summary>An image viewer (WinForms PictureBox); EditValue is the image (or its bytes).</summary>
+    public class PictureEdit : BaseEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPictureEdit(); }
+        public new RepositoryItemPictureEdit Properties { get { return (RepositoryItemPictureEdit)base.Properties; } }
+        protected PictureBox PictureBox { get { return InnerControl as PictureBox; } }
+        protected override Control CreateInnerControl() { return new PictureBox { SizeMode = PictureBoxSizeMode.Normal }; }
+        public Image Image
+        {
+            get { return EditValue as Image ?? (EditValue is byte[] ? PictureBox?.Image : null); }
+            set { EditValue = value; }
+        }
+        public void LoadImage(string path) { if (System.IO.File.Exists(path)) Image = System.Drawing.Image.FromFile(path); }
+        public void LoadAsync(string path) { LoadImage(path); }
+        protected override void ApplyProperties()
+        {
+            var p = PictureBox; if (p == null) return;
+            switch (Properties.SizeMode)
+            {
+                case PictureSizeMode.Stretch: case PictureSizeMode.StretchHorizontal: case PictureSizeMode.StretchVertical: p.SizeMode = PictureBoxSizeMode.StretchImage; break;
+                case PictureSizeMode.Zoom: case PictureSizeMode.Squeeze: p.SizeMode = PictureBoxSizeMode.Zoom; break;
+                default: p.SizeMode = Properties.PictureAlignment == HorzAlignment.Center || Properties.PictureAlignment == HorzAlignment.Default ? PictureBoxSizeMode.CenterImage : PictureBoxSizeMode.Normal; break;
+            }
+            p.BorderStyle = Properties.BorderStyle == BorderStyles.NoBorder ? BorderStyle.None : BorderStyle.FixedSingle;
+        }
+        protected override void UpdateInner()
+        {
+            var p = PictureBox; if (p == null) return;
+            var v = EditValue;
+            if (v is Image img) p.Image = img;
+            else if (v is byte[] bytes) { try { p.Image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(bytes)); } catch (ArgumentException) { p.Image = null; } }
+            else p.Image = null;
+        }
+        public override string Text { get { return ""; } set { } }
+    }
+
+    /// <summary>A progress bar (WinForms ProgressBar); Position is the value.</summary>
+    public class ProgressBarControl : BaseEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemProgressBar(); }
+        public new RepositoryItemProgressBar Properties { get { return (RepositoryItemProgressBar)base.Properties; } }
+        protected ProgressBar Bar { get { return InnerControl as ProgressBar; } }
+        protected override Control CreateInnerControl() { return new ProgressBar(); }
+        protected override object DefaultEditValue { get { return 0; } }
+        public int Position
+        {
+            get { try { return Convert.ToInt32(EditValue ?? 0); } catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException) { return 0; } }
+            set { EditValue = Math.Min(Math.Max(value, Properties.Minimum), Math.Max(Properties.Minimum, Properties.Maximum)); }
+        }
+        public event EventHandler PositionChanged;
+        protected override void OnEditValueChanged() { base.OnEditValueChanged(); PositionChanged?.Invoke(this, EventArgs.Empty); }
+        public void PerformStep() { Position += Properties.Step; }
+        public void Increment(int value) { Position += value; }
+        public void Decrement(int value) { Position -= value; }
+        public void ResetProgress() { Position = Properties.Minimum; }
+        protected override void ApplyProperties()
+        {
+            var b = Bar; if (b == null) return;
+            b.Minimum = Math.Min(Properties.Minimum, Properties.Maximum); b.Maximum = Math.Max(Properties.Minimum, Properties.Maximum); b.Step = Properties.Step;
+        }
+        protected override void UpdateInner() { var b = Bar; if (b == null) return; ApplyProperties(); b.Value = Math.Min(Math.Max(Position, b.Minimum), b.Maximum); }
+        public override string Text { get { return ""; } set { } }
+    }
+
+    /// <summary>A progress bar that runs continuously.</summary>
+    public class MarqueeProgressBarControl : BaseEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemMarqueeProgressBar(); }
+        public new RepositoryItemMarqueeProgressBar Properties { get { return (RepositoryItemMarqueeProgressBar)base.Properties; } }
+        protected override Control CreateInnerControl() { return new ProgressBar { Style = ProgressBarStyle.Marquee, MarqueeAnimationSpeed = 100 }; }
+        protected override void ApplyProperties() { var b = (ProgressBar)InnerControl; b.MarqueeAnimationSpeed = Properties.Stopped ? 0 : Math.Max(1, Properties.MarqueeAnimationSpeed); }
+        public override string Text { get { return ""; } set { } }
+    }
+
+    /// <summary>A text editor that shows a link.</summary>
+    public class HyperLinkEdit : TextEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemHyperLinkEdit(); }
+        public new RepositoryItemHyperLinkEdit Properties { get { return (RepositoryItemHyperLinkEdit)base.Properties; } }
+        public event EventHandler OpenLink;
+    }
+
+    /// <summary>A track bar (WinForms TrackBar).</summary>
+    public class TrackBarControl : BaseEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTrackBar(); }
+        public new RepositoryItemTrackBar Properties { get { return (RepositoryItemTrackBar)base.Properties; } }
+        protected override object DefaultEditValue { get { return 0; } }
+        protected override Control CreateInnerControl()
+        {
+            var t = new TrackBar();
+            t.ValueChanged += (s, e) => { if (updating == 0) SetEditValue(t.Value); };
+            return t;
+        }
+        public int Value { get { try { return Convert.ToInt32(EditValue ?? 0); } catch (Exception ex) when (ex is FormatException || ex is InvalidCastException) { return 0; } } set { EditValue = value; } }
+        public event EventHandler ValueChanged;
+        protected override void OnEditValueChanged() { base.OnEditValueChanged(); ValueChanged?.Invoke(this, EventArgs.Empty); }
+        protected override void ApplyProperties()
+        {
+            var t = (TrackBar)InnerControl;
+            t.Minimum = Properties.Minimum; t.Maximum = Math.Max(Properties.Minimum, Properties.Maximum); t.SmallChange = Properties.SmallChange; t.LargeChange = Properties.LargeChange; t.TickStyle = Properties.TickStyle; t.TickFrequency = Properties.TickFrequency; t.Orientation = Properties.Orientation;
+        }
+        protected override void UpdateInner() { var t = (TrackBar)InnerControl; int v = Math.Min(Math.Max(Value, t.Minimum), t.Maximum); if (t.Value != v) t.Value = v; }
+    }
+}
