@@ -301,6 +301,7 @@ namespace DevExpress.XtraBars
         /// <summary>Puts a tool strip item per visible link into the given list, with separators for groups.</summary>
         internal void Fill(ToolStripItemCollection items, bool menu = true)
         {
+            foreach (var old in items.Cast<ToolStripItem>().ToList()) old.Dispose();
             items.Clear();
             foreach (var l in list.Where(l => l.Visible))
             {
