@@ -8,13 +8,16 @@ using DevExpress.XtraBars;
 using EdgeApp.Common;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
-using DevExpress.Data.Helpers;
 using static EdgeApp.Common.Constant;
 using static EdgeApp.DBService.DBConst;
 using DevExpress.XtraEditors.DXErrorProvider;
 using static EdgeApp.DBService.DBUtil;
 using DevExpress.XtraLayout;
+<<<<<<< HEAD
 using DevExpress.XtraRichEdit.Fields;
+=======
+using DevExpress.Charts.Native;
+>>>>>>> sheet
 using System.Runtime.CompilerServices;
 using DevExpress.XtraEditors.Controls;
 
