@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -207,17 +208,28 @@ namespace DevExpress.XtraGrid
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; }
 
         // マウス・キー・ドラッグの入力はグリッドコントロールとビューのイベントとして上げる
+        // ビューの MouseDown が Handled にした押下はグリッドが処理しない
         protected override void OnMouseDown(MouseEventArgs e)
         {
+            var dx = new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
+            View?.RaiseMouse(0, dx);
+            owner.RaiseMouseDown(dx);
+            if (dx.Handled) return;
             base.OnMouseDown(e);
             if (e.Button == MouseButtons.Right && View != null)
             {
                 var h = HitTest(e.X, e.Y);
-                if (h.RowIndex >= 0 && h.RowIndex < RowCount && View.OptionsSelection.MultiSelect == false)
-                    CurrentCell = Rows[h.RowIndex].Cells[Math.Max(0, h.ColumnIndex)];
+                if (h.RowIndex >= 0 && h.RowIndex < RowCount && !View.IsRowSelected(h.RowIndex))
+                    try { CurrentCell = Rows[h.RowIndex].Cells[Math.Max(0, h.ColumnIndex)]; } catch (InvalidOperationException) { }
+                View.ShowPopupMenu(e.Location);
             }
-            owner.RaiseMouseDown(e); View?.RaiseMouse(0, e);
-            if (e.Button == MouseButtons.Right) View?.ShowPopupMenu(e.Location);
+        }
+
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            var dx = new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
+            View?.RaiseMouse(3, dx);
+            if (!dx.Handled) base.OnMouseWheel(e);
         }
         protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); owner.RaiseMouseUp(e); View?.RaiseMouse(1, e); }
         protected override void OnMouseMove(MouseEventArgs e) { base.OnMouseMove(e); owner.RaiseMouseMove(e); View?.RaiseMouse(2, e); }

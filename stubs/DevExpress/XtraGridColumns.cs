@@ -46,6 +46,11 @@ namespace DevExpress.XtraGrid.Columns
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
+        public FormatInfo GroupFormat { get; } = new FormatInfo();
+        public ShowButtonModeEnum ShowButtonMode { get; set; }
+        public Type ColumnType => View?.ColumnType(this) ?? typeof(object);
+        public RepositoryItem RealColumnEdit => ColumnEdit ?? (defaultEdit ?? (defaultEdit = new RepositoryItem()));
+        RepositoryItem defaultEdit;
         public ColumnFilterMode FilterMode { get; set; }
         public ColumnSortMode SortMode { get; set; }
         public int SortIndex { get; set; } = -1;
@@ -83,6 +88,7 @@ namespace DevExpress.XtraGrid.Columns
         }
 
         public void BestFit() { }
+        public void ClearFilter() { if (View != null && View.ActiveFilter.RemoveAll(f => f.Column == this) > 0) View.RefreshData(); }
 
         internal string FormatValue(object v)
         {

@@ -2,11 +2,19 @@
 // need to compile. TEMPORARY: the editors' part (Utils.cs / XtraEditors.cs) owns these; delete this file when
 // that part, holding them, is merged.
 using System;
+using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
     public enum FormatType { None, Numeric, DateTime, Custom }
     public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused, DoubleClick }
+
+    public class DXMouseEventArgs : MouseEventArgs
+    {
+        public DXMouseEventArgs(MouseButtons buttons, int clicks, int x, int y, int delta) : base(buttons, clicks, x, y, delta) { }
+        public bool Handled { get; set; }
+        public static DXMouseEventArgs GetMouseArgs(MouseEventArgs e) => e as DXMouseEventArgs ?? new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
+    }
 
     public class FormatInfo
     {

@@ -51,7 +51,8 @@ namespace DevExpress.XtraGrid.Views.Base
     public class RowCellCustomDrawEventArgs : CustomRowCellEventArgs
     {
         public RowCellCustomDrawEventArgs(Graphics g, Rectangle bounds, AppearanceObject appearance, int rowHandle, GridColumn column, object cellValue, string displayText)
-            : base(rowHandle, column) { Graphics = g; Bounds = bounds; Appearance = appearance; CellValue = cellValue; DisplayText = displayText; }
+            : base(rowHandle, column) { Graphics = g; Bounds = bounds; Appearance = appearance; CellValue = cellValue; DisplayText = displayText; Cell = new Grid.ViewInfo.GridCellInfo(rowHandle, column, bounds); }
+        public Grid.ViewInfo.GridCellInfo Cell { get; }
         public Graphics Graphics { get; }
         public Rectangle Bounds { get; }
         public AppearanceObject Appearance { get; }
@@ -143,6 +144,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public void BeginDataUpdate() => BeginUpdate();
         public void EndDataUpdate() => EndUpdate();
         public void Invalidate() { grid?.Display.Invalidate(); }
+        public virtual void PopulateColumns() { }
+        public virtual void CopyToClipboard() { }
+        public void Focus() { grid?.Display.Focus(); }
     }
 
     /// <summary>A view with columns over the bound list: row handles, cell values, filter, sort, selection.</summary>
@@ -317,7 +321,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal virtual void SyncDisplay() { }
 
-        public virtual void PopulateColumns()
+        public override void PopulateColumns()
         {
             Columns.Clear();
             if (props == null) return;
@@ -642,7 +646,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event CancelEventHandler ShowingEditor;
         public event DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event EventHandler Click, DoubleClick;
-        public event MouseEventHandler MouseDown, MouseUp, MouseMove;
+        public event MouseEventHandler MouseDown, MouseUp, MouseMove, MouseWheel;
         public event KeyEventHandler KeyDown, KeyUp;
         public event KeyPressEventHandler KeyPress;
 
@@ -654,13 +658,26 @@ namespace DevExpress.XtraGrid.Views.Grid
             set { var d = Display; if (d != null && value >= 0 && value < d.RowCount) d.FirstDisplayedScrollingRowIndex = value; }
         }
 
+        public int ColumnPanelRowHeight { get { return Display?.ColumnHeadersHeight ?? 0; } set { var d = Display; if (d != null && value > 0) { d.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing; d.ColumnHeadersHeight = value; } } }
+
+        /// <summary>The rows now on screen, top to bottom.</summary>
+        public GridViewInfo GetViewInfo()
+        {
+            var vi = new GridViewInfo();
+            var d = Display;
+            if (d != null && d.RowCount > 0)
+                for (int i = Math.Max(0, d.FirstDisplayedScrollingRowIndex), n = d.DisplayedRowCount(true); i < d.RowCount && vi.RowsInfo.Count < n; i++)
+                    vi.RowsInfo.Add(new GridRowInfo { RowHandle = i });
+            return vi;
+        }
+
         public void MakeRowVisible(int rowHandle) { TopRowIndex = rowHandle; }
         public void BestFitColumns() { Display?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells); }
         public override void LayoutChanged() { SyncDisplay(); }
         public override void RefreshRow(int rowHandle) { var d = Display; if (d != null && rowHandle >= 0 && rowHandle < d.RowCount) d.InvalidateRow(rowHandle); }
 
         /// <summary>Copies the selected rows' visible cells to the clipboard, tab-separated.</summary>
-        public void CopyToClipboard()
+        public override void CopyToClipboard()
         {
             var cols = VisibleColumns;
             var lines = GetSelectedRows().Select(h => string.Join("\t", cols.Select(c => GetRowCellDisplayText(h, c))));
@@ -670,7 +687,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public GridHitInfo CalcHitInfo(Point pt)
         {
-            var hi = new GridHitInfo { HitPoint = pt };
+            var hi = new GridHitInfo { HitPoint = pt, View = this };
             var d = Display;
             if (d == null) return hi;
             var h = d.HitTest(pt.X, pt.Y);
@@ -843,7 +860,17 @@ namespace DevExpress.XtraGrid.Views.Grid
             var app = new AppearanceObject { BackColor = style.BackColor, ForeColor = style.ForeColor, Font = style.Font };
             var e = new RowCellCustomDrawEventArgs(g, bounds, app, rowHandle, c, GetRowCellValue(rowHandle, c), GetRowCellDisplayText(rowHandle, c));
             CustomDrawCell(this, e);
-            return e.Handled;
+            if (e.Handled) return true;
+            // 編集部品の表示情報に置かれた画像はセルの左に描く
+            if (e.Cell.ViewInfo?.GetType().GetProperty("ContextImage")?.GetValue(e.Cell.ViewInfo) is Image img)
+            {
+                using (var b = new SolidBrush(style.BackColor)) g.FillRectangle(b, bounds);
+                g.DrawImage(img, bounds.X + 2, bounds.Y + Math.Max(0, (bounds.Height - img.Height) / 2), Math.Min(img.Width, bounds.Height), Math.Min(img.Height, bounds.Height));
+                TextRenderer.DrawText(g, e.DisplayText, style.Font, new Rectangle(bounds.X + img.Width + 4, bounds.Y, Math.Max(0, bounds.Width - img.Width - 4), bounds.Height), style.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
+                g.DrawRectangle(SystemPens.ControlLight, bounds.X - 1, bounds.Y - 1, bounds.Width, bounds.Height);
+                return true;
+            }
+            return false;
         }
 
         internal RepositoryItem CellEdit(int rowHandle, GridColumn c)
@@ -874,7 +901,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             PopupMenuShowing?.Invoke(this, new PopupMenuShowingEventArgs(type, hi, pt));
         }
 
-        internal void RaiseMouse(int kind, MouseEventArgs e) { (kind == 0 ? MouseDown : kind == 1 ? MouseUp : MouseMove)?.Invoke(this, e); }
+        internal void RaiseMouse(int kind, MouseEventArgs e) { (kind == 0 ? MouseDown : kind == 1 ? MouseUp : kind == 2 ? MouseMove : MouseWheel)?.Invoke(this, e); }
         internal void RaiseClick(EventArgs e) => Click?.Invoke(this, e);
         internal void RaiseDoubleClick(EventArgs e) => DoubleClick?.Invoke(this, e);
         internal void RaiseKeyDown(KeyEventArgs e) => KeyDown?.Invoke(this, e);
@@ -887,12 +914,34 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
+    using System.Collections.Generic;
     public enum GridHitTest { None, Column, ColumnPanel, RowCell, RowIndicator, EmptyRow, Row }
+
+    /// <summary>A cell being drawn; ViewInfo is the cell editor's display information (text editors' kind, where the editors provide it).</summary>
+    public class GridCellInfo
+    {
+        static readonly Type editInfoType = typeof(GridCellInfo).Assembly.GetType("DevExpress.XtraEditors.ViewInfo.TextEditViewInfo");
+        internal GridCellInfo(int rowHandle, Columns.GridColumn column, Rectangle bounds)
+        {
+            RowHandle = rowHandle; Column = column; Bounds = bounds;
+            var ctor = editInfoType?.GetConstructor(Type.EmptyTypes);
+            if (ctor != null) ViewInfo = ctor.Invoke(null);
+            else if (editInfoType?.GetConstructor(new[] { typeof(XtraEditors.Repository.RepositoryItem) }) is System.Reflection.ConstructorInfo c2) ViewInfo = c2.Invoke(new object[] { column?.RealColumnEdit });
+        }
+        public int RowHandle { get; }
+        public Columns.GridColumn Column { get; }
+        public Rectangle Bounds { get; }
+        public object ViewInfo { get; }
+    }
+
+    public class GridRowInfo { public int RowHandle { get; set; } }
+    public class GridViewInfo { public List<GridRowInfo> RowsInfo { get; } = new List<GridRowInfo>(); }
 
     /// <summary>What lies under a point of a grid view.</summary>
     public class GridHitInfo
     {
         public Point HitPoint { get; set; }
+        public Base.BaseView View { get; set; }
         public int RowHandle { get; set; } = GridControl.InvalidRowHandle;
         public Columns.GridColumn Column { get; set; }
         public GridHitTest HitTest { get; set; }

@@ -211,6 +211,7 @@ namespace DevExpress.XtraTreeList
         public DevExpress.XtraGrid.Views.Base.ScrollVisibility VertScrollVisibility { get; set; }
         public Rectangle CustomizationFormBounds { get; set; }
         public int TreeLevelWidth { get; set; } = 18;
+        public int MinWidth { get; set; }
         public bool IsUnboundMode => dataSource == null;
 
         public event NodeEventHandler AfterCheckNode;
@@ -377,6 +378,16 @@ namespace DevExpress.XtraTreeList
         public void SelectNode(TreeListNode node) { if (node != null && !Selection.Contains(node)) { Selection.Add(node); Display.SyncSelection(); SelectionChanged?.Invoke(this, EventArgs.Empty); } }
         public void UnselectNode(TreeListNode node) { if (Selection.Remove(node)) { Display.SyncSelection(); SelectionChanged?.Invoke(this, EventArgs.Empty); } }
         public void SelectAll() { Selection.Clear(); Selection.AddRange(GetNodeList()); Display.SyncSelection(); SelectionChanged?.Invoke(this, EventArgs.Empty); }
+        /// <summary>Selects the rows shown from index start to end.</summary>
+        public void SelectNodes(int start, int end)
+        {
+            var shown = Display.ShownNodes;
+            Selection.Clear();
+            for (int i = Math.Max(0, start); i <= end && i < shown.Count; i++) Selection.Add(shown[i]);
+            Display.SyncSelection();
+            SelectionChanged?.Invoke(this, EventArgs.Empty);
+        }
+
         public void ClearSelection() { Selection.Clear(); Display.SyncSelection(); SelectionChanged?.Invoke(this, EventArgs.Empty); }
 
         internal void SetSelectionFromDisplay(IEnumerable<TreeListNode> nodes)
@@ -530,6 +541,7 @@ namespace DevExpress.XtraTreeList
 
         TreeListColumn Col(int i) => i >= 0 && i < Columns.Count ? Columns[i].Tag as TreeListColumn : null;
         TreeListNode Row(int i) => i >= 0 && i < rows.Count ? rows[i] : null;
+        internal List<TreeListNode> ShownNodes => rows;
         internal TreeListNode NodeAt(Point pt) { var h = HitTest(pt.X, pt.Y); return h.RowIndex >= 0 ? Row(h.RowIndex) : null; }
         internal TreeListColumn ColumnAt(Point pt) => Col(HitTest(pt.X, pt.Y).ColumnIndex);
         internal void ShowNode(TreeListNode n) { int i = rows.IndexOf(n); if (i >= 0 && RowCount > i) FirstDisplayedScrollingRowIndex = i; }
@@ -711,10 +723,12 @@ namespace DevExpress.XtraTreeList
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
+            var dx = new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
+            tree.RaiseMouseDown(dx);
+            if (dx.Handled) return;
             base.OnMouseDown(e);
             dragNode = e.Button == MouseButtons.Left ? NodeAt(e.Location) : null;
             dragStart = e.Location;
-            tree.RaiseMouseDown(e);
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
