@@ -10,12 +10,10 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
 using static EdgeApp.Common.Constant;
 using static EdgeApp.DBService.DBConst;
-using DevExpress.XtraCharts.Designer.Native;
 using DevExpress.XtraEditors.DXErrorProvider;
 using static EdgeApp.DBService.DBUtil;
 using DevExpress.XtraLayout;
 using DevExpress.XtraRichEdit.Fields;
-using DevExpress.Charts.Native;
 using System.Runtime.CompilerServices;
 using DevExpress.XtraEditors.Controls;
 
