@@ -180,9 +180,10 @@ namespace DevExpress.Spreadsheet
         internal Alignment(IXLRange range) { this.range = range; }
         public SpreadsheetHorizontalAlignment Horizontal
         {
-            get => (SpreadsheetHorizontalAlignment)(int)range.FirstCell().Style.Alignment.Horizontal;
-            set => range.Style.Alignment.Horizontal = (XLAlignmentHorizontalValues)(int)value;
+            get => (SpreadsheetHorizontalAlignment)Enum.Parse(typeof(SpreadsheetHorizontalAlignment), range.FirstCell().Style.Alignment.Horizontal.ToString());
+            set => range.Style.Alignment.Horizontal = (XLAlignmentHorizontalValues)Enum.Parse(typeof(XLAlignmentHorizontalValues), value.ToString());
         }
+        public bool ShrinkToFit { get => range.FirstCell().Style.Alignment.ShrinkToFit; set => range.Style.Alignment.ShrinkToFit = value; }
     }
 
     /// <summary>A block of cells of a sheet (one cell is a Cell).</summary>
