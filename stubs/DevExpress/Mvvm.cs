@@ -114,7 +114,7 @@ namespace DevExpress.Utils.MVVM
         public bool IsDesignMode => DesignMode;
         public object ViewModel => viewModel ?? (viewModel = ViewModelType == null ? null : DevExpress.Mvvm.ViewModelSource.Create(ViewModelType));
         public void SetViewModel(Type type, object vm) { ViewModelType = type; viewModel = vm; }
-        public T GetViewModel<T>() => (T)ViewModel;
+        public T GetViewModel<T>() { if (ViewModelType == null) ViewModelType = typeof(T); return (T)ViewModel; }
         public MVVMContextFluentAPI<T> OfType<T>() => new MVVMContextFluentAPI<T>(this);
         public void BeginInit() { }
         public void EndInit() { }
