@@ -5,7 +5,6 @@ using System.Linq;
 using System.Data;
 using System.Windows.Forms;
 
-using DevExpress.LookAndFeel;
 using EdgeApp.Common;
 
 namespace EdgeApp

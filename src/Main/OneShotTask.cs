@@ -86,7 +86,7 @@ namespace EdgeApp.Main
 
         public Task<int> ExecuteAsync()
         {
-            return Start(nameof(OneShotTask), _pendingAction, _pendingDatas);
+            return Start(_pendingAction.Method.Name, _pendingAction, _pendingDatas);
         }
 
         public static OneShotTask Call(Func<OneShotTask, object[], int> userAction)
