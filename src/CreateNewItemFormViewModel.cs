@@ -151,7 +151,7 @@ namespace EdgeApp
             // The chart type is stored first because each branch copies GraphData.Graph into every
             // point.
             this.GraphData.Graph = graphType;
-            if (graphType == PanelData.GraphType.LINE)
+            if (graphType == PanelData.GraphType.TIME_SERIES)
             {
                 this.AnalysisMethodLabel = Common.Constant.GRAPH_CREATE_TYPE_TIME_SERIES;
                 this.AxisXLabel = Common.Constant.GRAPH_CREATE_LABEL_ITEM_AXIS_X;
@@ -347,7 +347,7 @@ namespace EdgeApp
         public void ChangeAxisX(PanelData.Axis axis)
         {
             this.GraphData.AxisX = axis;
-            if (this.GraphData.Graph == PanelData.GraphType.LINE)
+            if (this.GraphData.Graph == PanelData.GraphType.TIME_SERIES)
             {
                 this.AxisXSelectedItem = Common.Constant.GRAPH_CREATE_ITEM_TIME;
                 this.AxisXLabelEx = Common.Constant.GRAPH_CREATE_ITEM_TIME;
@@ -410,7 +410,7 @@ namespace EdgeApp
         public void ChangeAxisY(PanelData.Axis axis)
         {
             this.GraphData.AxisY = axis;
-            if (this.GraphData.Graph == PanelData.GraphType.LINE)
+            if (this.GraphData.Graph == PanelData.GraphType.TIME_SERIES)
             {
                 if (axis == PanelData.Axis.COMP_DATE)
                 {
@@ -707,7 +707,7 @@ namespace EdgeApp
                     // charts use each point's own type as the icon index; all other types use the
                     // chart's type.
                     TreeListNode dataNode = treeListX.AppendNode(new object[] { data.ToString() }, null, data);
-                    if (this.GraphData.Graph == PanelData.GraphType.LINE)
+                    if (this.GraphData.Graph == PanelData.GraphType.TIME_SERIES)
                     {
                         dataNode.ImageIndex = (int)data.Graph;
                         dataNode.SelectImageIndex = (int)data.Graph;

@@ -24,7 +24,7 @@ namespace EdgeApp
         /// <param name="e">DragEventArgs</param>
         private void targetPointTreeList_DragDrop(object sender, DragEventArgs e)
         {
-            if (this.IsExecuteOther())
+            if (IsExecuteOther())
             {
                 AppUtils.ShowMessageOK(Constant.DATA_OTHER_EXECUTE_MESSAGE);
                 return;
@@ -132,7 +132,7 @@ namespace EdgeApp
                     // New points always start on the first axis.
                     data.Axis = 1;
 
-                    if (_selectedGraphData.Graph == GraphType.GRAPH)
+                    if (_selectedGraphData.Graph == GraphType.TIME_SERIES)
                     {
                         // In a combined graph, points whose ParentId is 1001 or whose Type is 1
                         // default to bars, and all others default to lines.
@@ -153,7 +153,7 @@ namespace EdgeApp
                     // New bars follow the stacking mode already in use. If any point is STACK,
                     // only bars become STACK. If any point is FULLSTACK, every new point becomes
                     // FULLSTACK, line types included.
-                    if (_selectedGraphData.Graph == GraphType.GRAPH)
+                    if (_selectedGraphData.Graph == GraphType.TIME_SERIES)
                     {
                         if (_selectedGraphData.PointList.Any<PointData>(point => { return point.Graph == GraphType.STACK; }))
                         {
@@ -326,7 +326,7 @@ namespace EdgeApp
         private void graphTypeChangeButtonItem_ItemClick(object sender, ItemClickEventArgs e)
         {
             // 他編集モードが編集中の場合は処理を抜ける
-            if (this.IsExecuteOther())
+            if (IsExecuteOther())
             {
                 AppUtils.ShowMessageOK(Constant.DATA_OTHER_EXECUTE_MESSAGE);
                 return;
@@ -414,7 +414,7 @@ namespace EdgeApp
         private void axisFirstCheckItem_CheckedChanged(object sender, ItemClickEventArgs e)
         {
             // 他編集モードが編集中の場合は処理を抜ける
-            if (this.IsExecuteOther())
+            if (IsExecuteOther())
             {
                 AppUtils.ShowMessageOK(Constant.DATA_OTHER_EXECUTE_MESSAGE);
                 return;
@@ -433,7 +433,7 @@ namespace EdgeApp
                 data.Axis = 1;
 
                 // グラフ更新
-                UpdateChartGraph(_panelList[_selectedIndex], true);
+                ReloadAllPanelData(_panelList[_selectedIndex], true);
             }
         }
 
@@ -443,7 +443,7 @@ namespace EdgeApp
         private void axisSecondCheckItem_CheckedChanged(object sender, ItemClickEventArgs e)
         {
             // 他編集モードが編集中の場合は処理を抜ける
-            if (this.IsExecuteOther())
+            if (IsExecuteOther())
             {
                 AppUtils.ShowMessageOK(Constant.DATA_OTHER_EXECUTE_MESSAGE);
                 return;
@@ -460,7 +460,7 @@ namespace EdgeApp
                 data.Axis = 2;
 
                 // グラフ更新
-                UpdateChartGraph(_panelList[_selectedIndex], true);
+                ReloadAllPanelData(_panelList[_selectedIndex], true);
             }
         }
 
@@ -470,7 +470,7 @@ namespace EdgeApp
         private void axisThirdCheckItem_CheckedChanged(object sender, ItemClickEventArgs e)
         {
             // 他編集モードが編集中の場合は処理を抜ける
-            if (this.IsExecuteOther())
+            if (IsExecuteOther())
             {
                 AppUtils.ShowMessageOK(Constant.DATA_OTHER_EXECUTE_MESSAGE);
                 return;
@@ -487,7 +487,7 @@ namespace EdgeApp
                 data.Axis = 3;
 
                 // グラフ更新
-                UpdateChartGraph(_panelList[_selectedIndex], true);
+                ReloadAllPanelData(_panelList[_selectedIndex], true);
             }
         }
 
@@ -499,7 +499,7 @@ namespace EdgeApp
         private void deletePointButtonItem_ItemClick(object sender, ItemClickEventArgs e)
         {
             // 他編集モードが編集中の場合は処理を抜ける
-            if (this.IsExecuteOther())
+            if (IsExecuteOther())
             {
                 AppUtils.ShowMessageOK(Constant.DATA_OTHER_EXECUTE_MESSAGE);
                 return;

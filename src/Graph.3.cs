@@ -347,7 +347,7 @@ namespace EdgeApp
 
             // The chart is redrawn even when From was left unchanged, because the new To alone
             // changes the query range.
-            UpdateChartGraph(this._panelList[_selectedIndex]);
+            ReloadAllPanelData(this._panelList[_selectedIndex], true);
         }
 
         private void periodTreeList_AfterCheckNode(object sender, NodeEventArgs e)
@@ -376,146 +376,7 @@ namespace EdgeApp
             }
 
             // Update the graph
-            UpdateChartGraph(this._panelList[this._selectedIndex]);
-        }
-
-        /// <summary>
-        /// 指定した<paramref name="panel"/>にあるグラフを<paramref name="waitPanelFlag"/>の設定にしたがって
-        /// 変更したPanelControlで更新する
-        /// </summary>
-        private async void UpdateChartGraph(PanelControl panel, bool waitPanelFlag = true)
-        {
-            // Disable other panels because I lock
-            foreach (var target in this._panelList)
-            {
-                // Every panel stays disabled while the load runs, so no other edit can start a
-                // second load on the shared _task.
-                target.Enabled = false;
-            }
-
-            // Check if the target panel has a graph
-            foreach (var panelObj in panel.Controls)
-            {
-                if (panelObj is ChartControl)
-                {
-                    // Disable lock because it is unlocked by background processing
-                    Integer isEnableFlag = new Integer();
-                    // 0 marks that loading is in progress for the wait panel, and 407 sets it to 1
-                    // once loading has finished.
-                    isEnableFlag.Value = 0;
-
-                    // Draw a new graph
-                    var waitPanel = new GraphNowDrawingWaitPanel(this._selectedGraphData, isEnableFlag, _task.CancelTokenSource);
-                    if (waitPanelFlag)
-                    {
-                        // The wait panel takes the size of panelControl1 when either of the first
-                        // two panels is visible, and the size of panelControl3 otherwise.
-                        waitPanel.Size = (this.panelControl1.Visible || this.panelControl2.Visible) ? panelControl1.Size : panelControl3.Size;
-                        waitPanel.Location = this.panelControl7.Location;
-                        waitPanel.BringToFront();
-                        panel.Controls.Add(waitPanel);
-                    }
-
-                    // Set up the relationship between Panels and DataModels
-                    int dataModelIndex = this._panelList.FindIndex(delegate (PanelControl s) { return s.Controls.Count > 0 && s.Controls[0] == panel; });
-                    if (dataModelIndex == -1)
-                    {
-                        return; 
-                    }
-                    ChartDataModel dataModel = this._chartDataModelList[dataModelIndex];
-
-                    // Read data asynchronously
-                    _task.Start(dataModel.LoadData, new object[] { 1, this._selectedGraphData, dataModelIndex });
-                    Task<int> t1 = _task.ExecuteAsync();
-
-                    int intCancel = 0;
-
-                    // There are three DataModels, but PanelControl exists for each DataModel, so there is no need to process all DataModels
-                    try { await t1; } catch (OperationCanceledException) { intCancel = 1; } catch (Exception ex) { MainFormClass.WriteEdgeLog(ex.ToString(), 2); }
-                    if (intCancel == 1)
-                    {
-                        // Clearing after a cancel keeps half-loaded data from being drawn.
-                        // isGraphGenerated then decides which branch follows.
-                        dataModel.ClearData();
-                    }
-
-                    isEnableFlag.Value = 1;
-
-                    // Remove the graph
-                    while (panel.Controls.Count > 0)
-                    {
-                        panel.Controls.Remove(panel.Controls[0]);
-                    }
-
-                    // Re-add the wait panel
-                    if (waitPanelFlag)
-                    {
-                        waitPanel.Size = (this.panelControl1.Visible || this.panelControl2.Visible) ? panelControl1.Size : panelControl3.Size;
-                        waitPanel.Location = this.panelControl7.Location;
-                        waitPanel.BringToFront();
-                        panel.Controls.Add(waitPanel);
-                    }
-
-                    // The chart settings are copied from the model into the shared PanelData
-                    // before a Chart is built from it.
-                    if (dataModel.isGraphGenerated)
-                    {
-                        // Create a new graph
-                        this._selectedGraphData.DisplayGraphData = dataModel.DataGraph;
-
-                        this._selectedGraphData.X = dataModel.DataOneColumn;
-                        this._selectedGraphData.Y = dataModel.DataComp2Column;
-
-                        this._selectedGraphData.Select = dataModel.DataFilter;
-
-                        this._selectedGraphData.Label = dataModel.DataCompName;
-
-                        // The graph maximum number check
-                        PanelData w = this._selectedGraphData;
-                        // The number of labels is the comma count plus one, so this check allows
-                        // at most GraphNumMax labels. For example, with a limit of 5, "a,b,c,d,e"
-                        // has 4 commas and is drawn, while six labels show the message instead.
-                        // "All" skips the check.
-                        if (string.Equals(w.Label, "All") || w.Label.Count(f => f == ',') < w.GraphNumMax)
-                        {
-                            ((GraphNowDrawingWaitPanel)waitPanel).SwitchPanel(1, new Chart(this._selectedGraphData));
-                        }
-                        else
-                        {
-                            string displayText = $"Graph cannot be created because the number of labels exceeds {w.GraphNumMax}.";
-                            ((GraphNowDrawingWaitPanel)waitPanel).SwitchPanel(3, new Chart(this._selectedGraphData), displayText);
-                        }
-                    }
-                    else
-                    {
-                        // No graph can be created
-                        ((GraphNowDrawingWaitPanel)waitPanel).SwitchPanel(2);
-                    }
-
-                    // Only the first ChartControl in the panel is handled.
-                    break;
-                }
-
-            }
-            // Lock release
-            foreach (var target in this._panelList)
-            {
-                // This runs after the load finished or was cancelled, and gives input back to
-                // every panel.
-                target.Enabled = true;
-            }
-
-            // Get Cache Info
-            long cacheCount = MainFormClass.DataTypes.Values.Select(item => item.CacheCount).Sum();
-            // The totals are summed across all data types each time, so the label shows the cache
-            // as it is after this load.
-            long byteCount = MainFormClass.DataTypes.Values.Select(item => item.CacheByteCount).Sum();
-
-            // Bytes are shown as MB with one decimal place. For example, 5,242,880 bytes shows as
-            // 5.0 MB. "N1" follows the current culture's number format.
-            this.labelCacheInfo.Text = string.Format("Cache: {0}件/{1} MB", cacheCount,
-                ((double)byteCount / 1024.0 / 1024.0).ToString("N1"));
-
+            ReloadAllPanelData(this._panelList[this._selectedIndex], true);
         }
 
         /// <summary>
@@ -528,7 +389,7 @@ namespace EdgeApp
             {
                 // This can be called off the UI thread, so each redraw is sent to the UI thread
                 // with BeginInvoke. false skips the wait overlay for these background refreshes.
-                this.BeginInvoke(new UpdateCollectTableDelegate(this.UpdateChartGraph), new object[] { target, false });
+                this.BeginInvoke(new UpdateCollectTableDelegate(this.ReloadAllPanelData), new object[] { target, false });
 
             }
         }
@@ -581,13 +442,13 @@ namespace EdgeApp
             {
                 SettingGridColumnRank(grid, data, view);
             }
-            else if (data.Graph == PanelData.GraphType.LINE
+            else if (data.Graph == PanelData.GraphType.TIME_SERIES
                 && data.AxisY.Equals(PanelData.Axis.COMP_POINT)
                 )
             {
                 SettingGridColumnTimeSeriesPoint(grid, data, view);
             }
-            else if (data.Graph == PanelData.GraphType.LINE
+            else if (data.Graph == PanelData.GraphType.TIME_SERIES
                 && data.AxisY.Equals(PanelData.Axis.COMP_DATE)
                 )
             {

@@ -515,7 +515,7 @@ namespace EdgeApp
                     // The panel is awaited before it is added. Until then it is neither in
                     // _panelList nor on graphPanel, so a resize during the await lays out only the
                     // panels that already exist.
-                    PanelControl panel = await CreateGraphPanel(_selectedGraphData);
+                    PanelControl panel = await PanelCreate(_selectedGraphData);
                     _panelList.Add(panel);
                     // The new panel becomes the selected one, and _selectedIndex always points at
                     // the last panel added.
@@ -619,7 +619,7 @@ namespace EdgeApp
                             AppUtils.EndControlUpdate(splitContainerControl);
                         }
 
-                        PanelControl panel = await CreateGraphPanel(_selectedGraphData);
+                        PanelControl panel = await PanelCreate(_selectedGraphData);
                         _panelList.Add(panel);
                         _selectedIndex = _panelList.Count - 1;
                         graphPanel.Controls.Add(panel);
@@ -779,7 +779,7 @@ namespace EdgeApp
             ChangeInterval();
 
             // Graph update
-            UpdateChartGraph(_panelList[_selectedIndex], true);
+            ReloadAllPanelData(_panelList[_selectedIndex], true);
         }
 
     }

@@ -390,7 +390,7 @@ namespace EdgeApp
 
                     // The selected panel is redrawn once, after FromDate1 and ToDate1 are both
                     // final.
-                    UpdateChartGraph(_panelList[_selectedIndex], true);
+                    ReloadAllPanelData(_panelList[_selectedIndex], true);
                 }
             }
         }
@@ -416,7 +416,7 @@ namespace EdgeApp
                 _selectedGraphData.FromDate1 = DateTime.Parse((string)fromHourEdit.EditValue);
                 _selectedGraphData.FromDate1 = new DateTime(dt.Year, dt.Month, dt.Day, _selectedGraphData.FromDate1.Hour, 0, 0);
 
-                UpdateChartGraph(_panelList[_selectedIndex], true);
+                ReloadAllPanelData(_panelList[_selectedIndex], true);
             }
         }
 
@@ -584,11 +584,11 @@ namespace EdgeApp
 
                     }
                     // The handlers are reattached before the redraw, so a picker edit made during
-                    // UpdateChartGraph is still handled.
+                    // ReloadAllPanelData is still handled.
                     fromHourEdit.EditValueChanged += new System.EventHandler(this.barEditItemFromHour_EditValueChanged);
                     fromDateEdit.EditValueChanged += new System.EventHandler(this.barEditItemFrom_EditValueChanged);
 
-                    UpdateChartGraph(_panelList[_selectedIndex], true);
+                    ReloadAllPanelData(_panelList[_selectedIndex], true);
                 }
             }
         }

@@ -10,9 +10,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
 using DevExpress.Data.Helpers;
 using static EdgeApp.Common.Constant;
-using static EdgeApp.DBService.DBConst;
 using DevExpress.XtraEditors.DXErrorProvider;
-using static EdgeApp.DBService.DBUtil;
 using DevExpress.XtraLayout;
 using DevExpress.XtraRichEdit.Fields;
 using System.Runtime.CompilerServices;
@@ -43,7 +41,7 @@ namespace EdgeApp
                 // Example: ToDate1 2024-03-05 00:00 and editor "14:00" give 2024-03-05 14:00.
                 _selectedGraphData.ToDate1 = new DateTime(fromDay.Year, fromDay.Month, fromDay.Day,
                     _selectedGraphData.ToDate1.Hour, 0, 0);
-                UpdateChartGraph(_panelList[_selectedIndex], true);
+                ReloadAllPanelData(_panelList[_selectedIndex], true);
             }
         }
 
@@ -311,7 +309,7 @@ namespace EdgeApp
             }
 
             //グラフタイトル設定
-            if (_selectedGraphData.Graph == PanelData.GraphType.LINE && _selectedGraphData.AxisY == PanelData.Axis.COMP_DATE)
+            if (_selectedGraphData.Graph == PanelData.GraphType.TIME_SERIES && _selectedGraphData.AxisY == PanelData.Axis.COMP_DATE)
             {
                 _selectedGraphData.GraphTitle = String.Format("{0} {1}",
                                                                 graphName, pointName );
@@ -475,7 +473,7 @@ namespace EdgeApp
                 }
                 // The chart is redrawn only when the weekday selection actually differs from the
                 // stored list.
-                UpdateChartGraph(_panelList[_selectedIndex], true);
+                ReloadAllPanelData(_panelList[_selectedIndex], true);
             }
         }
         /// <summary>

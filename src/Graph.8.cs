@@ -105,7 +105,7 @@ namespace EdgeApp
             // graph data and show it on their next update.
             if (_selectedGraphData.Graph == PanelData.GraphType.BOX)
             {
-                UpdateChartGraph(_panelList[_selectedIndex], true);
+                ReloadAllPanelData(_panelList[_selectedIndex], true);
             }
         }
 

@@ -305,7 +305,7 @@ namespace EdgeApp {
                 }
             }
 
-            this.UpdateChartGraph(_panelList[_selectedIndex], true);
+            this.ReloadAllPanelData(_panelList[_selectedIndex], true);
 
 
         }

@@ -64,6 +64,8 @@ namespace EdgeApp
         /// </summary>
         public enum Ev_Type
         {
+            // 未設定時の既定値
+            EV_TYPE_1 = 1,
             /// <summary>
             /// 立上り時間
             /// </summary>
@@ -122,6 +124,13 @@ namespace EdgeApp
         public const int KAIZEN_EV = 14;
         public const int KAIZEN_FACTOR = 15;
 
+        // パネル種別（PanelType と int で比較する）
+        public static class PanelTypeEnum { public const int GRAPH = 0; }
+        public static class DashboardPanelType { public const int PANEL_GRAPH = 0, PANEL_GAUGE = 1, PANEL_IMAGE = 2; }
+
+        // ポイント種別（PointInfo.Type の値）: 計測値（パルス）/ 演算値（積算電力）
+        public enum PointType { MEAS_DATA = 1, CALC_DATA = 3 }
+
         /// <summary>
         /// 軸種別
         /// </summary>
@@ -142,7 +151,10 @@ namespace EdgeApp
             /// <summary>
             /// 比較差（期間）
             /// </summary>
-            COMP_DATE			
+            COMP_DATE,
+            // 日付比較（1点）: TIME と同値
+            POINT = TIME,
+            DATE = TIME
         }
 
         /// <summary>
@@ -232,6 +244,8 @@ namespace EdgeApp
         /// </summary>
         public enum Division
         {
+            // 未選択
+            ZERO = 0,
             /// <summary>
             /// ５分割
             /// </summary>
@@ -300,6 +314,8 @@ namespace EdgeApp
             /// <summary>
             /// 曜日
             /// </summary>
+            // 全て（未設定時の既定値）
+            ALL = 0,
             DAY_OF_WEEK = 1,
             /// <summary>
             /// 暦月

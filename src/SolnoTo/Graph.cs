@@ -83,7 +83,7 @@ namespace EdgeApp
                 periodTreeList.Nodes[2].Checked = panelData.ExistDate3;
 
                 // グラフの種類変更
-                if (panelData.Graph == PanelData.GraphType.LINE)
+                if (panelData.Graph == PanelData.GraphType.TIME_SERIES)
                 {
                     graphTypeChangeButtonItem.Enabled = true;
                 }
@@ -93,7 +93,7 @@ namespace EdgeApp
                 }
 
                 // グラフに表示できるポイント数
-                if (panelData.Graph == PanelData.GraphType.LINE && panelData.AxisY == PanelData.Axis.COMP_DATE)
+                if (panelData.Graph == PanelData.GraphType.TIME_SERIES && panelData.AxisY == PanelData.Axis.COMP_DATE)
                 {
                     _targetPointLimit = 1;
                 }
@@ -140,7 +140,7 @@ namespace EdgeApp
                 }
                 
                 // 日時、時刻の活性化
-                if (panelData.Graph == PanelData.GraphType.LINE && panelData.AxisY == PanelData.Axis.COMP_DATE)
+                if (panelData.Graph == PanelData.GraphType.TIME_SERIES && panelData.AxisY == PanelData.Axis.COMP_DATE)
                 {
                     fromDateEdit.Enabled = false;
                     fromHourEdit.Enabled = false;
@@ -241,7 +241,7 @@ namespace EdgeApp
 
             // The chart is redrawn from the rebuilt list. Under the non-scatter branch, a point
             // removed from the database disappears from the chart.
-            UpdateChartGraph(_panelList[_selectedIndex], true);
+            ReloadAllPanelData(_panelList[_selectedIndex], true);
         }
         private void graphPanel_Paint(object sender, PaintEventArgs e)
         {
@@ -359,7 +359,7 @@ namespace EdgeApp
                     // foreach above is still enumerating the old list.
                     panelData.PointList = ectPoint;
 
-                    UpdateChartGraph(panelControl, true);
+                    ReloadAllPanelData(panelControl, true);
                 }
 
                 // The item trees show _selectedGraphData, which must refer to the selected panel's
@@ -408,7 +408,7 @@ namespace EdgeApp
                 }
                 panelData.PointList = ectPoint;
 
-                UpdateChartGraph(panelControl, true);
+                ReloadAllPanelData(panelControl, true);
             }
 
             updateFlowLayoutPanel(_selectedGraphData);
