@@ -102,7 +102,7 @@ namespace DevExpress.XtraBars.Ribbon
         public BarManager Manager { get; } = new BarManager();
         public RibbonPageCollection Pages { get; }
         public BarItemLinkCollection CaptionBarItemLinks { get; }
-        public RepositoryItemCollection RepositoryItems => Manager.RepositoryItems;
+        public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems => Manager.RepositoryItems;
         public BarButtonItem ExpandCollapseItem { get; } = new BarButtonItem();
         public RibbonQuickAccessToolbar Toolbar { get; } = new RibbonQuickAccessToolbar();
         public int MaxItemId { get; set; }

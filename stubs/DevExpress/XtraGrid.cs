@@ -28,9 +28,6 @@ namespace DevExpress.XtraGrid
 
     public class GridFormatRuleCollection : List<GridFormatRule> { }
 
-    /// <summary>Editors held by a grid or tree list for its cells.</summary>
-    public class RepositoryItemCollection : List<RepositoryItem> { }
-
     public class ViewCollection : List<BaseView> { }
 
     public class ControlNavigator
