@@ -199,6 +199,15 @@ namespace EdgeApp
         #region メンバ関数
 
         /// <summary>
+        /// 料金設定の保存後に、診断設定ファイルを読み込み直す。
+        /// </summary>
+        /// <returns>-1：失敗　/ 0：成功</returns>
+        public virtual int LoadWithChargeFile()
+        {
+            return _filePath == null ? -1 : Load(_filePath);
+        }
+
+        /// <summary>
         /// 診断設定ファイルを読み込む。
         /// </summary>
         /// <param name="filePath">読込先ファイルパス</param>

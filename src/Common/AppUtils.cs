@@ -409,7 +409,7 @@ namespace EdgeApp.Common
         /// <param name='message'>表示するメッセージ文字列</param>
         /// <param name='defaultButton'>フォーカスを合わせるダイアログ初期設定</param>
         /// <returns>ダイアログ結果</returns>
-        public static DialogResult ShowMessageYesNo(string message, MessageBoxDefaultButton defaultButton)
+        public static DialogResult ShowMessageYesNo(string message, MessageBoxDefaultButton defaultButton = MessageBoxDefaultButton.Button1)
         {
             if (message == null)
             {
