@@ -3285,6 +3285,7 @@ namespace EdgeApp.Main
                     Console.WriteLine(string.Format("■② ファイル収集 & ③ データ変換 手動収集 開始 | （{0}）", DateTime.Now));
                     List<CollectResult> collectResults;
                     result = ManualCollectConvertProcess(taskInfo, out collectResults);
+                    bool collectPartial = result == EdgeApp.Common.Constant.OK_PARTIAL;
                     switch (result)
                     {
                         case EdgeApp.Common.Constant.OK:
@@ -3345,7 +3346,7 @@ namespace EdgeApp.Main
                             StartAfterCollect(taskInfo, collectResults);
 
                             // 一部の収集に失敗している場合
-                            if (result == EdgeApp.Common.Constant.OK_PARTIAL
+                            if (collectPartial
                                 || dataMgmtPartiat)
                             {
                                 Console.WriteLine("一部のファイルが収集に失敗しています");
