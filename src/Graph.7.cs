@@ -11,11 +11,6 @@ using DevExpress.Utils;
 using static EdgeApp.Common.Constant;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraLayout;
-<<<<<<< HEAD
-using DevExpress.XtraRichEdit.Fields;
-=======
-using DevExpress.Charts.Native;
->>>>>>> sheet
 using System.Runtime.CompilerServices;
 using DevExpress.XtraEditors.Controls;
 

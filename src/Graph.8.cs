@@ -24,14 +24,6 @@ using System.Data.SQLite;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraGrid.Views.Grid;
-<<<<<<< HEAD
-using DevExpress.XtraPrinting.Preview;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraPrintingLinks;
-=======
-using DevExpress.XtraCharts.Printing;
-using DevExpress.XtraCharts.Designer;
->>>>>>> sheet
 using DevExpress.Mvvm;
 
 namespace EdgeApp
