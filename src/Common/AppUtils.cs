@@ -738,6 +738,19 @@ namespace EdgeApp.Common
         }
 
         /// <summary>
+        /// 処理中メッセージ表示（メッセージ付き、取消ボタンなし）
+        /// </summary>
+        /// <param name='parent'>表示を置くペアレントコントロール</param>
+        /// <param name='message'>表示するメッセージ</param>
+        /// <returns>表示した処理中画面</returns>
+        public static PanelControl ShowWaitPanel(Control parent, string message)
+        {
+            PanelControl panel = ShowWaitPanel(parent, null, true);
+            ChangeProgressWaitPanel(parent, null, null, message);
+            return panel;
+        }
+
+        /// <summary>
         /// 処理中メッセージ表示
         /// </summary>
         /// <param name='parent'>表示を置くペアレントコントロール</param>
