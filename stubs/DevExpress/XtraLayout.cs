@@ -168,7 +168,7 @@ namespace DevExpress.XtraLayout
     public class LayoutControl : Panel, ISupportInitialize
     {
         LayoutControlGroup root; bool init; Size design;
-        readonly Dictionary<Control, Rectangle> bounds = new Dictionary<Control, Rectangle>();
+        readonly Dictionary<Control, Rectangle> bounds = new Dictionary<Control, Rectangle>(), applied = new Dictionary<Control, Rectangle>();
         readonly Dictionary<BaseLayoutItem, Label> captions = new Dictionary<BaseLayoutItem, Label>();
         public LayoutControl() { HiddenItems = new HiddenItemCollection(this); }
         public LayoutControlGroup Root { get => root; set { root = value; if (root != null) root.owner = this; Relayout(); } }
@@ -269,12 +269,16 @@ namespace DevExpress.XtraLayout
             foreach (Control c in Controls)
                 if (!bounds.ContainsKey(c) && c.Dock == DockStyle.None) bounds[c] = c.Bounds;
             float sx = (float)ClientSize.Width / design.Width, sy = (float)ClientSize.Height / design.Height;
-            foreach (var kv in bounds)
+            foreach (var c in bounds.Keys.ToList())
             {
-                var r = kv.Value; var c = kv.Key;
                 if (c.Parent != this || c.Dock != DockStyle.None) continue;
+                // a control the program moved or sized itself keeps that place (taken back to the design scale)
+                if (applied.TryGetValue(c, out var last) && last != c.Bounds)
+                    bounds[c] = new Rectangle((int)(c.Left / sx), (int)(c.Top / sy), c is Label ? c.Width : (int)(c.Width / sx), c.Height > 60 ? (int)(c.Height / sy) : c.Height);
+                var r = bounds[c];
                 int h = r.Height > 60 ? (int)(r.Height * sy) : r.Height;
                 c.Bounds = new Rectangle((int)(r.X * sx), (int)(r.Y * sy), c is Label ? r.Width : (int)(r.Width * sx), h);
+                applied[c] = c.Bounds;
             }
         }
     }
