@@ -339,11 +339,6 @@ namespace DevExpress.XtraBars
         public void EndInit() { foreach (var i in Items) if (i.Manager == null) i.Manager = this; }
     }
 
-    public class RepositoryItemCollection : List<RepositoryItem>
-    {
-        public new void AddRange(IEnumerable<RepositoryItem> items) => base.AddRange(items);
-    }
-
     public class BarDockControl : Control
     {
         public BarDockControl() { Size = Size.Empty; }

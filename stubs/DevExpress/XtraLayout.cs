@@ -36,8 +36,6 @@ namespace DevExpress.XtraLayout
     public enum SizeConstraintsType { Default, SupportHorzAlignment, SupportVertAlignment, Custom }
     public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize }
     public enum TextAlignModeGroup { AlignLocal, AlignWithChildren, AutoSize, CustomSize, UseParentOptions }
-    public enum GroupStyle { Inherited, Light, Title, Card, Group }
-    public enum Locations { Default, Top, Left, Bottom, Right }
 
     public class OptionsTableLayoutItem
     {
