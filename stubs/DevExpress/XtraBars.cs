@@ -396,6 +396,7 @@ namespace DevExpress.XtraBars
         public RibbonControl Ribbon { get; set; }
         public bool ShowCloseButton { get; set; }
         public bool ShowSizeGrip { get; set; }
+        public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public event EventHandler Popup;
         public event EventHandler CloseUp;
         public void ShowPopup(Point p)

@@ -48,6 +48,8 @@ namespace DevExpress.XtraTab
         public DefaultBoolean ShowCloseButton { get; set; }
         public XtraTabPageImageOptions ImageOptions { get; } = new XtraTabPageImageOptions();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        // the page header's place on the tab control (read by reflection)
+        internal BaseTabPageViewInfo PageViewInfo => new BaseTabPageViewInfo(this) { Bounds = TabControl?.HeaderBounds(this) ?? Rectangle.Empty };
     }
 
     public class XtraTabPageCollection : IEnumerable<XtraTabPage>
@@ -206,6 +208,12 @@ namespace DevExpress.XtraTab
         }
         partial void RefreshButtons();
 
+        internal Rectangle HeaderBounds(XtraTabPage page)
+        {
+            if (!buttons.TryGetValue(page, out var b) || !header.Visible) return Rectangle.Empty;
+            var r = b.Bounds; r.Offset(header.Location); return r;
+        }
+
         /// <summary>Which page header (if any) lies at the point, in this control's coordinates.</summary>
         public XtraTabHitInfo CalcHitInfo(Point point)
         {
@@ -225,6 +233,12 @@ namespace DevExpress.XtraTab
 namespace DevExpress.XtraTab.ViewInfo
 {
     public enum XtraTabHitTest { None, PageHeader, PageClient, PageHeaderButtons }
+    public class BaseTabPageViewInfo
+    {
+        public BaseTabPageViewInfo(XtraTabPage page) { Page = page; }
+        public XtraTabPage Page { get; }
+        public Rectangle Bounds { get; set; }
+    }
     public class XtraTabHitInfo
     {
         public XtraTabHitTest HitTest { get; set; }
