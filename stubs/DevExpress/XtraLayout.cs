@@ -82,7 +82,7 @@ namespace DevExpress.XtraLayout
         public LayoutVisibility Visibility { get => visibility; set { visibility = value; Owner?.Relayout(); } }
         public bool IsHidden => !Shown;
         internal bool InHiddenItems { get; set; }
-        internal bool Shown => !InHiddenItems && visibility != LayoutVisibility.Never && visibility != LayoutVisibility.OnlyInCustomization && (Parent == null || Parent.Shown);
+        internal bool Shown => !InHiddenItems && visibility != LayoutVisibility.Never && visibility != LayoutVisibility.OnlyInCustomization && (Parent == null || (Parent.Shown && Parent.Expanded));
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -125,13 +125,13 @@ namespace DevExpress.XtraLayout
 
     public class LayoutControlGroup : BaseLayoutItem, ISupportInitialize
     {
-        bool expanded = true;
+        bool expanded = true, expandButton;
         public LayoutControlGroup() { Items = new LayoutGroupItemCollection(this); }
         public LayoutGroupItemCollection Items { get; }
         public bool GroupBordersVisible { get; set; } = true;
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public GroupStyle GroupStyle { get; set; }
-        public bool ExpandButtonVisible { get; set; }
+        public bool ExpandButtonVisible { get => expandButton; set { expandButton = value; Owner?.Relayout(); } }
         public bool AllowCustomizeChildren { get; set; } = true;
         public bool Expanded { get => expanded; set { expanded = value; Owner?.Relayout(); } }
         public TextAlignModeGroup TextAlignMode { get; set; }
@@ -246,7 +246,11 @@ namespace DevExpress.XtraLayout
                     at = item is LayoutControlGroup g
                         ? new Rectangle(o.X + g.Location.X + 4, o.Y + g.Location.Y + 4, g.Size.Width, 20)
                         : new Rectangle(o.X + item.Location.X + item.Padding.Left, o.Y + item.Location.Y + item.Padding.Top, item.Size.Width, item.Size.Height);
-                    if (item is LayoutControlGroup) label.Font = new Font(Font, FontStyle.Bold);
+                    if (item is LayoutControlGroup lg)
+                    {
+                        label.Font = new Font(Font, FontStyle.Bold);
+                        label.Click += (s, e) => { if (lg.ExpandButtonVisible) lg.Expanded = !lg.Expanded; };
+                    }
                 }
                 if (at == null) return null;
                 label.Location = at.Value.Location;
@@ -255,7 +259,7 @@ namespace DevExpress.XtraLayout
                 bounds[label] = at.Value;
                 captions[item] = label;
             }
-            label.Text = text;
+            label.Text = item is LayoutControlGroup eg && eg.ExpandButtonVisible ? (eg.Expanded ? "▼ " : "▶ ") + text : text;
             return label;
         }
 
