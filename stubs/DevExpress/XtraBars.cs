@@ -196,22 +196,37 @@ namespace DevExpress.XtraBars
                 EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
+        bool syncing;
+        // The caption and the editor its repository item makes, side by side; a text box when there is no editor.
         internal override ToolStripItem CreateStripItem(bool menu, BarItemLink link)
         {
-            if (EditValue is bool)
-            {
-                var b = new ToolStripButton();
-                b.Click += (s, e) => EditValue = !(EditValue is bool v && v);
-                return Track(b);
-            }
-            var box = new ToolStripTextBox { Width = EditWidth, ReadOnly = true };
-            return Track(box);
+            DevExpress.XtraEditors.BaseEdit editor = null;
+            try { editor = Edit?.CreateEditor(); } catch (Exception) { editor = null; }
+            if (editor == null) return Track(new ToolStripTextBox { Width = EditWidth, ReadOnly = true });
+            var panel = new Panel { Height = Math.Max(editor.Height, 22) };
+            panel.Controls.Add(new Label { AutoSize = true, Location = new Point(2, 5) });
+            panel.Controls.Add(editor);
+            var host = new ToolStripControlHost(panel) { AutoSize = false };
+            Track(host);
+            editor.EditValueChanged += (s, e) => { if (!syncing) EditValue = editor.EditValue; };
+            return host;
         }
         internal override void Sync(ToolStripItem t)
         {
             base.Sync(t);
             if (t is ToolStripTextBox box) { box.Text = EditValue is DateTime d ? d.ToString("yyyy/MM/dd HH:mm") : EditValue?.ToString(); box.ToolTipText = Caption; }
-            else if (t is ToolStripButton b) b.Checked = EditValue is bool v && v;
+            else if (t is ToolStripControlHost h && h.Control.Controls.Count == 2)
+            {
+                var label = h.Control.Controls[0];
+                var editor = (DevExpress.XtraEditors.BaseEdit)h.Control.Controls[1];
+                label.Text = Caption ?? "";
+                editor.Location = new Point(label.Text.Length > 0 ? label.Right + 4 : 0, 0);
+                editor.Width = EditWidth;
+                h.Control.Width = editor.Right + 2;
+                h.Size = h.Control.Size;
+                syncing = true;
+                try { if (!Equals(editor.EditValue, EditValue)) editor.EditValue = EditValue; } finally { syncing = false; }
+            }
         }
     }
 
