@@ -180,7 +180,12 @@ namespace DevExpress.XtraLayout
         /// <summary>Items kept out of the layout: their controls stay hidden.</summary>
         public HiddenItemCollection HiddenItems { get; }
         public void BeginInit() { init = true; }
-        public void EndInit() { init = false; design = Size; Relayout(); }
+        public void EndInit()
+        {
+            init = false; design = Size;
+            foreach (Control c in Controls) if (c.Dock == DockStyle.None && !bounds.ContainsKey(c)) bounds[c] = c.Bounds;
+            Relayout();
+        }
         public void BeginUpdate() { init = true; }
         public void EndUpdate() { init = false; Relayout(); }
         public BaseLayoutItem GetItemByControl(Control c) => Items.OfType<LayoutControlItem>().FirstOrDefault(i => i.Control == c);
@@ -268,15 +273,15 @@ namespace DevExpress.XtraLayout
         {
             base.OnLayout(e);
             if (init || design.Width <= 0 || design.Height <= 0) return;
-            foreach (Control c in Controls)
-                if (!bounds.ContainsKey(c) && c.Dock == DockStyle.None) bounds[c] = c.Bounds;
             float sx = (float)ClientSize.Width / design.Width, sy = (float)ClientSize.Height / design.Height;
+            Rectangle Unscaled(Control c) => new Rectangle((int)(c.Left / sx), (int)(c.Top / sy), c is Label ? c.Width : (int)(c.Width / sx), c.Height > 60 ? (int)(c.Height / sy) : c.Height);
+            foreach (Control c in Controls)
+                if (!bounds.ContainsKey(c) && c.Dock == DockStyle.None) bounds[c] = Unscaled(c);
             foreach (var c in bounds.Keys.ToList())
             {
                 if (c.Parent != this || c.Dock != DockStyle.None) continue;
                 // a control the program moved or sized itself keeps that place (taken back to the design scale)
-                if (applied.TryGetValue(c, out var last) && last != c.Bounds)
-                    bounds[c] = new Rectangle((int)(c.Left / sx), (int)(c.Top / sy), c is Label ? c.Width : (int)(c.Width / sx), c.Height > 60 ? (int)(c.Height / sy) : c.Height);
+                if (applied.TryGetValue(c, out var last) && last != c.Bounds) bounds[c] = Unscaled(c);
                 var r = bounds[c];
                 int h = r.Height > 60 ? (int)(r.Height * sy) : r.Height;
                 c.Bounds = new Rectangle((int)(r.X * sx), (int)(r.Y * sy), c is Label ? r.Width : (int)(r.Width * sx), h);
