@@ -78,7 +78,6 @@ namespace DevExpress.XtraBars
         {
             ToolStripItem t = menu ? new ToolStripMenuItem() : (ToolStripItem)new ToolStripButton();
             t.Image = ImageOptions.Image ?? ImageOptions.LargeImage;
-            if (!menu && t.Image != null) t.TextImageRelation = TextImageRelation.ImageAboveText;
             t.Click += (s, e) => OnClick(link);
             return Track(t);
         }

@@ -85,7 +85,7 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonControl : Panel, ISupportInitialize
     {
         readonly ToolStrip headers = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden };
-        readonly ToolStrip strip = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, ImageScalingSize = new Size(32, 32) };
+        readonly ToolStrip strip = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, LayoutStyle = ToolStripLayoutStyle.Flow };
         readonly Dictionary<BarItemLink, ToolStripItem> made = new Dictionary<BarItemLink, ToolStripItem>();
         RibbonPage selected; bool minimized; int initCount;
 
@@ -161,8 +161,20 @@ namespace DevExpress.XtraBars.Ribbon
                 }
             foreach (var l in CaptionBarItemLinks) { var t = Make(l); t.Alignment = ToolStripItemAlignment.Right; strip.Items.Add(t); }
             strip.Visible = !minimized;
-            Height = (headers.Visible ? headers.PreferredSize.Height : 0) + (strip.Visible ? strip.PreferredSize.Height : 0);
+            FitHeight();
         }
+
+        // as tall as the page buttons and the (wrapped) item rows
+        void FitHeight()
+        {
+            int h = 0;
+            strip.PerformLayout();
+            if (strip.Visible) foreach (ToolStripItem i in strip.Items) if (i.Available) h = Math.Max(h, i.Bounds.Bottom + i.Margin.Bottom);
+            if (strip.Visible && h == 0) h = strip.PreferredSize.Height;
+            strip.Height = h + strip.Padding.Vertical;
+            Height = (headers.Visible ? headers.PreferredSize.Height : 0) + (strip.Visible ? strip.Height : 0);
+        }
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (initCount == 0 && strip.Items.Count > 0 && IsHandleCreated) BeginInvoke((Action)FitHeight); }
 
         ToolStripItem Make(BarItemLink l)
         {
