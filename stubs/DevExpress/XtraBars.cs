@@ -21,24 +21,20 @@ namespace DevExpress.XtraBars
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
     public class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
+        public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; }
         public BarItem Item { get; }
-        public BarItemLink Link { get; }
     }
     public delegate void ItemCancelEventHandler(object sender, ItemCancelEventArgs e);
     public class ItemCancelEventArgs : CancelEventArgs
     {
-        public ItemCancelEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
+        public ItemCancelEventArgs(BarItem item) { Item = item; }
         public BarItem Item { get; }
-        public BarItemLink Link { get; }
     }
 
     public class BarItemImageOptions
     {
         public Image Image { get; set; }
         public Image LargeImage { get; set; }
-        public int ImageIndex { get; set; } = -1;
-        public int LargeImageIndex { get; set; } = -1;
     }
 
     /// <summary>A command. Every tool strip item shown for it is kept in step with its state.</summary>
@@ -52,15 +48,12 @@ namespace DevExpress.XtraBars
         public string Name { get; set; }
         public int Id { get; set; }
         public object Tag { get; set; }
-        public string Hint { get; set; }
         public BarManager Manager { get; set; }
         public RibbonItemStyles RibbonStyle { get; set; }
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
-        public Image Glyph { get => ImageOptions.Image; set => ImageOptions.Image = value; }
         public bool Enabled { get => enabled; set { enabled = value; Changed(nameof(Enabled)); } }
         public BarItemVisibility Visibility { get => visibility; set { visibility = value; Changed(nameof(Visibility)); } }
-        public List<BarItemLink> Links { get; } = new List<BarItemLink>();
-        public void PerformClick() => OnClick(null);
+        internal List<BarItemLink> Links { get; } = new List<BarItemLink>();
         protected internal virtual void OnClick(BarItemLink link) => ItemClick?.Invoke(this, new ItemClickEventArgs(this, link));
         protected void Changed(string name)
         {
@@ -71,7 +64,6 @@ namespace DevExpress.XtraBars
         internal virtual void Sync(ToolStripItem t)
         {
             t.Text = Caption; t.Enabled = Enabled; t.Visible = Visibility == BarItemVisibility.Always || Visibility == BarItemVisibility.OnlyInRuntime;
-            t.ToolTipText = Hint;
         }
         /// <summary>Makes a tool strip item for this command (a menu item in menus, a button on tool strips).</summary>
         internal virtual ToolStripItem CreateStripItem(bool menu, BarItemLink link)
@@ -92,10 +84,8 @@ namespace DevExpress.XtraBars
         public event ItemClickEventHandler DownChanged;
         public BarButtonStyle ButtonStyle { get; set; }
         public int GroupIndex { get; set; }
-        public bool AllowAllUp { get; set; }
         public bool ActAsDropDown { get; set; }
         public Component DropDownControl { get; set; }
-        public bool DropDownEnabled { get; set; } = true;
         public bool Down
         {
             get => down;
@@ -116,7 +106,7 @@ namespace DevExpress.XtraBars
             if (ButtonStyle == BarButtonStyle.Check || ButtonStyle == BarButtonStyle.CheckDropDown)
             {
                 if (!Down) Down = true;
-                else if (GroupIndex == 0 || AllowAllUp) Down = false;
+                else if (GroupIndex == 0) Down = false;
             }
             if (ActAsDropDown && DropDownControl is PopupMenu menu) { menu.ShowPopup(Control.MousePosition); return; }
             if (ActAsDropDown && DropDownControl is PopupControlContainer box) { box.ShowPopup(Control.MousePosition); return; }
@@ -138,7 +128,6 @@ namespace DevExpress.XtraBars
         public int GroupIndex { get; set; }
         public BarCheckStyles CheckStyle { get; set; }
         public CheckBoxVisibility CheckBoxVisibility { get; set; }
-        public bool AllowAllUp { get; set; }
         public bool? BindableChecked { get => Checked; set => Checked = value ?? false; }
         public bool Checked
         {
@@ -157,7 +146,7 @@ namespace DevExpress.XtraBars
         }
         protected internal override void OnClick(BarItemLink link)
         {
-            if (!Checked) Checked = true; else if (GroupIndex == 0 || AllowAllUp) Checked = false;
+            if (!Checked) Checked = true; else if (GroupIndex == 0) Checked = false;
             base.OnClick(link);
         }
         internal override void Sync(ToolStripItem t)
@@ -171,8 +160,6 @@ namespace DevExpress.XtraBars
     {
         internal override ToolStripItem CreateStripItem(bool menu, BarItemLink link) => menu ? base.CreateStripItem(menu, link) : Track(new ToolStripLabel());
     }
-
-    public class BarHeaderItem : BarStaticItem { }
 
     /// <summary>An editor on a bar. Shown as its caption and a text box showing the value; a yes/no value shows as a check button.</summary>
     public class BarEditItem : BarItem
@@ -239,7 +226,6 @@ namespace DevExpress.XtraBars
         public event EventHandler Popup;
         public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
         public void ClearLinks() => ItemLinks.Clear();
-        public MenuDrawing MenuDrawing { get; set; }
         internal override ToolStripItem CreateStripItem(bool menu, BarItemLink link)
         {
             ToolStripDropDownItem t = menu ? new ToolStripMenuItem() : (ToolStripDropDownItem)new ToolStripDropDownButton();
@@ -249,7 +235,6 @@ namespace DevExpress.XtraBars
             return Track(t);
         }
     }
-    public enum MenuDrawing { Default, Office2000, Office2003, Office2007 }
 
     public class BarItemLink
     {
@@ -257,9 +242,7 @@ namespace DevExpress.XtraBars
         public BarItem Item { get; }
         internal BarItemLinkCollection Owner { get; }
         public bool BeginGroup { get; set; }
-        public string Caption { get => Item.Caption; set => Item.Caption = value; }
         public bool Visible { get; set; } = true;
-        public object Data { get; set; }
     }
 
     public class LinkPersistInfo
@@ -340,11 +323,6 @@ namespace DevExpress.XtraBars
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public Control Form { get; set; }
         public int MaxItemId { get; set; }
-        public object Images { get; set; }
-        public object LargeImages { get; set; }
-        public bool AllowCustomization { get; set; }
-        public bool AllowQuickCustomization { get; set; }
-        public bool AllowShowToolbarsPopup { get; set; }
         public bool MergedBarsMode { get; set; }
         public bool UseAltKeyForMenu { get; set; }
         public bool UseF10KeyForMenu { get; set; }
@@ -357,7 +335,6 @@ namespace DevExpress.XtraBars
     {
         public BarDockControl() { Size = Size.Empty; }
         public BarManager Manager { get; set; }
-        public bool CausesValidation2 { get; set; }
     }
 
     /// <summary>A pop-up menu: shown as a context menu built from its links.</summary>
@@ -372,26 +349,17 @@ namespace DevExpress.XtraBars
         public RibbonControl Ribbon { get; set; }
         public string Name { get; set; }
         public DefaultBoolean DrawMenuSideStrip { get; set; }
-        public MenuDrawing MenuDrawing { get; set; }
-        public bool Visible => menu != null && menu.Visible;
-        public event CancelEventHandler BeforePopup;
         public event EventHandler Popup;
-        public event EventHandler CloseUp;
         ContextMenuStrip menu;
         public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
-        public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
         public void ClearLinks() => ItemLinks.Clear();
-        public void ShowPopup(Point point) => ShowPopup(null, point);
-        public void ShowPopup(BarManager manager, Point point)
+        public void ShowPopup(Point point)
         {
-            var c = new CancelEventArgs();
-            BeforePopup?.Invoke(this, c);
-            if (c.Cancel) return;
             HidePopup();
             menu = new ContextMenuStrip();
             ItemLinks.Fill(menu.Items);
             var m = menu;
-            m.Closed += (s, e) => { CloseUp?.Invoke(this, EventArgs.Empty); m.BeginInvoke((Action)m.Dispose); if (menu == m) menu = null; };
+            m.Closed += (s, e) => { m.BeginInvoke((Action)m.Dispose); if (menu == m) menu = null; };
             Popup?.Invoke(this, EventArgs.Empty);
             m.Show(point);
         }
@@ -408,11 +376,8 @@ namespace DevExpress.XtraBars
         public PopupControlContainer(IContainer container) { container?.Add(this); }
         public BarManager Manager { get; set; }
         public RibbonControl Ribbon { get; set; }
-        public bool ShowCloseButton { get; set; }
-        public bool ShowSizeGrip { get; set; }
         public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public event EventHandler Popup;
-        public event EventHandler CloseUp;
         public void ShowPopup(Point p)
         {
             HidePopup();
@@ -420,7 +385,7 @@ namespace DevExpress.XtraBars
             Visible = true;
             var d = drop = new ToolStripDropDown { Padding = System.Windows.Forms.Padding.Empty };
             d.Items.Add(new ToolStripControlHost(this) { AutoSize = false, Size = Size, Margin = System.Windows.Forms.Padding.Empty });
-            d.Closed += (s, e) => { if (drop == d) drop = null; CloseUp?.Invoke(this, EventArgs.Empty); };
+            d.Closed += (s, e) => { if (drop == d) drop = null; };
             Popup?.Invoke(this, EventArgs.Empty);
             d.Show(p);
         }

@@ -63,15 +63,13 @@ namespace DevExpress.XtraBars.Navigation
         public AccordionElementImageOptions ImageOptions { get; }
         public List<HeaderElementInfo> HeaderTemplate { get; } = new List<HeaderElementInfo>();
         public string Name { get; set; }
-        public object Tag { get; set; }
-        public string Hint { get; set; }
         public string Text { get => text; set { text = value; Refresh(); } }
         public ElementStyle Style { get => style; set { style = value; Refresh(); } }
         public bool Expanded { get => expanded; set { expanded = value; Refresh(); } }
         public bool Visible { get => visible; set { visible = value; Refresh(); } }
         public bool Enabled { get => enabled; set { enabled = value; Refresh(); } }
         public event EventHandler Click;
-        public void PerformClick() => Click?.Invoke(this, EventArgs.Empty);
+        internal void PerformClick() => Click?.Invoke(this, EventArgs.Empty);
         internal void Refresh() => Owner?.Relayout();
     }
 
@@ -87,10 +85,6 @@ namespace DevExpress.XtraBars.Navigation
         public AccordionControlElementCollection Elements { get; }
         public ScrollBarMode ScrollBarMode { get; set; }
         public bool ShowGroupExpandButtons { get; set; } = true;
-        public bool ShowItemExpandButtons { get; set; } = true;
-        public bool AllowItemSelection { get; set; }
-        public AccordionControlElement SelectedElement { get; set; }
-        public event EventHandler<ElementClickEventArgs> ElementClick;
         bool init;
         public void BeginInit() { init = true; }
         public void EndInit() { init = false; Relayout(); }
@@ -114,7 +108,7 @@ namespace DevExpress.XtraBars.Navigation
                         Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right, Tag = el, TabStop = false
                     };
                     b.FlatAppearance.BorderSize = 0;
-                    b.Click += (s, e) => { ElementClick?.Invoke(this, new ElementClickEventArgs(el)); el.PerformClick(); };
+                    b.Click += (s, e) => el.PerformClick();
                     Controls.Add(b);
                 }
                 b.Text = el.Text; b.Image = el.ImageOptions.Image; b.Enabled = el.Enabled;
@@ -131,19 +125,12 @@ namespace DevExpress.XtraBars.Navigation
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Relayout(); }
     }
 
-    public class ElementClickEventArgs : EventArgs
-    {
-        public ElementClickEventArgs(AccordionControlElement element) { Element = element; }
-        public AccordionControlElement Element { get; }
-    }
-
     public delegate void StateChangingEventHandler(object sender, StateChangingEventArgs e);
     public class StateChangingEventArgs : CancelEventArgs { }
     public delegate void SelectedPageChangedEventHandler(object sender, SelectedPageChangedEventArgs e);
     public class SelectedPageChangedEventArgs : EventArgs
     {
-        public SelectedPageChangedEventArgs(NavigationPageBase oldPage, NavigationPageBase page) { OldPage = oldPage; Page = page; }
-        public NavigationPageBase OldPage { get; }
+        public SelectedPageChangedEventArgs(NavigationPageBase page) { Page = page; }
         public NavigationPageBase Page { get; }
     }
 
@@ -152,7 +139,6 @@ namespace DevExpress.XtraBars.Navigation
         string caption;
         public string Caption { get => caption; set { caption = value; (Parent as NavigationPane)?.Relayout(); } }
         public string PageText { get; set; }
-        public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
     }
     public class NavigationPage : NavigationPageBase { }
 
@@ -160,7 +146,6 @@ namespace DevExpress.XtraBars.Navigation
     {
         public bool ShowCollapseButton { get; set; }
         public bool ShowExpandButton { get; set; }
-        public bool ShowMode { get; set; }
     }
 
     /// <summary>A column of page buttons on the left; the selected page fills the rest.</summary>
@@ -183,12 +168,11 @@ namespace DevExpress.XtraBars.Navigation
             set
             {
                 if (selected == value) return;
-                var old = selected; selected = value;
+                selected = value;
                 Relayout();
-                SelectedPageChanged?.Invoke(this, new SelectedPageChangedEventArgs(old, value));
+                SelectedPageChanged?.Invoke(this, new SelectedPageChangedEventArgs(value));
             }
         }
-        public int SelectedPageIndex { get => Pages.IndexOf(selected); set => SelectedPage = value >= 0 && value < Pages.Count ? Pages[value] : null; }
         bool init;
         public void BeginInit() { init = true; }
         public void EndInit() { init = false; Relayout(); }

@@ -21,13 +21,11 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonCustomizationMenuEventArgs : EventArgs
     {
         public bool ShowCustomizationMenu { get; set; } = true;
-        public BarItemLink Link { get; set; }
     }
 
     public class RibbonQuickAccessToolbar
     {
         public bool ShowCustomizeItem { get; set; }
-        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection(null);
     }
 
     public class RibbonPageGroupImageOptions { public Image Image { get; set; } }
@@ -42,12 +40,10 @@ namespace DevExpress.XtraBars.Ribbon
         public string Text { get; set; }
         public string Name { get; set; }
         public bool Visible { get => visible; set { visible = value; Page?.Ribbon?.Rebuild(); } }
-        public bool Enabled { get; set; } = true;
         public bool ShowCaptionButton { get; set; }
         public bool AllowTextClipping { get; set; }
         public RibbonPageGroupItemsLayout ItemsLayout { get; set; }
         public RibbonPageGroupImageOptions ImageOptions { get; } = new RibbonPageGroupImageOptions();
-        public object Tag { get; set; }
     }
 
     public class RibbonPageGroupCollection : List<RibbonPageGroup>
@@ -69,8 +65,6 @@ namespace DevExpress.XtraBars.Ribbon
         public string Text { get; set; }
         public string Name { get; set; }
         public bool Visible { get => visible; set { visible = value; Ribbon?.Rebuild(); } }
-        public object Tag { get; set; }
-        public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
     }
 
     public class RibbonPageCollection : List<RibbonPage>
@@ -111,11 +105,8 @@ namespace DevExpress.XtraBars.Ribbon
         public bool AllowKeyTips { get; set; }
         public bool AutoSizeItems { get; set; }
         public bool ShowToolbarCustomizeItem { get; set; }
-        public bool ShowExpandCollapseButton { get; set; }
         public DefaultBoolean ShowApplicationButton { get; set; }
         public DefaultBoolean ShowDisplayOptionsMenuButton { get; set; }
-        public DefaultBoolean ShowQatLocationSelector { get; set; }
-        public bool ShowSearchItem { get; set; }
         public ShowPageHeadersMode ShowPageHeadersMode { get; set; }
         public RibbonQuickAccessToolbarLocation ToolbarLocation { get; set; }
         public RibbonControlStyle RibbonStyle { get; set; }

@@ -13,8 +13,6 @@ using DevExpress.XtraLayout.Utils;
 namespace DevExpress.XtraLayout.Utils
 {
     public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime }
-    public enum LayoutMode { Regular, Flow, Table }
-    public enum LayoutType { Horizontal, Vertical }
 
     public struct Padding
     {
@@ -41,10 +39,8 @@ namespace DevExpress.XtraLayout
     {
         public int RowIndex { get; set; }
         public int ColumnIndex { get; set; }
-        public int RowSpan { get; set; } = 1;
-        public int ColumnSpan { get; set; } = 1;
     }
-    public class OptionsPrintItem { public bool AllowPrint { get; set; } = true; public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject(); }
+    public class OptionsPrintItem { public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject(); }
 
     public abstract class BaseLayoutItem : Component
     {
@@ -68,19 +64,16 @@ namespace DevExpress.XtraLayout
         public int X { get => Location.X; set => Location = new Point(value, Location.Y); }
         public int Y { get => Location.Y; set => Location = new Point(Location.X, value); }
         public virtual bool Enabled { get; set; } = true;
-        public bool AllowHtmlStringInCaption { get; set; }
         public Size MinSize { get; set; }
         public Size MaxSize { get; set; }
         public SizeConstraintsType SizeConstraintsType { get; set; }
         public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
         public OptionsTableLayoutItem OptionsTableLayoutItem { get; } = new OptionsTableLayoutItem();
         public OptionsPrintItem OptionsPrint { get; } = new OptionsPrintItem();
-        public object Tag { get; set; }
         public LayoutControlGroup Parent { get; internal set; }
         internal LayoutControl owner;
         internal LayoutControl Owner => owner ?? Parent?.Owner;
         public LayoutVisibility Visibility { get => visibility; set { visibility = value; Owner?.Relayout(); } }
-        public bool IsHidden => !Shown;
         internal bool InHiddenItems { get; set; }
         internal bool Shown => !InHiddenItems && visibility != LayoutVisibility.Never && visibility != LayoutVisibility.OnlyInCustomization && (Parent == null || (Parent.Shown && Parent.Expanded));
         public void BeginInit() { }
@@ -96,11 +89,8 @@ namespace DevExpress.XtraLayout
         public override bool Enabled { get => control?.Enabled ?? base.Enabled; set { base.Enabled = value; if (control != null) control.Enabled = value; } }
         public ContentAlignment ControlAlignment { get; set; }
         public TextAlignModeItem TextAlignMode { get; set; }
-        public bool ContentVisible { get; set; } = true;
         public bool FillControlToClientArea { get; set; } = true;
-        public ImageOptionsItem ImageOptions { get; } = new ImageOptionsItem();
     }
-    public class ImageOptionsItem { public Image Image { get; set; } }
 
     public class EmptySpaceItem : BaseLayoutItem, ISupportInitialize { }
     public class SimpleSeparator : BaseLayoutItem, ISupportInitialize { }
@@ -135,32 +125,21 @@ namespace DevExpress.XtraLayout
         public bool AllowCustomizeChildren { get; set; } = true;
         public bool Expanded { get => expanded; set { expanded = value; Owner?.Relayout(); } }
         public TextAlignModeGroup TextAlignMode { get; set; }
-        public LayoutMode LayoutMode { get; set; }
-        public AppearanceObject AppearanceGroup { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceTabPage { get; } = new AppearanceObject();
         public LayoutControlItem AddItem(string text, Control control) { var i = new LayoutControlItem { Text = text, Control = control }; Items.Add(i); return i; }
         public BaseLayoutItem AddItem(BaseLayoutItem item) { Items.Add(item); return item; }
         public LayoutControlGroup AddGroup(string text) { var g = new LayoutControlGroup { Text = text }; Items.Add(g); return g; }
-        public IEnumerable<BaseLayoutItem> AllItems() => Items.SelectMany(i => i is LayoutControlGroup g ? new[] { i }.Concat(g.AllItems()) : new[] { i });
+        internal IEnumerable<BaseLayoutItem> AllItems() => Items.SelectMany(i => i is LayoutControlGroup g ? new[] { i }.Concat(g.AllItems()) : new[] { i });
     }
 
     public class OptionsCustomizationForm
     {
         public Rectangle? DesignTimeCustomizationFormPositionAndSize { get; set; }
-        public bool ShowPropertyGrid { get; set; }
-        public bool ShowLoadButton { get; set; }
-        public bool ShowSaveButton { get; set; }
     }
-    public class OptionsFocus { public bool EnableAutoTabOrder { get; set; } = true; public bool AllowFocusGroups { get; set; } }
+    public class OptionsFocus { public bool EnableAutoTabOrder { get; set; } = true; }
     public class OptionsView
     {
         public bool UseDefaultDragAndDropRendering { get; set; }
-        public bool AlwaysScrollActiveControlIntoView { get; set; }
-        public bool ShareLookAndFeelWithChildren { get; set; }
-        public bool HighlightFocusedItem { get; set; }
-        public bool UseParentAutoScaleFactor { get; set; }
     }
-    public class OptionsPrintControl { public bool AppearanceGroupCaption { get; set; } }
 
     /// <summary>Hosts its controls at the designer's places, scaled with its size; hides the controls of hidden items.</summary>
     public class LayoutControl : Panel, ISupportInitialize
@@ -174,9 +153,7 @@ namespace DevExpress.XtraLayout
         public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
         public OptionsFocus OptionsFocus { get; } = new OptionsFocus();
         public OptionsView OptionsView { get; } = new OptionsView();
-        public OptionsPrintControl OptionsPrint { get; } = new OptionsPrintControl();
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public IEnumerable<BaseLayoutItem> Items => (root?.AllItems() ?? Enumerable.Empty<BaseLayoutItem>()).Concat(HiddenItems.SelectMany(i => i is LayoutControlGroup g ? new[] { i }.Concat(g.AllItems()) : new[] { i }));
+        internal IEnumerable<BaseLayoutItem> Items => (root?.AllItems() ?? Enumerable.Empty<BaseLayoutItem>()).Concat(HiddenItems.SelectMany(i => i is LayoutControlGroup g ? new[] { i }.Concat(g.AllItems()) : new[] { i }));
         /// <summary>Items kept out of the layout: their controls stay hidden.</summary>
         public HiddenItemCollection HiddenItems { get; }
         public void BeginInit() { init = true; }
@@ -186,9 +163,6 @@ namespace DevExpress.XtraLayout
             foreach (Control c in Controls) if (c.Dock == DockStyle.None && !bounds.ContainsKey(c)) bounds[c] = c.Bounds;
             Relayout();
         }
-        public void BeginUpdate() { init = true; }
-        public void EndUpdate() { init = false; Relayout(); }
-        public BaseLayoutItem GetItemByControl(Control c) => Items.OfType<LayoutControlItem>().FirstOrDefault(i => i.Control == c);
 
         /// <summary>Shows or hides each item's control and caption after the items' Visibility.</summary>
         internal void Relayout()
@@ -201,7 +175,7 @@ namespace DevExpress.XtraLayout
                 if (item is LayoutControlItem li && li.Control != null)
                 {
                     if (li.Control.Parent != this) Controls.Add(li.Control);
-                    li.Control.Visible = li.Shown && li.ContentVisible;
+                    li.Control.Visible = li.Shown;
                     if (label != null) label.Visible = li.Shown;
                 }
                 else if (label != null) label.Visible = item.Shown;

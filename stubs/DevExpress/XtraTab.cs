@@ -13,41 +13,26 @@ using DevExpress.XtraTab.ViewInfo;
 namespace DevExpress.XtraTab
 {
     public enum TabHeaderLocation { Top, Bottom, Left, Right }
-    public enum TabOrientation { Default, Horizontal, Vertical }
-    public enum TabButtonShowMode { Default, Always, Never, WhenNeeded }
-    public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader, InAllTabPageHeaders, InAllTabPagesAndTabControlHeader, InTabControlHeader, InActiveTabPageAndTabControlHeader, InActiveTabPageHeaderAndOnMouseHover }
 
     public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
     public class TabPageChangedEventArgs : EventArgs
     {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
-        public XtraTabPage PrevPage { get; }
+        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { Page = page; }
         public XtraTabPage Page { get; }
     }
     public delegate void TabPageChangingEventHandler(object sender, TabPageChangingEventArgs e);
     public class TabPageChangingEventArgs : CancelEventArgs
     {
-        public TabPageChangingEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
-        public XtraTabPage PrevPage { get; }
+        public TabPageChangingEventArgs(XtraTabPage prevPage, XtraTabPage page) { Page = page; }
         public XtraTabPage Page { get; }
     }
 
-    public class XtraTabPageImageOptions { public Image Image { get; set; } }
-
     public class XtraTabPage : Panel
     {
-        bool pageVisible = true, pageEnabled = true;
         public XtraTabPage() { Dock = DockStyle.Fill; }
         public XtraTabPage(string text) : this() { Text = text; }
         internal XtraTabControl TabControl { get; set; }
         public override string Text { get => base.Text; set { base.Text = value; TabControl?.RefreshHeader(); } }
-        public bool PageVisible { get => pageVisible; set { pageVisible = value; TabControl?.RefreshHeader(); } }
-        public bool PageEnabled { get => pageEnabled; set { pageEnabled = value; TabControl?.RefreshHeader(); } }
-        public string Tooltip { get; set; }
-        public int TabPageWidth { get; set; }
-        public DefaultBoolean ShowCloseButton { get; set; }
-        public XtraTabPageImageOptions ImageOptions { get; } = new XtraTabPageImageOptions();
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
         // the page header's place on the tab control (read by reflection)
         internal BaseTabPageViewInfo PageViewInfo => new BaseTabPageViewInfo(this) { Bounds = TabControl?.HeaderBounds(this) ?? Rectangle.Empty };
     }
@@ -115,11 +100,6 @@ namespace DevExpress.XtraTab
         public event TabPageChangingEventHandler SelectedPageChanging;
         public event TabPageChangedEventHandler SelectedPageChanged;
         public int TabPageWidth { get; set; }
-        public bool MultiLine { get; set; }
-        public TabOrientation HeaderOrientation { get; set; }
-        public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
-        public TabButtonShowMode HeaderButtonsShowMode { get; set; }
-        public AppearanceObject AppearancePage { get; } = new AppearanceObject();
         public DefaultBoolean ShowTabHeader { get => showHeader; set { showHeader = value; RefreshHeader(); } }
         public TabHeaderLocation HeaderLocation
         {
@@ -197,8 +177,7 @@ namespace DevExpress.XtraTab
                     var page = p;
                     b.Click += (s, e) => SelectedTabPage = page;
                 }
-                b.Text = p.Text; b.Image = p.ImageOptions.Image; b.Visible = p.PageVisible; b.Enabled = p.PageEnabled; b.Checked = p == selected;
-                b.ToolTipText = p.Tooltip;
+                b.Text = p.Text; b.Checked = p == selected;
                 if (header.Items.IndexOf(b) != at) { header.Items.Remove(b); header.Items.Insert(at, b); }
                 at++;
             }

@@ -40,9 +40,8 @@ namespace DevExpress.XtraTab.ViewInfo
     public delegate void CustomHeaderButtonEventHandler(object sender, CustomHeaderButtonEventArgs e);
     public class CustomHeaderButtonEventArgs : EventArgs
     {
-        public CustomHeaderButtonEventArgs(CustomHeaderButton button, XtraTabPage activePage) { Button = button; ActivePage = activePage; }
+        public CustomHeaderButtonEventArgs(CustomHeaderButton button) { Button = button; }
         public CustomHeaderButton Button { get; }
-        public XtraTabPage ActivePage { get; }
     }
 }
 
@@ -68,7 +67,7 @@ namespace DevExpress.XtraTab
                 {
                     headerButtons[cb] = b = new ToolStripButton { Alignment = ToolStripItemAlignment.Right };
                     var button = cb;
-                    b.Click += (s, e) => CustomHeaderButtonClick?.Invoke(this, new CustomHeaderButtonEventArgs(button, SelectedTabPage));
+                    b.Click += (s, e) => CustomHeaderButtonClick?.Invoke(this, new CustomHeaderButtonEventArgs(button));
                     header.Items.Add(b);
                 }
                 b.Text = !string.IsNullOrEmpty(cb.Caption) ? cb.Caption : cb.Kind == ButtonPredefines.Close ? "×" : cb.Kind == ButtonPredefines.Plus ? "+" : cb.Kind.ToString();
