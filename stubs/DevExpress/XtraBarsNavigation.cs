@@ -26,10 +26,10 @@ namespace DevExpress.XtraBars.Navigation
 
     public class AccordionElementAppearances
     {
-        public AppearanceObject Normal { get; } = new AppearanceObject { Font = Control.DefaultFont };
-        public AppearanceObject Hovered { get; } = new AppearanceObject { Font = Control.DefaultFont };
-        public AppearanceObject Pressed { get; } = new AppearanceObject { Font = Control.DefaultFont };
-        public AppearanceObject Disabled { get; } = new AppearanceObject { Font = Control.DefaultFont };
+        internal AccordionElementAppearances(Action changed) { Normal.Changed += (s, e) => changed(); }
+        public AppearanceObject Normal { get; } = new AppearanceObject();
+        public AppearanceObject Hovered { get; } = new AppearanceObject();
+        public AppearanceObject Pressed { get; } = new AppearanceObject();
     }
 
     public class AccordionElementImageOptions
@@ -53,13 +53,13 @@ namespace DevExpress.XtraBars.Navigation
     public class AccordionControlElement : Component
     {
         string text; bool expanded, visible = true, enabled = true; ElementStyle style;
-        public AccordionControlElement() { Elements = new AccordionControlElementCollection(this, Refresh); ImageOptions = new AccordionElementImageOptions(this); }
+        public AccordionControlElement() { Elements = new AccordionControlElementCollection(this, Refresh); ImageOptions = new AccordionElementImageOptions(this); Appearance = new AccordionElementAppearances(Refresh); }
         public AccordionControlElement(ElementStyle style) : this() { this.style = style; }
         internal AccordionControl owner;
         internal AccordionControl Owner { get => owner ?? Parent?.Owner; set { owner = value; } }
         public AccordionControlElement Parent { get; internal set; }
         public AccordionControlElementCollection Elements { get; }
-        public AccordionElementAppearances Appearance { get; } = new AccordionElementAppearances();
+        public AccordionElementAppearances Appearance { get; }
         public AccordionElementImageOptions ImageOptions { get; }
         public List<HeaderElementInfo> HeaderTemplate { get; } = new List<HeaderElementInfo>();
         public string Name { get; set; }
@@ -113,8 +113,7 @@ namespace DevExpress.XtraBars.Navigation
                 }
                 b.Text = el.Text; b.Image = el.ImageOptions.Image; b.Enabled = el.Enabled;
                 b.Padding = new Padding(8 + indent, 0, 0, 0); b.Location = new Point(0, y);
-                if (el.Appearance.Normal.ForeColor != Color.Empty) b.ForeColor = el.Appearance.Normal.ForeColor;
-                if (el.Appearance.Normal.BackColor != Color.Empty) b.BackColor = el.Appearance.Normal.BackColor;
+                b.ForeColor = el.Appearance.Normal.ForeColor; b.BackColor = el.Appearance.Normal.BackColor;
                 b.Visible = true;
                 y += b.Height;
                 if (el.Style == ElementStyle.Group && el.Expanded) foreach (var c in el.Elements) Add(c, indent + 16);
