@@ -120,8 +120,8 @@ namespace EdgeApp.Dashboard
             // LoadPointList returns true when data points are shown, and only then are the type
             // and unit columns meaningful.
             bool ret = await _treeModel.LoadPointList(
-                isReadOnlyPoint: false, // 読み込み専用割り当て計刷点→除外.
-                isDataPoint: false      // データなし計刷点→除外.
+                loadLinePoint: false, // 読み込み専用割り当て計刷点→除外.
+                loadDOperationPoint: false      // データなし計刷点→除外.
                 );
 
             // データポイントで表示する場合.

@@ -80,7 +80,7 @@ namespace EdgeApp.Dashboard
             // overwrite.
             if (_viewModel.Book != null && _viewModel.Book.Id != 0)
             {
-                var question_dialog = AppUtils.ShowAlertMessage(Constant.DASHBOARD_SAVE_QUESTION_MESSAGE);
+                var question_dialog = AppUtils.ShowAlertMessage(Constant.DASHBOARD_SAVE_QUESTION_MESSAGE, MessageBoxDefaultButton.Button1);
 
                 //「はい」押下時
                 if (question_dialog == DialogResult.Yes)

@@ -18,9 +18,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraRichEdit.API.Native;
 using DevExpress.XtraTab;
 using DevExpress.XtraLayout;
-using DevExpress.Utils.Commands;
 using DevExpress.Utils.Svg;
-using DevExpress.XtraEditors.ImageGallery;
 
 namespace EdgeApp.Dashboard
 {
@@ -248,8 +246,8 @@ namespace EdgeApp.Dashboard
                 _dashboardTab.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
                 _dashboardTab.BorderStylePage = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
                 _dashboardTab.CustomHeaderButtons.AddRange(new DevExpress.XtraTab.Buttons.CustomHeaderButton[] {
-                new DevExpress.XtraTab.Buttons.CustomHeaderButton(ButtonPredefines.Close),
-                new DevExpress.XtraTab.Buttons.CustomHeaderButton(ButtonPredefines.Plus,"",-1,false,true,iOption,appearance,"",null,null)});
+                new DevExpress.XtraTab.Buttons.CustomHeaderButton(ButtonPredefines.Plus),
+                new DevExpress.XtraTab.Buttons.CustomHeaderButton(ButtonPredefines.Close,"",-1,false,true,iOption,appearance,"",null,null)});
 
                 _dashboardTab.HeaderLocation = TabHeaderLocation.Right;
                 _dashboardTab.Name = "dashboardTab";

@@ -738,7 +738,6 @@ namespace EdgeApp.Dashboard
         /// <param name="resultObj">成功したパネルのDisplayDataリスト</param>
         private async Task DashboardUpdate(Scheduler.TaskInfo taskInfo, Int32 result, object resultObj)
         {
-            _viewModel.ChangeRefreshStartButtonEnabled(false);
             //タイマーのイベントが処理中の場合ここで処理を終了する.
             int returnValue = this._viewModel.UpdateDashboardTimerEvent();
             #region エラー処理
@@ -746,8 +745,7 @@ namespace EdgeApp.Dashboard
             if (returnValue == Constant.DASHBOARD_VIEWMODEL_NOT_INITIALIZED)
             {
                 // When the view model is not initialized, the method returns without showing a
-                // dialog. ChangeRefreshStartButtonEnabled(false) has already run at this point, so
-                // the button stays disabled.
+                // dialog.
                 return;
             }
             //グラフを取得しに行くスレッドでエラーが発生していた場合ダイアログを表示し再度処理を行う.
@@ -757,6 +755,8 @@ namespace EdgeApp.Dashboard
                 return;
             }
             #endregion
+
+            await OnUpdateAsync();
         }
         #endregion
     }

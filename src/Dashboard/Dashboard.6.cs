@@ -72,9 +72,8 @@ namespace EdgeApp.Dashboard
         /// <param name="edgeChart">パネルデータ</param>
         private async Task UpdateGraphPanelDataSouce(EDGChart edgeChart, bool updateFlg, bool asyncFlg)
         {
-            // With updateFlg set, every NOW and NOWFIXED branch below returns after moving the
-            // window, so no data is loaded for those periods in this call. Only other periods, or
-            // updateFlg false, reach the load at the end.
+            // With updateFlg set, the NOW and NOWFIXED branches below move the window first; every
+            // panel then reloads its data at the end.
             if (updateFlg)
             {
                 // Every refresh starts again from the saved original range, so shifts do not pile
@@ -110,7 +109,7 @@ namespace EdgeApp.Dashboard
                             edgeChart.PanelData.FromDate1 = endDate - diffDate;
                             edgeChart.PanelData.ToDate1 = endDate;
 
-                            return;
+                            break;
 
                         case PanelData.Interval.MONTH:
                             
@@ -142,7 +141,7 @@ namespace EdgeApp.Dashboard
                             edgeChart.PanelData.FromDate1 = endDate.AddMonths(monthCount * -1);
                             edgeChart.PanelData.ToDate1 = endDate;
 
-                            return;
+                            break;
 
                         case PanelData.Interval.YEAR:
                             
@@ -171,7 +170,7 @@ namespace EdgeApp.Dashboard
                             edgeChart.PanelData.FromDate1 = endDate.AddYears(yearCount * -1);
                             edgeChart.PanelData.ToDate1 = endDate;
 
-                            return;
+                            break;
 
                         default:
 
@@ -190,7 +189,7 @@ namespace EdgeApp.Dashboard
                                 edgeChart.PanelData.FromDate1 = toDate - differenceDate;
                                 edgeChart.PanelData.ToDate1 = toDate;
 
-                                return;
+                                break;
                             }
                          
                             //差分TS
@@ -201,7 +200,7 @@ namespace EdgeApp.Dashboard
                             edgeChart.PanelData.FromDate1 = endDate - diffDate3;
                             edgeChart.PanelData.ToDate1 = endDate;
 
-                            return;
+                            break;
                     }
                 }
 
@@ -300,7 +299,7 @@ namespace EdgeApp.Dashboard
                                 edgeChart.PanelData.DisplayInterval = PanelData.Interval.HOUR;
                             }
 
-                            return;
+                            break;
 
                         case PanelData.Interval.MONTH:  
                             
@@ -336,7 +335,7 @@ namespace EdgeApp.Dashboard
 
                             SetNowFixedDateTime(edgeChart.PanelData, newSettingFromDateTime, settingToDateTimeMonth);
 
-                            return;
+                            break;
 
                         case PanelData.Interval.YEAR:
 
@@ -379,7 +378,7 @@ namespace EdgeApp.Dashboard
 
                             SetNowFixedDateTime(edgeChart.PanelData, newSettingFromDateTime, settingToDateTimeYear);
 
-                            return;
+                            break;
 
                         default:
 
@@ -414,7 +413,7 @@ namespace EdgeApp.Dashboard
                             
                             SetNowFixedDateTime(edgeChart.PanelData, newSettingFromDateTime, settingToDateTimeHour);
 
-                            return;
+                            break;
                     }
                 }
             }

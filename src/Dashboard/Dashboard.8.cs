@@ -477,7 +477,7 @@ namespace EdgeApp.Dashboard
 
         private void dashboardTab_CustomHeaderButtonClick(object sender, CustomHeaderButtonEventArgs e)
         {
-            if (e.Button.Kind == ButtonPredefines.Up)
+            if (e.Button.Kind == ButtonPredefines.Plus)
             {
                 _viewModel.AddTab();
                 // The new tab is selected by position, which assumes AddTab appended its page
@@ -487,7 +487,7 @@ namespace EdgeApp.Dashboard
                 return;
             }
 
-            if (e.Button.Kind == ButtonPredefines.Down
+            if (e.Button.Kind == ButtonPredefines.Close
                 && AppUtils.ShowMessageYesNo(string.Format(Constant.DASHBOARD_DELETE_TAB_MESSAGE, _viewModel.CurrentTab.Name), MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
                 // The index is saved before removal, and the same index is then used to select the

@@ -9,7 +9,6 @@ using DevExpress.Utils.MVVM;
 using DevExpress.XtraBars;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Container;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
@@ -261,7 +260,7 @@ namespace EdgeApp.Dashboard
                     //10個で追加ボタン無効
                     if (_dashboardTab.TabPages.Count == MAX_RETENTION_PERIOD - 1)
                     {
-                        // Header button 0 is the add button and button 1 is the copy button. These
+                        // Header button 0 is the add button and button 1 is the remove button. These
                         // indexes must follow the order the buttons are defined on the tab
                         // control.
                         _dashboardTab.CustomHeaderButtons[0].Enabled = false;

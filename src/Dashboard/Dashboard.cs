@@ -22,7 +22,6 @@ using DevExpress.LookAndFeel;
 using Res = global::EdgeApp.Properties.Resources;
 using DevExpress.XtraSpreadsheet;
 using SpreadDocument = DevExpress.Spreadsheet.Workbook;
-using static EdgeApp.Main.Dashboard.AlarmPanel;
 
 namespace EdgeApp.Dashboard
 {

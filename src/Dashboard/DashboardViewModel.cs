@@ -1,7 +1,6 @@
 using DevExpress.Mvvm.DataAnnotations;
 using DevExpress.Mvvm;
 using DevExpress.Skins;
-using DevExpress.Skins.Info;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -4424,6 +4423,23 @@ namespace EdgeApp.Dashboard
                 dt.Dispose();
             }
 
+        }
+
+        //　表示更新タイマーの処理を受け付けられるか確認する
+    　　//---------------------------------------------
+    　　//　＜引数＞
+        //　（なし）
+    　　//　＜戻り値＞
+    　　//　0 ：更新可
+    　　//　DASHBOARD_VIEWMODEL_NOT_INITIALIZED：ダッシュボード未読込
+    　　//---------------------------------------------
+        public int UpdateDashboardTimerEvent()
+        {
+            if (Dashboards == null || Dashboards.Count == 0 || CurrentTab == null)
+            {
+                return Constant.DASHBOARD_VIEWMODEL_NOT_INITIALIZED;
+            }
+            return 0;
         }
 
         //　表示設定メニューを設定する

@@ -342,12 +342,12 @@ namespace EdgeApp.Dashboard
             // 処理中パネルを非表示
             AppUtils.HideWaitPanel(this);
             // Both error and cancel return early. The dialog stays open with the edited values.
-            if (result == (int)Syvivex.Client.Common.DBService.ServiceResult.error)
+            if (result == (int)OneShotTaskResult.FAILURE)
             {
                 AppUtils.ShowErrorMessage(Common.Constant.DASHBOARD_SAVE_ERROR_MESSAGE);
                 return;
             }
-            if (result == (int)Syvivex.Client.Common.DBService.ServiceResult.cancel)
+            if (result == (int)OneShotTaskResult.CANCELED)
             {
                 // A cancelled save still leaves the dialog open, so the user can retry or close
                 // it.
@@ -382,7 +382,7 @@ namespace EdgeApp.Dashboard
             result = SystemSettings.Instance.Save();
 
             // The value from SystemSettings.Save is returned unchanged. The click handler compares
-            // it with the service's error and cancel values.
+            // it with the task's failure and cancel values.
             return result;
         }
 

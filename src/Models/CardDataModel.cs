@@ -49,8 +49,8 @@ namespace EdgeApp.Models
         /// <returns> 0:正常終了、-1:異常終了、1:キャンセル、それ以外</returns>
         public virtual int LoadData(PanelData cardData, CancellationTokenSource cancelTokenSource = null)
         {
-            int result = (int)ConstCommon.ResultValue.ERR_SYS;
-            // Non-card panels return ERR_SYS before any cancellation source is created.
+            int result = (int)ErrorCode.FAILURE;
+            // Non-card panels return FAILURE before any cancellation source is created.
             if (cardData.PanelType != (int)ConstDBData.PanelType.CARD)
             {
                 Console.WriteLine("カードパネルではありません。");
@@ -84,7 +84,7 @@ namespace EdgeApp.Models
                     for (int i = 0; i < 2; i++)
                     {
                         result = collectDataMdl.LoadCollectDataSync(cardData.PointList.ToArray(), cardData.FromDate1.AddMinutes(targetTime), cardData.ToDate1, IntervalToPeriodType[cardData.DisplayInterval], out collectTbl, _cancelTokenSource);
-                        if (result != (int)ConstCommon.ResultValue.SUCCESS)
+                        if (result != (int)ErrorCode.SUCCESS)
                         {
                             return result;
                         }
@@ -140,7 +140,7 @@ namespace EdgeApp.Models
                 {
                     // ログ収集
                     result = collectDataMdl.LoadCollectDataSync(cardData.PointList.ToArray(), cardData.FromDate1, cardData.ToDate1, IntervalToPeriodType[cardData.DisplayInterval], out collectTbl, _cancelTokenSource);
-                    if (result != (int)ConstCommon.ResultValue.SUCCESS)
+                    if (result != (int)ErrorCode.SUCCESS)
                     {
                         return result;
                     }
@@ -161,17 +161,17 @@ namespace EdgeApp.Models
                 // 表示用のデータソースにセットする
                 DataSource = cardDataTbl;
 
-                result = (int)ConstCommon.ResultValue.SUCCESS;
+                result = (int)ErrorCode.SUCCESS;
             }
             catch (TaskCanceledException tEx)
             {
                 Console.WriteLine(tEx.Message);
-                result = (int)ConstCommon.ResultValue.CANCEL;
+                result = (int)ErrorCode.CANCEL;
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
-                result = (int)ConstCommon.ResultValue.ERR_SYS;
+                result = (int)ErrorCode.FAILURE;
             }
 
             sw.Stop();
