@@ -692,6 +692,8 @@ namespace EdgeApp.Dashboard {
 
                 //自動切替HTML作製
                 var dirs = Directory.GetDirectories(dashboardExportPath, "*", SearchOption.AllDirectories);
+                // タブ順（01, 02, …）に並べる（ファイルシステムによっては順不同で返る）
+                Array.Sort(dirs, StringComparer.Ordinal);
                 if (!ExportAutomaticSwitchingHtml(dashboardExportPath, dirs, backColors)) {
                     if (Directory.Exists(oldPath)) {
                         DashboardCommon.RollbackFolder(_viewModel.Book.Id, exportPath);

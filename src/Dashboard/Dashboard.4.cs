@@ -189,8 +189,17 @@ namespace EdgeApp.Dashboard
             // PrintWindow asks the window behind ctrl.Handle to paint itself into the bitmap's
             // device context, so this capture path needs the control to have a window handle. The
             // flags value 0 requests the normal paint of the window.
-            PrintWindow(ctrl.Handle, hdc, 0);
-            gfx.ReleaseHdc(hdc);
+            try
+            {
+                PrintWindow(ctrl.Handle, hdc, 0);
+                gfx.ReleaseHdc(hdc);
+            }
+            catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+            {
+                // user32 が無い環境（Mono）ではコントロール自身に描画させる
+                gfx.ReleaseHdc(hdc);
+                ctrl.DrawToBitmap(bmp, new Rectangle(0, 0, ctrl.Width, ctrl.Height));
+            }
             gfx.Dispose();
 
             return bmp;
