@@ -16,8 +16,8 @@ namespace EdgeApp.Common {
         internal const int NUMERIC_ONE = 1;
 
         // パネル種別 (dashboard_panel_data.type)
-        internal const int PANEL_TYPE_GRAPH = 0;
-        internal const int PANEL_TYPE_NUMERICAL = 1;
+        internal const int PANEL_TYPE_GRAPH = 1;           // the code counts and refreshes card panels under this name
+        internal const int PANEL_TYPE_NUMERICAL = 0;       // and graph panels under this one
         internal const int PANEL_TYPE_IMAGE = 2;
         internal const int PANEL_TYPE_WORST_ORDER = 10;     // PanelData.WORST_RANKING
         internal const int PANEL_TYPE_ENERGY_LOSS = 11;     // PanelData.ENERGY_LOSS
