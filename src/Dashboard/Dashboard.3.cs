@@ -11,12 +11,10 @@ namespace EdgeApp.Dashboard {
     using System.Timers;
     using System.Windows.Forms;
     using DevExpress.Utils;
-    using DevExpress.Utils.Localization;
     using DevExpress.XtraBars;
     using DevExpress.XtraBars.Ribbon;
     using DevExpress.XtraCharts;
     using DevExpress.XtraEditors;
-    using DevExpress.XtraEditors.Drawing;
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;
@@ -694,6 +692,8 @@ namespace EdgeApp.Dashboard {
 
                 //自動切替HTML作製
                 var dirs = Directory.GetDirectories(dashboardExportPath, "*", SearchOption.AllDirectories);
+                // タブ順（01, 02, …）に並べる（ファイルシステムによっては順不同で返る）
+                Array.Sort(dirs, StringComparer.Ordinal);
                 if (!ExportAutomaticSwitchingHtml(dashboardExportPath, dirs, backColors)) {
                     if (Directory.Exists(oldPath)) {
                         DashboardCommon.RollbackFolder(_viewModel.Book.Id, exportPath);

@@ -26,10 +26,10 @@ namespace DevExpress.XtraBars.Navigation
 
     public class AccordionElementAppearances
     {
-        public AppearanceObject Normal { get; } = new AppearanceObject { Font = Control.DefaultFont };
-        public AppearanceObject Hovered { get; } = new AppearanceObject { Font = Control.DefaultFont };
-        public AppearanceObject Pressed { get; } = new AppearanceObject { Font = Control.DefaultFont };
-        public AppearanceObject Disabled { get; } = new AppearanceObject { Font = Control.DefaultFont };
+        internal AccordionElementAppearances(Action changed) { Normal.Changed += (s, e) => changed(); }
+        public AppearanceObject Normal { get; } = new AppearanceObject();
+        public AppearanceObject Hovered { get; } = new AppearanceObject();
+        public AppearanceObject Pressed { get; } = new AppearanceObject();
     }
 
     public class AccordionElementImageOptions
@@ -53,25 +53,23 @@ namespace DevExpress.XtraBars.Navigation
     public class AccordionControlElement : Component
     {
         string text; bool expanded, visible = true, enabled = true; ElementStyle style;
-        public AccordionControlElement() { Elements = new AccordionControlElementCollection(this, Refresh); ImageOptions = new AccordionElementImageOptions(this); }
+        public AccordionControlElement() { Elements = new AccordionControlElementCollection(this, Refresh); ImageOptions = new AccordionElementImageOptions(this); Appearance = new AccordionElementAppearances(Refresh); }
         public AccordionControlElement(ElementStyle style) : this() { this.style = style; }
         internal AccordionControl owner;
         internal AccordionControl Owner { get => owner ?? Parent?.Owner; set { owner = value; } }
         public AccordionControlElement Parent { get; internal set; }
         public AccordionControlElementCollection Elements { get; }
-        public AccordionElementAppearances Appearance { get; } = new AccordionElementAppearances();
+        public AccordionElementAppearances Appearance { get; }
         public AccordionElementImageOptions ImageOptions { get; }
         public List<HeaderElementInfo> HeaderTemplate { get; } = new List<HeaderElementInfo>();
         public string Name { get; set; }
-        public object Tag { get; set; }
-        public string Hint { get; set; }
         public string Text { get => text; set { text = value; Refresh(); } }
         public ElementStyle Style { get => style; set { style = value; Refresh(); } }
         public bool Expanded { get => expanded; set { expanded = value; Refresh(); } }
         public bool Visible { get => visible; set { visible = value; Refresh(); } }
         public bool Enabled { get => enabled; set { enabled = value; Refresh(); } }
         public event EventHandler Click;
-        public void PerformClick() => Click?.Invoke(this, EventArgs.Empty);
+        internal void PerformClick() => Click?.Invoke(this, EventArgs.Empty);
         internal void Refresh() => Owner?.Relayout();
     }
 
@@ -87,10 +85,6 @@ namespace DevExpress.XtraBars.Navigation
         public AccordionControlElementCollection Elements { get; }
         public ScrollBarMode ScrollBarMode { get; set; }
         public bool ShowGroupExpandButtons { get; set; } = true;
-        public bool ShowItemExpandButtons { get; set; } = true;
-        public bool AllowItemSelection { get; set; }
-        public AccordionControlElement SelectedElement { get; set; }
-        public event EventHandler<ElementClickEventArgs> ElementClick;
         bool init;
         public void BeginInit() { init = true; }
         public void EndInit() { init = false; Relayout(); }
@@ -114,13 +108,12 @@ namespace DevExpress.XtraBars.Navigation
                         Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right, Tag = el, TabStop = false
                     };
                     b.FlatAppearance.BorderSize = 0;
-                    b.Click += (s, e) => { ElementClick?.Invoke(this, new ElementClickEventArgs(el)); el.PerformClick(); };
+                    b.Click += (s, e) => el.PerformClick();
                     Controls.Add(b);
                 }
                 b.Text = el.Text; b.Image = el.ImageOptions.Image; b.Enabled = el.Enabled;
                 b.Padding = new Padding(8 + indent, 0, 0, 0); b.Location = new Point(0, y);
-                if (el.Appearance.Normal.ForeColor != Color.Empty) b.ForeColor = el.Appearance.Normal.ForeColor;
-                if (el.Appearance.Normal.BackColor != Color.Empty) b.BackColor = el.Appearance.Normal.BackColor;
+                b.ForeColor = el.Appearance.Normal.ForeColor; b.BackColor = el.Appearance.Normal.BackColor;
                 b.Visible = true;
                 y += b.Height;
                 if (el.Style == ElementStyle.Group && el.Expanded) foreach (var c in el.Elements) Add(c, indent + 16);
@@ -131,19 +124,12 @@ namespace DevExpress.XtraBars.Navigation
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Relayout(); }
     }
 
-    public class ElementClickEventArgs : EventArgs
-    {
-        public ElementClickEventArgs(AccordionControlElement element) { Element = element; }
-        public AccordionControlElement Element { get; }
-    }
-
     public delegate void StateChangingEventHandler(object sender, StateChangingEventArgs e);
     public class StateChangingEventArgs : CancelEventArgs { }
     public delegate void SelectedPageChangedEventHandler(object sender, SelectedPageChangedEventArgs e);
     public class SelectedPageChangedEventArgs : EventArgs
     {
-        public SelectedPageChangedEventArgs(NavigationPageBase oldPage, NavigationPageBase page) { OldPage = oldPage; Page = page; }
-        public NavigationPageBase OldPage { get; }
+        public SelectedPageChangedEventArgs(NavigationPageBase page) { Page = page; }
         public NavigationPageBase Page { get; }
     }
 
@@ -152,7 +138,6 @@ namespace DevExpress.XtraBars.Navigation
         string caption;
         public string Caption { get => caption; set { caption = value; (Parent as NavigationPane)?.Relayout(); } }
         public string PageText { get; set; }
-        public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
     }
     public class NavigationPage : NavigationPageBase { }
 
@@ -160,7 +145,6 @@ namespace DevExpress.XtraBars.Navigation
     {
         public bool ShowCollapseButton { get; set; }
         public bool ShowExpandButton { get; set; }
-        public bool ShowMode { get; set; }
     }
 
     /// <summary>A column of page buttons on the left; the selected page fills the rest.</summary>
@@ -183,12 +167,11 @@ namespace DevExpress.XtraBars.Navigation
             set
             {
                 if (selected == value) return;
-                var old = selected; selected = value;
+                selected = value;
                 Relayout();
-                SelectedPageChanged?.Invoke(this, new SelectedPageChangedEventArgs(old, value));
+                SelectedPageChanged?.Invoke(this, new SelectedPageChangedEventArgs(value));
             }
         }
-        public int SelectedPageIndex { get => Pages.IndexOf(selected); set => SelectedPage = value >= 0 && value < Pages.Count ? Pages[value] : null; }
         bool init;
         public void BeginInit() { init = true; }
         public void EndInit() { init = false; Relayout(); }
