@@ -268,7 +268,7 @@ namespace EdgeApp.SettingDiagnosis {
             this.lineDeleteBarItem.Caption = "削除";
             this.lineDeleteBarItem.Id = 0;
             this.lineDeleteBarItem.Name = "lineDeleteBarItem";
-            this.lineDeleteBarItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.lineDeleteBarItem_ItemClick);
+            this.lineDeleteBarItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.deleteButtonFromLineinfo_Click);
             // 
             // labelControl26
             // 

@@ -580,7 +580,7 @@ namespace EdgeApp.SettingDiagnosis
             this.saveButton.StyleController = this.layoutControl2;
             this.saveButton.TabIndex = 4;
             this.saveButton.Text = "保存";
-            this.saveButton.Click += new System.EventHandler(this.saveButton_Click);
+            this.saveButton.Click += new System.EventHandler(this.saveButtonFromLineinfo_Click);
             this.lineDeleteButton.Location = new System.Drawing.Point(12, 828);
             this.lineDeleteButton.MinimumSize = new System.Drawing.Size(120, 0);
             this.lineDeleteButton.Name = "lineDeleteButton";

@@ -489,7 +489,7 @@ namespace EdgeApp.SettingDiagnosis
         {
             // The button shares the menu item's handler; the event args are passed as null, so
             // that handler must not read them.
-            lineDeleteBarItem_ItemClick(sender, null);
+            deleteButtonFromLineinfo_Click(sender, null);
         }
 
         private void treeCombo_SelectedIndexChanged(object sender, EventArgs e)

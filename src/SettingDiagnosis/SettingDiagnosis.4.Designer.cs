@@ -292,7 +292,7 @@ namespace EdgeApp.SettingDiagnosis {
             this.addInfoRemoveButton.Size = new System.Drawing.Size(75, 23);
             this.addInfoRemoveButton.TabIndex = 5;
             this.addInfoRemoveButton.Text = "削除";
-            this.addInfoRemoveButton.Click += new System.EventHandler(this.addInfoRemoveButton_Click);
+            this.addInfoRemoveButton.Click += new System.EventHandler(this.deleteButtonFromPossibleCause_Click);
             // 
             // addInfoGridControl
             // 

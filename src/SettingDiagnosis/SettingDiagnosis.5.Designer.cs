@@ -101,7 +101,7 @@ namespace EdgeApp.SettingDiagnosis
             this.partUpdateButton.Size = new System.Drawing.Size(97, 22);
             this.partUpdateButton.TabIndex = 5;
             this.partUpdateButton.Text = "実行";
-            this.partUpdateButton.Click += new System.EventHandler(this.partUpdateButton_Click);
+            this.partUpdateButton.Click += new System.EventHandler(this.resetButtonFromEquipmentSetting_Click);
             // 
             // splitContainerControl3
             // 

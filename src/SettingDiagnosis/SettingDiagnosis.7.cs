@@ -860,7 +860,7 @@ namespace EdgeApp.SettingDiagnosis
         {
             bool retYkbn = false;
             // Saving goes through the save button handler with a null sender and null event args.
-            saveButton_Click(null, null);
+            saveButtonFromLineinfo_Click(null, null);
 
             return retYkbn;
         }
