@@ -478,6 +478,15 @@ namespace EdgeApp.SettingDiagnosis
         }
 
         /// <summary>
+        /// 休止時間の設定有無チェック（開始・終了のどちらかが時刻でなければ未設定として false）
+        /// </summary>
+        private bool CheckBreakTime(string startTime, string endTime, DateTime collectTime)
+        {
+            DateTime start, end;
+            return DateTime.TryParse(startTime, out start) && DateTime.TryParse(endTime, out end);
+        }
+
+        /// <summary>
         /// userDatas holds the start and end of breaks 1 to 3, in that order. A break is applied
         /// only when both of its strings are non-empty.
         /// </summary>

@@ -180,9 +180,9 @@ namespace EdgeApp.SettingDiagnosis
                 var pointId = measuringPointgridView.GetRowCellValue(data[i], ColumnPointId);
                 pointIds[i] = Convert.ToInt32(pointId);
             }
-            // DeletePointInfo returns 0 or -1. The grid is reloaded only when the progress dialog
+            // DeletePointInfo returns 0 or -1. The grid is reloaded only when the task
             // reports success.
-            bool result = await MainFormsService.Instance.ShowProgressDialogAsyncReturnBool(Constant.PROGRESS_MESSAGE_DELETE_PROGRESS, this.FindForm(), DeletePointInfo, pointIds);
+            bool result = await new OneShotTask().Start(Constant.PROGRESS_MESSAGE_DELETE_PROGRESS, DeletePointInfo, pointIds) == 0;
             if (result)
             {
                 InitCalculationMeasurementPointSettingInfo();
