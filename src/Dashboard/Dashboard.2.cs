@@ -21,9 +21,7 @@ using DevExpress.XtraRichEdit.API.Native;
 using DevExpress.XtraSpreadsheet.Model;
 using DevExpress.XtraTab;
 using DevExpress.XtraLayout;
-using DevExpress.Utils.Commands;
 using DevExpress.Utils.Svg;
-using DevExpress.XtraEditors.ImageGallery;
 
 namespace EdgeApp.Dashboard
 {

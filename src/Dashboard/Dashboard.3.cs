@@ -11,13 +11,11 @@ namespace EdgeApp.Dashboard {
     using System.Timers;
     using System.Windows.Forms;
     using DevExpress.Utils;
-    using DevExpress.Utils.Localization;
     using DevExpress.XtraBars;
     using DevExpress.XtraBars.Ribbon;
     using DevExpress.XtraCharts;
     using DevExpress.XtraCharts.Designer;
     using DevExpress.XtraEditors;
-    using DevExpress.XtraEditors.Drawing;
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;

@@ -16,8 +16,6 @@ using DevExpress.Spreadsheet;
 using DevExpress.Spreadsheet.Export.Xls;
 using DevExpress.XtraRichEdit.Services;
 using DevExpress.XtraBars;
-using DevExpress.Utils.Layout;
-using DevExpress.Utils.Menu;
 
 using EdgeApp.Common;
 using EdgeApp.Main;

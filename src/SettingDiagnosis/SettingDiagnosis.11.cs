@@ -7,7 +7,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.Utils.Drawing.Helpers;
 
 using EdgeApp.Common;
 using DevExpress.XtraBars;

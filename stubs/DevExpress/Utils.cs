@@ -221,6 +221,7 @@ namespace DevExpress.Utils
     {
         public List<BaseToolTipItem> Items { get; } = new List<BaseToolTipItem>();
         public int MaxWidth { get; set; }
+        public Padding Padding { get; set; }
         public bool AllowHtmlText { get; set; }
         public bool FixedTooltipWidth { get; set; }
         public ToolTipTitleItem Title { get; set; }
@@ -407,5 +408,49 @@ namespace DevExpress.Utils.Drawing
         public void DrawLine(Pen pen, Point a, Point b) { Graphics.DrawLine(pen, a, b); }
         public SizeF CalcTextSize(string text, Font font, StringFormat format, int width) { return Graphics.MeasureString(text ?? "", font, width, format); }
         public void Dispose() { }
+    }
+}
+
+namespace DevExpress.Utils.Behaviors
+{
+    /// <summary>Attaches behaviours (such as drag and drop) to controls; the stand-in keeps the list only.</summary>
+    public class BehaviorManager : Component, ISupportInitialize
+    {
+        public BehaviorManager() { }
+        public BehaviorManager(IContainer container) { container?.Add(this); }
+        public List<object> Behaviors { get; } = new List<object>();
+        public void BeginInit() { }
+        public void EndInit() { }
+        public void SetBehaviors(object target, object[] behaviors) { Behaviors.AddRange(behaviors); }
+        public void Detach(object target) { }
+    }
+}
+
+namespace DevExpress.Utils.DragDrop
+{
+    public enum InsertType { None, Before, After, AsChild }
+
+    public class DragDropEventArgs : EventArgs
+    {
+        public object Source { get; set; }
+        public object Target { get; set; }
+        public object Data { get; set; }
+        public DragDropActions Action { get; set; }
+        public bool Handled { get; set; }
+        public InsertType InsertType { get; set; }
+        public Point Location { get; set; }
+    }
+    [Flags] public enum DragDropActions { None = 0, Copy = 1, Move = 2, Link = 4, All = 7 }
+
+    /// <summary>Drag-and-drop events of a behaviour (raised by nothing in the stand-in; WinForms drag events are used).</summary>
+    public class DragDropEvents : Component
+    {
+        public DragDropEvents() { }
+        public DragDropEvents(IContainer container) { container?.Add(this); }
+        public event EventHandler<DragDropEventArgs> DragDrop;
+        public event EventHandler<DragDropEventArgs> DragOver;
+        public event EventHandler<DragDropEventArgs> DragEnter;
+        public event EventHandler<DragDropEventArgs> DragLeave;
+        public event EventHandler<DragDropEventArgs> DragDropCompleted;
     }
 }

@@ -567,3 +567,41 @@ namespace DevExpress.XtraEditors
         bool IgnoreChildren { get; }
     }
 }
+
+namespace DevExpress.XtraEditors.ViewInfo
+{
+    /// <summary>What an in-place editor shows in a cell (text, colours, a context image).</summary>
+    public class BaseEditViewInfo
+    {
+        public BaseEditViewInfo() { }
+        public BaseEditViewInfo(Repository.RepositoryItem item) { Item = item; }
+        public Repository.RepositoryItem Item { get; set; }
+        public object EditValue { get; set; }
+        public string DisplayText { get; set; }
+        public Rectangle Bounds { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public string ErrorIconText { get; set; }
+        public bool ShowErrorIcon { get; set; }
+    }
+    public class TextEditViewInfo : BaseEditViewInfo
+    {
+        public TextEditViewInfo() { }
+        public TextEditViewInfo(Repository.RepositoryItem item) : base(item) { }
+        public Image ContextImage { get; set; }
+        public Rectangle ContextImageBounds { get; set; }
+        public Rectangle MaskBoxRect { get; set; }
+        public virtual void CalcViewInfo() { }
+        public virtual void CalcViewInfo(Graphics g) { }
+    }
+    public class ButtonEditViewInfo : TextEditViewInfo
+    {
+        public ButtonEditViewInfo() { }
+        public ButtonEditViewInfo(Repository.RepositoryItem item) : base(item) { }
+    }
+    public class CheckEditViewInfo : BaseEditViewInfo
+    {
+        public CheckEditViewInfo() { }
+        public CheckEditViewInfo(Repository.RepositoryItem item) : base(item) { }
+        public CheckState CheckState { get; set; }
+    }
+}

@@ -42,6 +42,8 @@ namespace DevExpress.XtraEditors
         public RepositoryItem Properties { get { return properties; } }
         internal void SetProperties(RepositoryItem item) { if (item == null) return; properties = item; item.OwnerEdit = this; OnPropertiesChanged(); }
         public object StyleController { get; set; }
+        public object MenuManager { get; set; }
+        public BorderStyles BorderStyle { get { return Properties.BorderStyle; } set { Properties.BorderStyle = value; } }
         public UserLookAndFeel LookAndFeel { get; }
         public virtual string EditorTypeName { get { return Properties.EditorTypeName; } }
         public bool IsModified { get; set; }
@@ -198,7 +200,7 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemTextEdit Properties { get { return (RepositoryItemTextEdit)base.Properties; } }
         protected override Control CreateInnerControl()
         {
-            var t = new TextBox { BorderStyle = BorderStyle.FixedSingle };
+            var t = new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
             t.TextChanged += (s, e) => OnInnerTextChanged();
             return t;
         }
@@ -270,7 +272,7 @@ namespace DevExpress.XtraEditors
             t.PasswordChar = Properties.PasswordChar;
             t.UseSystemPasswordChar = Properties.UseSystemPasswordChar;
             t.CharacterCasing = Properties.CharacterCasing;
-            t.BorderStyle = Properties.BorderStyle == BorderStyles.NoBorder ? BorderStyle.None : BorderStyle.FixedSingle;
+            t.BorderStyle = Properties.BorderStyle == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
             if (Properties.Appearance.Options.UseTextOptions || Properties.Appearance.TextOptions.HAlignment != HorzAlignment.Default) t.TextAlign = AppearanceHelper.HAlign(Properties.Appearance.TextOptions.HAlignment);
         }
         protected override void OnEnter(EventArgs e) { base.OnEnter(e); UpdateDisplay(); if (Properties.AutoSelectAllOnFocus) SelectAll(); }
@@ -559,7 +561,7 @@ namespace DevExpress.XtraEditors
         public override void ShowPopup()
         {
             if (!RaiseQueryPopUp()) return;
-            var list = new CheckedListBox { CheckOnClick = true, BorderStyle = BorderStyle.None, IntegralHeight = false };
+            var list = new CheckedListBox { CheckOnClick = true, BorderStyle = System.Windows.Forms.BorderStyle.None, IntegralHeight = false };
             foreach (var i in Properties.Items) list.Items.Add(i, i.CheckState == CheckState.Checked);
             list.Size = new Size(Math.Max(Width, 120), Math.Min(Properties.Items.Count, Math.Max(Properties.DropDownRows, 1)) * list.ItemHeight + 4);
             list.ItemCheck += (s, e) =>
@@ -915,7 +917,7 @@ namespace DevExpress.XtraEditors
                 case PictureSizeMode.Zoom: case PictureSizeMode.Squeeze: p.SizeMode = PictureBoxSizeMode.Zoom; break;
                 default: p.SizeMode = Properties.PictureAlignment == HorzAlignment.Center || Properties.PictureAlignment == HorzAlignment.Default ? PictureBoxSizeMode.CenterImage : PictureBoxSizeMode.Normal; break;
             }
-            p.BorderStyle = Properties.BorderStyle == BorderStyles.NoBorder ? BorderStyle.None : BorderStyle.FixedSingle;
+            p.BorderStyle = Properties.BorderStyle == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
         }
         protected override void UpdateInner()
         {

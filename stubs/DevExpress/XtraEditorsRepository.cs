@@ -153,8 +153,7 @@ namespace DevExpress.XtraEditors.Repository
         public char PasswordChar { get { return passwordChar; } set { passwordChar = value; OnPropertiesChanged(); } }
         public bool UseSystemPasswordChar { get; set; }
         public CharacterCasing CharacterCasing { get { return casing; } set { casing = value; OnPropertiesChanged(); } }
-        public bool AllowNullInput { get; set; } = true;
-        public DefaultBoolean AllowNullInputEx { get; set; }
+        public DefaultBoolean AllowNullInput { get; set; }
         public bool HideSelection { get; set; } = true;
         public bool AutoSelectAllOnFocus { get; set; }
         public string EditMask { get { return Mask.EditMask; } set { Mask.EditMask = value; } }
@@ -373,7 +372,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowToday { get; set; } = true;
         public bool ShowClear { get; set; } = true;
         public bool ShowWeekNumbers { get; set; }
-        public bool HighlightTodayCell { get; set; } = true;
+        public DefaultBoolean HighlightTodayCell { get; set; }
         public DefaultBoolean HighlightHolidays { get; set; }
         public CalendarSelectionMode SelectionMode { get; set; }
         public DayOfWeek FirstDayOfWeek { get; set; }
