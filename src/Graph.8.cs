@@ -24,11 +24,14 @@ using System.Data.SQLite;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraGrid.Views.Grid;
+<<<<<<< HEAD
 using DevExpress.XtraPrinting.Preview;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrintingLinks;
+=======
 using DevExpress.XtraCharts.Printing;
 using DevExpress.XtraCharts.Designer;
+>>>>>>> sheet
 using DevExpress.Mvvm;
 
 namespace EdgeApp
@@ -107,7 +110,7 @@ namespace EdgeApp
             // graph data and show it on their next update.
             if (_selectedGraphData.Graph == PanelData.GraphType.BOX)
             {
-                UpdateChartGraph(_panelList[_selectedIndex], true);
+                ReloadAllPanelData(_panelList[_selectedIndex], true);
             }
         }
 

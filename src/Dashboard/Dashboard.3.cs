@@ -14,13 +14,11 @@ namespace EdgeApp.Dashboard {
     using DevExpress.XtraBars;
     using DevExpress.XtraBars.Ribbon;
     using DevExpress.XtraCharts;
-    using DevExpress.XtraCharts.Designer;
     using DevExpress.XtraEditors;
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraSpreadsheet;
-    using DevExpress.XtraSpreadsheet.Commands;
     using DevExpress.XtraTab;
     using DevExpress.XtraTab.ViewInfo;
     using EdgeApp.Common;
