@@ -299,7 +299,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A panel (WinForms Panel) with a border style and an appearance.</summary>
-    public class PanelControl : Panel
+    public class PanelControl : Panel, ISupportInitialize
     {
         BorderStyles borderStyle = BorderStyles.Default;
         public PanelControl()
@@ -319,10 +319,12 @@ namespace DevExpress.XtraEditors
             set { borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : value == BorderStyles.Style3D ? System.Windows.Forms.BorderStyle.Fixed3D : System.Windows.Forms.BorderStyle.FixedSingle; }
         }
         protected override void OnPaint(PaintEventArgs e) { AppearanceHelper.Apply(Appearance, this); base.OnPaint(e); }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     /// <summary>A group box with a caption (WinForms GroupBox).</summary>
-    public class GroupControl : GroupBox
+    public class GroupControl : GroupBox, ISupportInitialize
     {
         public GroupControl()
         {
@@ -341,6 +343,8 @@ namespace DevExpress.XtraEditors
         public bool AllowHtmlText { get; set; }
         public bool AllowTouchScroll { get; set; }
         public override string Text { get { return base.Text; } set { base.Text = value; } }
+        public void BeginInit() { }
+        public void EndInit() { }
         protected override void OnPaint(PaintEventArgs e)
         {
             if (!showCaption) { var t = base.Text; base.Text = ""; base.OnPaint(e); base.Text = t; return; }
@@ -367,7 +371,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Two panels with a movable splitter (WinForms SplitContainer, each side holding a SplitGroupPanel).</summary>
-    public class SplitContainerControl : SplitContainer
+    public class SplitContainerControl : SplitContainer, ISupportInitialize
     {
         SplitPanelVisibility panelVisibility; SplitFixedPanel fixedPanel = SplitFixedPanel.Panel1; int splitterPosition = -1; bool horizontal = true;
         public SplitContainerControl()
@@ -431,6 +435,8 @@ namespace DevExpress.XtraEditors
             if (CollapsePanel == SplitCollapsePanel.Panel1) Panel1Collapsed = collapsed; else if (CollapsePanel == SplitCollapsePanel.Panel2) Panel2Collapsed = collapsed;
         }
         public bool Collapsed { get { return Panel1Collapsed || Panel2Collapsed; } set { SetPanelCollapsed(value); } }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public event EventHandler SplitterPositionChanged;
         public event EventHandler SplitGroupPanelCollapsed;
     }
@@ -469,7 +475,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A list box (WinForms ListBox); items show their description.</summary>
-    public class BaseListBoxControl : ListBox
+    public class BaseListBoxControl : ListBox, ISupportInitialize
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
@@ -480,6 +486,8 @@ namespace DevExpress.XtraEditors
         public new string GetItemText(object item) { return item is ListBoxItem ? item.ToString() : base.GetItemText(item); }
         public string GetItemText(int index) { return GetItemText(GetItem(index)); }
         public int IndexFromPoint(int x, int y) { return IndexFromPoint(new Point(x, y)); }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
     public class ListBoxControl : BaseListBoxControl { }
 
@@ -506,11 +514,13 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A list box with check boxes (WinForms CheckedListBox).</summary>
-    public class CheckedListBoxControl : CheckedListBox
+    public class CheckedListBoxControl : CheckedListBox, ISupportInitialize
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public object StyleController { get; set; }
         public object GetItemValue(int index) { var i = Items[index]; return i is ListBoxItem l ? l.Value : i; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     /// <summary>Container of a popup shown by a popup container editor.</summary>

@@ -334,8 +334,7 @@ namespace DevExpress.XtraEditors
             {
                 if (!b.Visible || IsOwnButton(b)) continue;
                 var eb = b;
-                var btn = new Button { Text = GlyphText(b), Image = b.ImageOptions?.Image, Enabled = b.Enabled, Margin = Padding.Empty, FlatStyle = FlatStyle.Flat, Tag = b, TabStop = false };
-                btn.FlatAppearance.BorderSize = 1;
+                var btn = new GlyphButton { Glyph = GlyphText(b), Image = b.ImageOptions?.Image, Enabled = b.Enabled, Margin = Padding.Empty, Padding = Padding.Empty, Tag = b, TabStop = false, TextAlign = ContentAlignment.MiddleCenter };
                 btn.Size = new Size(b.Width > 0 ? b.Width : hideText ? Math.Max(Width, 20) : 20, Math.Max(Height, 18));
                 btn.Click += (s, e) => PerformClick(eb);
                 buttonPanel.Controls.Add(btn);
@@ -343,6 +342,16 @@ namespace DevExpress.XtraEditors
             buttonPanel.Dock = hideText ? DockStyle.Fill : DockStyle.Right;
             if (InnerControl != null) InnerControl.Visible = !hideText;
             buttonPanel.ResumeLayout();
+        }
+        /// <summary>A small button that draws its glyph text itself (narrow buttons clip their own text).</summary>
+        sealed class GlyphButton : Button
+        {
+            public string Glyph;
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                base.OnPaint(e);
+                if (!string.IsNullOrEmpty(Glyph)) TextRenderer.DrawText(e.Graphics, Glyph, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding);
+            }
         }
         static string GlyphText(EditorButton b)
         {
@@ -812,7 +821,7 @@ namespace DevExpress.XtraEditors
             c.CheckAlign = Properties.GlyphAlignment == HorzAlignment.Far ? ContentAlignment.MiddleRight : Properties.GlyphAlignment == HorzAlignment.Center ? ContentAlignment.MiddleCenter : ContentAlignment.MiddleLeft;
         }
         protected virtual string CaptionText { get { return Properties.Caption; } }
-        protected override void UpdateInner() { var c = CheckBox; if (c == null) return; c.Text = CaptionText; if (c.CheckState != CheckState) c.CheckState = CheckState; lastChecked = Checked; }
+        protected override void UpdateInner() { var c = CheckBox; if (c == null) return; c.Text = CaptionText; if (c.CheckState != CheckState) c.CheckState = CheckState; }
         public override string Text { get { return Properties.Caption; } set { Properties.Caption = value; } }
     }
 

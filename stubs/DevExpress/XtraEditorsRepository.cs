@@ -18,7 +18,7 @@ namespace DevExpress.XtraEditors.Repository
     public enum VistaCalendarViewStyleDefault { Default }
 
     /// <summary>Settings of an in-place editor (grid cells, bar edit items, tree cells) and of a standalone editor.</summary>
-    public class RepositoryItem : Component
+    public class RepositoryItem : Component, ISupportInitialize
     {
         internal BaseEdit OwnerEdit;
         public string Name { get; set; }
@@ -197,13 +197,19 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
         TextEditStyles textEditStyle;
+        EditorButton defaultButton;
         public RepositoryItemButtonEdit()
         {
-            Buttons.CollectionChanged += (s, e) => OnPropertiesChanged();
-            if (AddDefaultButton) Buttons.Add(new EditorButton(DefaultButtonKind));
+            var kind = DefaultButtonKind;
+            if (kind.HasValue) { defaultButton = new EditorButton(kind.Value); Buttons.Add(defaultButton); }
+            Buttons.CollectionChanged += (s, e) =>
+            {
+                // Buttons the code or the designer adds take the place of the default one.
+                if (defaultButton != null && Buttons.Count > 1 && Buttons.Contains(defaultButton)) { var d = defaultButton; defaultButton = null; Buttons.Remove(d); }
+                OnPropertiesChanged();
+            };
         }
-        protected virtual bool AddDefaultButton { get { return GetType() == typeof(RepositoryItemButtonEdit); } }
-        protected virtual ButtonPredefines DefaultButtonKind { get { return ButtonPredefines.Ellipsis; } }
+        protected virtual ButtonPredefines? DefaultButtonKind { get { return ButtonPredefines.Ellipsis; } }
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public TextEditStyles TextEditStyle { get { return textEditStyle; } set { textEditStyle = value; OnPropertiesChanged(); } }
         public BorderStyles ButtonsStyle { get; set; }
@@ -242,7 +248,7 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseCloseUp(object sender, CloseUpEventArgs e) { CloseUp?.Invoke(sender, e); }
         internal bool RaiseQueryPopUp(object sender) { var e = new CancelEventArgs(); QueryPopUp?.Invoke(sender, e); return !e.Cancel; }
         internal void RaisePopup(object sender) { Popup?.Invoke(sender, EventArgs.Empty); }
-        protected override ButtonPredefines DefaultButtonKind { get { return ButtonPredefines.Combo; } }
+        protected override ButtonPredefines? DefaultButtonKind { get { return ButtonPredefines.Combo; } }
         public override void Assign(RepositoryItem item)
         {
             base.Assign(item);
@@ -355,8 +361,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemDateEdit : RepositoryItemPopupBase
     {
         DateTime minValue = DateTime.MinValue, maxValue = DateTime.MinValue;
-        public RepositoryItemDateEdit() { Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
-        protected override bool AddDefaultButton { get { return false; } }
         public DateTime MinValue { get { return minValue; } set { minValue = value; OnPropertiesChanged(); } }
         public DateTime MaxValue { get { return maxValue; } set { maxValue = value; OnPropertiesChanged(); } }
         public DefaultBoolean CalendarTimeEditing { get; set; }
@@ -409,7 +413,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         public bool AllowMouseWheel { get; set; } = true;
         public bool SpinStyle { get; set; }
-        protected override bool AddDefaultButton { get { return false; } }
+        protected override ButtonPredefines? DefaultButtonKind { get { return null; } }
     }
 
     public class RepositoryItemTimeEdit : RepositoryItemBaseSpinEdit
@@ -581,7 +585,7 @@ namespace DevExpress.XtraEditors.Repository
         public Color LinkColor { get; set; }
         public string Caption { get; set; }
         public bool SingleClick { get; set; }
-        protected override bool AddDefaultButton { get { return false; } }
+        protected override ButtonPredefines? DefaultButtonKind { get { return null; } }
         public event EventHandler OpenLink;
     }
 
