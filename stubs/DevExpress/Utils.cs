@@ -133,7 +133,8 @@ namespace DevExpress.Utils
     public class ImageCollectionImages : List<Image>
     {
         readonly Dictionary<int, string> keys = new Dictionary<int, string>();
-        public void SetKeyName(int index, string name) { keys[index] = name; }
+        /// <summary>Names an image; where the designer's image stream brought none, a blank image stands in its place.</summary>
+        public void SetKeyName(int index, string name) { while (Count <= index) Add(new Bitmap(16, 16)); keys[index] = name; }
         public string[] Keys { get { var k = new string[Count]; for (int i = 0; i < Count; i++) k[i] = keys.TryGetValue(i, out var s) ? s : ""; return k; } }
         public Image this[string key] { get { foreach (var p in keys) if (p.Value == key && p.Key < Count) return this[p.Key]; return null; } }
         public new Image this[int index] { get { return index >= 0 && index < Count ? base[index] : null; } set { base[index] = value; } }

@@ -107,11 +107,13 @@ namespace DevExpress.XtraEditors.Controls
             object shortcut, SerializableAppearanceObject appearance, SerializableAppearanceObject appearanceHovered, SerializableAppearanceObject appearancePressed,
             SerializableAppearanceObject appearanceDisabled, string toolTip, object tag, SuperToolTip superTip, object toolTipAnchor)
             : this(kind, caption, width, enabled, visible, imageOptions, appearance, toolTip, tag, superTip) { IsLeft = isLeft; }
-        public ButtonPredefines Kind { get; set; }
-        public string Caption { get; set; } = "";
+        ButtonPredefines kind; string caption = ""; bool enabled = true, visible = true;
+        void Changed() { Collection?.OnButtonChanged(this); }
+        public ButtonPredefines Kind { get { return kind; } set { kind = value; Changed(); } }
+        public string Caption { get { return caption; } set { caption = value; Changed(); } }
         public int Width { get; set; } = -1;
-        public bool Enabled { get; set; } = true;
-        public bool Visible { get; set; } = true;
+        public bool Enabled { get { return enabled; } set { enabled = value; Changed(); } }
+        public bool Visible { get { return visible; } set { visible = value; Changed(); } }
         public bool IsLeft { get; set; }
         public bool IsDefaultButton { get; set; }
         public object Tag { get; set; }
@@ -134,6 +136,7 @@ namespace DevExpress.XtraEditors.Controls
         protected override void ClearItems() { base.ClearItems(); CollectionChanged?.Invoke(this, EventArgs.Empty); }
         protected override void SetItem(int index, EditorButton item) { item.Collection = this; base.SetItem(index, item); CollectionChanged?.Invoke(this, EventArgs.Empty); }
         public int VisibleCount { get { int n = 0; foreach (var b in this) if (b.Visible) n++; return n; } }
+        internal void OnButtonChanged(EditorButton button) { CollectionChanged?.Invoke(this, EventArgs.Empty); }
     }
 
     /// <summary>Items of a combo box editor; raises CollectionChanged so the editor shows them.</summary>

@@ -323,21 +323,33 @@ namespace DevExpress.XtraEditors
         /// <summary>Whether the hosted control draws this kind of button itself (a combo box's arrow).</summary>
         protected virtual bool IsOwnButton(EditorButton b) { return false; }
         protected override void ApplyProperties() { base.ApplyProperties(); BuildButtons(); }
+        readonly List<EditorButton> shownButtons = new List<EditorButton>();
+        /// <summary>Shows Properties.Buttons: existing buttons are updated in place, so a click handler may hide its own button.</summary>
         void BuildButtons()
         {
             if (buttonPanel == null) return;
-            buttonPanel.SuspendLayout();
-            foreach (Control c in buttonPanel.Controls) c.Dispose();
-            buttonPanel.Controls.Clear();
             bool hideText = Properties.TextEditStyle == TextEditStyles.HideTextEditor;
-            foreach (var b in Properties.Buttons)
+            bool same = shownButtons.Count == Properties.Buttons.Count;
+            for (int i = 0; same && i < shownButtons.Count; i++) same = ReferenceEquals(shownButtons[i], Properties.Buttons[i]);
+            buttonPanel.SuspendLayout();
+            if (!same)
             {
-                if (!b.Visible || IsOwnButton(b)) continue;
-                var eb = b;
-                var btn = new GlyphButton { Glyph = GlyphText(b), Image = b.ImageOptions?.Image, Enabled = b.Enabled, Margin = Padding.Empty, Padding = Padding.Empty, Tag = b, TabStop = false, TextAlign = ContentAlignment.MiddleCenter };
+                foreach (Control c in buttonPanel.Controls) c.Dispose();
+                buttonPanel.Controls.Clear(); shownButtons.Clear();
+                foreach (var b in Properties.Buttons)
+                {
+                    var eb = b;
+                    var btn = new GlyphButton { Margin = Padding.Empty, Padding = Padding.Empty, TabStop = false };
+                    btn.Click += (s, e) => PerformClick(eb);
+                    buttonPanel.Controls.Add(btn); shownButtons.Add(b);
+                }
+            }
+            for (int i = 0; i < shownButtons.Count; i++)
+            {
+                var b = shownButtons[i]; var btn = (GlyphButton)buttonPanel.Controls[i];
+                btn.Glyph = GlyphText(b); btn.Image = b.ImageOptions?.Image; btn.Enabled = b.Enabled; btn.Visible = b.Visible && !IsOwnButton(b);
                 btn.Size = new Size(b.Width > 0 ? b.Width : hideText ? Math.Max(Width, 20) : 20, Math.Max(Height, 18));
-                btn.Click += (s, e) => PerformClick(eb);
-                buttonPanel.Controls.Add(btn);
+                btn.Invalidate();
             }
             buttonPanel.Dock = hideText ? DockStyle.Fill : DockStyle.Right;
             if (InnerControl != null) InnerControl.Visible = !hideText;
