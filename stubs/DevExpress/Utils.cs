@@ -300,7 +300,38 @@ namespace DevExpress.Utils
     {
         static ToolTipController defaultController;
         readonly ToolTip tip = new ToolTip();
-        public ToolTipController() { }
+        public ToolTipController()
+        {
+            tip.OwnerDraw = true;
+            tip.Popup += (s, e) => { var st = GetSuperTip(e.AssociatedControl); if (st != null) e.ToolTipSize = MeasureSuperTip(st); };
+            tip.Draw += (s, e) =>
+            {
+                var st = GetSuperTip(e.AssociatedControl);
+                e.DrawBackground(); e.DrawBorder();
+                if (st == null) { e.DrawText(); return; }
+                int y = 4;
+                foreach (var i in st.Items)
+                {
+                    if (!(i is ToolTipItem ti)) continue;
+                    var img = ti.ImageOptions.Image ?? ti.Image;
+                    if (img != null) { e.Graphics.DrawImage(img, 4, y, img.Width, img.Height); y += img.Height + 2; }
+                    if (!string.IsNullOrEmpty(ti.Text)) { var sz = TextRenderer.MeasureText(ti.Text, e.Font); TextRenderer.DrawText(e.Graphics, ti.Text, ti is ToolTipTitleItem ? new Font(e.Font, FontStyle.Bold) : e.Font, new Point(4, y), SystemColors.InfoText); y += sz.Height + 2; }
+                }
+            };
+        }
+        /// <summary>Size of a rich tool tip: its images and texts one under the other.</summary>
+        static Size MeasureSuperTip(SuperToolTip st)
+        {
+            int w = 0, h = 4;
+            foreach (var i in st.Items)
+            {
+                if (!(i is ToolTipItem ti)) continue;
+                var img = ti.ImageOptions.Image ?? ti.Image;
+                if (img != null) { w = Math.Max(w, img.Width); h += img.Height + 2; }
+                if (!string.IsNullOrEmpty(ti.Text)) { var sz = TextRenderer.MeasureText(ti.Text, Control.DefaultFont); w = Math.Max(w, sz.Width); h += sz.Height + 2; }
+            }
+            return new Size(w + 8, h + 4);
+        }
         public ToolTipController(IContainer container) { container?.Add(this); }
         public static ToolTipController DefaultController { get { return defaultController ?? (defaultController = new ToolTipController()); } }
         public int AutoPopDelay { get { return tip.AutoPopDelay; } set { tip.AutoPopDelay = value; } }
@@ -322,7 +353,12 @@ namespace DevExpress.Utils
         public event EventHandler CustomDraw;
         readonly Dictionary<Control, SuperToolTip> superTips = new Dictionary<Control, SuperToolTip>();
         public void SetToolTip(Control control, string text) { ShowFor(control, text, null); }
-        public void SetSuperTip(Control control, SuperToolTip superTip) { if (control == null) return; superTips[control] = superTip; ShowFor(control, superTip?.GetText(), superTip); }
+        public void SetSuperTip(Control control, SuperToolTip superTip)
+        {
+            if (control == null) return;
+            if (superTip == null) superTips.Remove(control); else superTips[control] = superTip;
+            ShowFor(control, superTip?.GetText(), superTip);
+        }
         public SuperToolTip GetSuperTip(Control control) { return control != null && superTips.TryGetValue(control, out var s) ? s : null; }
         public void SetTitle(Control control, string title) { }
         public void SetToolTipIconType(Control control, ToolTipIconType type) { }
@@ -331,7 +367,9 @@ namespace DevExpress.Utils
             if (control == null) return;
             var e = new ToolTipControllerShowEventArgs(control, control, text) { SuperTip = superTip };
             BeforeShow?.Invoke(this, e);
-            tip.SetToolTip(control, e.SuperTip?.GetText() ?? e.ToolTip);
+            var shown = e.SuperTip != null ? e.SuperTip.GetText() : e.ToolTip;
+            if (e.SuperTip != null && !e.SuperTip.IsEmpty && string.IsNullOrEmpty(shown)) shown = " ";
+            tip.SetToolTip(control, shown);
         }
         public void ShowHint(string text) { ShowHint(text, Cursor.Position); }
         public void ShowHint(string text, Point location) { var f = Form.ActiveForm; if (f != null) tip.Show(text, f, f.PointToClient(location), AutoPopDelay > 0 ? AutoPopDelay : 5000); }

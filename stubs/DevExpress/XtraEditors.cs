@@ -110,7 +110,7 @@ namespace DevExpress.XtraEditors
     public class XtraForm : Form
     {
         public UserLookAndFeel LookAndFeel { get; }
-        public XtraForm() { LookAndFeel = new UserLookAndFeel(this); }
+        public XtraForm() { LookAndFeel = new UserLookAndFeel(this); if (WindowsFormsSettings.IsDefaultFontSet) Font = WindowsFormsSettings.DefaultFont; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public FormIconOptions IconOptions { get; } = new FormIconOptions();
         public DefaultBoolean FormBorderEffect { get; set; }
@@ -132,7 +132,7 @@ namespace DevExpress.XtraEditors
     public class XtraUserControl : UserControl
     {
         public UserLookAndFeel LookAndFeel { get; }
-        public XtraUserControl() { LookAndFeel = new UserLookAndFeel(this); }
+        public XtraUserControl() { LookAndFeel = new UserLookAndFeel(this); if (WindowsFormsSettings.IsDefaultFontSet) Font = WindowsFormsSettings.DefaultFont; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
@@ -203,7 +203,12 @@ namespace DevExpress.XtraEditors
         public ToolTipController ToolTipController
         {
             get { return toolTipController ?? ToolTipController.DefaultController; }
-            set { toolTipController = value; if (superTip != null) ToolTipController.SetSuperTip(this, superTip); }
+            set
+            {
+                if (superTip != null) ToolTipController.SetSuperTip(this, null);
+                toolTipController = value;
+                if (superTip != null) ToolTipController.SetSuperTip(this, superTip);
+            }
         }
         ToolTipController toolTipController;
         public ToolTipIconType ToolTipIconType { get; set; }
@@ -552,7 +557,9 @@ namespace DevExpress.XtraEditors
     public static class WindowsFormsSettings
     {
         static Font defaultFont = Control.DefaultFont;
-        public static Font DefaultFont { get { return defaultFont; } set { defaultFont = value ?? Control.DefaultFont; } }
+        /// <summary>Font of the program's forms and user controls (and of appearances that set none).</summary>
+        public static Font DefaultFont { get { return defaultFont; } set { defaultFont = value ?? Control.DefaultFont; IsDefaultFontSet = value != null; } }
+        internal static bool IsDefaultFontSet { get; private set; }
         public static Font DefaultMenuFont { get; set; } = Control.DefaultFont;
         public static Font DefaultPrintFont { get; set; } = Control.DefaultFont;
         public static DefaultBoolean AllowDpiScale { get; set; }
