@@ -432,7 +432,10 @@ namespace DevExpress.XtraEditors
         {
             var c = new ComboBox { DropDownStyle = ComboBoxStyle.DropDown, IntegralHeight = false };
             c.SelectedIndexChanged += (s, e) => { if (updating == 0 && c.SelectedIndex >= 0) SelectedIndex = c.SelectedIndex; };
-            c.TextChanged += (s, e) => { if (updating == 0 && c.DropDownStyle == ComboBoxStyle.DropDown && c.SelectedIndex < 0) SetEditValue(c.Text); };
+            c.TextChanged += (s, e) => { if (updating == 0 && !TextLocked && c.SelectedIndex < 0) SetEditValue(c.Text); };
+            c.KeyPress += (s, e) => { if (TextLocked) e.Handled = true; };
+            c.KeyDown += (s, e) => { if (TextLocked && (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back)) e.SuppressKeyPress = true; };
+            c.MouseDown += (s, e) => { if (TextLocked && !Properties.ReadOnly && !c.DroppedDown) ShowPopup(); };
             c.DropDown += (s, e) => RaisePopup();
             c.DropDownClosed += (s, e) => RaiseClosed(PopupCloseMode.Normal);
             return c;
@@ -456,8 +459,6 @@ namespace DevExpress.XtraEditors
         {
             base.ApplyProperties();
             var c = ComboBox; if (c == null) return;
-            var style = Properties.TextEditStyle == TextEditStyles.Standard && !Properties.ReadOnly ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
-            if (c.DropDownStyle != style) c.DropDownStyle = style;
             c.MaxDropDownItems = Math.Max(1, Properties.DropDownRows);
             c.FlatStyle = Properties.BorderStyle == BorderStyles.NoBorder ? FlatStyle.Flat : FlatStyle.Standard;
             bool same = c.Items.Count == Properties.Items.Count;
@@ -468,15 +469,17 @@ namespace DevExpress.XtraEditors
                 foreach (var it in Properties.Items) c.Items.Add(it ?? "");
                 c.EndUpdate();
             }
-            lastIndex = SelectedIndex;
         }
+        /// <summary>Whether typing is blocked (the list alone sets the value). The box stays a drop-down so that a value
+        /// outside the list still shows.</summary>
+        bool TextLocked { get { return Properties.TextEditStyle != TextEditStyles.Standard || Properties.ReadOnly; } }
         protected override void UpdateInner()
         {
             var c = ComboBox; if (c == null) return;
             int idx = SelectedIndex;
             if (idx >= c.Items.Count) { ApplyProperties(); idx = SelectedIndex; }
             if (c.SelectedIndex != idx) c.SelectedIndex = idx;
-            if (idx < 0 && c.DropDownStyle == ComboBoxStyle.DropDown && c.Text != DisplayText) c.Text = DisplayText;
+            if (idx < 0 && c.Text != DisplayText) c.Text = DisplayText;
         }
         public override string GetDisplayText(object value) { return value == null ? Properties.NullText ?? "" : value is string s ? s : Properties.GetDisplayText(value); }
         public override void ShowPopup() { if (ComboBox != null && RaiseQueryPopUp()) ComboBox.DroppedDown = true; }

@@ -593,8 +593,9 @@ namespace DevExpress.XtraEditors.Repository
     {
         public object DataSource { get { return dataSource; } set { dataSource = value; OnPropertiesChanged(); } }
         object dataSource;
-        public string DisplayMember { get; set; } = "";
-        public string ValueMember { get; set; } = "";
+        public string DisplayMember { get { return displayMember; } set { displayMember = value; OnPropertiesChanged(); } }
+        public string ValueMember { get { return valueMember; } set { valueMember = value; OnPropertiesChanged(); } }
+        string displayMember = "", valueMember = "";
         public int DropDownRows { get; set; } = 7;
         public bool ShowFooter { get; set; } = true;
         public bool ShowHeader { get; set; } = true;
