@@ -26,7 +26,22 @@ namespace DevExpress.XtraSplashScreen
         Form form;
         public SplashScreenManager() { }
         public SplashScreenManager(IContainer container) { container?.Add(this); }
-        public SplashScreenManager(Form parentForm, Type splashFormType, bool useFadeIn, bool useFadeOut) { parent = parentForm; formType = splashFormType; }
+        /// <summary>A manager the designer makes for a form: a splash screen type shows at once and closes when the form has
+        /// been shown (after ClosingDelay).</summary>
+        public SplashScreenManager(Form parentForm, Type splashFormType, bool useFadeIn, bool useFadeOut)
+        {
+            parent = parentForm; formType = splashFormType;
+            if (parent != null && formType != null && typeof(SplashScreen).IsAssignableFrom(formType))
+            {
+                ShowForm();
+                parent.Shown += (s, e) =>
+                {
+                    var t = new Timer { Interval = Math.Max(1, ClosingDelay) };
+                    t.Tick += (s2, e2) => { t.Stop(); t.Dispose(); CloseForm(false); };
+                    t.Start();
+                };
+            }
+        }
         public SplashScreenManager(Form parentForm, Type splashFormType, bool useFadeIn, bool useFadeOut, bool throwExceptionIfAlreadyOpened) : this(parentForm, splashFormType, useFadeIn, useFadeOut) { }
         public SplashScreenManager(Form parentForm, Type splashFormType, bool useFadeIn, bool useFadeOut, ParentFormState parentFormState) : this(parentForm, splashFormType, useFadeIn, useFadeOut) { }
         public static SplashScreenManager Default { get { return defaultManager; } set { defaultManager = value; } }
