@@ -99,12 +99,6 @@ namespace DevExpress.XtraEditors
             EditValueChanged?.Invoke(this, EventArgs.Empty);
             Properties.RaiseEditValueChanged(this, EventArgs.Empty);
             base.OnTextChanged(EventArgs.Empty);
-            DataBindingsPush();
-        }
-        void DataBindingsPush()
-        {
-            foreach (Binding b in DataBindings)
-                if (b.DataSourceUpdateMode == DataSourceUpdateMode.OnPropertyChanged && (b.PropertyName == "EditValue" || b.PropertyName == "Text" || b.PropertyName == "Checked")) b.WriteValue();
         }
 
         /// <summary>Shows the value in the hosted control.</summary>
@@ -143,14 +137,14 @@ namespace DevExpress.XtraEditors
             c.KeyUp += (s, e) => OnKeyUp(e);
             c.KeyPress += (s, e) => OnKeyPress(e);
             c.PreviewKeyDown += (s, e) => OnPreviewKeyDown(e);
-            c.MouseDown += (s, e) => OnMouseDown(e);
-            c.MouseUp += (s, e) => OnMouseUp(e);
-            c.MouseMove += (s, e) => OnMouseMove(e);
-            c.MouseClick += (s, e) => OnMouseClick(e);
-            c.MouseDoubleClick += (s, e) => OnMouseDoubleClick(e);
+            c.MouseDown += (s, e) => OnMouseDown(DXMouseEventArgs.GetMouseArgs(e));
+            c.MouseUp += (s, e) => OnMouseUp(DXMouseEventArgs.GetMouseArgs(e));
+            c.MouseMove += (s, e) => OnMouseMove(DXMouseEventArgs.GetMouseArgs(e));
+            c.MouseClick += (s, e) => OnMouseClick(DXMouseEventArgs.GetMouseArgs(e));
+            c.MouseDoubleClick += (s, e) => OnMouseDoubleClick(DXMouseEventArgs.GetMouseArgs(e));
             c.MouseEnter += (s, e) => OnMouseEnter(e);
             c.MouseLeave += (s, e) => OnMouseLeave(e);
-            c.MouseWheel += (s, e) => OnMouseWheel(e);
+            c.MouseWheel += (s, e) => OnMouseWheel(DXMouseEventArgs.GetMouseArgs(e));
             c.Click += (s, e) => OnClick(e);
             c.DoubleClick += (s, e) => OnDoubleClick(e);
             c.DragDrop += (s, e) => OnDragDrop(e);
