@@ -30,7 +30,7 @@ namespace DevExpress.XtraEditors
             properties.OwnerEdit = this;
             editValue = DefaultEditValue;
             InnerControl = CreateInnerControl();
-            if (InnerControl != null) { InnerControl.Dock = DockStyle.Fill; Controls.Add(InnerControl); HookInner(InnerControl); }
+            if (InnerControl != null) { InnerControl.Dock = DockStyle.Fill; Controls.Add(InnerControl); HookInner(InnerControl); SetStyle(ControlStyles.Selectable, false); }
             LookAndFeel = new UserLookAndFeel(this);
             UpdateDisplay();
         }
@@ -168,8 +168,12 @@ namespace DevExpress.XtraEditors
         protected override void OnEnter(EventArgs e) { base.OnEnter(e); Properties.RaiseEnter(this, e); }
         protected override void OnLeave(EventArgs e) { base.OnLeave(e); Properties.RaiseLeave(this, e); }
         protected override void OnValidating(CancelEventArgs e) { base.OnValidating(e); Properties.RaiseValidating(this, e); }
+        protected override void Select(bool directed, bool forward) { if (InnerControl != null && InnerControl.CanSelect) InnerControl.Select(); else base.Select(directed, forward); }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); if (InnerControl != null && InnerControl.CanFocus) InnerControl.Focus(); }
         public override bool AllowDrop { get { return base.AllowDrop; } set { base.AllowDrop = value; if (InnerControl != null) InnerControl.AllowDrop = value; } }
+        public override Color BackColor { get { return base.BackColor; } set { base.BackColor = value; if (InnerControl != null && !value.IsEmpty && value.A == 255) InnerControl.BackColor = value; } }
+        public override Color ForeColor { get { return base.ForeColor; } set { base.ForeColor = value; if (InnerControl != null) InnerControl.ForeColor = value; } }
+        protected override void OnTabStopChanged(EventArgs e) { base.OnTabStopChanged(e); if (InnerControl != null) InnerControl.TabStop = TabStop; }
         public override ContextMenu ContextMenu { get { return base.ContextMenu; } set { base.ContextMenu = value; if (InnerControl != null) InnerControl.ContextMenu = value; } }
         public override ContextMenuStrip ContextMenuStrip { get { return base.ContextMenuStrip; } set { base.ContextMenuStrip = value; if (InnerControl != null) InnerControl.ContextMenuStrip = value; } }
 
