@@ -93,6 +93,8 @@ namespace DevExpress.XtraEditors
             OnEditValueChanged();
             return true;
         }
+        /// <summary>Loads a value without raising the change events (in-place editors of grids and trees).</summary>
+        internal void LoadEditValue(object value) { editValue = value; OldEditValue = value; UpdateDisplay(); }
         protected virtual void OnEditValueChanging(ChangingEventArgs e) { EditValueChanging?.Invoke(this, e); Properties.RaiseEditValueChanging(this, e); }
         protected virtual void OnEditValueChanged()
         {
