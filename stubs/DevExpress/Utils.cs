@@ -375,7 +375,17 @@ namespace DevExpress.Utils
         public void ShowHint(string text, Point location) { var f = Form.ActiveForm; if (f != null) tip.Show(text, f, f.PointToClient(location), AutoPopDelay > 0 ? AutoPopDelay : 5000); }
         public void ShowHint(string text, string title) { ShowHint(text); }
         public void ShowHint(ToolTipControlInfo info) { if (info != null) ShowHint(info.SuperTip?.GetText() ?? info.Text); }
-        public void ShowHint(ToolTipControllerShowEventArgs e) { if (e != null) ShowHint(e.SuperTip?.GetText() ?? e.ToolTip); }
+        /// <summary>Shows a tool tip at the cursor after the BeforeShow handlers have had their say (a rich tip draws its images).</summary>
+        public void ShowHint(ToolTipControllerShowEventArgs e)
+        {
+            if (e == null) return;
+            BeforeShow?.Invoke(this, e);
+            if (!e.Show) return;
+            var f = e.SelectedControl?.FindForm() ?? Form.ActiveForm; if (f == null) return;
+            if (e.SuperTip != null) superTips[f] = e.SuperTip; else superTips.Remove(f);
+            var text = e.SuperTip != null ? e.SuperTip.GetText() : e.ToolTip;
+            tip.Show(string.IsNullOrEmpty(text) ? " " : text, f, f.PointToClient(Cursor.Position + new Size(12, 16)), AutoPopDelay > 0 ? AutoPopDelay : 5000);
+        }
         public void HideHint() { var f = Form.ActiveForm; if (f != null) tip.Hide(f); }
         public ToolTipControllerShowEventArgs CreateShowArgs() { return new ToolTipControllerShowEventArgs(); }
         internal ToolTipControlInfo GetInfo(Control control, Point p)
