@@ -77,6 +77,12 @@ namespace DevExpress.XtraEditors
         protected virtual bool ValuesEqual(object a, object b)
         {
             if (a is DBNull) a = null; if (b is DBNull) b = null;
+            if (a is IList la && b is IList lb && !(a is string))
+            {
+                if (la.Count != lb.Count) return false;
+                for (int i = 0; i < la.Count; i++) if (!Equals(la[i], lb[i])) return false;
+                return a.GetType() == b.GetType();
+            }
             return Equals(a, b);
         }
         /// <summary>Sets the value as the user or the code does; false when a handler cancelled it.</summary>
