@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using EdgeApp.Common;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraGrid.Views.Grid;

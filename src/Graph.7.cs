@@ -9,7 +9,6 @@ using EdgeApp.Common;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
 using static EdgeApp.Common.Constant;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraLayout;
 using System.Runtime.CompilerServices;
 using DevExpress.XtraEditors.Controls;

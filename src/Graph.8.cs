@@ -15,7 +15,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraSpreadsheet;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 
 using EdgeApp.Common;

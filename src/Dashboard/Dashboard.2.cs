@@ -13,7 +13,6 @@ using DevExpress.Utils;
 using DevExpress.XtraCharts;
 using EdgeApp._Demo;
 using EdgeApp.Dashboard;
-using DevExpress.Utils.Drawing;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraRichEdit.API.Native;
 using DevExpress.XtraTab;

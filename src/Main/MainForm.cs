@@ -13,7 +13,6 @@ using EdgeApp.Common;
 using EdgeApp._Demo;
 using System.IO;
 using System.Reflection;
-using DevExpress.Utils.Drawing;
 using DevExpress.XtraSplashScreen;
 using EdgeApp.Dashboard;
 using EdgeApp.DataManagement;

@@ -18,9 +18,6 @@ namespace DevExpress.Utils
     public enum GroupStyle { Default, Light, Title, Card, Inherited }
     public enum Locations { Default, Left, Top, Right, Bottom }
     public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused, DoubleClick }
-    public enum ToolTipType { Default, Standard, SuperTip, Flyout }
-    public enum ToolTipLocation { Default, BottomLeft, BottomCenter, BottomRight, TopLeft, TopCenter, TopRight, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom }
-    public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
 
     /// <summary>Which parts of an appearance are set.</summary>
     public class AppearanceOptions
@@ -28,10 +25,7 @@ namespace DevExpress.Utils
         public bool UseFont { get; set; }
         public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
-        public bool UseBorderColor { get; set; }
         public bool UseTextOptions { get; set; }
-        public bool UseImage { get; set; }
-        public void Reset() { UseFont = UseForeColor = UseBackColor = UseBorderColor = UseTextOptions = UseImage = false; }
     }
 
     /// <summary>Text layout of an appearance.</summary>
@@ -43,64 +37,30 @@ namespace DevExpress.Utils
         public Trimming Trimming { get; set; }
         public HKeyPrefix HotkeyPrefix { get; set; }
         public void Assign(TextOptions o) { HAlignment = o.HAlignment; VAlignment = o.VAlignment; WordWrap = o.WordWrap; Trimming = o.Trimming; HotkeyPrefix = o.HotkeyPrefix; }
-        public StringFormat GetStringFormat()
-        {
-            var f = new StringFormat();
-            f.Alignment = HAlignment == HorzAlignment.Center ? StringAlignment.Center : HAlignment == HorzAlignment.Far ? StringAlignment.Far : StringAlignment.Near;
-            f.LineAlignment = VAlignment == VertAlignment.Top ? StringAlignment.Near : VAlignment == VertAlignment.Bottom ? StringAlignment.Far : StringAlignment.Center;
-            if (WordWrap == WordWrap.NoWrap) f.FormatFlags |= StringFormatFlags.NoWrap;
-            return f;
-        }
     }
 
     /// <summary>Colours, font and text options of a part of a control. Setting a value marks it used.</summary>
     public class AppearanceObject
     {
-        Font font; Color foreColor, backColor, backColor2, borderColor;
+        Font font; Color foreColor, backColor;
         public event EventHandler Changed;
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
         public Font Font { get { return font ?? XtraEditors.WindowsFormsSettings.DefaultFont; } set { font = value; Options.UseFont = value != null; OnChanged(); } }
         public Color ForeColor { get { return foreColor; } set { foreColor = value; Options.UseForeColor = !value.IsEmpty; OnChanged(); } }
         public Color BackColor { get { return backColor; } set { backColor = value; Options.UseBackColor = !value.IsEmpty; OnChanged(); } }
-        public Color BackColor2 { get { return backColor2; } set { backColor2 = value; OnChanged(); } }
-        public Color BorderColor { get { return borderColor; } set { borderColor = value; Options.UseBorderColor = !value.IsEmpty; OnChanged(); } }
-        public FontStyle FontStyleDelta { get; set; }
-        public int FontSizeDelta { get; set; }
-        public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
-        public Image Image { get; set; }
-        public HorzAlignment HAlignment { get { return TextOptions.HAlignment; } }
+        public FontStyle FontStyleDelta { get { return fontStyleDelta; } set { fontStyleDelta = value; OnChanged(); } }
+        FontStyle fontStyleDelta;
         public virtual void Assign(AppearanceObject o)
         {
             if (o == null) return;
-            font = o.font; foreColor = o.foreColor; backColor = o.backColor; backColor2 = o.backColor2; borderColor = o.borderColor;
-            FontStyleDelta = o.FontStyleDelta; FontSizeDelta = o.FontSizeDelta; TextOptions.Assign(o.TextOptions);
+            font = o.font; foreColor = o.foreColor; backColor = o.backColor; fontStyleDelta = o.fontStyleDelta; TextOptions.Assign(o.TextOptions);
             Options.UseFont = o.Options.UseFont; Options.UseForeColor = o.Options.UseForeColor; Options.UseBackColor = o.Options.UseBackColor;
-            Options.UseBorderColor = o.Options.UseBorderColor; Options.UseTextOptions = o.Options.UseTextOptions; OnChanged();
-        }
-        public virtual void Reset() { font = null; foreColor = backColor = backColor2 = borderColor = Color.Empty; Options.Reset(); OnChanged(); }
-        public Brush GetForeBrush(object cache = null) { return new SolidBrush(foreColor.IsEmpty ? SystemColors.ControlText : foreColor); }
-        public Brush GetBackBrush(object cache = null) { return new SolidBrush(backColor.IsEmpty ? SystemColors.Control : backColor); }
-        public Font GetFont() { return Font; }
-        public StringFormat GetStringFormat() { return TextOptions.GetStringFormat(); }
-        public SizeF CalcTextSize(Graphics g, string text, int width) { return g.MeasureString(text ?? "", Font, width > 0 ? width : int.MaxValue); }
-        public void DrawString(object cache, string text, Rectangle bounds)
-        {
-            var g = cache as Graphics ?? (cache as Drawing.GraphicsCache)?.Graphics;
-            if (g == null) return;
-            using (var b = GetForeBrush()) g.DrawString(text ?? "", Font, b, bounds, GetStringFormat());
-        }
-        public void FillRectangle(object cache, Rectangle bounds)
-        {
-            var g = cache as Graphics ?? (cache as Drawing.GraphicsCache)?.Graphics;
-            if (g == null) return;
-            using (var b = GetBackBrush()) g.FillRectangle(b, bounds);
+            Options.UseTextOptions = o.Options.UseTextOptions; OnChanged();
         }
         protected void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
         public override string ToString() { return ""; }
     }
-
-    public class AppearanceObjectEx : AppearanceObject { }
 
     public class SerializableAppearanceObject : AppearanceObject { }
 
@@ -138,7 +98,6 @@ namespace DevExpress.Utils
         public string[] Keys { get { var k = new string[Count]; for (int i = 0; i < Count; i++) k[i] = keys.TryGetValue(i, out var s) ? s : ""; return k; } }
         public Image this[string key] { get { foreach (var p in keys) if (p.Value == key && p.Key < Count) return this[p.Key]; return null; } }
         public new Image this[int index] { get { return index >= 0 && index < Count ? base[index] : null; } set { base[index] = value; } }
-        public int IndexOfKey(string key) { foreach (var p in keys) if (p.Value == key) return p.Key; return -1; }
         public void Add(Image image, string key) { Add(image); keys[Count - 1] = key; }
     }
 
@@ -167,11 +126,6 @@ namespace DevExpress.Utils
         }
     }
 
-    public class SvgImageCollection : ImageCollection
-    {
-        public SvgImageCollection() { }
-        public SvgImageCollection(IContainer container) : base(container) { }
-    }
 
     /// <summary>Image options of a control (image shown beside the text).</summary>
     public class ImageOptions
@@ -184,12 +138,7 @@ namespace DevExpress.Utils
         public Svg.SvgImage SvgImage { get { return svgImage; } set { svgImage = value; Changed?.Invoke(this, EventArgs.Empty); } }
         Svg.SvgImage svgImage;
         public Size SvgImageSize { get; set; }
-        public XtraEditors.ImageAlignToText ImageToTextAlignment { get; set; }
-        public int ImageToTextIndent { get; set; }
-        public Locations Location { get; set; }
-        public ImageAlignment ImageAlignment { get; set; }
     }
-    public enum ImageAlignment { Default, TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }
 
     /// <summary>Mouse arguments that a handler can mark handled.</summary>
     public class DXMouseEventArgs : MouseEventArgs
@@ -203,36 +152,22 @@ namespace DevExpress.Utils
     }
 
     #region Tool tips
-    public class BaseToolTipItem { }
-    public class ToolTipItem : BaseToolTipItem
+    public class ToolTipItem
     {
         public string Text { get; set; }
         public Image Image { get; set; }
         public ImageOptions ImageOptions { get; } = new ImageOptions();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool AllowHtmlText { get; set; }
-        public int LeftIndent { get; set; }
-        public Image Icon { get; set; }
     }
-    public class ToolTipTitleItem : ToolTipItem { }
-    public class ToolTipSeparatorItem : BaseToolTipItem { }
 
     /// <summary>A rich tool tip: a list of title/text/image items.</summary>
     public class SuperToolTip
     {
-        public List<BaseToolTipItem> Items { get; } = new List<BaseToolTipItem>();
+        public List<ToolTipItem> Items { get; } = new List<ToolTipItem>();
         public int MaxWidth { get; set; }
         public Padding Padding { get; set; }
         public bool AllowHtmlText { get; set; }
-        public bool FixedTooltipWidth { get; set; }
-        public ToolTipTitleItem Title { get; set; }
-        public void Setup(SuperToolTipSetupArgs args)
-        {
-            Items.Clear();
-            if (!string.IsNullOrEmpty(args.Title.Text)) Items.Add(args.Title);
-            Items.Add(args.Contents);
-            if (!string.IsNullOrEmpty(args.Footer.Text)) Items.Add(args.Footer);
-        }
         public string GetText()
         {
             var parts = new List<string>();
@@ -241,38 +176,7 @@ namespace DevExpress.Utils
         }
         public bool IsEmpty { get { return Items.Count == 0; } }
     }
-    public class SuperToolTipSetupArgs
-    {
-        public ToolTipTitleItem Title { get; } = new ToolTipTitleItem();
-        public ToolTipItem Contents { get; } = new ToolTipItem();
-        public ToolTipTitleItem Footer { get; } = new ToolTipTitleItem();
-    }
 
-    public class ToolTipControlInfo
-    {
-        public ToolTipControlInfo() { }
-        public ToolTipControlInfo(object obj, string text) { Object = obj; Text = text; }
-        public ToolTipControlInfo(object obj, string text, string title) : this(obj, text) { Title = title; }
-        public object Object { get; set; }
-        public string Text { get; set; }
-        public string Title { get; set; }
-        public SuperToolTip SuperTip { get; set; }
-        public ToolTipType ToolTipType { get; set; }
-        public ToolTipLocation ToolTipLocation { get; set; }
-        public bool Interval { get; set; }
-        public bool ImmediateToolTip { get; set; }
-        public Point ToolTipPosition { get; set; }
-    }
-    public class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
-    {
-        public ToolTipControllerGetActiveObjectInfoEventArgs(Control control, object selectedObject, ToolTipControlInfo info, Point controlMousePosition)
-        { SelectedControl = control; SelectedObject = selectedObject; Info = info; ControlMousePosition = controlMousePosition; }
-        public Control SelectedControl { get; }
-        public object SelectedObject { get; set; }
-        public ToolTipControlInfo Info { get; set; }
-        public Point ControlMousePosition { get; }
-    }
-    public delegate void ToolTipControllerGetActiveObjectInfoEventHandler(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e);
     public class ToolTipControllerShowEventArgs : EventArgs
     {
         public ToolTipControllerShowEventArgs() { }
@@ -280,18 +184,10 @@ namespace DevExpress.Utils
         public Control SelectedControl { get; set; }
         public object SelectedObject { get; set; }
         public string ToolTip { get; set; }
-        public string Title { get; set; }
         public SuperToolTip SuperTip { get; set; }
-        public ToolTipType ToolTipType { get; set; }
-        public ToolTipLocation ToolTipLocation { get; set; }
-        public ToolTipIconType IconType { get; set; }
-        public bool ShowBeak { get; set; }
-        public bool AutoHide { get; set; } = true;
         public bool Show { get; set; } = true;
-        public object Rounded { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceTitle { get; } = new AppearanceObject();
-        public int ToolTipImage { get; set; }
     }
     public delegate void ToolTipControllerBeforeShowEventHandler(object sender, ToolTipControllerShowEventArgs e);
 
@@ -312,10 +208,10 @@ namespace DevExpress.Utils
                 int y = 4;
                 foreach (var i in st.Items)
                 {
-                    if (!(i is ToolTipItem ti)) continue;
+                    var ti = i;
                     var img = ti.ImageOptions.Image ?? ti.Image;
                     if (img != null) { e.Graphics.DrawImage(img, 4, y, img.Width, img.Height); y += img.Height + 2; }
-                    if (!string.IsNullOrEmpty(ti.Text)) { var sz = TextRenderer.MeasureText(ti.Text, e.Font); TextRenderer.DrawText(e.Graphics, ti.Text, ti is ToolTipTitleItem ? new Font(e.Font, FontStyle.Bold) : e.Font, new Point(4, y), SystemColors.InfoText); y += sz.Height + 2; }
+                    if (!string.IsNullOrEmpty(ti.Text)) { var sz = TextRenderer.MeasureText(ti.Text, e.Font); TextRenderer.DrawText(e.Graphics, ti.Text, e.Font, new Point(4, y), SystemColors.InfoText); y += sz.Height + 2; }
                 }
             };
         }
@@ -325,7 +221,7 @@ namespace DevExpress.Utils
             int w = 0, h = 4;
             foreach (var i in st.Items)
             {
-                if (!(i is ToolTipItem ti)) continue;
+                var ti = i;
                 var img = ti.ImageOptions.Image ?? ti.Image;
                 if (img != null) { w = Math.Max(w, img.Width); h += img.Height + 2; }
                 if (!string.IsNullOrEmpty(ti.Text)) { var sz = TextRenderer.MeasureText(ti.Text, Control.DefaultFont); w = Math.Max(w, sz.Width); h += sz.Height + 2; }
@@ -339,18 +235,9 @@ namespace DevExpress.Utils
         public int ReshowDelay { get { return tip.ReshowDelay; } set { tip.ReshowDelay = value; } }
         public bool Active { get { return tip.Active; } set { tip.Active = value; } }
         public bool AllowHtmlText { get; set; }
-        public bool ShowBeak { get; set; }
-        public bool Rounded { get; set; }
-        public bool KeepWhileHovered { get; set; }
-        public bool CloseOnClick { get; set; }
-        public ToolTipType ToolTipType { get; set; }
-        public ToolTipLocation ToolTipLocation { get; set; }
-        public ToolTipIconType IconType { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceTitle { get; } = new AppearanceObject();
-        public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
         public event ToolTipControllerBeforeShowEventHandler BeforeShow;
-        public event EventHandler CustomDraw;
         readonly Dictionary<Control, SuperToolTip> superTips = new Dictionary<Control, SuperToolTip>();
         public void SetToolTip(Control control, string text) { ShowFor(control, text, null); }
         public void SetSuperTip(Control control, SuperToolTip superTip)
@@ -360,8 +247,6 @@ namespace DevExpress.Utils
             ShowFor(control, superTip?.GetText(), superTip);
         }
         public SuperToolTip GetSuperTip(Control control) { return control != null && superTips.TryGetValue(control, out var s) ? s : null; }
-        public void SetTitle(Control control, string title) { }
-        public void SetToolTipIconType(Control control, ToolTipIconType type) { }
         internal void ShowFor(Control control, string text, SuperToolTip superTip)
         {
             if (control == null) return;
@@ -374,7 +259,6 @@ namespace DevExpress.Utils
         public void ShowHint(string text) { ShowHint(text, Cursor.Position); }
         public void ShowHint(string text, Point location) { var f = Form.ActiveForm; if (f != null) tip.Show(text, f, f.PointToClient(location), AutoPopDelay > 0 ? AutoPopDelay : 5000); }
         public void ShowHint(string text, string title) { ShowHint(text); }
-        public void ShowHint(ToolTipControlInfo info) { if (info != null) ShowHint(info.SuperTip?.GetText() ?? info.Text); }
         /// <summary>Shows a tool tip at the cursor after the BeforeShow handlers have had their say (a rich tip draws its images).</summary>
         public void ShowHint(ToolTipControllerShowEventArgs e)
         {
@@ -387,34 +271,11 @@ namespace DevExpress.Utils
             tip.Show(string.IsNullOrEmpty(text) ? " " : text, f, f.PointToClient(Cursor.Position + new Size(12, 16)), AutoPopDelay > 0 ? AutoPopDelay : 5000);
         }
         public void HideHint() { var f = Form.ActiveForm; if (f != null) tip.Hide(f); }
-        public ToolTipControllerShowEventArgs CreateShowArgs() { return new ToolTipControllerShowEventArgs(); }
-        internal ToolTipControlInfo GetInfo(Control control, Point p)
-        {
-            var e = new ToolTipControllerGetActiveObjectInfoEventArgs(control, null, null, p);
-            GetActiveObjectInfo?.Invoke(this, e);
-            return e.Info;
-        }
         protected override void Dispose(bool disposing) { if (disposing) tip.Dispose(); base.Dispose(disposing); }
     }
 
-    public class DefaultToolTipController : Component
-    {
-        public DefaultToolTipController() { }
-        public DefaultToolTipController(IContainer container) { container?.Add(this); }
-        public ToolTipController DefaultController { get { return ToolTipController.DefaultController; } }
-        public void SetToolTip(Control control, string text) { DefaultController.SetToolTip(control, text); }
-        public void SetSuperTip(Control control, SuperToolTip superTip) { DefaultController.SetSuperTip(control, superTip); }
-    }
     #endregion
 
-    /// <summary>Point/size helpers.</summary>
-    public class PointFloat
-    {
-        public PointFloat() { }
-        public PointFloat(float x, float y) { X = x; Y = y; }
-        public float X { get; set; }
-        public float Y { get; set; }
-    }
 }
 
 namespace DevExpress.Utils.Svg
@@ -433,32 +294,6 @@ namespace DevExpress.Utils.Svg
     }
 }
 
-namespace DevExpress.Utils.Drawing
-{
-    public enum ObjectState { Normal = 0, Hot = 1, Pressed = 2, Disabled = 4, Selected = 8 }
-
-    /// <summary>Drawing surface handed to custom-draw handlers.</summary>
-    public class GraphicsCache : IDisposable
-    {
-        public GraphicsCache(Graphics g) { Graphics = g; }
-        public GraphicsCache(PaintEventArgs e) { Graphics = e.Graphics; }
-        public Graphics Graphics { get; }
-        public Brush GetSolidBrush(Color color) { return new SolidBrush(color); }
-        public Pen GetPen(Color color) { return new Pen(color); }
-        public Pen GetPen(Color color, int width) { return new Pen(color, width); }
-        public void FillRectangle(Brush brush, Rectangle r) { Graphics.FillRectangle(brush, r); }
-        public void FillRectangle(Color color, Rectangle r) { using (var b = new SolidBrush(color)) Graphics.FillRectangle(b, r); }
-        public void DrawRectangle(Pen pen, Rectangle r) { Graphics.DrawRectangle(pen, r); }
-        public void DrawString(string text, Font font, Brush brush, Rectangle r, StringFormat format) { Graphics.DrawString(text, font, brush, r, format); }
-        public void DrawString(string text, Font font, Brush brush, RectangleF r, StringFormat format) { Graphics.DrawString(text, font, brush, r, format); }
-        public void DrawString(string text, Font font, Color color, Rectangle r) { using (var b = new SolidBrush(color)) Graphics.DrawString(text, font, b, r); }
-        public void DrawImage(Image image, Rectangle r) { if (image != null) Graphics.DrawImage(image, r); }
-        public void DrawImage(Image image, Point p) { if (image != null) Graphics.DrawImage(image, p); }
-        public void DrawLine(Pen pen, Point a, Point b) { Graphics.DrawLine(pen, a, b); }
-        public SizeF CalcTextSize(string text, Font font, StringFormat format, int width) { return Graphics.MeasureString(text ?? "", font, width, format); }
-        public void Dispose() { }
-    }
-}
 
 namespace DevExpress.Utils.Behaviors
 {
@@ -467,39 +302,19 @@ namespace DevExpress.Utils.Behaviors
     {
         public BehaviorManager() { }
         public BehaviorManager(IContainer container) { container?.Add(this); }
-        public List<object> Behaviors { get; } = new List<object>();
         public void BeginInit() { }
         public void EndInit() { }
-        public void SetBehaviors(object target, object[] behaviors) { Behaviors.AddRange(behaviors); }
-        public void Detach(object target) { }
     }
 }
 
 namespace DevExpress.Utils.DragDrop
 {
-    public enum InsertType { None, Before, After, AsChild }
 
-    public class DragDropEventArgs : EventArgs
-    {
-        public object Source { get; set; }
-        public object Target { get; set; }
-        public object Data { get; set; }
-        public DragDropActions Action { get; set; }
-        public bool Handled { get; set; }
-        public InsertType InsertType { get; set; }
-        public Point Location { get; set; }
-    }
-    [Flags] public enum DragDropActions { None = 0, Copy = 1, Move = 2, Link = 4, All = 7 }
 
     /// <summary>Drag-and-drop events of a behaviour (raised by nothing in the stand-in; WinForms drag events are used).</summary>
     public class DragDropEvents : Component
     {
         public DragDropEvents() { }
         public DragDropEvents(IContainer container) { container?.Add(this); }
-        public event EventHandler<DragDropEventArgs> DragDrop;
-        public event EventHandler<DragDropEventArgs> DragOver;
-        public event EventHandler<DragDropEventArgs> DragEnter;
-        public event EventHandler<DragDropEventArgs> DragLeave;
-        public event EventHandler<DragDropEventArgs> DragDropCompleted;
     }
 }

@@ -15,43 +15,19 @@ namespace DevExpress.XtraEditors
     public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
     [Flags] public enum VistaCalendarViewStyle { Default = 0, MonthView = 1, YearView = 2, YearsGroupView = 4, CenturyView = 8, QuarterView = 16, All = 31 }
     public enum VistaCalendarInitialViewStyle { Default, MonthView, YearView, YearsGroupView, CenturyView, QuarterView }
-    public enum CalendarView { Default, Classic, Vista, TouchUI, Fluent }
     public enum SplitPanelVisibility { Both, Panel1, Panel2 }
     public enum SplitFixedPanel { None, Panel1, Panel2 }
     public enum SplitCollapsePanel { None, Panel1, Panel2 }
-    public enum BaseButtonPaintStyle { Default, Light }
-    public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
-    public enum LineOrientation { Default, Horizontal, Vertical }
     public enum FormatConditionValueType { Automatic, Number, Percent }
     public enum FormatConditionComparisonType { Greater, GreaterOrEqual }
 
     public class EditorButtonImageOptions : ImageOptions { }
     public class SimpleButtonImageOptions : ImageOptions { }
     public class LabelControlImageOptions : ImageOptions { }
-    public class GroupControlImageOptions : ImageOptions { }
 
-    /// <summary>Where an editor takes its look from (a layout control, a style controller).</summary>
-    public interface IStyleController { }
 
-    /// <summary>Look shared by several editors.</summary>
-    public class StyleController : Component, IStyleController
-    {
-        public StyleController() { }
-        public StyleController(IContainer container) { container?.Add(this); }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
-        public BorderStyles BorderStyle { get; set; }
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
-    }
 
     #region Format conditions (icon sets used by grid format rules)
-    public abstract class FormatConditionRuleBase
-    {
-        public object Tag { get; set; }
-        /// <summary>Whether the rule applies to a value.</summary>
-        public virtual bool IsFit(object value) { return true; }
-    }
     public class FormatConditionIconSetIcon
     {
         public Image Icon { get; set; }
@@ -78,32 +54,15 @@ namespace DevExpress.XtraEditors
             return best;
         }
     }
-    public class FormatConditionRuleIconSet : FormatConditionRuleBase
+    public class FormatConditionRuleIconSet
     {
         public FormatConditionIconSet IconSet { get; set; }
-        public bool AllowAnimation { get; set; }
         public Image GetIcon(object value)
         {
             if (IconSet == null || value == null || value is DBNull) return null;
             try { return IconSet.GetIcon(Convert.ToDecimal(value))?.Icon; } catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException) { return null; }
         }
     }
-    public class FormatConditionRuleValue : FormatConditionRuleBase
-    {
-        public FormatCondition Condition { get; set; }
-        public object Value1 { get; set; }
-        public object Value2 { get; set; }
-        public string Expression { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public string PredefinedName { get; set; }
-    }
-    public class FormatConditionRuleExpression : FormatConditionRuleBase
-    {
-        public string Expression { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public string PredefinedName { get; set; }
-    }
-    public enum FormatCondition { None, Equal, NotEqual, Between, NotBetween, Less, Greater, GreaterOrEqual, LessOrEqual, Expression }
     #endregion
 
     /// <summary>Base form.</summary>
@@ -112,21 +71,7 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; }
         public XtraForm() { LookAndFeel = new UserLookAndFeel(this); if (WindowsFormsSettings.IsDefaultFontSet) Font = WindowsFormsSettings.DefaultFont; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public FormIconOptions IconOptions { get; } = new FormIconOptions();
-        public DefaultBoolean FormBorderEffect { get; set; }
-        public bool AllowFormGlass { get; set; }
-        public Color ActiveGlowColor { get; set; }
-        public Color InactiveGlowColor { get; set; }
-        public bool ShowMdiChildCaptionInParentTitle { get; set; }
     }
-    public class FormIconOptions
-    {
-        public Image Image { get; set; }
-        public Icon Icon { get; set; }
-        public bool ShowIcon { get; set; } = true;
-        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
-    }
-    public class DirectXForm : XtraForm { }
 
     /// <summary>Base user control.</summary>
     public class XtraUserControl : UserControl
@@ -141,7 +86,6 @@ namespace DevExpress.XtraEditors
     {
         public XtraScrollableControl() { AutoScroll = true; }
         public bool AlwaysScrollActiveControlIntoView { get; set; } = true;
-        public bool FireScrollEventOnMouseWheel { get; set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         protected override Point ScrollToControl(Control activeControl) { return AlwaysScrollActiveControlIntoView ? base.ScrollToControl(activeControl) : DisplayRectangle.Location; }
@@ -153,10 +97,10 @@ namespace DevExpress.XtraEditors
         public static void Apply(AppearanceObject a, Control c)
         {
             if (a == null || c == null) return;
-            if (a.Options.UseFont || a.FontStyleDelta != FontStyle.Regular || a.FontSizeDelta != 0)
+            if (a.Options.UseFont || a.FontStyleDelta != FontStyle.Regular)
             {
                 var f = a.Options.UseFont ? a.Font : c.Font;
-                if (a.FontStyleDelta != FontStyle.Regular || a.FontSizeDelta != 0) f = new Font(f.FontFamily, Math.Max(1, f.Size + a.FontSizeDelta), f.Style | a.FontStyleDelta);
+                if (a.FontStyleDelta != FontStyle.Regular) f = new Font(f, f.Style | a.FontStyleDelta);
                 if (!Equals(c.Font, f)) c.Font = f;
             }
             if (a.Options.UseForeColor && !a.ForeColor.IsEmpty && c.ForeColor != a.ForeColor) c.ForeColor = a.ForeColor;
@@ -192,10 +136,6 @@ namespace DevExpress.XtraEditors
         public object StyleController { get; set; }
         public bool AllowHtmlString { get; set; }
         public ImageAlignToText ImageAlignToText { get; set; }
-        public bool LineVisible { get; set; }
-        public LineOrientation LineOrientation { get; set; }
-        public Color LineColor { get; set; }
-        public bool ShowLineShadow { get; set; }
         public string ToolTip { get { return toolTip; } set { toolTip = value; ToolTipController.SetToolTip(this, value); } }
         string toolTip;
         public SuperToolTip SuperTip { get { return superTip; } set { superTip = value; ToolTipController.SetSuperTip(this, value); } }
@@ -211,7 +151,6 @@ namespace DevExpress.XtraEditors
             }
         }
         ToolTipController toolTipController;
-        public ToolTipIconType ToolTipIconType { get; set; }
         public string ToolTipTitle { get; set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
         public new BorderStyles BorderStyle
@@ -261,12 +200,10 @@ namespace DevExpress.XtraEditors
         public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
         public object StyleController { get; set; }
         public BorderStyles ButtonStyle { get; set; }
-        public BaseButtonPaintStyle PaintStyle { get; set; }
         public bool AllowFocus { get { return allowFocus; } set { allowFocus = value; SetStyle(ControlStyles.Selectable, value); } }
         bool allowFocus = true;
         public DefaultBoolean ShowFocusRectangle { get; set; }
         public bool AllowHtmlDraw { get; set; }
-        public bool AutoWidthInLayoutControl { get; set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
         public string ToolTip { get { return toolTip; } set { toolTip = value; ToolTipController.DefaultController.SetToolTip(this, value); } }
         string toolTip;
@@ -285,23 +222,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class DropDownButton : SimpleButton
-    {
-        public object DropDownControl { get; set; }
-        public bool ShowArrowButton { get; set; } = true;
-        public bool ActAsDropDown { get; set; }
-        public event EventHandler ArrowButtonClick;
-    }
 
-    public class CheckButton : SimpleButton
-    {
-        bool isChecked;
-        public bool Checked { get { return isChecked; } set { if (isChecked == value) return; isChecked = value; CheckedChanged?.Invoke(this, EventArgs.Empty); Invalidate(); } }
-        public int GroupIndex { get; set; } = -1;
-        public bool AllowAllUnchecked { get; set; }
-        public event EventHandler CheckedChanged;
-        protected override void OnClick(EventArgs e) { Checked = GroupIndex >= 0 && !AllowAllUnchecked ? true : !Checked; base.OnClick(e); }
-    }
 
     /// <summary>A panel (WinForms Panel) with a border style and an appearance.</summary>
     public class PanelControl : Panel, ISupportInitialize
@@ -315,9 +236,6 @@ namespace DevExpress.XtraEditors
         }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; }
-        public Image ContentImage { get; set; }
-        public ContentAlignment ContentImageAlignment { get; set; }
-        public bool AllowTouchScroll { get; set; }
         public new BorderStyles BorderStyle
         {
             get { return borderStyle; }
@@ -338,7 +256,6 @@ namespace DevExpress.XtraEditors
         }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-        public GroupControlImageOptions CaptionImageOptions { get; } = new GroupControlImageOptions();
         public UserLookAndFeel LookAndFeel { get; }
         public GroupStyle GroupStyle { get; set; }
         public bool ShowCaption { get { return showCaption; } set { showCaption = value; Invalidate(); } }
@@ -346,7 +263,6 @@ namespace DevExpress.XtraEditors
         public Locations CaptionLocation { get; set; }
         public BorderStyles BorderStyle { get; set; }
         public bool AllowHtmlText { get; set; }
-        public bool AllowTouchScroll { get; set; }
         public override string Text { get { return base.Text; } set { base.Text = value; } }
         public void BeginInit() { }
         public void EndInit() { }
@@ -395,8 +311,6 @@ namespace DevExpress.XtraEditors
             set { horizontal = value; try { Orientation = value ? Orientation.Vertical : Orientation.Horizontal; } catch (Exception ex) when (ex is ArgumentException || ex is InvalidOperationException) { } ApplyPosition(); }
         }
         public SplitCollapsePanel CollapsePanel { get; set; }
-        public bool ShowSplitGlyph { get; set; }
-        public bool AllowTouchScroll { get; set; }
         public new SplitFixedPanel FixedPanel
         {
             get { return fixedPanel; }
@@ -439,45 +353,13 @@ namespace DevExpress.XtraEditors
         {
             if (CollapsePanel == SplitCollapsePanel.Panel1) Panel1Collapsed = collapsed; else if (CollapsePanel == SplitCollapsePanel.Panel2) Panel2Collapsed = collapsed;
         }
-        public bool Collapsed { get { return Panel1Collapsed || Panel2Collapsed; } set { SetPanelCollapsed(value); } }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
         public event EventHandler SplitterPositionChanged;
-        public event EventHandler SplitGroupPanelCollapsed;
     }
 
-    public class SidePanel : Panel
-    {
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool AllowResize { get; set; } = true;
-    }
 
-    /// <summary>A horizontal line between controls.</summary>
-    public class SeparatorControl : Control
-    {
-        public SeparatorControl() { Height = 20; }
-        public Color LineColor { get; set; } = SystemColors.ControlDark;
-        public int LineThickness { get; set; } = 1;
-        public Orientation LineOrientation { get; set; }
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            base.OnPaint(e);
-            using (var p = new Pen(LineColor, LineThickness))
-                if (LineOrientation == Orientation.Horizontal) e.Graphics.DrawLine(p, 0, Height / 2, Width, Height / 2); else e.Graphics.DrawLine(p, Width / 2, 0, Width / 2, Height);
-        }
-    }
 
-    public delegate void ListBoxDrawItemEventHandler(object sender, ListBoxDrawItemEventArgs e);
-    public class ListBoxDrawItemEventArgs : EventArgs
-    {
-        public ListBoxDrawItemEventArgs(Graphics g, AppearanceObject appearance, Rectangle bounds, object item, int index) { Graphics = g; Appearance = appearance; Bounds = bounds; Item = item; Index = index; }
-        public Graphics Graphics { get; }
-        public AppearanceObject Appearance { get; }
-        public Rectangle Bounds { get; }
-        public object Item { get; }
-        public int Index { get; }
-        public bool Handled { get; set; }
-    }
 
     /// <summary>A list box (WinForms ListBox); items show their description.</summary>
     public class BaseListBoxControl : ListBox, ISupportInitialize
@@ -485,7 +367,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
         public object StyleController { get; set; }
-        public bool HotTrackItems { get; set; }
         public object GetItem(int index) { return index >= 0 && index < Items.Count ? Items[index] : null; }
         public object GetItemValue(int index) { var i = GetItem(index); return i is ListBoxItem l ? l.Value : i; }
         public new string GetItemText(object item) { return item is ListBoxItem ? item.ToString() : base.GetItemText(item); }
@@ -494,7 +375,6 @@ namespace DevExpress.XtraEditors
         public void BeginInit() { }
         public void EndInit() { }
     }
-    public class ListBoxControl : BaseListBoxControl { }
 
     /// <summary>A list box whose items carry an image beside their description.</summary>
     public class ImageListBoxControl : BaseListBoxControl
@@ -518,27 +398,11 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A list box with check boxes (WinForms CheckedListBox).</summary>
-    public class CheckedListBoxControl : CheckedListBox, ISupportInitialize
-    {
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public object StyleController { get; set; }
-        public object GetItemValue(int index) { var i = Items[index]; return i is ListBoxItem l ? l.Value : i; }
-        public void BeginInit() { }
-        public void EndInit() { }
-    }
 
-    /// <summary>Container of a popup shown by a popup container editor.</summary>
-    public class PopupContainerControl : PanelControl
-    {
-        public PopupContainerEdit OwnerEdit { get; internal set; }
-    }
 
     /// <summary>Message box with the suite's look: the WinForms MessageBox underneath.</summary>
     public static class XtraMessageBox
     {
-        public static bool AllowCustomLookAndFeel { get; set; }
-        public static DefaultBoolean SmartTextWrap { get; set; }
         public static DialogResult Show(string text) { return MessageBox.Show(text); }
         public static DialogResult Show(string text, string caption) { return MessageBox.Show(text, caption); }
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(text, caption, buttons); }
@@ -562,27 +426,9 @@ namespace DevExpress.XtraEditors
         internal static bool IsDefaultFontSet { get; private set; }
         public static Font DefaultMenuFont { get; set; } = Control.DefaultFont;
         public static Font DefaultPrintFont { get; set; } = Control.DefaultFont;
-        public static DefaultBoolean AllowDpiScale { get; set; }
-        public static DefaultBoolean AllowAutoFilterConditionChange { get; set; }
-        public static bool AllowDefaultSvgImages { get; set; }
-        public static DefaultBoolean AllowHoverAnimation { get; set; }
-        public static DefaultBoolean ShowTouchScrollBarOnMouseMove { get; set; }
-        public static DefaultBoolean SmartMouseWheelProcessing { get; set; }
         public static void LoadApplicationSettings() { }
-        public static void SetDPIAware() { }
-        public static void SetPerMonitorDpiAware() { }
-        public static void EnableFormSkins() { }
-        public static void ForceDirectXPaint() { }
-        public static void ForcePaintApiDiagnostics(object level) { }
-        public static void ApplyDemoSettings() { }
     }
 
-    /// <summary>Look-and-feel provider interface of controls.</summary>
-    public interface ISupportLookAndFeel
-    {
-        UserLookAndFeel LookAndFeel { get; }
-        bool IgnoreChildren { get; }
-    }
 }
 
 namespace DevExpress.XtraEditors.ViewInfo
@@ -597,28 +443,13 @@ namespace DevExpress.XtraEditors.ViewInfo
         public string DisplayText { get; set; }
         public Rectangle Bounds { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public string ErrorIconText { get; set; }
-        public bool ShowErrorIcon { get; set; }
     }
     public class TextEditViewInfo : BaseEditViewInfo
     {
         public TextEditViewInfo() { }
         public TextEditViewInfo(Repository.RepositoryItem item) : base(item) { }
         public Image ContextImage { get; set; }
-        public Rectangle ContextImageBounds { get; set; }
-        public Rectangle MaskBoxRect { get; set; }
         public virtual void CalcViewInfo() { }
         public virtual void CalcViewInfo(Graphics g) { }
-    }
-    public class ButtonEditViewInfo : TextEditViewInfo
-    {
-        public ButtonEditViewInfo() { }
-        public ButtonEditViewInfo(Repository.RepositoryItem item) : base(item) { }
-    }
-    public class CheckEditViewInfo : BaseEditViewInfo
-    {
-        public CheckEditViewInfo() { }
-        public CheckEditViewInfo(Repository.RepositoryItem item) : base(item) { }
-        public CheckState CheckState { get; set; }
     }
 }

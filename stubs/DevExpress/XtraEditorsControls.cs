@@ -1,5 +1,5 @@
 // Stand-in for DevExpress (not available here): the editors' helper types (buttons, items, styles, event
-// arguments), edit masks and an error provider that marks controls with a WinForms ErrorProvider.
+// arguments) and edit masks.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -20,8 +20,6 @@ namespace DevExpress.XtraEditors.Controls
     public enum EditValueChangedFiringMode { Default, Buffered }
     public enum CameraMenuItemVisibility { Auto, Always, Never }
     public enum PopupCloseMode { Normal, Cancel, Immediate, ButtonClick, CloseUpKey }
-    public enum ShowDropDown { SingleClick, DoubleClick, Never }
-    public enum ImageLocation { Default, TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }
 
     public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
     /// <summary>An editor's value is about to change; Cancel keeps the old value.</summary>
@@ -80,17 +78,6 @@ namespace DevExpress.XtraEditors.Controls
         public string ErrorText { get; set; }
     }
 
-    public delegate void InvalidValueExceptionEventHandler(object sender, InvalidValueExceptionEventArgs e);
-    public class InvalidValueExceptionEventArgs : EventArgs
-    {
-        public InvalidValueExceptionEventArgs(string errorText, Exception exception, object value) { ErrorText = errorText; Exception = exception; Value = value; }
-        public string ErrorText { get; set; }
-        public Exception Exception { get; }
-        public object Value { get; }
-        public ExceptionMode ExceptionMode { get; set; } = ExceptionMode.DisplayError;
-        public string WindowCaption { get; set; }
-    }
-    public enum ExceptionMode { DisplayError, ThrowException, NoAction, Ignore }
 
     /// <summary>A button shown in a button editor.</summary>
     public class EditorButton
@@ -115,7 +102,6 @@ namespace DevExpress.XtraEditors.Controls
         public bool Enabled { get { return enabled; } set { enabled = value; Changed(); } }
         public bool Visible { get { return visible; } set { visible = value; Changed(); } }
         public bool IsLeft { get; set; }
-        public bool IsDefaultButton { get; set; }
         public object Tag { get; set; }
         public string ToolTip { get; set; }
         public SuperToolTip SuperTip { get; set; }
@@ -135,7 +121,6 @@ namespace DevExpress.XtraEditors.Controls
         protected override void RemoveItem(int index) { base.RemoveItem(index); CollectionChanged?.Invoke(this, EventArgs.Empty); }
         protected override void ClearItems() { base.ClearItems(); CollectionChanged?.Invoke(this, EventArgs.Empty); }
         protected override void SetItem(int index, EditorButton item) { item.Collection = this; base.SetItem(index, item); CollectionChanged?.Invoke(this, EventArgs.Empty); }
-        public int VisibleCount { get { int n = 0; foreach (var b in this) if (b.Visible) n++; return n; } }
         internal void OnButtonChanged(EditorButton button) { CollectionChanged?.Invoke(this, EventArgs.Empty); }
     }
 
@@ -216,30 +201,6 @@ namespace DevExpress.XtraEditors.Controls
         public override string ToString() { return Description ?? base.ToString(); }
     }
 
-    public class ImageComboBoxItem
-    {
-        public ImageComboBoxItem() { }
-        public ImageComboBoxItem(object value) { Value = value; }
-        public ImageComboBoxItem(string description, object value) { Description = description; Value = value; }
-        public ImageComboBoxItem(string description, object value, int imageIndex) : this(description, value) { ImageIndex = imageIndex; }
-        public ImageComboBoxItem(string description, int imageIndex) : this(description, (object)description, imageIndex) { }
-        public string Description { get; set; }
-        public object Value { get; set; }
-        public int ImageIndex { get; set; } = -1;
-        public override string ToString() { return Description ?? Convert.ToString(Value); }
-    }
-    public class ImageComboBoxItemCollection : Collection<ImageComboBoxItem>
-    {
-        public event EventHandler CollectionChanged;
-        public void AddRange(ImageComboBoxItem[] items) { foreach (var i in items) Add(i); }
-        public void Add(string description, object value, int imageIndex) { Add(new ImageComboBoxItem(description, value, imageIndex)); }
-        public ImageComboBoxItem GetItem(object value) { foreach (var i in this) if (Equals(i.Value, value)) return i; return null; }
-        public void BeginUpdate() { }
-        public void EndUpdate() { CollectionChanged?.Invoke(this, EventArgs.Empty); }
-        protected override void InsertItem(int index, ImageComboBoxItem item) { base.InsertItem(index, item); CollectionChanged?.Invoke(this, EventArgs.Empty); }
-        protected override void RemoveItem(int index) { base.RemoveItem(index); CollectionChanged?.Invoke(this, EventArgs.Empty); }
-        protected override void ClearItems() { base.ClearItems(); CollectionChanged?.Invoke(this, EventArgs.Empty); }
-    }
 
     public class RadioGroupItem
     {
@@ -272,7 +233,7 @@ namespace DevExpress.XtraEditors.Mask
     public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom, TimeSpan, DateOnly, TimeOnly }
     public enum AutoCompleteType { Default, None, Strong, Optimistic }
 
-    /// <summary>Input mask of a text editor: a regular expression limits what can be typed; other kinds only format.</summary>
+    /// <summary>Input mask of a text editor: a regular expression limits what can be typed (see TextEdit); other kinds only format.</summary>
     public class MaskProperties
     {
         public MaskType MaskType { get; set; }
@@ -282,46 +243,8 @@ namespace DevExpress.XtraEditors.Mask
         public bool IgnoreMaskBlank { get; set; } = true;
         public bool SaveLiteral { get; set; } = true;
         public bool BeepOnError { get; set; }
-        public char PlaceHolder { get; set; } = '_';
         public AutoCompleteType AutoComplete { get; set; }
-        public System.Globalization.CultureInfo Culture { get; set; }
         public void Assign(MaskProperties m) { MaskType = m.MaskType; EditMask = m.EditMask; UseMaskAsDisplayFormat = m.UseMaskAsDisplayFormat; ShowPlaceHolders = m.ShowPlaceHolders; IgnoreMaskBlank = m.IgnoreMaskBlank; SaveLiteral = m.SaveLiteral; AutoComplete = m.AutoComplete; }
-        /// <summary>Whether the text is allowed: the whole of it matches a regular-expression mask (or is empty).</summary>
-        public bool IsValidText(string text)
-        {
-            if (MaskType != MaskType.RegEx || string.IsNullOrEmpty(EditMask) || string.IsNullOrEmpty(text)) return true;
-            try { return System.Text.RegularExpressions.Regex.IsMatch(text, "^(?:" + EditMask + ")$"); } catch (ArgumentException) { return true; }
-        }
     }
 }
 
-namespace DevExpress.XtraEditors.DXErrorProvider
-{
-    public enum ErrorType { None, Default, Information, Warning, Critical, User1, User2, User3, User4, User5, User6, User7, User8, User9 }
-
-    /// <summary>Marks controls that hold an error (WinForms ErrorProvider underneath).</summary>
-    public class DXErrorProvider : Component
-    {
-        readonly ErrorProvider provider = new ErrorProvider();
-        readonly Dictionary<Control, string> errors = new Dictionary<Control, string>();
-        public DXErrorProvider() { provider.BlinkStyle = ErrorBlinkStyle.NeverBlink; }
-        public DXErrorProvider(IContainer container) : this() { container?.Add(this); }
-        public ContainerControl ContainerControl { get { return provider.ContainerControl; } set { provider.ContainerControl = value; } }
-        public object DataSource { get; set; }
-        public string DataMember { get; set; }
-        public bool HasErrors { get { return errors.Count > 0; } }
-        public void SetError(Control control, string errorText) { SetError(control, errorText, ErrorType.Default); }
-        public void SetError(Control control, string errorText, ErrorType errorType)
-        {
-            if (control == null) return;
-            if (string.IsNullOrEmpty(errorText) || errorType == ErrorType.None) errors.Remove(control); else errors[control] = errorText;
-            provider.SetError(control, errorType == ErrorType.None ? "" : errorText ?? "");
-        }
-        public string GetError(Control control) { return control != null && errors.TryGetValue(control, out var s) ? s : ""; }
-        public ErrorType GetErrorType(Control control) { return errors.ContainsKey(control) ? ErrorType.Default : ErrorType.None; }
-        public void SetIconAlignment(Control control, ErrorIconAlignment alignment) { provider.SetIconAlignment(control, alignment); }
-        public void ClearErrors() { foreach (var c in new List<Control>(errors.Keys)) provider.SetError(c, ""); errors.Clear(); }
-        public void UpdateBinding() { }
-        protected override void Dispose(bool disposing) { if (disposing) provider.Dispose(); base.Dispose(disposing); }
-    }
-}

@@ -49,18 +49,14 @@ namespace DevExpress.XtraEditors
         public bool IsModified { get; set; }
         public bool ReadOnly { get { return Properties.ReadOnly; } set { Properties.ReadOnly = value; } }
         public bool EnterMoveNextControl { get; set; }
-        public bool InplaceType { get; set; }
         public object OldEditValue { get; private set; }
         public string ErrorText { get { return errorText; } set { errorText = value; Invalidate(); } }
         string errorText;
         public ErrorIconAlignment ErrorIconAlignment { get; set; }
-        public Image ErrorIcon { get; set; }
         public string ToolTip { get; set; }
         public string ToolTipTitle { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public ToolTipController ToolTipController { get; set; }
-        public ToolTipIconType ToolTipIconType { get; set; }
-        public bool IsEditorActive { get { return ContainsFocus; } }
         public bool IsLoading { get { return initCount > 0; } }
 
         public event ChangingEventHandler EditValueChanging;
@@ -68,7 +64,6 @@ namespace DevExpress.XtraEditors
         public event ConvertEditValueEventHandler ParseEditValue;
         public event ConvertEditValueEventHandler FormatEditValue;
         public event CustomDisplayTextEventHandler CustomDisplayText;
-        public event InvalidValueExceptionEventHandler InvalidValue;
 
         /// <summary>The editor's value; setting it raises EditValueChanging (Cancel keeps the old value) and EditValueChanged.</summary>
         [Bindable(true)]
@@ -187,14 +182,10 @@ namespace DevExpress.XtraEditors
 
         public virtual void SelectAll() { (InnerControl as TextBoxBase)?.SelectAll(); }
         public virtual void Reset() { EditValue = DefaultEditValue; }
-        public virtual bool DoValidate() { var e = new CancelEventArgs(); OnValidating(e); return !e.Cancel; }
         public virtual void ClosePopup() { }
         public virtual void ShowPopup() { }
-        public virtual void CancelPopup() { }
-        public void SendKey(KeyEventArgs e) { OnKeyDown(e); }
         public void BeginInit() { initCount++; }
         public void EndInit() { if (--initCount <= 0) { initCount = 0; OnPropertiesChanged(); } }
-        public void ResetBackColor2() { }
         protected override void OnCreateControl() { base.OnCreateControl(); OnPropertiesChanged(); }
     }
 
@@ -286,7 +277,6 @@ namespace DevExpress.XtraEditors
         public int SelectionStart { get { return TextBox?.SelectionStart ?? 0; } set { if (TextBox != null) TextBox.SelectionStart = value; } }
         public int SelectionLength { get { return TextBox?.SelectionLength ?? 0; } set { if (TextBox != null) TextBox.SelectionLength = value; } }
         public string SelectedText { get { return TextBox?.SelectedText ?? ""; } set { if (TextBox != null) TextBox.SelectedText = value; } }
-        public int MaskBoxSelectionStart { get { return SelectionStart; } }
         public void Select(int start, int length) { TextBox?.Select(start, length); }
         public void DeselectAll() { TextBox?.DeselectAll(); }
         public void Copy() { TextBox?.Copy(); }
@@ -494,31 +484,6 @@ namespace DevExpress.XtraEditors
         public override string Text { get { return DisplayText; } set { EditValue = value; } }
     }
 
-    /// <summary>A combo box whose items carry a value, a description and an image index.</summary>
-    public class ImageComboBoxEdit : ComboBoxEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemImageComboBox(); }
-        public new RepositoryItemImageComboBox Properties { get { return (RepositoryItemImageComboBox)base.Properties; } }
-        public new int SelectedIndex
-        {
-            get { var i = Properties.Items.GetItem(EditValue); return i == null ? -1 : Properties.Items.IndexOf(i); }
-            set { if (value >= -1 && value < Properties.Items.Count) EditValue = value < 0 ? null : Properties.Items[value].Value; }
-        }
-        public new ImageComboBoxItem SelectedItem { get { return Properties.Items.GetItem(EditValue); } set { EditValue = value?.Value; } }
-        protected override void ApplyProperties()
-        {
-            var c = ComboBox; if (c == null) return;
-            c.DropDownStyle = ComboBoxStyle.DropDownList;
-            c.BeginUpdate(); c.Items.Clear(); foreach (var it in Properties.Items) c.Items.Add(it); c.EndUpdate();
-        }
-        protected override Control CreateInnerControl()
-        {
-            var c = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
-            c.SelectedIndexChanged += (s, e) => { if (updating == 0 && c.SelectedIndex >= 0) SelectedIndex = c.SelectedIndex; };
-            return c;
-        }
-        protected override void UpdateInner() { var c = ComboBox; if (c != null && c.Items.Count == Properties.Items.Count && c.SelectedIndex != SelectedIndex) c.SelectedIndex = SelectedIndex; }
-    }
 
     /// <summary>An editor that shows an image picked from an image list by its value.</summary>
     public class ImageEdit : PopupBaseEdit
@@ -555,8 +520,6 @@ namespace DevExpress.XtraEditors
         int IndexOfValue(object v) { for (int i = 0; i < rows.Count; i++) if (Equals(RepositoryItemLookUpEditBase.GetMember(rows[i], Properties.ValueMember), v)) return i; return -1; }
         protected override void UpdateInner() { var c = ComboBox; if (c == null) return; int i = IndexOfValue(EditValue); if (i < c.Items.Count && c.SelectedIndex != i) c.SelectedIndex = i; }
         public object GetSelectedDataRow() { int i = IndexOfValue(EditValue); return i >= 0 ? rows[i] : null; }
-        public int ItemIndex { get { return IndexOfValue(EditValue); } set { if (value >= 0 && value < rows.Count) EditValue = RepositoryItemLookUpEditBase.GetMember(rows[value], Properties.ValueMember); else EditValue = null; } }
-        public object GetColumnValue(string fieldName) { return RepositoryItemLookUpEditBase.GetMember(GetSelectedDataRow(), fieldName); }
         public override string Text { get { return DisplayText; } set { } }
     }
 
@@ -608,17 +571,10 @@ namespace DevExpress.XtraEditors
         }
         public override void ClosePopup() { dropDown?.Close(); }
         public void CheckAll() { foreach (var i in Properties.Items) i.CheckState = CheckState.Checked; EditValue = ValueFromChecks(); }
-        public void UnCheckAll() { foreach (var i in Properties.Items) i.CheckState = CheckState.Unchecked; EditValue = ValueFromChecks(); }
         public void RefreshEditValue() { EditValue = ValueFromChecks(); }
         protected override void UpdateInner() { var t = TextBox; if (t != null) t.Text = DisplayText; }
     }
 
-    /// <summary>A container popup editor.</summary>
-    public class PopupContainerEdit : PopupBaseEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPopupContainerEdit(); }
-        public new RepositoryItemPopupContainerEdit Properties { get { return (RepositoryItemPopupContainerEdit)base.Properties; } }
-    }
 
     /// <summary>A date editor (WinForms DateTimePicker, custom format from the mask or display format). A null value shows blank.</summary>
     public class DateEdit : PopupBaseEdit
@@ -712,76 +668,7 @@ namespace DevExpress.XtraEditors
         protected override void OnInnerTextChanged() { }
     }
 
-    /// <summary>A number editor (WinForms NumericUpDown); Value is decimal.</summary>
-    public class SpinEdit : BaseSpinEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemSpinEdit(); }
-        public new RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)base.Properties; } }
-        protected NumericUpDown UpDown { get { return InnerControl as NumericUpDown; } }
-        protected override object DefaultEditValue { get { return 0m; } }
-        protected override Control CreateInnerControl()
-        {
-            var n = new NumericUpDown { Minimum = decimal.MinValue, Maximum = decimal.MaxValue, DecimalPlaces = 0 };
-            n.ValueChanged += (s, e) => { if (updating == 0) SetEditValue(n.Value); };
-            return n;
-        }
-        public decimal Value
-        {
-            get { try { return EditValue == null || EditValue is DBNull ? 0m : Convert.ToDecimal(EditValue); } catch (Exception ex) when (ex is FormatException || ex is InvalidCastException) { return 0m; } }
-            set { EditValue = value; }
-        }
-        public override object EditValue
-        {
-            get { return base.EditValue; }
-            set
-            {
-                if (value != null && !(value is DBNull) && !(value is decimal)) { try { value = Convert.ToDecimal(value); } catch (Exception ex) when (ex is FormatException || ex is InvalidCastException) { value = 0m; } }
-                if (value is decimal d) value = Clamp(d);
-                base.EditValue = value;
-            }
-        }
-        decimal Clamp(decimal d)
-        {
-            if (Properties.MinValue == 0m && Properties.MaxValue == 0m) return d;
-            return Math.Min(Math.Max(d, Properties.MinValue), Properties.MaxValue);
-        }
-        protected override void ApplyProperties()
-        {
-            var n = UpDown; if (n == null) return;
-            updating++;
-            try
-            {
-                bool limited = !(Properties.MinValue == 0m && Properties.MaxValue == 0m);
-                n.Minimum = limited ? Properties.MinValue : decimal.MinValue;
-                n.Maximum = limited ? Properties.MaxValue : decimal.MaxValue;
-                n.Increment = Properties.Increment;
-                n.DecimalPlaces = Properties.IsFloatValue ? Places() : 0;
-                n.ReadOnly = Properties.ReadOnly;
-                n.TextAlign = AppearanceHelper.HAlign(Properties.Appearance.TextOptions.HAlignment == HorzAlignment.Default ? HorzAlignment.Far : Properties.Appearance.TextOptions.HAlignment);
-            }
-            finally { updating--; }
-        }
-        int Places()
-        {
-            var f = !string.IsNullOrEmpty(Properties.Mask.EditMask) ? Properties.Mask.EditMask : Properties.DisplayFormat.FormatString ?? "";
-            if (f.Length >= 2 && "nNfFpP".IndexOf(f[0]) >= 0 && int.TryParse(f.Substring(1), out int p)) return Math.Min(p, 10);
-            int dot = f.IndexOf('.'); return dot >= 0 ? f.Length - dot - 1 : 0;
-        }
-        protected override void UpdateInner()
-        {
-            var n = UpDown; if (n == null) return;
-            var v = Value; if (v < n.Minimum) v = n.Minimum; if (v > n.Maximum) v = n.Maximum;
-            if (n.Value != v) n.Value = v;
-        }
-        public override string Text { get { return DisplayText; } set { decimal d; EditValue = decimal.TryParse(value, out d) ? d : 0m; } }
-        protected override void OnInnerTextChanged() { }
-    }
 
-    public class CalcEdit : PopupBaseEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemCalcEdit(); }
-        public decimal Value { get { try { return Convert.ToDecimal(EditValue); } catch (Exception ex) when (ex is FormatException || ex is InvalidCastException) { return 0m; } } set { EditValue = value; } }
-    }
 
     /// <summary>A check box editor: Checked/CheckState mirror EditValue (ValueChecked/ValueUnchecked). Editors sharing a
     /// RadioGroupIndex in one parent act as radio buttons.</summary>
@@ -937,7 +824,6 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
         public void LoadImage(string path) { if (System.IO.File.Exists(path)) Image = System.Drawing.Image.FromFile(path); }
-        public void LoadAsync(string path) { LoadImage(path); }
         protected override void ApplyProperties()
         {
             var p = PictureBox; if (p == null) return;
@@ -975,10 +861,6 @@ namespace DevExpress.XtraEditors
         }
         public event EventHandler PositionChanged;
         protected override void OnEditValueChanged() { base.OnEditValueChanged(); PositionChanged?.Invoke(this, EventArgs.Empty); }
-        public void PerformStep() { Position += Properties.Step; }
-        public void Increment(int value) { Position += value; }
-        public void Decrement(int value) { Position -= value; }
-        public void ResetProgress() { Position = Properties.Minimum; }
         protected override void ApplyProperties()
         {
             var b = Bar; if (b == null) return;
@@ -988,44 +870,6 @@ namespace DevExpress.XtraEditors
         public override string Text { get { return ""; } set { } }
     }
 
-    /// <summary>A progress bar that runs continuously.</summary>
-    public class MarqueeProgressBarControl : BaseEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemMarqueeProgressBar(); }
-        public new RepositoryItemMarqueeProgressBar Properties { get { return (RepositoryItemMarqueeProgressBar)base.Properties; } }
-        protected override Control CreateInnerControl() { return new ProgressBar { Style = ProgressBarStyle.Marquee, MarqueeAnimationSpeed = 100 }; }
-        protected override void ApplyProperties() { var b = (ProgressBar)InnerControl; b.MarqueeAnimationSpeed = Properties.Stopped ? 0 : Math.Max(1, Properties.MarqueeAnimationSpeed); }
-        public override string Text { get { return ""; } set { } }
-    }
 
-    /// <summary>A text editor that shows a link.</summary>
-    public class HyperLinkEdit : TextEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemHyperLinkEdit(); }
-        public new RepositoryItemHyperLinkEdit Properties { get { return (RepositoryItemHyperLinkEdit)base.Properties; } }
-        public event EventHandler OpenLink;
-    }
 
-    /// <summary>A track bar (WinForms TrackBar).</summary>
-    public class TrackBarControl : BaseEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTrackBar(); }
-        public new RepositoryItemTrackBar Properties { get { return (RepositoryItemTrackBar)base.Properties; } }
-        protected override object DefaultEditValue { get { return 0; } }
-        protected override Control CreateInnerControl()
-        {
-            var t = new TrackBar();
-            t.ValueChanged += (s, e) => { if (updating == 0) SetEditValue(t.Value); };
-            return t;
-        }
-        public int Value { get { try { return Convert.ToInt32(EditValue ?? 0); } catch (Exception ex) when (ex is FormatException || ex is InvalidCastException) { return 0; } } set { EditValue = value; } }
-        public event EventHandler ValueChanged;
-        protected override void OnEditValueChanged() { base.OnEditValueChanged(); ValueChanged?.Invoke(this, EventArgs.Empty); }
-        protected override void ApplyProperties()
-        {
-            var t = (TrackBar)InnerControl;
-            t.Minimum = Properties.Minimum; t.Maximum = Math.Max(Properties.Minimum, Properties.Maximum); t.SmallChange = Properties.SmallChange; t.LargeChange = Properties.LargeChange; t.TickStyle = Properties.TickStyle; t.TickFrequency = Properties.TickFrequency; t.Orientation = Properties.Orientation;
-        }
-        protected override void UpdateInner() { var t = (TrackBar)InnerControl; int v = Math.Min(Math.Max(Value, t.Minimum), t.Maximum); if (t.Value != v) t.Value = v; }
-    }
 }

@@ -15,7 +15,6 @@ namespace DevExpress.XtraEditors.Repository
 {
     public enum EditValueTypeCollection { CSV, List }
     public enum CalendarSelectionMode { Single, Multiple }
-    public enum VistaCalendarViewStyleDefault { Default }
 
     /// <summary>Settings of an in-place editor (grid cells, bar edit items, tree cells) and of a standalone editor.</summary>
     public class RepositoryItem : Component, ISupportInitialize
@@ -34,11 +33,9 @@ namespace DevExpress.XtraEditors.Repository
         BorderStyles borderStyle;
         public DefaultBoolean AllowHtmlDraw { get; set; }
         public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
-        public int EditValueChangedDelay { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel(null);
@@ -138,12 +135,6 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItem this[string name] { get { foreach (var i in this) if (i.Name == name) return i; return null; } }
         public T Add<T>() where T : RepositoryItem, new() { var t = new T(); Add(t); return t; }
     }
-    public class PersistentRepository : Component
-    {
-        public PersistentRepository() { }
-        public PersistentRepository(IContainer container) { container?.Add(this); }
-        public RepositoryItemCollection Items { get; } = new RepositoryItemCollection();
-    }
 
     public class RepositoryItemTextEdit : RepositoryItem
     {
@@ -157,9 +148,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool HideSelection { get; set; } = true;
         public bool AutoSelectAllOnFocus { get; set; }
         public string EditMask { get { return Mask.EditMask; } set { Mask.EditMask = value; } }
-        public DefaultBoolean ValidateOnEnterKey { get; set; }
-        public HorzAlignment ContextImageAlignment { get; set; }
-        public Image ContextImage { get; set; }
         public override string EditorTypeName { get { return "TextEdit"; } }
         protected override BaseEdit CreateEditorCore() { return new TextEdit(); }
         protected override string FormatValue(FormatInfo format, object editValue)
@@ -181,7 +169,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool WordWrap { get; set; } = true;
         public bool AcceptsTab { get; set; }
         public bool AcceptsReturn { get; set; } = true;
-        public int LinesCount { get; set; }
         public override string EditorTypeName { get { return "MemoEdit"; } }
         protected override BaseEdit CreateEditorCore() { return new MemoEdit(); }
     }
@@ -189,9 +176,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemRichTextEdit : RepositoryItemMemoEdit
     {
         public override string EditorTypeName { get { return "RichTextEdit"; } }
-        public object DocumentFormat { get; set; }
-        public int MaxHeight { get; set; }
-        public object EncodingWebName { get; set; }
     }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
@@ -213,7 +197,6 @@ namespace DevExpress.XtraEditors.Repository
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public TextEditStyles TextEditStyle { get { return textEditStyle; } set { textEditStyle = value; OnPropertiesChanged(); } }
         public BorderStyles ButtonsStyle { get; set; }
-        public bool ButtonsBorderStyle { get; set; }
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
         internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) { ButtonPressed?.Invoke(sender, e); ButtonClick?.Invoke(sender, e); }
@@ -233,11 +216,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
         public bool PopupSizeable { get; set; } = true;
-        public Size PopupFormSize { get; set; }
-        public Size PopupFormMinSize { get; set; }
-        public bool ShowPopupCloseButton { get; set; }
-        public ShowDropDown ShowDropDown { get; set; }
-        public bool ImmediatePopup { get; set; }
         public PopupCloseMode PopupCloseMode { get; set; }
         public event ClosedEventHandler Closed;
         public event CloseUpEventHandler CloseUp;
@@ -261,13 +239,8 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemComboBox() { Items.CollectionChanged += (s, e) => OnPropertiesChanged(); }
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
         public int DropDownRows { get; set; } = 7;
-        public int DropDownItemHeight { get; set; }
         public bool AutoComplete { get; set; } = true;
-        public bool CaseSensitiveSearch { get; set; }
         public bool Sorted { get; set; }
-        public bool HighlightedItemStyle { get; set; }
-        public bool UseCtrlScroll { get; set; }
-        public event ListBoxDrawItemEventHandler DrawItem;
         public event EventHandler SelectedIndexChanged;
         public event EventHandler SelectedValueChanged;
         internal void RaiseSelectedIndexChanged(object sender, EventArgs e) { SelectedIndexChanged?.Invoke(sender, e); }
@@ -281,22 +254,6 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemImageComboBox : RepositoryItemComboBox
-    {
-        public RepositoryItemImageComboBox() { Items.CollectionChanged += (s, e) => OnPropertiesChanged(); }
-        public new ImageComboBoxItemCollection Items { get; } = new ImageComboBoxItemCollection();
-        public object SmallImages { get; set; }
-        public object LargeImages { get; set; }
-        public HorzAlignment GlyphAlignment { get; set; }
-        public override string EditorTypeName { get { return "ImageComboBoxEdit"; } }
-        protected override BaseEdit CreateEditorCore() { return new ImageComboBoxEdit(); }
-        protected override string FormatValue(FormatInfo format, object editValue) { var i = Items.GetItem(editValue); return i != null ? i.Description : base.FormatValue(format, editValue); }
-        public override void Assign(RepositoryItem item)
-        {
-            base.Assign(item);
-            if (item is RepositoryItemImageComboBox c) { Items.Clear(); foreach (var i in c.Items) Items.Add(i); SmallImages = c.SmallImages; }
-        }
-    }
 
     /// <summary>Settings of an editor that shows an image picked by value from an image list.</summary>
     public class RepositoryItemImageEdit : RepositoryItemPopupBase
@@ -314,14 +271,10 @@ namespace DevExpress.XtraEditors.Repository
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public char SeparatorChar { get; set; } = ',';
         public EditValueTypeCollection EditValueType { get; set; }
-        public bool SelectAllItemVisible { get; set; } = true;
-        public string SelectAllItemCaption { get; set; }
         public object DataSource { get; set; }
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
         public int DropDownRows { get; set; } = 7;
-        public bool ShowButtons { get; set; } = true;
-        public bool AllowMultiSelect { get; set; }
         public event ItemCheckEventHandler ItemCheck;
         internal void RaiseItemCheck(object sender, ItemCheckEventArgs e) { ItemCheck?.Invoke(sender, e); }
         public override string EditorTypeName { get { return "CheckedComboBoxEdit"; } }
@@ -369,18 +322,9 @@ namespace DevExpress.XtraEditors.Repository
         RepositoryItemTimeEdit calendarTime;
         public VistaCalendarViewStyle VistaCalendarViewStyle { get; set; }
         public VistaCalendarInitialViewStyle VistaCalendarInitialViewStyle { get; set; }
-        public CalendarView CalendarView { get; set; }
-        public bool VistaDisplayMode { get; set; }
-        public DefaultBoolean VistaEditTime { get; set; }
         public DefaultBoolean ShowOk { get; set; }
-        public bool ShowToday { get; set; } = true;
-        public bool ShowClear { get; set; } = true;
-        public bool ShowWeekNumbers { get; set; }
         public DefaultBoolean HighlightTodayCell { get; set; }
-        public DefaultBoolean HighlightHolidays { get; set; }
         public CalendarSelectionMode SelectionMode { get; set; }
-        public DayOfWeek FirstDayOfWeek { get; set; }
-        public DateTime NullDate { get; set; } = DateTime.MinValue;
         public override string EditorTypeName { get { return "DateEdit"; } }
         protected override BaseEdit CreateEditorCore() { return new DateEdit(); }
         /// <summary>The .NET date format the editor shows: the edit mask, else the display format, else a plain date.</summary>
@@ -411,16 +355,12 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemBaseSpinEdit : RepositoryItemButtonEdit
     {
-        public bool AllowMouseWheel { get; set; } = true;
-        public bool SpinStyle { get; set; }
         protected override ButtonPredefines? DefaultButtonKind { get { return null; } }
     }
 
     public class RepositoryItemTimeEdit : RepositoryItemBaseSpinEdit
     {
         public RepositoryItemTimeEdit() { }
-        public DefaultBoolean TimeEditStyle { get; set; }
-        public bool ShowDropDown { get; set; }
         public DateTime MinValue { get; set; }
         public DateTime MaxValue { get; set; }
         public override string EditorTypeName { get { return "TimeEdit"; } }
@@ -433,21 +373,6 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemSpinEdit : RepositoryItemBaseSpinEdit
-    {
-        decimal minValue, maxValue;
-        public decimal MinValue { get { return minValue; } set { minValue = value; OnPropertiesChanged(); } }
-        public decimal MaxValue { get { return maxValue; } set { maxValue = value; OnPropertiesChanged(); } }
-        public decimal Increment { get; set; } = 1;
-        public bool IsFloatValue { get; set; } = true;
-        public override string EditorTypeName { get { return "SpinEdit"; } }
-        protected override BaseEdit CreateEditorCore() { return new SpinEdit(); }
-        public override void Assign(RepositoryItem item)
-        {
-            base.Assign(item);
-            if (item is RepositoryItemSpinEdit s) { minValue = s.minValue; maxValue = s.maxValue; Increment = s.Increment; IsFloatValue = s.IsFloatValue; }
-        }
-    }
 
     public class RepositoryItemCheckEdit : RepositoryItem
     {
@@ -460,17 +385,10 @@ namespace DevExpress.XtraEditors.Repository
         public object ValueGrayed { get; set; }
         public bool AllowGrayed { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
-        public HorzAlignment GlyphVAlignment { get; set; }
-        public bool FullFocusRect { get; set; }
         public CheckBoxOptions CheckBoxOptions { get; } = new CheckBoxOptions();
-        public Image ImageChecked { get; set; }
-        public Image ImageUnchecked { get; set; }
         public object Images { get; set; }
-        public int ImageIndexChecked { get; set; } = -1;
-        public int ImageIndexUnchecked { get; set; } = -1;
         public event EventHandler CheckedChanged;
         public event EventHandler CheckStateChanged;
-        public event QueryCheckStateByValueEventHandler QueryCheckStateByValue;
         internal void RaiseCheckedChanged(object sender, EventArgs e) { CheckedChanged?.Invoke(sender, e); }
         internal void RaiseCheckStateChanged(object sender, EventArgs e) { CheckStateChanged?.Invoke(sender, e); }
         public override string EditorTypeName { get { return "CheckEdit"; } }
@@ -492,16 +410,7 @@ namespace DevExpress.XtraEditors.Repository
     public class CheckBoxOptions
     {
         public CheckBoxStyle Style { get; set; }
-        public Color SvgColorChecked { get; set; }
-        public Color SvgColorUnchecked { get; set; }
         public Size SvgImageSize { get; set; }
-    }
-    public delegate void QueryCheckStateByValueEventHandler(object sender, QueryCheckStateByValueEventArgs e);
-    public class QueryCheckStateByValueEventArgs : EventArgs
-    {
-        public object Value { get; set; }
-        public CheckState CheckState { get; set; }
-        public bool Handled { get; set; }
     }
 
     public class RepositoryItemToggleSwitch : RepositoryItemCheckEdit
@@ -525,10 +434,7 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemRadioGroup() { Items.CollectionChanged += (s, e) => OnPropertiesChanged(); }
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
         public int Columns { get { return columns; } set { columns = value; OnPropertiesChanged(); } }
-        public bool EnableFocusRect { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
-        public RadioGroupItemsLayout ItemsLayout { get; set; }
-        public int ItemHorzAlignment { get; set; }
         public event EventHandler SelectedIndexChanged;
         internal void RaiseSelectedIndexChanged(object sender, EventArgs e) { SelectedIndexChanged?.Invoke(sender, e); }
         public override string EditorTypeName { get { return "RadioGroup"; } }
@@ -540,7 +446,12 @@ namespace DevExpress.XtraEditors.Repository
             if (item is RepositoryItemRadioGroup r) { Items.Clear(); foreach (var i in r.Items) Items.Add(i); columns = r.columns; SelectedIndexChanged = r.SelectedIndexChanged; }
         }
     }
-    public enum RadioGroupItemsLayout { Default, Column, Flow }
+
+    public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
+    {
+        public override string EditorTypeName { get { return "LookUpEdit"; } }
+        protected override BaseEdit CreateEditorCore() { return new LookUpEdit(); }
+    }
 
     public class RepositoryItemPictureEdit : RepositoryItem
     {
@@ -548,46 +459,21 @@ namespace DevExpress.XtraEditors.Repository
         public PictureSizeMode SizeMode { get { return sizeMode; } set { sizeMode = value; OnPropertiesChanged(); } }
         public bool ShowMenu { get; set; } = true;
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
-        public bool ShowZoomSubMenu { get; set; }
-        public bool ShowScrollBars { get; set; }
         public HorzAlignment PictureAlignment { get; set; }
-        public int ZoomPercent { get; set; } = 100;
-        public DefaultBoolean ShowEditMenuItem { get; set; }
-        public PictureStoreMode PictureStoreMode { get; set; }
         public override string EditorTypeName { get { return "PictureEdit"; } }
         protected override BaseEdit CreateEditorCore() { return new TextEdit(); }
         protected override string FormatValue(FormatInfo format, object editValue) { return editValue is Image || editValue is byte[] ? "" : base.FormatValue(format, editValue); }
     }
-    public enum PictureStoreMode { Default, Image, ByteArray }
 
     public class RepositoryItemProgressBar : RepositoryItem
     {
         public int Minimum { get; set; }
         public int Maximum { get; set; } = 100;
         public int Step { get; set; } = 10;
-        public bool ShowTitle { get; set; }
-        public bool PercentView { get; set; } = true;
-        public Color StartColor { get; set; }
-        public Color EndColor { get; set; }
-        public ProgressViewStyle ProgressViewStyle { get; set; }
         public override string EditorTypeName { get { return "ProgressBarControl"; } }
     }
-    public enum ProgressViewStyle { Broken, Solid }
 
-    public class RepositoryItemMarqueeProgressBar : RepositoryItemProgressBar
-    {
-        public int MarqueeAnimationSpeed { get; set; } = 100;
-        public bool Stopped { get; set; }
-    }
 
-    public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
-    {
-        public Color LinkColor { get; set; }
-        public string Caption { get; set; }
-        public bool SingleClick { get; set; }
-        protected override ButtonPredefines? DefaultButtonKind { get { return null; } }
-        public event EventHandler OpenLink;
-    }
 
     public class RepositoryItemLookUpEditBase : RepositoryItemPopupBase
     {
@@ -598,8 +484,6 @@ namespace DevExpress.XtraEditors.Repository
         string displayMember = "", valueMember = "";
         public int DropDownRows { get; set; } = 7;
         public bool ShowFooter { get; set; } = true;
-        public bool ShowHeader { get; set; } = true;
-        public Controls.TextEditStyles SearchMode { get; set; }
         /// <summary>Rows of the data source (a list, a DataTable or a DataView).</summary>
         internal IList GetRows()
         {
@@ -620,75 +504,10 @@ namespace DevExpress.XtraEditors.Repository
             foreach (var r in GetRows()) if (Equals(GetMember(r, ValueMember), keyValue)) return GetMember(r, DisplayMember);
             return null;
         }
-        public object GetKeyValue(int index) { var rows = GetRows(); return index >= 0 && index < rows.Count ? GetMember(rows[index], ValueMember) : null; }
         protected override string FormatValue(FormatInfo format, object editValue) { var d = GetDisplayValueByKeyValue(editValue); return d != null ? Convert.ToString(d) : base.FormatValue(format, editValue); }
     }
 
-    public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
-    {
-        public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
-        public override string EditorTypeName { get { return "LookUpEdit"; } }
-        protected override BaseEdit CreateEditorCore() { return new LookUpEdit(); }
-        public BestFitMode BestFitMode { get; set; }
-        public void PopulateColumns() { }
-        public void ForceInitialize() { }
-    }
-    public enum BestFitMode { None, BestFit, BestFitResizePopup }
-    public class LookUpColumnInfo
-    {
-        public LookUpColumnInfo() { }
-        public LookUpColumnInfo(string fieldName) { FieldName = fieldName; }
-        public LookUpColumnInfo(string fieldName, string caption) : this(fieldName) { Caption = caption; }
-        public LookUpColumnInfo(string fieldName, string caption, int width) : this(fieldName, caption) { Width = width; }
-        public string FieldName { get; set; }
-        public string Caption { get; set; }
-        public int Width { get; set; }
-        public bool Visible { get; set; } = true;
-        public string FormatString { get; set; }
-        public FormatType FormatType { get; set; }
-    }
-    public class LookUpColumnInfoCollection : Collection<LookUpColumnInfo>
-    {
-        public void AddRange(LookUpColumnInfo[] columns) { foreach (var c in columns) Add(c); }
-        public LookUpColumnInfo this[string fieldName] { get { foreach (var c in this) if (c.FieldName == fieldName) return c; return null; } }
-    }
 
-    public class RepositoryItemTrackBar : RepositoryItem
-    {
-        public int Minimum { get; set; }
-        public int Maximum { get; set; } = 10;
-        public int SmallChange { get; set; } = 1;
-        public int LargeChange { get; set; } = 5;
-        public TickStyle TickStyle { get; set; } = TickStyle.BottomRight;
-        public int TickFrequency { get; set; } = 1;
-        public bool ShowValueToolTip { get; set; }
-        public Orientation Orientation { get; set; }
-    }
 
-    public class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase
-    {
-        public PopupContainerControl PopupControl { get; set; }
-        public bool CloseOnOuterMouseClick { get; set; } = true;
-        public event QueryResultValueEventHandler QueryResultValue;
-        public event QueryDisplayTextEventHandler QueryDisplayText;
-    }
-    public delegate void QueryResultValueEventHandler(object sender, QueryResultValueEventArgs e);
-    public class QueryResultValueEventArgs : EventArgs { public object Value { get; set; } }
-    public delegate void QueryDisplayTextEventHandler(object sender, QueryDisplayTextEventArgs e);
-    public class QueryDisplayTextEventArgs : EventArgs
-    {
-        public QueryDisplayTextEventArgs(object value, string text) { EditValue = value; DisplayText = text; }
-        public object EditValue { get; }
-        public string DisplayText { get; set; }
-    }
 
-    public class RepositoryItemColorEdit : RepositoryItemPopupBase
-    {
-        public bool ShowSystemColors { get; set; } = true;
-        public bool ShowWebColors { get; set; } = true;
-        public bool StoreColorAsInteger { get; set; }
-    }
-    public class RepositoryItemColorPickEdit : RepositoryItemColorEdit { }
-    public class RepositoryItemFontEdit : RepositoryItemComboBox { }
-    public class RepositoryItemCalcEdit : RepositoryItemPopupBase { public int Precision { get; set; } = 6; }
 }
