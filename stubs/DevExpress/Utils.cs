@@ -107,23 +107,13 @@ namespace DevExpress.Utils
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
         public ImageCollectionImages Images { get; } = new ImageCollectionImages();
-        public Size ImageSize { get; set; } = new Size(16, 16);
         public ImageCollectionStreamer ImageStream
         {
             get { var s = new ImageCollectionStreamer(); s.Images.AddRange(Images); return s; }
             set { if (value != null) { Images.Clear(); Images.AddRange(value.Images); } }
         }
-        public void AddImage(Image image) { Images.Add(image); }
-        public void AddImage(Image image, string key) { Images.Add(image, key); }
         public void BeginInit() { }
         public void EndInit() { }
-        public static implicit operator ImageList(ImageCollection c)
-        {
-            if (c == null) return null;
-            var l = new ImageList { ImageSize = c.ImageSize };
-            foreach (var i in c.Images) if (i != null) l.Images.Add(i);
-            return l;
-        }
     }
 
 
@@ -137,7 +127,6 @@ namespace DevExpress.Utils
         public int ImageIndex { get; set; } = -1;
         public Svg.SvgImage SvgImage { get { return svgImage; } set { svgImage = value; Changed?.Invoke(this, EventArgs.Empty); } }
         Svg.SvgImage svgImage;
-        public Size SvgImageSize { get; set; }
     }
 
     /// <summary>Mouse arguments that a handler can mark handled.</summary>
@@ -187,7 +176,6 @@ namespace DevExpress.Utils
         public SuperToolTip SuperTip { get; set; }
         public bool Show { get; set; } = true;
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceTitle { get; } = new AppearanceObject();
     }
     public delegate void ToolTipControllerBeforeShowEventHandler(object sender, ToolTipControllerShowEventArgs e);
 
@@ -231,12 +219,8 @@ namespace DevExpress.Utils
         public ToolTipController(IContainer container) { container?.Add(this); }
         public static ToolTipController DefaultController { get { return defaultController ?? (defaultController = new ToolTipController()); } }
         public int AutoPopDelay { get { return tip.AutoPopDelay; } set { tip.AutoPopDelay = value; } }
-        public int InitialDelay { get { return tip.InitialDelay; } set { tip.InitialDelay = value; } }
-        public int ReshowDelay { get { return tip.ReshowDelay; } set { tip.ReshowDelay = value; } }
-        public bool Active { get { return tip.Active; } set { tip.Active = value; } }
         public bool AllowHtmlText { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceTitle { get; } = new AppearanceObject();
         public event ToolTipControllerBeforeShowEventHandler BeforeShow;
         readonly Dictionary<Control, SuperToolTip> superTips = new Dictionary<Control, SuperToolTip>();
         public void SetToolTip(Control control, string text) { ShowFor(control, text, null); }
@@ -270,7 +254,6 @@ namespace DevExpress.Utils
             var text = e.SuperTip != null ? e.SuperTip.GetText() : e.ToolTip;
             tip.Show(string.IsNullOrEmpty(text) ? " " : text, f, f.PointToClient(Cursor.Position + new Size(12, 16)), AutoPopDelay > 0 ? AutoPopDelay : 5000);
         }
-        public void HideHint() { var f = Form.ActiveForm; if (f != null) tip.Hide(f); }
         protected override void Dispose(bool disposing) { if (disposing) tip.Dispose(); base.Dispose(disposing); }
     }
 

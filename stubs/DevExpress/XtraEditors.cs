@@ -31,7 +31,6 @@ namespace DevExpress.XtraEditors
     public class FormatConditionIconSetIcon
     {
         public Image Icon { get; set; }
-        public string PredefinedName { get; set; }
         public decimal Value { get; set; }
         public FormatConditionComparisonType ValueComparison { get; set; }
     }
@@ -129,9 +128,6 @@ namespace DevExpress.XtraEditors
             ImageOptions.Changed += (s, e) => { Image = ImageOptions.Image; };
         }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
-        public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
         public LabelControlImageOptions ImageOptions { get; } = new LabelControlImageOptions();
         public object StyleController { get; set; }
         public bool AllowHtmlString { get; set; }
@@ -151,7 +147,6 @@ namespace DevExpress.XtraEditors
             }
         }
         ToolTipController toolTipController;
-        public string ToolTipTitle { get; set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
         public new BorderStyles BorderStyle
         {
@@ -194,9 +189,6 @@ namespace DevExpress.XtraEditors
             UseVisualStyleBackColor = true;
         }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
-        public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
         public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
         public object StyleController { get; set; }
         public BorderStyles ButtonStyle { get; set; }
@@ -260,9 +252,7 @@ namespace DevExpress.XtraEditors
         public GroupStyle GroupStyle { get; set; }
         public bool ShowCaption { get { return showCaption; } set { showCaption = value; Invalidate(); } }
         bool showCaption = true;
-        public Locations CaptionLocation { get; set; }
         public BorderStyles BorderStyle { get; set; }
-        public bool AllowHtmlText { get; set; }
         public override string Text { get { return base.Text; } set { base.Text = value; } }
         public void BeginInit() { }
         public void EndInit() { }
@@ -287,7 +277,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public GroupStyle GroupStyle { get; set; }
-        public Locations CaptionLocation { get; set; }
         public BorderStyles BorderStyle { get; set; }
     }
 
@@ -329,7 +318,7 @@ namespace DevExpress.XtraEditors
                 if (splitterPosition < 0 || IsHandleCreated) return fixedPanel == SplitFixedPanel.Panel2 ? (Orientation == Orientation.Vertical ? Width : Height) - SplitterDistance - SplitterWidth : SplitterDistance;
                 return splitterPosition;
             }
-            set { splitterPosition = value; ApplyPosition(); SplitterPositionChanged?.Invoke(this, EventArgs.Empty); }
+            set { splitterPosition = value; ApplyPosition(); }
         }
         void ApplyPosition()
         {
@@ -349,13 +338,8 @@ namespace DevExpress.XtraEditors
             Panel1.Controls.AddRange(b.ToArray()); Panel2.Controls.AddRange(a.ToArray());
             var t = Panel1.Text; Panel1.Text = Panel2.Text; Panel2.Text = t;
         }
-        public void SetPanelCollapsed(bool collapsed)
-        {
-            if (CollapsePanel == SplitCollapsePanel.Panel1) Panel1Collapsed = collapsed; else if (CollapsePanel == SplitCollapsePanel.Panel2) Panel2Collapsed = collapsed;
-        }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
-        public event EventHandler SplitterPositionChanged;
     }
 
 
@@ -367,11 +351,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
         public object StyleController { get; set; }
-        public object GetItem(int index) { return index >= 0 && index < Items.Count ? Items[index] : null; }
-        public object GetItemValue(int index) { var i = GetItem(index); return i is ListBoxItem l ? l.Value : i; }
-        public new string GetItemText(object item) { return item is ListBoxItem ? item.ToString() : base.GetItemText(item); }
-        public string GetItemText(int index) { return GetItemText(GetItem(index)); }
-        public int IndexFromPoint(int x, int y) { return IndexFromPoint(new Point(x, y)); }
         public void BeginInit() { }
         public void EndInit() { }
     }

@@ -44,30 +44,8 @@ namespace DevExpress.XtraEditors.Controls
         public ClosedEventArgs(PopupCloseMode closeMode) { CloseMode = closeMode; }
         public PopupCloseMode CloseMode { get; }
     }
-    public delegate void CloseUpEventHandler(object sender, CloseUpEventArgs e);
-    public class CloseUpEventArgs : EventArgs
-    {
-        public CloseUpEventArgs(object value, bool accept = true, PopupCloseMode closeMode = PopupCloseMode.Normal) { Value = value; AcceptValue = accept; CloseMode = closeMode; }
-        public object Value { get; set; }
-        public bool AcceptValue { get; set; }
-        public PopupCloseMode CloseMode { get; }
-    }
 
-    public delegate void CustomDisplayTextEventHandler(object sender, CustomDisplayTextEventArgs e);
-    public class CustomDisplayTextEventArgs : EventArgs
-    {
-        public CustomDisplayTextEventArgs(object value, string displayText) { Value = value; DisplayText = displayText; }
-        public object Value { get; }
-        public string DisplayText { get; set; }
-    }
 
-    public delegate void ConvertEditValueEventHandler(object sender, ConvertEditValueEventArgs e);
-    public class ConvertEditValueEventArgs : EventArgs
-    {
-        public ConvertEditValueEventArgs(object value) { Value = value; }
-        public object Value { get; set; }
-        public bool Handled { get; set; }
-    }
 
     public delegate void BaseContainerValidateEditorEventHandler(object sender, BaseContainerValidateEditorEventArgs e);
     public class BaseContainerValidateEditorEventArgs : EventArgs
@@ -93,7 +71,7 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, EditorButtonImageOptions imageOptions,
             object shortcut, SerializableAppearanceObject appearance, SerializableAppearanceObject appearanceHovered, SerializableAppearanceObject appearancePressed,
             SerializableAppearanceObject appearanceDisabled, string toolTip, object tag, SuperToolTip superTip, object toolTipAnchor)
-            : this(kind, caption, width, enabled, visible, imageOptions, appearance, toolTip, tag, superTip) { IsLeft = isLeft; }
+            : this(kind, caption, width, enabled, visible, imageOptions, appearance, toolTip, tag, superTip) { }
         ButtonPredefines kind; string caption = ""; bool enabled = true, visible = true;
         void Changed() { Collection?.OnButtonChanged(this); }
         public ButtonPredefines Kind { get { return kind; } set { kind = value; Changed(); } }
@@ -101,7 +79,6 @@ namespace DevExpress.XtraEditors.Controls
         public int Width { get; set; } = -1;
         public bool Enabled { get { return enabled; } set { enabled = value; Changed(); } }
         public bool Visible { get { return visible; } set { visible = value; Changed(); } }
-        public bool IsLeft { get; set; }
         public object Tag { get; set; }
         public string ToolTip { get; set; }
         public SuperToolTip SuperTip { get; set; }
@@ -183,7 +160,6 @@ namespace DevExpress.XtraEditors.Controls
         public Image Image { get; set; }
         public int ImageIndex { get; set; } = -1;
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
-        public Size SvgImageSize { get; set; }
     }
 
     public class ImageListBoxItem : ListBoxItem
@@ -242,7 +218,6 @@ namespace DevExpress.XtraEditors.Mask
         public bool ShowPlaceHolders { get; set; } = true;
         public bool IgnoreMaskBlank { get; set; } = true;
         public bool SaveLiteral { get; set; } = true;
-        public bool BeepOnError { get; set; }
         public AutoCompleteType AutoComplete { get; set; }
         public void Assign(MaskProperties m) { MaskType = m.MaskType; EditMask = m.EditMask; UseMaskAsDisplayFormat = m.UseMaskAsDisplayFormat; ShowPlaceHolders = m.ShowPlaceHolders; IgnoreMaskBlank = m.IgnoreMaskBlank; SaveLiteral = m.SaveLiteral; AutoComplete = m.AutoComplete; }
     }

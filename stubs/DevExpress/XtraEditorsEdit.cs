@@ -45,25 +45,11 @@ namespace DevExpress.XtraEditors
         public object MenuManager { get; set; }
         public BorderStyles BorderStyle { get { return Properties.BorderStyle; } set { Properties.BorderStyle = value; } }
         public UserLookAndFeel LookAndFeel { get; }
-        public virtual string EditorTypeName { get { return Properties.EditorTypeName; } }
-        public bool IsModified { get; set; }
         public bool ReadOnly { get { return Properties.ReadOnly; } set { Properties.ReadOnly = value; } }
-        public bool EnterMoveNextControl { get; set; }
         public object OldEditValue { get; private set; }
-        public string ErrorText { get { return errorText; } set { errorText = value; Invalidate(); } }
-        string errorText;
-        public ErrorIconAlignment ErrorIconAlignment { get; set; }
-        public string ToolTip { get; set; }
-        public string ToolTipTitle { get; set; }
-        public SuperToolTip SuperTip { get; set; }
-        public ToolTipController ToolTipController { get; set; }
-        public bool IsLoading { get { return initCount > 0; } }
 
         public event ChangingEventHandler EditValueChanging;
         public event EventHandler EditValueChanged;
-        public event ConvertEditValueEventHandler ParseEditValue;
-        public event ConvertEditValueEventHandler FormatEditValue;
-        public event CustomDisplayTextEventHandler CustomDisplayText;
 
         /// <summary>The editor's value; setting it raises EditValueChanging (Cancel keeps the old value) and EditValueChanged.</summary>
         [Bindable(true)]
@@ -89,7 +75,6 @@ namespace DevExpress.XtraEditors
             if (e.Cancel) { UpdateDisplay(); return false; }
             OldEditValue = editValue;
             editValue = e.NewValue;
-            IsModified = true;
             UpdateDisplay();
             OnEditValueChanged();
             return true;
@@ -117,7 +102,6 @@ namespace DevExpress.XtraEditors
         public virtual string GetDisplayText(object value)
         {
             var text = Properties.GetDisplayText(value);
-            if (CustomDisplayText != null) { var e = new CustomDisplayTextEventArgs(value, text); CustomDisplayText(this, e); text = e.DisplayText; }
             return text;
         }
         public virtual string DisplayText { get { return GetDisplayText(EditValue); } }
@@ -155,14 +139,12 @@ namespace DevExpress.XtraEditors
             c.DragOver += (s, e) => OnDragOver(e);
             c.DragLeave += (s, e) => OnDragLeave(e);
         }
-        protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); Properties.RaiseKeyDown(this, e); if (!e.Handled && EnterMoveNextControl && e.KeyCode == Keys.Enter) { Parent?.SelectNextControl(this, true, true, true, true); e.Handled = true; } }
+        protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); Properties.RaiseKeyDown(this, e); }
         protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); Properties.RaiseKeyUp(this, e); }
         protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); Properties.RaiseKeyPress(this, e); }
         protected override void OnMouseDown(MouseEventArgs e) { base.OnMouseDown(e); Properties.RaiseMouseDown(this, e); }
         protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); Properties.RaiseMouseUp(this, e); }
         protected override void OnMouseMove(MouseEventArgs e) { base.OnMouseMove(e); Properties.RaiseMouseMove(this, e); }
-        protected override void OnMouseEnter(EventArgs e) { base.OnMouseEnter(e); Properties.RaiseMouseEnter(this, e); }
-        protected override void OnMouseLeave(EventArgs e) { base.OnMouseLeave(e); Properties.RaiseMouseLeave(this, e); }
         protected override void OnClick(EventArgs e) { base.OnClick(e); Properties.RaiseClick(this, e); }
         protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); Properties.RaiseDoubleClick(this, e); }
         protected override void OnDragDrop(DragEventArgs e) { base.OnDragDrop(e); Properties.RaiseDragDrop(this, e); }
@@ -170,7 +152,6 @@ namespace DevExpress.XtraEditors
         protected override void OnDragOver(DragEventArgs e) { base.OnDragOver(e); Properties.RaiseDragOver(this, e); }
         protected override void OnEnter(EventArgs e) { base.OnEnter(e); Properties.RaiseEnter(this, e); }
         protected override void OnLeave(EventArgs e) { base.OnLeave(e); Properties.RaiseLeave(this, e); }
-        protected override void OnValidating(CancelEventArgs e) { base.OnValidating(e); Properties.RaiseValidating(this, e); }
         protected override void Select(bool directed, bool forward) { if (InnerControl != null && InnerControl.CanSelect) InnerControl.Select(); else base.Select(directed, forward); }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); if (InnerControl != null && InnerControl.CanFocus) InnerControl.Focus(); }
         public override bool AllowDrop { get { return base.AllowDrop; } set { base.AllowDrop = value; if (InnerControl != null) InnerControl.AllowDrop = value; } }
@@ -210,13 +191,11 @@ namespace DevExpress.XtraEditors
             {
                 updating++;
                 try { int pos = Math.Max(0, TextBox.SelectionStart - (text.Length - lastValidText.Length)); TextBox.Text = lastValidText; TextBox.SelectionStart = Math.Min(pos, lastValidText.Length); } finally { updating--; }
-                if (Properties.Mask.BeepOnError) System.Media.SystemSounds.Beep.Play();
                 return;
             }
             lastValidText = text;
             object value = text;
             if (text.Length == 0 && EditValue == null) return;
-            value = Properties.RaiseParseEditValue(value);
             SetEditValueFromText(value);
         }
         protected virtual void SetEditValueFromText(object value)
@@ -253,7 +232,7 @@ namespace DevExpress.XtraEditors
         {
             get
             {
-                var v = Properties.RaiseFormatEditValue(EditValue);
+                var v = EditValue;
                 if (v == null || v is DBNull) return "";
                 if (v is string s) return s;
                 return Properties.EditFormat.IsEmpty ? DisplayTextOf(v) : Properties.EditFormat.GetDisplayText(v);
@@ -266,25 +245,12 @@ namespace DevExpress.XtraEditors
             var t = TextBox; if (t == null) return;
             t.ReadOnly = Properties.ReadOnly || (Properties as RepositoryItemButtonEdit)?.TextEditStyle == TextEditStyles.DisableTextEditor;
             t.MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767;
-            t.PasswordChar = Properties.PasswordChar;
-            t.UseSystemPasswordChar = Properties.UseSystemPasswordChar;
-            t.CharacterCasing = Properties.CharacterCasing;
             t.BorderStyle = Properties.BorderStyle == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
             if (Properties.Appearance.Options.UseTextOptions || Properties.Appearance.TextOptions.HAlignment != HorzAlignment.Default) t.TextAlign = AppearanceHelper.HAlign(Properties.Appearance.TextOptions.HAlignment);
         }
-        protected override void OnEnter(EventArgs e) { base.OnEnter(e); UpdateDisplay(); if (Properties.AutoSelectAllOnFocus) SelectAll(); }
+        protected override void OnEnter(EventArgs e) { base.OnEnter(e); UpdateDisplay(); }
         protected override void OnLeave(EventArgs e) { base.OnLeave(e); UpdateDisplay(); }
         public int SelectionStart { get { return TextBox?.SelectionStart ?? 0; } set { if (TextBox != null) TextBox.SelectionStart = value; } }
-        public int SelectionLength { get { return TextBox?.SelectionLength ?? 0; } set { if (TextBox != null) TextBox.SelectionLength = value; } }
-        public string SelectedText { get { return TextBox?.SelectedText ?? ""; } set { if (TextBox != null) TextBox.SelectedText = value; } }
-        public void Select(int start, int length) { TextBox?.Select(start, length); }
-        public void DeselectAll() { TextBox?.DeselectAll(); }
-        public void Copy() { TextBox?.Copy(); }
-        public void Paste() { TextBox?.Paste(); }
-        public void Cut() { TextBox?.Cut(); }
-        public void Undo() { TextBox?.Undo(); }
-        public void ScrollToCaret() { TextBox?.ScrollToCaret(); }
-        public bool CanUndo { get { return TextBox?.CanUndo ?? false; } }
         public override string Text { get { return TextBox != null && updating == 0 && EditValue is string ? TextBox.Text : DisplayText; } set { EditValue = value; } }
     }
 
@@ -315,7 +281,6 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemButtonEdit(); }
         public new RepositoryItemButtonEdit Properties { get { return (RepositoryItemButtonEdit)base.Properties; } }
         public event ButtonPressedEventHandler ButtonClick;
-        public event ButtonPressedEventHandler ButtonPressed;
         /// <summary>Whether the hosted control draws this kind of button itself (a combo box's arrow).</summary>
         protected virtual bool IsOwnButton(EditorButton b) { return false; }
         protected override void ApplyProperties() { base.ApplyProperties(); BuildButtons(); }
@@ -385,8 +350,7 @@ namespace DevExpress.XtraEditors
         {
             if (button == null || !Enabled) return;
             var e = new ButtonPressedEventArgs(button);
-            ButtonPressed?.Invoke(this, e);
-            ButtonClick?.Invoke(this, e);
+                        ButtonClick?.Invoke(this, e);
             Properties.RaiseButtonClick(this, e);
             OnButtonPressed(button);
         }
@@ -399,18 +363,11 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPopupBase(); }
         public new RepositoryItemPopupBase Properties { get { return (RepositoryItemPopupBase)base.Properties; } }
         public event ClosedEventHandler Closed;
-        public event CloseUpEventHandler CloseUp;
-        public event CancelEventHandler QueryPopUp;
-        public event CancelEventHandler QueryCloseUp;
         public event EventHandler Popup;
-        public bool IsPopupOpen { get; protected set; }
-        protected bool RaiseQueryPopUp() { var e = new CancelEventArgs(); QueryPopUp?.Invoke(this, e); return !e.Cancel && Properties.RaiseQueryPopUp(this); }
-        protected void RaisePopup() { IsPopupOpen = true; Popup?.Invoke(this, EventArgs.Empty); Properties.RaisePopup(this); }
+        protected bool RaiseQueryPopUp() { return true; }
+        protected void RaisePopup() { Popup?.Invoke(this, EventArgs.Empty); Properties.RaisePopup(this); }
         protected void RaiseClosed(PopupCloseMode mode)
         {
-            IsPopupOpen = false;
-            var cu = new CloseUpEventArgs(EditValue, true, mode);
-            CloseUp?.Invoke(this, cu); Properties.RaiseCloseUp(this, cu);
             var e = new ClosedEventArgs(mode);
             Closed?.Invoke(this, e); Properties.RaiseClosed(this, e);
         }
@@ -519,7 +476,6 @@ namespace DevExpress.XtraEditors
         }
         int IndexOfValue(object v) { for (int i = 0; i < rows.Count; i++) if (Equals(RepositoryItemLookUpEditBase.GetMember(rows[i], Properties.ValueMember), v)) return i; return -1; }
         protected override void UpdateInner() { var c = ComboBox; if (c == null) return; int i = IndexOfValue(EditValue); if (i < c.Items.Count && c.SelectedIndex != i) c.SelectedIndex = i; }
-        public object GetSelectedDataRow() { int i = IndexOfValue(EditValue); return i >= 0 ? rows[i] : null; }
         public override string Text { get { return DisplayText; } set { } }
     }
 
@@ -560,7 +516,6 @@ namespace DevExpress.XtraEditors
             list.ItemCheck += (s, e) =>
             {
                 var it = (CheckedListBoxItem)list.Items[e.Index];
-                Properties.RaiseItemCheck(this, e);
                 it.CheckState = e.NewValue;
             };
             dropDown = new ToolStripDropDown { Padding = Padding.Empty };
@@ -590,13 +545,12 @@ namespace DevExpress.XtraEditors
             p.CloseUp += (s, e) => RaiseClosed(PopupCloseMode.Normal);
             return p;
         }
-        public event EventHandler DateTimeChanged;
         public DateTime DateTime
         {
             get { return EditValue is DateTime d ? d : DateTime.MinValue; }
             set { EditValue = value; }
         }
-        protected override void OnEditValueChanged() { base.OnEditValueChanged(); DateTimeChanged?.Invoke(this, EventArgs.Empty); }
+        protected override void OnEditValueChanged() { base.OnEditValueChanged(); }
         public override object EditValue
         {
             get { return base.EditValue; }
@@ -690,11 +644,9 @@ namespace DevExpress.XtraEditors
         {
             if (Properties.ReadOnly || !Enabled) return;
             if (Properties.RadioGroupIndex >= 0) { if (!Checked) Checked = true; return; }
-            if (Properties.AllowGrayed) CheckState = CheckState == CheckState.Unchecked ? CheckState.Checked : CheckState == CheckState.Checked ? CheckState.Indeterminate : CheckState.Unchecked;
-            else Checked = !Checked;
+            Checked = !Checked;
         }
         public event EventHandler CheckedChanged;
-        public event EventHandler CheckStateChanged;
         public bool Checked { get { return CheckState == CheckState.Checked; } set { CheckState = value ? CheckState.Checked : CheckState.Unchecked; } }
         public CheckState CheckState
         {
@@ -718,7 +670,6 @@ namespace DevExpress.XtraEditors
                 foreach (Control sib in Parent.Controls)
                     if (sib != this && sib is CheckEdit ce && ce.Properties.RadioGroupIndex == Properties.RadioGroupIndex && ce.Checked) ce.Checked = false;
             if (c != lastChecked) { lastChecked = c; OnCheckedChanged(); }
-            CheckStateChanged?.Invoke(this, EventArgs.Empty); Properties.RaiseCheckStateChanged(this, EventArgs.Empty);
         }
         protected virtual void OnCheckedChanged() { CheckedChanged?.Invoke(this, EventArgs.Empty); Properties.RaiseCheckedChanged(this, EventArgs.Empty); }
         protected override void ApplyProperties()
@@ -739,10 +690,7 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemToggleSwitch(); }
         public new RepositoryItemToggleSwitch Properties { get { return (RepositoryItemToggleSwitch)base.Properties; } }
         public bool IsOn { get { return Checked; } set { Checked = value; } }
-        public event EventHandler Toggled;
-        protected override void OnCheckedChanged() { base.OnCheckedChanged(); Toggled?.Invoke(this, EventArgs.Empty); }
-        protected override string CaptionText { get { return Properties.ShowText ? (Checked ? Properties.OnText : Properties.OffText) : ""; } }
-        public void Toggle() { IsOn = !IsOn; }
+                protected override string CaptionText { get { return Checked ? Properties.OnText : Properties.OffText; } }
     }
 
     /// <summary>A group of radio buttons built from Properties.Items; EditValue is the selected item's value.</summary>
@@ -831,7 +779,7 @@ namespace DevExpress.XtraEditors
             {
                 case PictureSizeMode.Stretch: case PictureSizeMode.StretchHorizontal: case PictureSizeMode.StretchVertical: p.SizeMode = PictureBoxSizeMode.StretchImage; break;
                 case PictureSizeMode.Zoom: case PictureSizeMode.Squeeze: p.SizeMode = PictureBoxSizeMode.Zoom; break;
-                default: p.SizeMode = Properties.PictureAlignment == HorzAlignment.Center || Properties.PictureAlignment == HorzAlignment.Default ? PictureBoxSizeMode.CenterImage : PictureBoxSizeMode.Normal; break;
+                default: p.SizeMode = PictureBoxSizeMode.CenterImage; break;
             }
             p.BorderStyle = Properties.BorderStyle == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
         }
@@ -859,8 +807,7 @@ namespace DevExpress.XtraEditors
             get { try { return Convert.ToInt32(EditValue ?? 0); } catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException) { return 0; } }
             set { EditValue = Math.Min(Math.Max(value, Properties.Minimum), Math.Max(Properties.Minimum, Properties.Maximum)); }
         }
-        public event EventHandler PositionChanged;
-        protected override void OnEditValueChanged() { base.OnEditValueChanged(); PositionChanged?.Invoke(this, EventArgs.Empty); }
+        protected override void OnEditValueChanged() { base.OnEditValueChanged(); }
         protected override void ApplyProperties()
         {
             var b = Bar; if (b == null) return;

@@ -34,8 +34,6 @@ namespace DevExpress.XtraEditors.Repository
         public DefaultBoolean AllowHtmlDraw { get; set; }
         public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel(null);
@@ -46,26 +44,19 @@ namespace DevExpress.XtraEditors.Repository
 
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
-        public event CustomDisplayTextEventHandler CustomDisplayText;
-        public event ConvertEditValueEventHandler ParseEditValue;
-        public event ConvertEditValueEventHandler FormatEditValue;
         public event EventHandler Click;
         public event EventHandler DoubleClick;
         public event EventHandler Enter;
         public event EventHandler Leave;
-        public event EventHandler Validating;
         public event KeyEventHandler KeyDown;
         public event KeyEventHandler KeyUp;
         public event KeyPressEventHandler KeyPress;
         public event MouseEventHandler MouseDown;
         public event MouseEventHandler MouseUp;
         public event MouseEventHandler MouseMove;
-        public event EventHandler MouseEnter;
-        public event EventHandler MouseLeave;
         public event DragEventHandler DragDrop;
         public event DragEventHandler DragEnter;
         public event DragEventHandler DragOver;
-        public event EventHandler PropertiesChanged;
 
         internal void RaiseEditValueChanged(object sender, EventArgs e) { EditValueChanged?.Invoke(sender, e); }
         internal void RaiseEditValueChanging(object sender, ChangingEventArgs e) { EditValueChanging?.Invoke(sender, e); }
@@ -79,28 +70,22 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseMouseDown(object sender, MouseEventArgs e) { MouseDown?.Invoke(sender, e); }
         internal void RaiseMouseUp(object sender, MouseEventArgs e) { MouseUp?.Invoke(sender, e); }
         internal void RaiseMouseMove(object sender, MouseEventArgs e) { MouseMove?.Invoke(sender, e); }
-        internal void RaiseMouseEnter(object sender, EventArgs e) { MouseEnter?.Invoke(sender, e); }
-        internal void RaiseMouseLeave(object sender, EventArgs e) { MouseLeave?.Invoke(sender, e); }
         internal void RaiseDragDrop(object sender, DragEventArgs e) { DragDrop?.Invoke(sender, e); }
         internal void RaiseDragEnter(object sender, DragEventArgs e) { DragEnter?.Invoke(sender, e); }
         internal void RaiseDragOver(object sender, DragEventArgs e) { DragOver?.Invoke(sender, e); }
-        internal void RaiseValidating(object sender, CancelEventArgs e) { Validating?.Invoke(sender, e); }
-        internal object RaiseParseEditValue(object value) { if (ParseEditValue == null) return value; var e = new ConvertEditValueEventArgs(value); ParseEditValue(this, e); return e.Value; }
-        internal object RaiseFormatEditValue(object value) { if (FormatEditValue == null) return value; var e = new ConvertEditValueEventArgs(value); FormatEditValue(this, e); return e.Value; }
 
-        protected internal void OnPropertiesChanged() { if (IsLoading) return; PropertiesChanged?.Invoke(this, EventArgs.Empty); OwnerEdit?.OnPropertiesChanged(); }
+        protected internal void OnPropertiesChanged() { if (IsLoading) return; OwnerEdit?.OnPropertiesChanged(); }
         public void BeginUpdate() { IsLoading = true; }
         public void EndUpdate() { IsLoading = false; OnPropertiesChanged(); }
         public void BeginInit() { }
         public void EndInit() { }
 
-        /// <summary>Text shown for a value, after the display format and the CustomDisplayText handlers.</summary>
+        /// <summary>Text shown for a value, after the display format.</summary>
         public virtual string GetDisplayText(object editValue) { return GetDisplayText(DisplayFormat, editValue); }
         public virtual string GetDisplayText(FormatInfo format, object editValue)
         {
             string text = (editValue == null || editValue is DBNull) ? NullText ?? "" : FormatValue(format, editValue);
-            if (CustomDisplayText != null) { var e = new CustomDisplayTextEventArgs(editValue, text); CustomDisplayText(this, e); text = e.DisplayText; }
-            return text;
+                        return text;
         }
         protected virtual string FormatValue(FormatInfo format, object editValue) { return format.GetDisplayText(editValue); }
 
@@ -119,7 +104,7 @@ namespace DevExpress.XtraEditors.Repository
             Name = item.Name; Tag = item.Tag; readOnly = item.readOnly; Enabled = item.Enabled; AutoHeight = item.AutoHeight; AllowFocused = item.AllowFocused;
             nullText = item.nullText; borderStyle = item.borderStyle; Appearance.Assign(item.Appearance);
             DisplayFormat.Assign(item.DisplayFormat); EditFormat.Assign(item.EditFormat);
-            EditValueChanged = item.EditValueChanged; EditValueChanging = item.EditValueChanging; CustomDisplayText = item.CustomDisplayText;
+            EditValueChanged = item.EditValueChanged; EditValueChanging = item.EditValueChanging;
             KeyDown = item.KeyDown; Click = item.Click; DragDrop = item.DragDrop; DragEnter = item.DragEnter;
         }
         public virtual RepositoryItem Clone() { var r = (RepositoryItem)Activator.CreateInstance(GetType()); r.Assign(this); return r; }
@@ -138,15 +123,10 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemTextEdit : RepositoryItem
     {
-        int maxLength; char passwordChar; CharacterCasing casing;
+        int maxLength;
         public MaskProperties Mask { get; } = new MaskProperties();
         public int MaxLength { get { return maxLength; } set { maxLength = value; OnPropertiesChanged(); } }
-        public char PasswordChar { get { return passwordChar; } set { passwordChar = value; OnPropertiesChanged(); } }
-        public bool UseSystemPasswordChar { get; set; }
-        public CharacterCasing CharacterCasing { get { return casing; } set { casing = value; OnPropertiesChanged(); } }
         public DefaultBoolean AllowNullInput { get; set; }
-        public bool HideSelection { get; set; } = true;
-        public bool AutoSelectAllOnFocus { get; set; }
         public string EditMask { get { return Mask.EditMask; } set { Mask.EditMask = value; } }
         public override string EditorTypeName { get { return "TextEdit"; } }
         protected override BaseEdit CreateEditorCore() { return new TextEdit(); }
@@ -159,7 +139,7 @@ namespace DevExpress.XtraEditors.Repository
         public override void Assign(RepositoryItem item)
         {
             base.Assign(item);
-            if (item is RepositoryItemTextEdit t) { Mask.Assign(t.Mask); maxLength = t.maxLength; passwordChar = t.passwordChar; casing = t.casing; AllowNullInput = t.AllowNullInput; }
+            if (item is RepositoryItemTextEdit t) { Mask.Assign(t.Mask); maxLength = t.maxLength; AllowNullInput = t.AllowNullInput; }
         }
     }
 
@@ -198,8 +178,7 @@ namespace DevExpress.XtraEditors.Repository
         public TextEditStyles TextEditStyle { get { return textEditStyle; } set { textEditStyle = value; OnPropertiesChanged(); } }
         public BorderStyles ButtonsStyle { get; set; }
         public event ButtonPressedEventHandler ButtonClick;
-        public event ButtonPressedEventHandler ButtonPressed;
-        internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) { ButtonPressed?.Invoke(sender, e); ButtonClick?.Invoke(sender, e); }
+        internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) { ButtonClick?.Invoke(sender, e); }
         public override string EditorTypeName { get { return "ButtonEdit"; } }
         protected override BaseEdit CreateEditorCore() { return new ButtonEdit(); }
         public override void Assign(RepositoryItem item)
@@ -207,8 +186,8 @@ namespace DevExpress.XtraEditors.Repository
             base.Assign(item);
             if (item is RepositoryItemButtonEdit b)
             {
-                textEditStyle = b.textEditStyle; ButtonClick = b.ButtonClick; ButtonPressed = b.ButtonPressed;
-                Buttons.Clear(); foreach (var x in b.Buttons) Buttons.Add(new EditorButton(x.Kind) { Caption = x.Caption, Width = x.Width, Enabled = x.Enabled, Visible = x.Visible, Tag = x.Tag, ImageOptions = x.ImageOptions, ToolTip = x.ToolTip, IsLeft = x.IsLeft });
+                textEditStyle = b.textEditStyle; ButtonClick = b.ButtonClick;
+                Buttons.Clear(); foreach (var x in b.Buttons) Buttons.Add(new EditorButton(x.Kind) { Caption = x.Caption, Width = x.Width, Enabled = x.Enabled, Visible = x.Visible, Tag = x.Tag, ImageOptions = x.ImageOptions, ToolTip = x.ToolTip });
             }
         }
     }
@@ -216,21 +195,15 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
         public bool PopupSizeable { get; set; } = true;
-        public PopupCloseMode PopupCloseMode { get; set; }
         public event ClosedEventHandler Closed;
-        public event CloseUpEventHandler CloseUp;
-        public event CancelEventHandler QueryPopUp;
-        public event CancelEventHandler QueryCloseUp;
         public event EventHandler Popup;
         internal void RaiseClosed(object sender, ClosedEventArgs e) { Closed?.Invoke(sender, e); }
-        internal void RaiseCloseUp(object sender, CloseUpEventArgs e) { CloseUp?.Invoke(sender, e); }
-        internal bool RaiseQueryPopUp(object sender) { var e = new CancelEventArgs(); QueryPopUp?.Invoke(sender, e); return !e.Cancel; }
         internal void RaisePopup(object sender) { Popup?.Invoke(sender, EventArgs.Empty); }
         protected override ButtonPredefines? DefaultButtonKind { get { return ButtonPredefines.Combo; } }
         public override void Assign(RepositoryItem item)
         {
             base.Assign(item);
-            if (item is RepositoryItemPopupBase p) { Closed = p.Closed; CloseUp = p.CloseUp; QueryPopUp = p.QueryPopUp; Popup = p.Popup; PopupSizeable = p.PopupSizeable; }
+            if (item is RepositoryItemPopupBase p) { Closed = p.Closed; Popup = p.Popup; PopupSizeable = p.PopupSizeable; }
         }
     }
 
@@ -275,8 +248,6 @@ namespace DevExpress.XtraEditors.Repository
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
         public int DropDownRows { get; set; } = 7;
-        public event ItemCheckEventHandler ItemCheck;
-        internal void RaiseItemCheck(object sender, ItemCheckEventArgs e) { ItemCheck?.Invoke(sender, e); }
         public override string EditorTypeName { get { return "CheckedComboBoxEdit"; } }
         protected override BaseEdit CreateEditorCore() { return new CheckedComboBoxEdit(); }
         public string GetCheckedItemsText()
@@ -288,7 +259,7 @@ namespace DevExpress.XtraEditors.Repository
         public override void Assign(RepositoryItem item)
         {
             base.Assign(item);
-            if (item is RepositoryItemCheckedComboBoxEdit c) { Items.Clear(); foreach (var i in c.Items) Items.Add(i); SeparatorChar = c.SeparatorChar; EditValueType = c.EditValueType; ItemCheck = c.ItemCheck; }
+            if (item is RepositoryItemCheckedComboBoxEdit c) { Items.Clear(); foreach (var i in c.Items) Items.Add(i); SeparatorChar = c.SeparatorChar; EditValueType = c.EditValueType; }
         }
     }
 
@@ -304,8 +275,7 @@ namespace DevExpress.XtraEditors.Repository
         public CheckedListBoxItem this[object value] { get { foreach (var i in this) if (Equals(i.Value, value)) return i; return null; } }
         public void BeginUpdate() { }
         public void EndUpdate() { Changed(); }
-        public IEnumerable<CheckedListBoxItem> GetCheckedItems() { foreach (var i in this) if (i.CheckState == CheckState.Checked) yield return i; }
-        public List<object> GetCheckedValues() { var l = new List<object>(); foreach (var i in GetCheckedItems()) l.Add(i.Value); return l; }
+        public List<object> GetCheckedValues() { var l = new List<object>(); foreach (var i in this) if (i.CheckState == CheckState.Checked) l.Add(i.Value); return l; }
         protected override void InsertItem(int index, CheckedListBoxItem item) { base.InsertItem(index, item); Changed(); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); Changed(); }
         protected override void ClearItems() { base.ClearItems(); Changed(); }
@@ -382,35 +352,30 @@ namespace DevExpress.XtraEditors.Repository
         public int RadioGroupIndex { get { return radioGroupIndex; } set { radioGroupIndex = value; OnPropertiesChanged(); } }
         public object ValueChecked { get; set; } = true;
         public object ValueUnchecked { get; set; } = false;
-        public object ValueGrayed { get; set; }
-        public bool AllowGrayed { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
         public CheckBoxOptions CheckBoxOptions { get; } = new CheckBoxOptions();
         public object Images { get; set; }
         public event EventHandler CheckedChanged;
-        public event EventHandler CheckStateChanged;
         internal void RaiseCheckedChanged(object sender, EventArgs e) { CheckedChanged?.Invoke(sender, e); }
-        internal void RaiseCheckStateChanged(object sender, EventArgs e) { CheckStateChanged?.Invoke(sender, e); }
         public override string EditorTypeName { get { return "CheckEdit"; } }
         protected override BaseEdit CreateEditorCore() { return new CheckEdit(); }
         public CheckState GetStateByValue(object value)
         {
             if (Equals(value, ValueChecked) || (value is bool b && b && ValueChecked is bool)) return CheckState.Checked;
             if (Equals(value, ValueUnchecked) || value == null || value is DBNull || (value is bool b2 && !b2 && ValueUnchecked is bool)) return CheckState.Unchecked;
-            return AllowGrayed ? CheckState.Indeterminate : CheckState.Unchecked;
+            return CheckState.Unchecked;
         }
-        public object GetValueByState(CheckState state) { return state == CheckState.Checked ? ValueChecked : state == CheckState.Unchecked ? ValueUnchecked : ValueGrayed; }
+        public object GetValueByState(CheckState state) { return state == CheckState.Checked ? ValueChecked : ValueUnchecked; }
         protected override string FormatValue(FormatInfo format, object editValue) { return GetStateByValue(editValue) == CheckState.Checked ? "Checked" : "Unchecked"; }
         public override void Assign(RepositoryItem item)
         {
             base.Assign(item);
-            if (item is RepositoryItemCheckEdit c) { caption = c.caption; checkStyle = c.checkStyle; radioGroupIndex = c.radioGroupIndex; ValueChecked = c.ValueChecked; ValueUnchecked = c.ValueUnchecked; ValueGrayed = c.ValueGrayed; AllowGrayed = c.AllowGrayed; CheckedChanged = c.CheckedChanged; }
+            if (item is RepositoryItemCheckEdit c) { caption = c.caption; checkStyle = c.checkStyle; radioGroupIndex = c.radioGroupIndex; ValueChecked = c.ValueChecked; ValueUnchecked = c.ValueUnchecked; CheckedChanged = c.CheckedChanged; }
         }
     }
     public class CheckBoxOptions
     {
         public CheckBoxStyle Style { get; set; }
-        public Size SvgImageSize { get; set; }
     }
 
     public class RepositoryItemToggleSwitch : RepositoryItemCheckEdit
@@ -418,7 +383,6 @@ namespace DevExpress.XtraEditors.Repository
         string onText = "On", offText = "Off";
         public string OnText { get { return onText; } set { onText = value; OnPropertiesChanged(); } }
         public string OffText { get { return offText; } set { offText = value; OnPropertiesChanged(); } }
-        public bool ShowText { get; set; } = true;
         public override string EditorTypeName { get { return "ToggleSwitch"; } }
         protected override BaseEdit CreateEditorCore() { return new ToggleSwitch(); }
         public override void Assign(RepositoryItem item)
@@ -459,7 +423,6 @@ namespace DevExpress.XtraEditors.Repository
         public PictureSizeMode SizeMode { get { return sizeMode; } set { sizeMode = value; OnPropertiesChanged(); } }
         public bool ShowMenu { get; set; } = true;
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
-        public HorzAlignment PictureAlignment { get; set; }
         public override string EditorTypeName { get { return "PictureEdit"; } }
         protected override BaseEdit CreateEditorCore() { return new TextEdit(); }
         protected override string FormatValue(FormatInfo format, object editValue) { return editValue is Image || editValue is byte[] ? "" : base.FormatValue(format, editValue); }
