@@ -46,6 +46,8 @@ namespace DevExpress.XtraEditors
         public BorderStyles BorderStyle { get { return Properties.BorderStyle; } set { Properties.BorderStyle = value; } }
         public UserLookAndFeel LookAndFeel { get; }
         public bool ReadOnly { get { return Properties.ReadOnly; } set { Properties.ReadOnly = value; } }
+        public bool IsModified { get; set; }
+        public bool InplaceType { get; set; }
         public object OldEditValue { get; private set; }
 
         public event ChangingEventHandler EditValueChanging;
@@ -75,6 +77,7 @@ namespace DevExpress.XtraEditors
             if (e.Cancel) { UpdateDisplay(); return false; }
             OldEditValue = editValue;
             editValue = e.NewValue;
+            IsModified = true;
             UpdateDisplay();
             OnEditValueChanged();
             return true;
