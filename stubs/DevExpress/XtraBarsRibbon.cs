@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraBars.Ribbon
 {
@@ -20,13 +21,11 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonCustomizationMenuEventArgs : EventArgs
     {
         public bool ShowCustomizationMenu { get; set; } = true;
-        public BarItemLink Link { get; set; }
     }
 
     public class RibbonQuickAccessToolbar
     {
         public bool ShowCustomizeItem { get; set; }
-        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection(null);
     }
 
     public class RibbonPageGroupImageOptions { public Image Image { get; set; } }
@@ -41,12 +40,10 @@ namespace DevExpress.XtraBars.Ribbon
         public string Text { get; set; }
         public string Name { get; set; }
         public bool Visible { get => visible; set { visible = value; Page?.Ribbon?.Rebuild(); } }
-        public bool Enabled { get; set; } = true;
         public bool ShowCaptionButton { get; set; }
         public bool AllowTextClipping { get; set; }
         public RibbonPageGroupItemsLayout ItemsLayout { get; set; }
         public RibbonPageGroupImageOptions ImageOptions { get; } = new RibbonPageGroupImageOptions();
-        public object Tag { get; set; }
     }
 
     public class RibbonPageGroupCollection : List<RibbonPageGroup>
@@ -68,8 +65,6 @@ namespace DevExpress.XtraBars.Ribbon
         public string Text { get; set; }
         public string Name { get; set; }
         public bool Visible { get => visible; set { visible = value; Ribbon?.Rebuild(); } }
-        public object Tag { get; set; }
-        public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
     }
 
     public class RibbonPageCollection : List<RibbonPage>
@@ -84,7 +79,7 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonControl : Panel, ISupportInitialize
     {
         readonly ToolStrip headers = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden };
-        readonly ToolStrip strip = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, ImageScalingSize = new Size(32, 32) };
+        readonly ToolStrip strip = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, LayoutStyle = ToolStripLayoutStyle.Flow };
         readonly Dictionary<BarItemLink, ToolStripItem> made = new Dictionary<BarItemLink, ToolStripItem>();
         RibbonPage selected; bool minimized; int initCount;
 
@@ -110,11 +105,8 @@ namespace DevExpress.XtraBars.Ribbon
         public bool AllowKeyTips { get; set; }
         public bool AutoSizeItems { get; set; }
         public bool ShowToolbarCustomizeItem { get; set; }
-        public bool ShowExpandCollapseButton { get; set; }
         public DefaultBoolean ShowApplicationButton { get; set; }
         public DefaultBoolean ShowDisplayOptionsMenuButton { get; set; }
-        public DefaultBoolean ShowQatLocationSelector { get; set; }
-        public bool ShowSearchItem { get; set; }
         public ShowPageHeadersMode ShowPageHeadersMode { get; set; }
         public RibbonQuickAccessToolbarLocation ToolbarLocation { get; set; }
         public RibbonControlStyle RibbonStyle { get; set; }
@@ -160,8 +152,20 @@ namespace DevExpress.XtraBars.Ribbon
                 }
             foreach (var l in CaptionBarItemLinks) { var t = Make(l); t.Alignment = ToolStripItemAlignment.Right; strip.Items.Add(t); }
             strip.Visible = !minimized;
-            Height = (headers.Visible ? headers.PreferredSize.Height : 0) + (strip.Visible ? strip.PreferredSize.Height : 0);
+            FitHeight();
         }
+
+        // as tall as the page buttons and the (wrapped) item rows
+        void FitHeight()
+        {
+            int h = 0;
+            strip.PerformLayout();
+            if (strip.Visible) foreach (ToolStripItem i in strip.Items) if (i.Available) h = Math.Max(h, i.Bounds.Bottom + i.Margin.Bottom);
+            if (strip.Visible && h == 0) h = strip.PreferredSize.Height;
+            strip.Height = h + strip.Padding.Vertical;
+            Height = (headers.Visible ? headers.PreferredSize.Height : 0) + (strip.Visible ? strip.Height : 0);
+        }
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (initCount == 0 && strip.Items.Count > 0 && IsHandleCreated) BeginInvoke((Action)FitHeight); }
 
         ToolStripItem Make(BarItemLink l)
         {
