@@ -1,5 +1,5 @@
-// Stand-in for DevExpress (not available here): look-and-feel settings and skins as plain values. The skin name is
-// stored and announced through StyleChanged; a skin's colours are a light or a dark set picked from that name.
+// Stand-in for DevExpress (not available here): look-and-feel settings as plain values. The skin name is stored and
+// announced through StyleChanged (the skins' colours follow it, see Skins.cs).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

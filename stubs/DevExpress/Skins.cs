@@ -1,5 +1,5 @@
 // Stand-in for DevExpress (not available here): skins as plain values; a skin's colours are a light or a dark set
-// picked from its name (names ending in Dark or Black are dark).
+// picked from its name (names with Dark or Black in them are dark).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
