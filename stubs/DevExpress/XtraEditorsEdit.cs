@@ -1,6 +1,7 @@
 // Stand-in for DevExpress (not available here): the value editors. Each is a Control that hosts the nearest
-// WinForms control (TextBox, ComboBox, DateTimePicker, CheckBox, radio buttons, PictureBox, ProgressBar) and keeps an EditValue: EditValueChanging (cancellable) and EditValueChanged are raised for
-// changes made by the user and in code alike.
+// WinForms control (TextBox, ComboBox, DateTimePicker, CheckBox, radio buttons, PictureBox, ProgressBar) and keeps
+// an EditValue: EditValueChanging (cancellable) and EditValueChanged are raised for changes made by the user and in
+// code alike.
 using System;
 using System.Collections;
 using System.Collections.Generic;
