@@ -121,6 +121,14 @@ namespace DevExpress.XtraEditors
         }
         protected virtual void ApplyProperties() { }
 
+        /// <summary>Puts another hosted control in place of the current one.</summary>
+        protected void ReplaceInner(Control c)
+        {
+            var old = InnerControl;
+            InnerControl = c; c.Dock = DockStyle.Fill; c.TabStop = TabStop; c.AllowDrop = AllowDrop;
+            Controls.Add(c); HookInner(c);
+            if (old != null) { Controls.Remove(old); old.Dispose(); }
+        }
         void HookInner(Control c)
         {
             c.KeyDown += (s, e) => OnKeyDown(e);
@@ -634,15 +642,17 @@ namespace DevExpress.XtraEditors
         bool lastChecked;
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemCheckEdit(); }
         public new RepositoryItemCheckEdit Properties { get { return (RepositoryItemCheckEdit)base.Properties; } }
-        protected CheckBox CheckBox { get { return InnerControl as CheckBox; } }
         protected override object DefaultEditValue { get { return false; } }
         protected override Size DefaultSize { get { return new Size(75, 19); } }
-        protected override Control CreateInnerControl()
+        protected override Control CreateInnerControl() { return Box(new CheckBox()); }
+        ButtonBase Box(ButtonBase b)
         {
-            var c = new CheckBox { AutoCheck = false, UseMnemonic = false };
-            c.Click += (s, e) => Toggle();
-            return c;
+            if (b is CheckBox c) c.AutoCheck = false; else ((RadioButton)b).AutoCheck = false;
+            b.UseMnemonic = false;
+            b.Click += (s, e) => Toggle();
+            return b;
         }
+        bool RadioLook { get { var s = Properties.CheckBoxOptions.Style; return Properties.CheckStyle == CheckStyles.Radio || s == CheckBoxStyle.Radio || s == CheckBoxStyle.SvgRadio1 || s == CheckBoxStyle.SvgRadio2; } }
         void Toggle()
         {
             if (Properties.ReadOnly || !Enabled) return;
@@ -677,13 +687,18 @@ namespace DevExpress.XtraEditors
         protected virtual void OnCheckedChanged() { CheckedChanged?.Invoke(this, EventArgs.Empty); Properties.RaiseCheckedChanged(this, EventArgs.Empty); }
         protected override void ApplyProperties()
         {
-            var c = CheckBox; if (c == null) return;
-            c.Text = CaptionText;
-            c.Enabled = true;
-            c.CheckAlign = Properties.GlyphAlignment == HorzAlignment.Far ? ContentAlignment.MiddleRight : Properties.GlyphAlignment == HorzAlignment.Center ? ContentAlignment.MiddleCenter : ContentAlignment.MiddleLeft;
+            if (RadioLook != InnerControl is RadioButton) { ReplaceInner(Box(RadioLook ? (ButtonBase)new RadioButton() : new CheckBox())); UpdateDisplay(); }
+            var align = Properties.GlyphAlignment == HorzAlignment.Far ? ContentAlignment.MiddleRight : Properties.GlyphAlignment == HorzAlignment.Center ? ContentAlignment.MiddleCenter : ContentAlignment.MiddleLeft;
+            if (InnerControl is CheckBox c) c.CheckAlign = align; else if (InnerControl is RadioButton r) r.CheckAlign = align;
+            InnerControl.Text = CaptionText;
         }
         protected virtual string CaptionText { get { return Properties.Caption; } }
-        protected override void UpdateInner() { var c = CheckBox; if (c == null) return; c.Text = CaptionText; if (c.CheckState != CheckState) c.CheckState = CheckState; }
+        protected override void UpdateInner()
+        {
+            InnerControl.Text = CaptionText;
+            if (InnerControl is CheckBox c) { if (c.CheckState != CheckState) c.CheckState = CheckState; }
+            else if (InnerControl is RadioButton r) r.Checked = Checked;
+        }
         public override string Text { get { return Properties.Caption; } set { Properties.Caption = value; } }
     }
 
