@@ -201,9 +201,9 @@ namespace EdgeApp
                             {
                                 // Columns 0 and 1 hold the parent id and timestamp, so the point's
                                 // value columns are shifted by 2.
-                                int index = ConstDBData.PointIndex[pointInfo.Id] + 2;
+                                int valueColumn = ConstDBData.PointIndex[pointInfo.Id] + 2;
                                 double val;
-                                if (double.TryParse(row[index].ToString(), out val))
+                                if (double.TryParse(row[valueColumn].ToString(), out val))
                                 {
                                     ids[pointInfo.IdString] = val;
                                 }

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using static EdgeApp.Main.Scheduler;
 using EdgeApp.Models;
-using static EdgeApp.ReferenceData;
 
 namespace EdgeApp
 {
@@ -118,7 +117,7 @@ namespace EdgeApp
 
             // 演算周期判定
             // 分演算
-            if (_computeSpan == ComputeDataSpan.SPAN_1MINUTE)
+            if (_computeSpan == ComputeDataSpan.SPAN_MINUTE)
             {
                 if (!this.ComputeMinute())
                 {

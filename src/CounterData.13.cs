@@ -252,7 +252,7 @@ namespace EdgeApp
                 int point_index = Convert.ToInt32(row.Field<long>("point_id"));
                 // The indexer throws if point_id is not a key in PointIndex, even though
                 // cons_point is not used afterwards.
-                ConstPoint cons_point = ConstDBData.PointIndex[point_index];
+                int cons_point = ConstDBData.PointIndex[point_index];
 
                 // 対象ポイントを検索
                 work_LowSystemID = 1001;                                // パワーメーター
