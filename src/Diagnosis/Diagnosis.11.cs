@@ -14,8 +14,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.Utils;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraBars;
-using DevExpress.Utils.Layout;
-using DevExpress.Utils.Menu;
 
 using EdgeApp.Common;
 using EdgeApp.Main;

@@ -1,7 +1,7 @@
 // Stand-in for DevExpress (not available here): the value editors. Each is a Control that hosts the nearest
-// WinForms control (TextBox, ComboBox, DateTimePicker, NumericUpDown, CheckBox, radio buttons, PictureBox,
-// ProgressBar) and keeps an EditValue: EditValueChanging (cancellable) and EditValueChanged are raised for
-// changes made by the user and in code alike.
+// WinForms control (TextBox, ComboBox, DateTimePicker, CheckBox, radio buttons, PictureBox, ProgressBar) and keeps
+// an EditValue: EditValueChanging (cancellable) and EditValueChanged are raised for changes made by the user and in
+// code alike.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -30,7 +30,7 @@ namespace DevExpress.XtraEditors
             properties.OwnerEdit = this;
             editValue = DefaultEditValue;
             InnerControl = CreateInnerControl();
-            if (InnerControl != null) { InnerControl.Dock = DockStyle.Fill; Controls.Add(InnerControl); HookInner(InnerControl); }
+            if (InnerControl != null) { InnerControl.Dock = DockStyle.Fill; Controls.Add(InnerControl); HookInner(InnerControl); SetStyle(ControlStyles.Selectable, false); }
             LookAndFeel = new UserLookAndFeel(this);
             UpdateDisplay();
         }
@@ -42,31 +42,16 @@ namespace DevExpress.XtraEditors
         public RepositoryItem Properties { get { return properties; } }
         internal void SetProperties(RepositoryItem item) { if (item == null) return; properties = item; item.OwnerEdit = this; OnPropertiesChanged(); }
         public object StyleController { get; set; }
+        public object MenuManager { get; set; }
+        public BorderStyles BorderStyle { get { return Properties.BorderStyle; } set { Properties.BorderStyle = value; } }
         public UserLookAndFeel LookAndFeel { get; }
-        public virtual string EditorTypeName { get { return Properties.EditorTypeName; } }
-        public bool IsModified { get; set; }
         public bool ReadOnly { get { return Properties.ReadOnly; } set { Properties.ReadOnly = value; } }
-        public bool EnterMoveNextControl { get; set; }
+        public bool IsModified { get; set; }
         public bool InplaceType { get; set; }
         public object OldEditValue { get; private set; }
-        public string ErrorText { get { return errorText; } set { errorText = value; Invalidate(); } }
-        string errorText;
-        public ErrorIconAlignment ErrorIconAlignment { get; set; }
-        public Image ErrorIcon { get; set; }
-        public string ToolTip { get; set; }
-        public string ToolTipTitle { get; set; }
-        public SuperToolTip SuperTip { get; set; }
-        public ToolTipController ToolTipController { get; set; }
-        public ToolTipIconType ToolTipIconType { get; set; }
-        public bool IsEditorActive { get { return ContainsFocus; } }
-        public bool IsLoading { get { return initCount > 0; } }
 
         public event ChangingEventHandler EditValueChanging;
         public event EventHandler EditValueChanged;
-        public event ConvertEditValueEventHandler ParseEditValue;
-        public event ConvertEditValueEventHandler FormatEditValue;
-        public event CustomDisplayTextEventHandler CustomDisplayText;
-        public event InvalidValueExceptionEventHandler InvalidValue;
 
         /// <summary>The editor's value; setting it raises EditValueChanging (Cancel keeps the old value) and EditValueChanged.</summary>
         [Bindable(true)]
@@ -75,6 +60,12 @@ namespace DevExpress.XtraEditors
         protected virtual bool ValuesEqual(object a, object b)
         {
             if (a is DBNull) a = null; if (b is DBNull) b = null;
+            if (a is IList la && b is IList lb && !(a is string))
+            {
+                if (la.Count != lb.Count) return false;
+                for (int i = 0; i < la.Count; i++) if (!Equals(la[i], lb[i])) return false;
+                return a.GetType() == b.GetType();
+            }
             return Equals(a, b);
         }
         /// <summary>Sets the value as the user or the code does; false when a handler cancelled it.</summary>
@@ -91,18 +82,14 @@ namespace DevExpress.XtraEditors
             OnEditValueChanged();
             return true;
         }
+        /// <summary>Loads a value without raising the change events (in-place editors of grids and trees).</summary>
+        internal void LoadEditValue(object value) { editValue = value; OldEditValue = value; UpdateDisplay(); }
         protected virtual void OnEditValueChanging(ChangingEventArgs e) { EditValueChanging?.Invoke(this, e); Properties.RaiseEditValueChanging(this, e); }
         protected virtual void OnEditValueChanged()
         {
             EditValueChanged?.Invoke(this, EventArgs.Empty);
             Properties.RaiseEditValueChanged(this, EventArgs.Empty);
             base.OnTextChanged(EventArgs.Empty);
-            DataBindingsPush();
-        }
-        void DataBindingsPush()
-        {
-            foreach (Binding b in DataBindings)
-                if (b.DataSourceUpdateMode == DataSourceUpdateMode.OnPropertyChanged && (b.PropertyName == "EditValue" || b.PropertyName == "Text" || b.PropertyName == "Checked")) b.WriteValue();
         }
 
         /// <summary>Shows the value in the hosted control.</summary>
@@ -118,7 +105,6 @@ namespace DevExpress.XtraEditors
         public virtual string GetDisplayText(object value)
         {
             var text = Properties.GetDisplayText(value);
-            if (CustomDisplayText != null) { var e = new CustomDisplayTextEventArgs(value, text); CustomDisplayText(this, e); text = e.DisplayText; }
             return text;
         }
         public virtual string DisplayText { get { return GetDisplayText(EditValue); } }
@@ -141,14 +127,14 @@ namespace DevExpress.XtraEditors
             c.KeyUp += (s, e) => OnKeyUp(e);
             c.KeyPress += (s, e) => OnKeyPress(e);
             c.PreviewKeyDown += (s, e) => OnPreviewKeyDown(e);
-            c.MouseDown += (s, e) => OnMouseDown(e);
-            c.MouseUp += (s, e) => OnMouseUp(e);
-            c.MouseMove += (s, e) => OnMouseMove(e);
-            c.MouseClick += (s, e) => OnMouseClick(e);
-            c.MouseDoubleClick += (s, e) => OnMouseDoubleClick(e);
+            c.MouseDown += (s, e) => OnMouseDown(DXMouseEventArgs.GetMouseArgs(e));
+            c.MouseUp += (s, e) => OnMouseUp(DXMouseEventArgs.GetMouseArgs(e));
+            c.MouseMove += (s, e) => OnMouseMove(DXMouseEventArgs.GetMouseArgs(e));
+            c.MouseClick += (s, e) => OnMouseClick(DXMouseEventArgs.GetMouseArgs(e));
+            c.MouseDoubleClick += (s, e) => OnMouseDoubleClick(DXMouseEventArgs.GetMouseArgs(e));
             c.MouseEnter += (s, e) => OnMouseEnter(e);
             c.MouseLeave += (s, e) => OnMouseLeave(e);
-            c.MouseWheel += (s, e) => OnMouseWheel(e);
+            c.MouseWheel += (s, e) => OnMouseWheel(DXMouseEventArgs.GetMouseArgs(e));
             c.Click += (s, e) => OnClick(e);
             c.DoubleClick += (s, e) => OnDoubleClick(e);
             c.DragDrop += (s, e) => OnDragDrop(e);
@@ -156,14 +142,12 @@ namespace DevExpress.XtraEditors
             c.DragOver += (s, e) => OnDragOver(e);
             c.DragLeave += (s, e) => OnDragLeave(e);
         }
-        protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); Properties.RaiseKeyDown(this, e); if (!e.Handled && EnterMoveNextControl && e.KeyCode == Keys.Enter) { Parent?.SelectNextControl(this, true, true, true, true); e.Handled = true; } }
+        protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); Properties.RaiseKeyDown(this, e); }
         protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); Properties.RaiseKeyUp(this, e); }
         protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); Properties.RaiseKeyPress(this, e); }
         protected override void OnMouseDown(MouseEventArgs e) { base.OnMouseDown(e); Properties.RaiseMouseDown(this, e); }
         protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); Properties.RaiseMouseUp(this, e); }
         protected override void OnMouseMove(MouseEventArgs e) { base.OnMouseMove(e); Properties.RaiseMouseMove(this, e); }
-        protected override void OnMouseEnter(EventArgs e) { base.OnMouseEnter(e); Properties.RaiseMouseEnter(this, e); }
-        protected override void OnMouseLeave(EventArgs e) { base.OnMouseLeave(e); Properties.RaiseMouseLeave(this, e); }
         protected override void OnClick(EventArgs e) { base.OnClick(e); Properties.RaiseClick(this, e); }
         protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); Properties.RaiseDoubleClick(this, e); }
         protected override void OnDragDrop(DragEventArgs e) { base.OnDragDrop(e); Properties.RaiseDragDrop(this, e); }
@@ -171,22 +155,21 @@ namespace DevExpress.XtraEditors
         protected override void OnDragOver(DragEventArgs e) { base.OnDragOver(e); Properties.RaiseDragOver(this, e); }
         protected override void OnEnter(EventArgs e) { base.OnEnter(e); Properties.RaiseEnter(this, e); }
         protected override void OnLeave(EventArgs e) { base.OnLeave(e); Properties.RaiseLeave(this, e); }
-        protected override void OnValidating(CancelEventArgs e) { base.OnValidating(e); Properties.RaiseValidating(this, e); }
+        protected override void Select(bool directed, bool forward) { if (InnerControl != null && InnerControl.CanSelect) InnerControl.Select(); else base.Select(directed, forward); }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); if (InnerControl != null && InnerControl.CanFocus) InnerControl.Focus(); }
         public override bool AllowDrop { get { return base.AllowDrop; } set { base.AllowDrop = value; if (InnerControl != null) InnerControl.AllowDrop = value; } }
+        public override Color BackColor { get { return base.BackColor; } set { base.BackColor = value; if (InnerControl != null && !value.IsEmpty && value.A == 255) InnerControl.BackColor = value; } }
+        public override Color ForeColor { get { return base.ForeColor; } set { base.ForeColor = value; if (InnerControl != null) InnerControl.ForeColor = value; } }
+        protected override void OnTabStopChanged(EventArgs e) { base.OnTabStopChanged(e); if (InnerControl != null) InnerControl.TabStop = TabStop; }
         public override ContextMenu ContextMenu { get { return base.ContextMenu; } set { base.ContextMenu = value; if (InnerControl != null) InnerControl.ContextMenu = value; } }
         public override ContextMenuStrip ContextMenuStrip { get { return base.ContextMenuStrip; } set { base.ContextMenuStrip = value; if (InnerControl != null) InnerControl.ContextMenuStrip = value; } }
 
         public virtual void SelectAll() { (InnerControl as TextBoxBase)?.SelectAll(); }
         public virtual void Reset() { EditValue = DefaultEditValue; }
-        public virtual bool DoValidate() { var e = new CancelEventArgs(); OnValidating(e); return !e.Cancel; }
         public virtual void ClosePopup() { }
         public virtual void ShowPopup() { }
-        public virtual void CancelPopup() { }
-        public void SendKey(KeyEventArgs e) { OnKeyDown(e); }
         public void BeginInit() { initCount++; }
         public void EndInit() { if (--initCount <= 0) { initCount = 0; OnPropertiesChanged(); } }
-        public void ResetBackColor2() { }
         protected override void OnCreateControl() { base.OnCreateControl(); OnPropertiesChanged(); }
     }
 
@@ -198,7 +181,7 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemTextEdit Properties { get { return (RepositoryItemTextEdit)base.Properties; } }
         protected override Control CreateInnerControl()
         {
-            var t = new TextBox { BorderStyle = BorderStyle.FixedSingle };
+            var t = new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
             t.TextChanged += (s, e) => OnInnerTextChanged();
             return t;
         }
@@ -211,13 +194,11 @@ namespace DevExpress.XtraEditors
             {
                 updating++;
                 try { int pos = Math.Max(0, TextBox.SelectionStart - (text.Length - lastValidText.Length)); TextBox.Text = lastValidText; TextBox.SelectionStart = Math.Min(pos, lastValidText.Length); } finally { updating--; }
-                if (Properties.Mask.BeepOnError) System.Media.SystemSounds.Beep.Play();
                 return;
             }
             lastValidText = text;
             object value = text;
             if (text.Length == 0 && EditValue == null) return;
-            value = Properties.RaiseParseEditValue(value);
             SetEditValueFromText(value);
         }
         protected virtual void SetEditValueFromText(object value)
@@ -254,7 +235,7 @@ namespace DevExpress.XtraEditors
         {
             get
             {
-                var v = Properties.RaiseFormatEditValue(EditValue);
+                var v = EditValue;
                 if (v == null || v is DBNull) return "";
                 if (v is string s) return s;
                 return Properties.EditFormat.IsEmpty ? DisplayTextOf(v) : Properties.EditFormat.GetDisplayText(v);
@@ -267,26 +248,12 @@ namespace DevExpress.XtraEditors
             var t = TextBox; if (t == null) return;
             t.ReadOnly = Properties.ReadOnly || (Properties as RepositoryItemButtonEdit)?.TextEditStyle == TextEditStyles.DisableTextEditor;
             t.MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767;
-            t.PasswordChar = Properties.PasswordChar;
-            t.UseSystemPasswordChar = Properties.UseSystemPasswordChar;
-            t.CharacterCasing = Properties.CharacterCasing;
-            t.BorderStyle = Properties.BorderStyle == BorderStyles.NoBorder ? BorderStyle.None : BorderStyle.FixedSingle;
+            t.BorderStyle = Properties.BorderStyle == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
             if (Properties.Appearance.Options.UseTextOptions || Properties.Appearance.TextOptions.HAlignment != HorzAlignment.Default) t.TextAlign = AppearanceHelper.HAlign(Properties.Appearance.TextOptions.HAlignment);
         }
-        protected override void OnEnter(EventArgs e) { base.OnEnter(e); UpdateDisplay(); if (Properties.AutoSelectAllOnFocus) SelectAll(); }
+        protected override void OnEnter(EventArgs e) { base.OnEnter(e); UpdateDisplay(); }
         protected override void OnLeave(EventArgs e) { base.OnLeave(e); UpdateDisplay(); }
         public int SelectionStart { get { return TextBox?.SelectionStart ?? 0; } set { if (TextBox != null) TextBox.SelectionStart = value; } }
-        public int SelectionLength { get { return TextBox?.SelectionLength ?? 0; } set { if (TextBox != null) TextBox.SelectionLength = value; } }
-        public string SelectedText { get { return TextBox?.SelectedText ?? ""; } set { if (TextBox != null) TextBox.SelectedText = value; } }
-        public int MaskBoxSelectionStart { get { return SelectionStart; } }
-        public void Select(int start, int length) { TextBox?.Select(start, length); }
-        public void DeselectAll() { TextBox?.DeselectAll(); }
-        public void Copy() { TextBox?.Copy(); }
-        public void Paste() { TextBox?.Paste(); }
-        public void Cut() { TextBox?.Cut(); }
-        public void Undo() { TextBox?.Undo(); }
-        public void ScrollToCaret() { TextBox?.ScrollToCaret(); }
-        public bool CanUndo { get { return TextBox?.CanUndo ?? false; } }
         public override string Text { get { return TextBox != null && updating == 0 && EditValue is string ? TextBox.Text : DisplayText; } set { EditValue = value; } }
     }
 
@@ -317,30 +284,50 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemButtonEdit(); }
         public new RepositoryItemButtonEdit Properties { get { return (RepositoryItemButtonEdit)base.Properties; } }
         public event ButtonPressedEventHandler ButtonClick;
-        public event ButtonPressedEventHandler ButtonPressed;
         /// <summary>Whether the hosted control draws this kind of button itself (a combo box's arrow).</summary>
         protected virtual bool IsOwnButton(EditorButton b) { return false; }
         protected override void ApplyProperties() { base.ApplyProperties(); BuildButtons(); }
+        readonly List<EditorButton> shownButtons = new List<EditorButton>();
+        /// <summary>Shows Properties.Buttons: existing buttons are updated in place, so a click handler may hide its own button.</summary>
         void BuildButtons()
         {
             if (buttonPanel == null) return;
-            buttonPanel.SuspendLayout();
-            foreach (Control c in buttonPanel.Controls) c.Dispose();
-            buttonPanel.Controls.Clear();
             bool hideText = Properties.TextEditStyle == TextEditStyles.HideTextEditor;
-            foreach (var b in Properties.Buttons)
+            bool same = shownButtons.Count == Properties.Buttons.Count;
+            for (int i = 0; same && i < shownButtons.Count; i++) same = ReferenceEquals(shownButtons[i], Properties.Buttons[i]);
+            buttonPanel.SuspendLayout();
+            if (!same)
             {
-                if (!b.Visible || IsOwnButton(b)) continue;
-                var eb = b;
-                var btn = new Button { Text = GlyphText(b), Image = b.ImageOptions?.Image, Enabled = b.Enabled, Margin = Padding.Empty, FlatStyle = FlatStyle.Flat, Tag = b, TabStop = false };
-                btn.FlatAppearance.BorderSize = 1;
+                foreach (Control c in buttonPanel.Controls) c.Dispose();
+                buttonPanel.Controls.Clear(); shownButtons.Clear();
+                foreach (var b in Properties.Buttons)
+                {
+                    var eb = b;
+                    var btn = new GlyphButton { Margin = Padding.Empty, Padding = Padding.Empty, TabStop = false };
+                    btn.Click += (s, e) => PerformClick(eb);
+                    buttonPanel.Controls.Add(btn); shownButtons.Add(b);
+                }
+            }
+            for (int i = 0; i < shownButtons.Count; i++)
+            {
+                var b = shownButtons[i]; var btn = (GlyphButton)buttonPanel.Controls[i];
+                btn.Glyph = GlyphText(b); btn.Image = b.ImageOptions?.Image; btn.Enabled = b.Enabled; btn.Visible = b.Visible && !IsOwnButton(b);
                 btn.Size = new Size(b.Width > 0 ? b.Width : hideText ? Math.Max(Width, 20) : 20, Math.Max(Height, 18));
-                btn.Click += (s, e) => PerformClick(eb);
-                buttonPanel.Controls.Add(btn);
+                btn.Invalidate();
             }
             buttonPanel.Dock = hideText ? DockStyle.Fill : DockStyle.Right;
             if (InnerControl != null) InnerControl.Visible = !hideText;
             buttonPanel.ResumeLayout();
+        }
+        /// <summary>A small button that draws its glyph text itself (narrow buttons clip their own text).</summary>
+        sealed class GlyphButton : Button
+        {
+            public string Glyph;
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                base.OnPaint(e);
+                if (!string.IsNullOrEmpty(Glyph)) TextRenderer.DrawText(e.Graphics, Glyph, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding);
+            }
         }
         static string GlyphText(EditorButton b)
         {
@@ -366,8 +353,7 @@ namespace DevExpress.XtraEditors
         {
             if (button == null || !Enabled) return;
             var e = new ButtonPressedEventArgs(button);
-            ButtonPressed?.Invoke(this, e);
-            ButtonClick?.Invoke(this, e);
+                        ButtonClick?.Invoke(this, e);
             Properties.RaiseButtonClick(this, e);
             OnButtonPressed(button);
         }
@@ -380,18 +366,11 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPopupBase(); }
         public new RepositoryItemPopupBase Properties { get { return (RepositoryItemPopupBase)base.Properties; } }
         public event ClosedEventHandler Closed;
-        public event CloseUpEventHandler CloseUp;
-        public event CancelEventHandler QueryPopUp;
-        public event CancelEventHandler QueryCloseUp;
         public event EventHandler Popup;
-        public bool IsPopupOpen { get; protected set; }
-        protected bool RaiseQueryPopUp() { var e = new CancelEventArgs(); QueryPopUp?.Invoke(this, e); return !e.Cancel && Properties.RaiseQueryPopUp(this); }
-        protected void RaisePopup() { IsPopupOpen = true; Popup?.Invoke(this, EventArgs.Empty); Properties.RaisePopup(this); }
+        protected bool RaiseQueryPopUp() { return true; }
+        protected void RaisePopup() { Popup?.Invoke(this, EventArgs.Empty); Properties.RaisePopup(this); }
         protected void RaiseClosed(PopupCloseMode mode)
         {
-            IsPopupOpen = false;
-            var cu = new CloseUpEventArgs(EditValue, true, mode);
-            CloseUp?.Invoke(this, cu); Properties.RaiseCloseUp(this, cu);
             var e = new ClosedEventArgs(mode);
             Closed?.Invoke(this, e); Properties.RaiseClosed(this, e);
         }
@@ -409,7 +388,10 @@ namespace DevExpress.XtraEditors
         {
             var c = new ComboBox { DropDownStyle = ComboBoxStyle.DropDown, IntegralHeight = false };
             c.SelectedIndexChanged += (s, e) => { if (updating == 0 && c.SelectedIndex >= 0) SelectedIndex = c.SelectedIndex; };
-            c.TextChanged += (s, e) => { if (updating == 0 && c.DropDownStyle == ComboBoxStyle.DropDown && c.SelectedIndex < 0) SetEditValue(c.Text); };
+            c.TextChanged += (s, e) => { if (updating == 0 && !TextLocked && c.SelectedIndex < 0) SetEditValue(c.Text); };
+            c.KeyPress += (s, e) => { if (TextLocked) e.Handled = true; };
+            c.KeyDown += (s, e) => { if (TextLocked && (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back)) e.SuppressKeyPress = true; };
+            c.MouseDown += (s, e) => { if (TextLocked && !Properties.ReadOnly && !c.DroppedDown) ShowPopup(); };
             c.DropDown += (s, e) => RaisePopup();
             c.DropDownClosed += (s, e) => RaiseClosed(PopupCloseMode.Normal);
             return c;
@@ -433,8 +415,6 @@ namespace DevExpress.XtraEditors
         {
             base.ApplyProperties();
             var c = ComboBox; if (c == null) return;
-            var style = Properties.TextEditStyle == TextEditStyles.Standard && !Properties.ReadOnly ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
-            if (c.DropDownStyle != style) c.DropDownStyle = style;
             c.MaxDropDownItems = Math.Max(1, Properties.DropDownRows);
             c.FlatStyle = Properties.BorderStyle == BorderStyles.NoBorder ? FlatStyle.Flat : FlatStyle.Standard;
             bool same = c.Items.Count == Properties.Items.Count;
@@ -445,15 +425,17 @@ namespace DevExpress.XtraEditors
                 foreach (var it in Properties.Items) c.Items.Add(it ?? "");
                 c.EndUpdate();
             }
-            lastIndex = SelectedIndex;
         }
+        /// <summary>Whether typing is blocked (the list alone sets the value). The box stays a drop-down so that a value
+        /// outside the list still shows.</summary>
+        bool TextLocked { get { return Properties.TextEditStyle != TextEditStyles.Standard || Properties.ReadOnly; } }
         protected override void UpdateInner()
         {
             var c = ComboBox; if (c == null) return;
             int idx = SelectedIndex;
             if (idx >= c.Items.Count) { ApplyProperties(); idx = SelectedIndex; }
             if (c.SelectedIndex != idx) c.SelectedIndex = idx;
-            if (idx < 0 && c.DropDownStyle == ComboBoxStyle.DropDown && c.Text != DisplayText) c.Text = DisplayText;
+            if (idx < 0 && c.Text != DisplayText) c.Text = DisplayText;
         }
         public override string GetDisplayText(object value) { return value == null ? Properties.NullText ?? "" : value is string s ? s : Properties.GetDisplayText(value); }
         public override void ShowPopup() { if (ComboBox != null && RaiseQueryPopUp()) ComboBox.DroppedDown = true; }
@@ -462,31 +444,6 @@ namespace DevExpress.XtraEditors
         public override string Text { get { return DisplayText; } set { EditValue = value; } }
     }
 
-    /// <summary>A combo box whose items carry a value, a description and an image index.</summary>
-    public class ImageComboBoxEdit : ComboBoxEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemImageComboBox(); }
-        public new RepositoryItemImageComboBox Properties { get { return (RepositoryItemImageComboBox)base.Properties; } }
-        public new int SelectedIndex
-        {
-            get { var i = Properties.Items.GetItem(EditValue); return i == null ? -1 : Properties.Items.IndexOf(i); }
-            set { if (value >= -1 && value < Properties.Items.Count) EditValue = value < 0 ? null : Properties.Items[value].Value; }
-        }
-        public new ImageComboBoxItem SelectedItem { get { return Properties.Items.GetItem(EditValue); } set { EditValue = value?.Value; } }
-        protected override void ApplyProperties()
-        {
-            var c = ComboBox; if (c == null) return;
-            c.DropDownStyle = ComboBoxStyle.DropDownList;
-            c.BeginUpdate(); c.Items.Clear(); foreach (var it in Properties.Items) c.Items.Add(it); c.EndUpdate();
-        }
-        protected override Control CreateInnerControl()
-        {
-            var c = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
-            c.SelectedIndexChanged += (s, e) => { if (updating == 0 && c.SelectedIndex >= 0) SelectedIndex = c.SelectedIndex; };
-            return c;
-        }
-        protected override void UpdateInner() { var c = ComboBox; if (c != null && c.Items.Count == Properties.Items.Count && c.SelectedIndex != SelectedIndex) c.SelectedIndex = SelectedIndex; }
-    }
 
     /// <summary>An editor that shows an image picked from an image list by its value.</summary>
     public class ImageEdit : PopupBaseEdit
@@ -522,9 +479,6 @@ namespace DevExpress.XtraEditors
         }
         int IndexOfValue(object v) { for (int i = 0; i < rows.Count; i++) if (Equals(RepositoryItemLookUpEditBase.GetMember(rows[i], Properties.ValueMember), v)) return i; return -1; }
         protected override void UpdateInner() { var c = ComboBox; if (c == null) return; int i = IndexOfValue(EditValue); if (i < c.Items.Count && c.SelectedIndex != i) c.SelectedIndex = i; }
-        public object GetSelectedDataRow() { int i = IndexOfValue(EditValue); return i >= 0 ? rows[i] : null; }
-        public int ItemIndex { get { return IndexOfValue(EditValue); } set { if (value >= 0 && value < rows.Count) EditValue = RepositoryItemLookUpEditBase.GetMember(rows[value], Properties.ValueMember); else EditValue = null; } }
-        public object GetColumnValue(string fieldName) { return RepositoryItemLookUpEditBase.GetMember(GetSelectedDataRow(), fieldName); }
         public override string Text { get { return DisplayText; } set { } }
     }
 
@@ -559,13 +513,12 @@ namespace DevExpress.XtraEditors
         public override void ShowPopup()
         {
             if (!RaiseQueryPopUp()) return;
-            var list = new CheckedListBox { CheckOnClick = true, BorderStyle = BorderStyle.None, IntegralHeight = false };
+            var list = new CheckedListBox { CheckOnClick = true, BorderStyle = System.Windows.Forms.BorderStyle.None, IntegralHeight = false };
             foreach (var i in Properties.Items) list.Items.Add(i, i.CheckState == CheckState.Checked);
             list.Size = new Size(Math.Max(Width, 120), Math.Min(Properties.Items.Count, Math.Max(Properties.DropDownRows, 1)) * list.ItemHeight + 4);
             list.ItemCheck += (s, e) =>
             {
                 var it = (CheckedListBoxItem)list.Items[e.Index];
-                Properties.RaiseItemCheck(this, e);
                 it.CheckState = e.NewValue;
             };
             dropDown = new ToolStripDropDown { Padding = Padding.Empty };
@@ -576,17 +529,10 @@ namespace DevExpress.XtraEditors
         }
         public override void ClosePopup() { dropDown?.Close(); }
         public void CheckAll() { foreach (var i in Properties.Items) i.CheckState = CheckState.Checked; EditValue = ValueFromChecks(); }
-        public void UnCheckAll() { foreach (var i in Properties.Items) i.CheckState = CheckState.Unchecked; EditValue = ValueFromChecks(); }
         public void RefreshEditValue() { EditValue = ValueFromChecks(); }
         protected override void UpdateInner() { var t = TextBox; if (t != null) t.Text = DisplayText; }
     }
 
-    /// <summary>A container popup editor.</summary>
-    public class PopupContainerEdit : PopupBaseEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPopupContainerEdit(); }
-        public new RepositoryItemPopupContainerEdit Properties { get { return (RepositoryItemPopupContainerEdit)base.Properties; } }
-    }
 
     /// <summary>A date editor (WinForms DateTimePicker, custom format from the mask or display format). A null value shows blank.</summary>
     public class DateEdit : PopupBaseEdit
@@ -602,13 +548,12 @@ namespace DevExpress.XtraEditors
             p.CloseUp += (s, e) => RaiseClosed(PopupCloseMode.Normal);
             return p;
         }
-        public event EventHandler DateTimeChanged;
         public DateTime DateTime
         {
             get { return EditValue is DateTime d ? d : DateTime.MinValue; }
             set { EditValue = value; }
         }
-        protected override void OnEditValueChanged() { base.OnEditValueChanged(); DateTimeChanged?.Invoke(this, EventArgs.Empty); }
+        protected override void OnEditValueChanged() { base.OnEditValueChanged(); }
         public override object EditValue
         {
             get { return base.EditValue; }
@@ -680,76 +625,7 @@ namespace DevExpress.XtraEditors
         protected override void OnInnerTextChanged() { }
     }
 
-    /// <summary>A number editor (WinForms NumericUpDown); Value is decimal.</summary>
-    public class SpinEdit : BaseSpinEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemSpinEdit(); }
-        public new RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)base.Properties; } }
-        protected NumericUpDown UpDown { get { return InnerControl as NumericUpDown; } }
-        protected override object DefaultEditValue { get { return 0m; } }
-        protected override Control CreateInnerControl()
-        {
-            var n = new NumericUpDown { Minimum = decimal.MinValue, Maximum = decimal.MaxValue, DecimalPlaces = 0 };
-            n.ValueChanged += (s, e) => { if (updating == 0) SetEditValue(n.Value); };
-            return n;
-        }
-        public decimal Value
-        {
-            get { try { return EditValue == null || EditValue is DBNull ? 0m : Convert.ToDecimal(EditValue); } catch (Exception ex) when (ex is FormatException || ex is InvalidCastException) { return 0m; } }
-            set { EditValue = value; }
-        }
-        public override object EditValue
-        {
-            get { return base.EditValue; }
-            set
-            {
-                if (value != null && !(value is DBNull) && !(value is decimal)) { try { value = Convert.ToDecimal(value); } catch (Exception ex) when (ex is FormatException || ex is InvalidCastException) { value = 0m; } }
-                if (value is decimal d) value = Clamp(d);
-                base.EditValue = value;
-            }
-        }
-        decimal Clamp(decimal d)
-        {
-            if (Properties.MinValue == 0m && Properties.MaxValue == 0m) return d;
-            return Math.Min(Math.Max(d, Properties.MinValue), Properties.MaxValue);
-        }
-        protected override void ApplyProperties()
-        {
-            var n = UpDown; if (n == null) return;
-            updating++;
-            try
-            {
-                bool limited = !(Properties.MinValue == 0m && Properties.MaxValue == 0m);
-                n.Minimum = limited ? Properties.MinValue : decimal.MinValue;
-                n.Maximum = limited ? Properties.MaxValue : decimal.MaxValue;
-                n.Increment = Properties.Increment;
-                n.DecimalPlaces = Properties.IsFloatValue ? Places() : 0;
-                n.ReadOnly = Properties.ReadOnly;
-                n.TextAlign = AppearanceHelper.HAlign(Properties.Appearance.TextOptions.HAlignment == HorzAlignment.Default ? HorzAlignment.Far : Properties.Appearance.TextOptions.HAlignment);
-            }
-            finally { updating--; }
-        }
-        int Places()
-        {
-            var f = !string.IsNullOrEmpty(Properties.Mask.EditMask) ? Properties.Mask.EditMask : Properties.DisplayFormat.FormatString ?? "";
-            if (f.Length >= 2 && "nNfFpP".IndexOf(f[0]) >= 0 && int.TryParse(f.Substring(1), out int p)) return Math.Min(p, 10);
-            int dot = f.IndexOf('.'); return dot >= 0 ? f.Length - dot - 1 : 0;
-        }
-        protected override void UpdateInner()
-        {
-            var n = UpDown; if (n == null) return;
-            var v = Value; if (v < n.Minimum) v = n.Minimum; if (v > n.Maximum) v = n.Maximum;
-            if (n.Value != v) n.Value = v;
-        }
-        public override string Text { get { return DisplayText; } set { decimal d; EditValue = decimal.TryParse(value, out d) ? d : 0m; } }
-        protected override void OnInnerTextChanged() { }
-    }
 
-    public class CalcEdit : PopupBaseEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemCalcEdit(); }
-        public decimal Value { get { try { return Convert.ToDecimal(EditValue); } catch (Exception ex) when (ex is FormatException || ex is InvalidCastException) { return 0m; } } set { EditValue = value; } }
-    }
 
     /// <summary>A check box editor: Checked/CheckState mirror EditValue (ValueChecked/ValueUnchecked). Editors sharing a
     /// RadioGroupIndex in one parent act as radio buttons.</summary>
@@ -771,11 +647,9 @@ namespace DevExpress.XtraEditors
         {
             if (Properties.ReadOnly || !Enabled) return;
             if (Properties.RadioGroupIndex >= 0) { if (!Checked) Checked = true; return; }
-            if (Properties.AllowGrayed) CheckState = CheckState == CheckState.Unchecked ? CheckState.Checked : CheckState == CheckState.Checked ? CheckState.Indeterminate : CheckState.Unchecked;
-            else Checked = !Checked;
+            Checked = !Checked;
         }
         public event EventHandler CheckedChanged;
-        public event EventHandler CheckStateChanged;
         public bool Checked { get { return CheckState == CheckState.Checked; } set { CheckState = value ? CheckState.Checked : CheckState.Unchecked; } }
         public CheckState CheckState
         {
@@ -799,7 +673,6 @@ namespace DevExpress.XtraEditors
                 foreach (Control sib in Parent.Controls)
                     if (sib != this && sib is CheckEdit ce && ce.Properties.RadioGroupIndex == Properties.RadioGroupIndex && ce.Checked) ce.Checked = false;
             if (c != lastChecked) { lastChecked = c; OnCheckedChanged(); }
-            CheckStateChanged?.Invoke(this, EventArgs.Empty); Properties.RaiseCheckStateChanged(this, EventArgs.Empty);
         }
         protected virtual void OnCheckedChanged() { CheckedChanged?.Invoke(this, EventArgs.Empty); Properties.RaiseCheckedChanged(this, EventArgs.Empty); }
         protected override void ApplyProperties()
@@ -810,7 +683,7 @@ namespace DevExpress.XtraEditors
             c.CheckAlign = Properties.GlyphAlignment == HorzAlignment.Far ? ContentAlignment.MiddleRight : Properties.GlyphAlignment == HorzAlignment.Center ? ContentAlignment.MiddleCenter : ContentAlignment.MiddleLeft;
         }
         protected virtual string CaptionText { get { return Properties.Caption; } }
-        protected override void UpdateInner() { var c = CheckBox; if (c == null) return; c.Text = CaptionText; if (c.CheckState != CheckState) c.CheckState = CheckState; lastChecked = Checked; }
+        protected override void UpdateInner() { var c = CheckBox; if (c == null) return; c.Text = CaptionText; if (c.CheckState != CheckState) c.CheckState = CheckState; }
         public override string Text { get { return Properties.Caption; } set { Properties.Caption = value; } }
     }
 
@@ -820,10 +693,7 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemToggleSwitch(); }
         public new RepositoryItemToggleSwitch Properties { get { return (RepositoryItemToggleSwitch)base.Properties; } }
         public bool IsOn { get { return Checked; } set { Checked = value; } }
-        public event EventHandler Toggled;
-        protected override void OnCheckedChanged() { base.OnCheckedChanged(); Toggled?.Invoke(this, EventArgs.Empty); }
-        protected override string CaptionText { get { return Properties.ShowText ? (Checked ? Properties.OnText : Properties.OffText) : ""; } }
-        public void Toggle() { IsOn = !IsOn; }
+                protected override string CaptionText { get { return Checked ? Properties.OnText : Properties.OffText; } }
     }
 
     /// <summary>A group of radio buttons built from Properties.Items; EditValue is the selected item's value.</summary>
@@ -905,7 +775,6 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
         public void LoadImage(string path) { if (System.IO.File.Exists(path)) Image = System.Drawing.Image.FromFile(path); }
-        public void LoadAsync(string path) { LoadImage(path); }
         protected override void ApplyProperties()
         {
             var p = PictureBox; if (p == null) return;
@@ -913,9 +782,9 @@ namespace DevExpress.XtraEditors
             {
                 case PictureSizeMode.Stretch: case PictureSizeMode.StretchHorizontal: case PictureSizeMode.StretchVertical: p.SizeMode = PictureBoxSizeMode.StretchImage; break;
                 case PictureSizeMode.Zoom: case PictureSizeMode.Squeeze: p.SizeMode = PictureBoxSizeMode.Zoom; break;
-                default: p.SizeMode = Properties.PictureAlignment == HorzAlignment.Center || Properties.PictureAlignment == HorzAlignment.Default ? PictureBoxSizeMode.CenterImage : PictureBoxSizeMode.Normal; break;
+                default: p.SizeMode = PictureBoxSizeMode.CenterImage; break;
             }
-            p.BorderStyle = Properties.BorderStyle == BorderStyles.NoBorder ? BorderStyle.None : BorderStyle.FixedSingle;
+            p.BorderStyle = Properties.BorderStyle == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
         }
         protected override void UpdateInner()
         {
@@ -941,12 +810,7 @@ namespace DevExpress.XtraEditors
             get { try { return Convert.ToInt32(EditValue ?? 0); } catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException) { return 0; } }
             set { EditValue = Math.Min(Math.Max(value, Properties.Minimum), Math.Max(Properties.Minimum, Properties.Maximum)); }
         }
-        public event EventHandler PositionChanged;
-        protected override void OnEditValueChanged() { base.OnEditValueChanged(); PositionChanged?.Invoke(this, EventArgs.Empty); }
-        public void PerformStep() { Position += Properties.Step; }
-        public void Increment(int value) { Position += value; }
-        public void Decrement(int value) { Position -= value; }
-        public void ResetProgress() { Position = Properties.Minimum; }
+        protected override void OnEditValueChanged() { base.OnEditValueChanged(); }
         protected override void ApplyProperties()
         {
             var b = Bar; if (b == null) return;
@@ -956,44 +820,6 @@ namespace DevExpress.XtraEditors
         public override string Text { get { return ""; } set { } }
     }
 
-    /// <summary>A progress bar that runs continuously.</summary>
-    public class MarqueeProgressBarControl : BaseEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemMarqueeProgressBar(); }
-        public new RepositoryItemMarqueeProgressBar Properties { get { return (RepositoryItemMarqueeProgressBar)base.Properties; } }
-        protected override Control CreateInnerControl() { return new ProgressBar { Style = ProgressBarStyle.Marquee, MarqueeAnimationSpeed = 100 }; }
-        protected override void ApplyProperties() { var b = (ProgressBar)InnerControl; b.MarqueeAnimationSpeed = Properties.Stopped ? 0 : Math.Max(1, Properties.MarqueeAnimationSpeed); }
-        public override string Text { get { return ""; } set { } }
-    }
 
-    /// <summary>A text editor that shows a link.</summary>
-    public class HyperLinkEdit : TextEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemHyperLinkEdit(); }
-        public new RepositoryItemHyperLinkEdit Properties { get { return (RepositoryItemHyperLinkEdit)base.Properties; } }
-        public event EventHandler OpenLink;
-    }
 
-    /// <summary>A track bar (WinForms TrackBar).</summary>
-    public class TrackBarControl : BaseEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTrackBar(); }
-        public new RepositoryItemTrackBar Properties { get { return (RepositoryItemTrackBar)base.Properties; } }
-        protected override object DefaultEditValue { get { return 0; } }
-        protected override Control CreateInnerControl()
-        {
-            var t = new TrackBar();
-            t.ValueChanged += (s, e) => { if (updating == 0) SetEditValue(t.Value); };
-            return t;
-        }
-        public int Value { get { try { return Convert.ToInt32(EditValue ?? 0); } catch (Exception ex) when (ex is FormatException || ex is InvalidCastException) { return 0; } } set { EditValue = value; } }
-        public event EventHandler ValueChanged;
-        protected override void OnEditValueChanged() { base.OnEditValueChanged(); ValueChanged?.Invoke(this, EventArgs.Empty); }
-        protected override void ApplyProperties()
-        {
-            var t = (TrackBar)InnerControl;
-            t.Minimum = Properties.Minimum; t.Maximum = Math.Max(Properties.Minimum, Properties.Maximum); t.SmallChange = Properties.SmallChange; t.LargeChange = Properties.LargeChange; t.TickStyle = Properties.TickStyle; t.TickFrequency = Properties.TickFrequency; t.Orientation = Properties.Orientation;
-        }
-        protected override void UpdateInner() { var t = (TrackBar)InnerControl; int v = Math.Min(Math.Max(Value, t.Minimum), t.Maximum); if (t.Value != v) t.Value = v; }
-    }
 }
