@@ -89,6 +89,7 @@ namespace DevExpress.XtraGrid
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
         public bool UseEmbeddedNavigator { get; set; }
+        public object MenuManager { get; set; }
         public bool IsUpdateLocked => updateCount > 0;
 
         public void BeginUpdate() { updateCount++; }
@@ -141,12 +142,6 @@ namespace DevExpress.XtraGrid
             if (v != null && c != null) v.EditorPush(e.RowIndex, c, e.Value);
         }
 
-        protected override void OnCurrentCellDirtyStateChanged(EventArgs e)
-        {
-            base.OnCurrentCellDirtyStateChanged(e);
-            if (IsCurrentCellDirty && CurrentCell is DataGridViewCheckBoxCell) CommitEdit(DataGridViewDataErrorContexts.Commit);
-        }
-
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
         {
             base.OnCellBeginEdit(e);
@@ -196,6 +191,7 @@ namespace DevExpress.XtraGrid
         protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e)
         {
             base.OnCellMouseClick(e);
+            if (e.Button == MouseButtons.Left && e.RowIndex >= 0 && View != null && e.ColumnIndex >= 0 && Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) View.ToggleCheck(e.RowIndex, Col(e.ColumnIndex));
             if (e.RowIndex >= 0 && View != null) View.RowClicked(e, e.RowIndex);
         }
 
@@ -206,6 +202,14 @@ namespace DevExpress.XtraGrid
         }
 
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; }
+
+        // Enter ends the cell edit (and keeps the row), Escape drops it
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (IsCurrentCellInEditMode && keyData == Keys.Enter) { EndEdit(); return true; }
+            if (IsCurrentCellInEditMode && keyData == Keys.Escape) { CancelEdit(); EndEdit(); return true; }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
 
         // マウス・キー・ドラッグの入力はグリッドコントロールとビューのイベントとして上げる
         // ビューの MouseDown が Handled にした押下はグリッドが処理しない
@@ -235,7 +239,11 @@ namespace DevExpress.XtraGrid
         protected override void OnMouseMove(MouseEventArgs e) { base.OnMouseMove(e); owner.RaiseMouseMove(e); View?.RaiseMouse(2, e); }
         protected override void OnMouseClick(MouseEventArgs e) { base.OnMouseClick(e); owner.RaiseMouseClick(e); View?.RaiseClick(e); }
         protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); owner.RaiseDoubleClick(e); View?.RaiseDoubleClick(e); }
-        protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); if (!e.Handled) owner.RaiseKeyDown(e); if (!e.Handled) View?.RaiseKeyDown(e); }
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Space && CurrentCell != null && Columns[CurrentCell.ColumnIndex] is DataGridViewCheckBoxColumn && View != null) { View.ToggleCheck(CurrentCell.RowIndex, Col(CurrentCell.ColumnIndex)); e.Handled = true; }
+            base.OnKeyDown(e); if (!e.Handled) owner.RaiseKeyDown(e); if (!e.Handled) View?.RaiseKeyDown(e);
+        }
         protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); owner.RaiseKeyUp(e); View?.RaiseKeyUp(e); }
         protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); owner.RaiseKeyPress(e); View?.RaiseKeyPress(e); }
         protected override void OnDragEnter(DragEventArgs e) { base.OnDragEnter(e); owner.RaiseDragEnter(e); }

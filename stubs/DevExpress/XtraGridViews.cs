@@ -207,9 +207,13 @@ namespace DevExpress.XtraGrid.Views.Base
             if (list is IBindingList bl) bl.ListChanged += OnListChanged;
             if (Columns.Count == 0 && props != null && props.Count > 0) PopulateColumns();
             selected.Clear();
+            int prev = focused;
             focused = GridControl.InvalidRowHandle;
             dirty = true;
             RefreshData();
+            // 新しいデータの行にフォーカスが移ったことを知らせる
+            if (!IsUpdateLocked && !(GridControl?.IsUpdateLocked ?? false) && prev != GridControl.InvalidRowHandle && focused == GridControl.InvalidRowHandle)
+                OnFocusedRowChanged(prev, focused);
         }
 
         internal static IList ResolveList(object ds, string member)
@@ -238,6 +242,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (!dirty) return;
             dirty = false;
+            var focusedItem = focused >= 0 && focused < rows.Count ? ListItem(rows[focused]) : null;
             var r = new List<int>();
             if (list != null)
             {
@@ -274,7 +279,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
             }
             rows = r;
+            // フォーカス行は並べ替え・追加の後も同じデータ行に付いて行く
+            if (focusedItem != null) { int h = rows.FindIndex(i => SameItem(ListItem(i), focusedItem)); if (h >= 0) focused = h; }
         }
+
+        static bool SameItem(object a, object b) => a is DataRowView x && b is DataRowView y ? x.Row == y.Row : Equals(a, b);
 
         static int CompareValues(object a, object b)
         {
@@ -309,10 +318,10 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public override void RefreshData()
         {
+            int prev = focused;
             dirty = true;
             if (IsUpdateLocked || (GridControl?.IsUpdateLocked ?? false)) return;
             EnsureRows();
-            int prev = focused;
             if (rows.Count == 0) focused = GridControl.InvalidRowHandle;
             else if (focused < 0 || focused >= rows.Count) focused = Math.Max(0, Math.Min(rows.Count - 1, focused));
             SyncDisplay();
@@ -724,15 +733,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 d.CancelEdit();
                 var cols = VisibleColumns;
-                bool same = d.Columns.Count == cols.Count && cols.Select((c, i) => d.Columns[i].Tag == c).All(b => b);
+                Func<GridColumn, bool> isCheck = c => ColumnType(c) == typeof(bool) || ColumnType(c) == typeof(bool?);
+                bool same = d.Columns.Count == cols.Count && cols.Select((c, i) => d.Columns[i].Tag == c && (d.Columns[i] is DataGridViewCheckBoxColumn) == isCheck(c)).All(b => b);
                 if (!same)
                 {
                     d.RowCount = 0;
                     d.Columns.Clear();
                     foreach (var c in cols)
                     {
-                        var t = ColumnType(c);
-                        DataGridViewColumn dc = t == typeof(bool) || t == typeof(bool?) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                        DataGridViewColumn dc = isCheck(c) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                         dc.Tag = c;
                         dc.SortMode = DataGridViewColumnSortMode.Programmatic;
                         d.Columns.Add(dc);
@@ -744,7 +753,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     dc.HeaderText = c.GetCaption();
                     if (c.Width > 0 && !OptionsView.ColumnAutoWidth) dc.Width = c.Width;
                     dc.AutoSizeMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.NotSet;
-                    dc.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
+                    dc.ReadOnly = !CanEdit(c) || dc is DataGridViewCheckBoxColumn;
                     dc.HeaderCell.SortGlyphDirection = c.SortOrder == ColumnSortOrder.Ascending ? SortOrder.Ascending : c.SortOrder == ColumnSortOrder.Descending ? SortOrder.Descending : SortOrder.None;
                 }
                 d.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
@@ -822,6 +831,17 @@ namespace DevExpress.XtraGrid.Views.Grid
             foreach (var o in Columns) if (o != c) { o.sortOrder = ColumnSortOrder.None; o.SortIndex = -1; }
             c.SortIndex = 0;
             c.SortOrder = next;
+        }
+
+        internal bool CanEdit(GridColumn c) => OptionsBehavior.Editable && !OptionsBehavior.ReadOnly && c.OptionsColumn.AllowEdit && !c.OptionsColumn.ReadOnly;
+
+        /// <summary>A click (or space) on a check cell: the cell's editor opens and flips the value.</summary>
+        internal void ToggleCheck(int rowHandle, GridColumn c)
+        {
+            if (!CanEdit(c) || !EditorShowing(rowHandle, c)) return;
+            var v = GetRowCellValue(rowHandle, c);
+            bool cur = v != null && v != DBNull.Value && Convert.ToBoolean(v);
+            EditorPush(rowHandle, c, !cur);
         }
 
         internal bool EditorShowing(int rowHandle, GridColumn c)

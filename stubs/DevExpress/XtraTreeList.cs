@@ -639,7 +639,9 @@ namespace DevExpress.XtraTreeList
             var c = Col(e.ColumnIndex);
             if (tree.CustomDrawHandled(e.Graphics, e.CellBounds, n, c, e.CellStyle)) { e.Handled = true; return; }
             if (e.ColumnIndex != 0) return;
-            e.PaintBackground(e.CellBounds, (e.State & DataGridViewElementStates.Selected) != 0);
+            bool sel = (e.State & DataGridViewElementStates.Selected) != 0;
+            using (var bg = new SolidBrush(sel ? e.CellStyle.SelectionBackColor : e.CellStyle.BackColor)) e.Graphics.FillRectangle(bg, e.CellBounds);
+            e.Paint(e.CellBounds, DataGridViewPaintParts.Border);
             var cell = e.CellBounds;
             if (n.HasChildren)
             {
@@ -655,7 +657,6 @@ namespace DevExpress.XtraTreeList
                 ControlPaint.DrawCheckBox(e.Graphics, r, ButtonState.Flat | (n.CheckState == CheckState.Checked ? ButtonState.Checked : n.CheckState == CheckState.Indeterminate ? ButtonState.Checked | ButtonState.Inactive : ButtonState.Normal));
                 x = r.Right + 3;
             }
-            bool sel = (e.State & DataGridViewElementStates.Selected) != 0;
             var text = Convert.ToString(e.FormattedValue);
             var tr = new Rectangle(x, cell.Y, Math.Max(0, cell.Right - x), cell.Height);
             TextRenderer.DrawText(e.Graphics, text, e.CellStyle.Font, tr, sel ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
@@ -705,6 +706,14 @@ namespace DevExpress.XtraTreeList
         }
 
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; }
+
+        // Enter ends the cell edit (and keeps the row), Escape drops it
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (IsCurrentCellInEditMode && keyData == Keys.Enter) { EndEdit(); return true; }
+            if (IsCurrentCellInEditMode && keyData == Keys.Escape) { CancelEdit(); EndEdit(); return true; }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
