@@ -252,6 +252,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     if (!string.IsNullOrWhiteSpace(activeFilterString)) filters.Add(MakeFilter(activeFilterString));
                     foreach (var f in ActiveFilter) if (!string.IsNullOrWhiteSpace(f.Filter?.FilterString)) filters.Add(MakeFilter(f.Filter.FilterString));
                 }
+                rows = Enumerable.Range(0, list.Count).ToList(); // 絞り込み中の行ハンドルはリストの並びのまま
                 for (int i = 0; i < list.Count; i++)
                 {
                     if (list[i] is DataRowView drv && drv.Row.RowState == DataRowState.Deleted) continue;
@@ -853,6 +854,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal void EditorPush(int rowHandle, GridColumn c, object value)
         {
+            FocusedColumn = c;
             if (ValidatingEditor != null)
             {
                 var ve = new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs(value);

@@ -277,8 +277,18 @@ namespace DevExpress.XtraTreeList
             if (e.ListChangedType == ListChangedType.ItemChanged) { Display.Invalidate(); return; }
             if (structureDirty) return;
             structureDirty = true;
-            if (!Display.IsHandleCreated) { structureDirty = false; BuildNodes(); return; }
-            try { Display.BeginInvoke((Action)(() => { if (structureDirty) { structureDirty = false; BuildNodes(); } })); } catch (InvalidOperationException) { structureDirty = false; }
+            if (!Display.IsHandleCreated) { RebuildKeepingState(); return; }
+            try { Display.BeginInvoke((Action)(() => { if (structureDirty) RebuildKeepingState(); })); } catch (InvalidOperationException) { structureDirty = false; }
+        }
+
+        /// <summary>Rows were added or removed: the nodes are built again, keeping each key's check and expand state.</summary>
+        void RebuildKeepingState()
+        {
+            var state = GetNodeList().Where(n => n.Key != null).GroupBy(n => n.Key).ToDictionary(g => g.Key, g => g.First());
+            BuildNodes();
+            foreach (var n in GetNodeList())
+                if (n.Key != null && state.TryGetValue(n.Key, out var old)) { n.SetCheckSilently(old.CheckState); n.expanded = old.Expanded; }
+            LayoutChanged();
         }
 
         /// <summary>Builds the nodes from the bound list: key field names a row, parent field its parent (RootValue or an unknown key: a root).</summary>

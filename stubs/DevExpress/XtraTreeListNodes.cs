@@ -60,6 +60,7 @@ namespace DevExpress.XtraTreeList.Nodes
             set { if (checkState == value) return; checkState = value; TreeList?.RefreshNode(this); TreeList?.RaiseNodeChanged(this, NodeChangeTypeEnum.CheckedState); }
         }
 
+        internal void SetCheckSilently(CheckState state) { checkState = state; }
         public bool Checked { get { return checkState == CheckState.Checked; } set { CheckState = value ? CheckState.Checked : CheckState.Unchecked; } }
 
         public void CheckAll() { Checked = true; foreach (TreeListNode n in Nodes) n.CheckAll(); }
