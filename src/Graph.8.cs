@@ -24,9 +24,6 @@ using System.Data.SQLite;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraPrinting.Preview;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraPrintingLinks;
 using DevExpress.Mvvm;
 
 namespace EdgeApp
@@ -105,7 +102,7 @@ namespace EdgeApp
             // graph data and show it on their next update.
             if (_selectedGraphData.Graph == PanelData.GraphType.BOX)
             {
-                UpdateChartGraph(_panelList[_selectedIndex], true);
+                ReloadAllPanelData(_panelList[_selectedIndex], true);
             }
         }
 

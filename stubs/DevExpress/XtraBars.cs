@@ -301,6 +301,7 @@ namespace DevExpress.XtraBars
         /// <summary>Puts a tool strip item per visible link into the given list, with separators for groups.</summary>
         internal void Fill(ToolStripItemCollection items, bool menu = true)
         {
+            foreach (var old in items.Cast<ToolStripItem>().ToList()) old.Dispose();
             items.Clear();
             foreach (var l in list.Where(l => l.Visible))
             {
@@ -336,11 +337,6 @@ namespace DevExpress.XtraBars
         public BarManager Manager => this;
         public void BeginInit() { }
         public void EndInit() { foreach (var i in Items) if (i.Manager == null) i.Manager = this; }
-    }
-
-    public class RepositoryItemCollection : List<RepositoryItem>
-    {
-        public new void AddRange(IEnumerable<RepositoryItem> items) => base.AddRange(items);
     }
 
     public class BarDockControl : Control
