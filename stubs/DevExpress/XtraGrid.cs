@@ -87,6 +87,8 @@ namespace DevExpress.XtraGrid
         public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
         public bool UseEmbeddedNavigator { get; set; }
         public object MenuManager { get; set; }
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel => lookAndFeel ?? (lookAndFeel = new DevExpress.LookAndFeel.UserLookAndFeel(this));
+        DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel;
         public bool IsUpdateLocked => updateCount > 0;
 
         public void BeginUpdate() { updateCount++; }
