@@ -108,6 +108,7 @@ namespace DevExpress.XtraGrid
     {
         readonly GridControl owner;
         internal bool Syncing;
+        internal readonly CellEditorHost Editors;
 
         internal GridDisplay(GridControl owner)
         {
@@ -121,6 +122,7 @@ namespace DevExpress.XtraGrid
             MultiSelect = false;
             BackgroundColor = SystemColors.Window;
             EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
+            Editors = new CellEditorHost(this);
         }
 
         GridView View => owner.MainView as GridView;
@@ -130,10 +132,8 @@ namespace DevExpress.XtraGrid
         {
             var v = View; var c = Col(e.ColumnIndex);
             if (v == null || c == null || e.RowIndex >= v.RowCount) return;
-            e.Value = Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn ? ToBool(v.GetRowCellValue(e.RowIndex, c)) : (object)v.GetRowCellDisplayText(e.RowIndex, c);
+            e.Value = Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn ? CellEditorHost.IsChecked(c.ColumnEdit, v.GetRowCellValue(e.RowIndex, c)) : (object)v.GetRowCellDisplayText(e.RowIndex, c);
         }
-
-        static bool ToBool(object o) { try { return o != null && o != DBNull.Value && Convert.ToBoolean(o); } catch { return false; } }
 
         protected override void OnCellValuePushed(DataGridViewCellValueEventArgs e)
         {
@@ -190,7 +190,11 @@ namespace DevExpress.XtraGrid
         protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e)
         {
             base.OnCellMouseClick(e);
-            if (e.Button == MouseButtons.Left && e.RowIndex >= 0 && View != null && e.ColumnIndex >= 0 && Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) View.ToggleCheck(e.RowIndex, Col(e.ColumnIndex));
+            if (e.Button == MouseButtons.Left && e.RowIndex >= 0 && View != null && e.ColumnIndex >= 0)
+            {
+                if (Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) View.ToggleCheck(e.RowIndex, Col(e.ColumnIndex));
+                else View.OpenItemEditor(e.RowIndex, Col(e.ColumnIndex));
+            }
             if (e.RowIndex >= 0 && View != null) View.RowClicked(e, e.RowIndex);
         }
 
@@ -205,6 +209,7 @@ namespace DevExpress.XtraGrid
         // Enter ends the cell edit (and keeps the row), Escape drops it
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
+            if (Editors.Editor != null && (keyData == Keys.Enter || keyData == Keys.Escape)) { Editors.Close(keyData == Keys.Enter); return true; }
             if (IsCurrentCellInEditMode && keyData == Keys.Enter) { EndEdit(); return true; }
             if (IsCurrentCellInEditMode && keyData == Keys.Escape) { CancelEdit(); EndEdit(); return true; }
             return base.ProcessCmdKey(ref msg, keyData);
@@ -241,6 +246,7 @@ namespace DevExpress.XtraGrid
         protected override void OnKeyDown(KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Space && CurrentCell != null && Columns[CurrentCell.ColumnIndex] is DataGridViewCheckBoxColumn && View != null) { View.ToggleCheck(CurrentCell.RowIndex, Col(CurrentCell.ColumnIndex)); e.Handled = true; }
+            else if (e.KeyCode == Keys.F2 && CurrentCell != null && View != null && View.OpenItemEditor(CurrentCell.RowIndex, Col(CurrentCell.ColumnIndex))) e.Handled = true;
             base.OnKeyDown(e); if (!e.Handled) owner.RaiseKeyDown(e); if (!e.Handled) View?.RaiseKeyDown(e);
         }
         protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); owner.RaiseKeyUp(e); View?.RaiseKeyUp(e); }

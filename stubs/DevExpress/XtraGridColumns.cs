@@ -49,7 +49,7 @@ namespace DevExpress.XtraGrid.Columns
         public FormatInfo GroupFormat { get; } = new FormatInfo();
         public ShowButtonModeEnum ShowButtonMode { get; set; }
         public Type ColumnType => View?.ColumnType(this) ?? typeof(object);
-        public RepositoryItem RealColumnEdit => ColumnEdit ?? (defaultEdit ?? (defaultEdit = new RepositoryItem()));
+        public RepositoryItem RealColumnEdit => ColumnEdit ?? (defaultEdit ?? (defaultEdit = new RepositoryItemTextEdit()));
         RepositoryItem defaultEdit;
         public ColumnFilterMode FilterMode { get; set; }
         public ColumnSortMode SortMode { get; set; }

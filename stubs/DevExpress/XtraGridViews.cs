@@ -403,7 +403,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (column == null) return "";
             int src = GetDataSourceRowIndex(rowHandle);
             var v = GetListSourceRowCellValue(src, column);
-            string text = column.FormatValue(v);
+            var item = column.ColumnEdit;
+            string text = item == null || !column.DisplayFormat.IsEmpty ? column.FormatValue(v) : item.GetDisplayText(v);
             if (CustomColumnDisplayText != null)
             {
                 var e = new CustomColumnDisplayTextEventArgs(column, v, text, src);
@@ -734,10 +735,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 d.CancelEdit();
                 var cols = VisibleColumns;
-                Func<GridColumn, bool> isCheck = c => ColumnType(c) == typeof(bool) || ColumnType(c) == typeof(bool?);
+                Func<GridColumn, bool> isCheck = IsCheckColumn;
                 bool same = d.Columns.Count == cols.Count && cols.Select((c, i) => d.Columns[i].Tag == c && (d.Columns[i] is DataGridViewCheckBoxColumn) == isCheck(c)).All(b => b);
                 if (!same)
                 {
+                    d.Editors.Close(false);
                     d.RowCount = 0;
                     d.Columns.Clear();
                     foreach (var c in cols)
@@ -754,7 +756,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     dc.HeaderText = c.GetCaption();
                     if (c.Width > 0 && !OptionsView.ColumnAutoWidth) dc.Width = c.Width;
                     dc.AutoSizeMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.NotSet;
-                    dc.ReadOnly = !CanEdit(c) || dc is DataGridViewCheckBoxColumn;
+                    dc.ReadOnly = !CanEdit(c) || dc is DataGridViewCheckBoxColumn || c.ColumnEdit != null;
                     dc.HeaderCell.SortGlyphDirection = c.SortOrder == ColumnSortOrder.Ascending ? SortOrder.Ascending : c.SortOrder == ColumnSortOrder.Descending ? SortOrder.Descending : SortOrder.None;
                 }
                 d.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
@@ -834,15 +836,33 @@ namespace DevExpress.XtraGrid.Views.Grid
             c.SortOrder = next;
         }
 
-        internal bool CanEdit(GridColumn c) => OptionsBehavior.Editable && !OptionsBehavior.ReadOnly && c.OptionsColumn.AllowEdit && !c.OptionsColumn.ReadOnly;
+        internal bool CanOpenEditor(GridColumn c) => OptionsBehavior.Editable && c.OptionsColumn.AllowEdit;
+        internal bool CanEdit(GridColumn c) => CanOpenEditor(c) && !OptionsBehavior.ReadOnly && !c.OptionsColumn.ReadOnly;
+        internal bool IsCheckColumn(GridColumn c) => c.ColumnEdit != null ? CellEditorHost.IsCheck(c.ColumnEdit) : ColumnType(c) == typeof(bool) || ColumnType(c) == typeof(bool?);
 
         /// <summary>A click (or space) on a check cell: the cell's editor opens and flips the value.</summary>
         internal void ToggleCheck(int rowHandle, GridColumn c)
         {
             if (!CanEdit(c) || !EditorShowing(rowHandle, c)) return;
-            var v = GetRowCellValue(rowHandle, c);
-            bool cur = v != null && v != DBNull.Value && Convert.ToBoolean(v);
-            EditorPush(rowHandle, c, !cur);
+            if (CellEditorHost.TryToggle(CellEdit(rowHandle, c), GetRowCellValue(rowHandle, c), out var nv)) EditorPush(rowHandle, c, nv);
+        }
+
+        /// <summary>A click on a cell whose column has a repository item: that item's editor opens over the cell.</summary>
+        internal bool OpenItemEditor(int rowHandle, GridColumn c)
+        {
+            var d = Display;
+            var item = CellEdit(rowHandle, c);
+            if (d == null || item == null || CellEditorHost.IsCheck(item) || !CanOpenEditor(c) || !EditorShowing(rowHandle, c)) return false;
+            int col = d.Columns.Cast<DataGridViewColumn>().ToList().FindIndex(x => x.Tag == c);
+            if (col < 0) return false;
+            var row = GetRow(rowHandle);
+            d.Editors.Show(item, rowHandle, col, GetRowCellValue(rowHandle, c), v =>
+            {
+                if (!CanEdit(c)) return;
+                int h = GetRowHandle(List.IndexOf(row));
+                if (h >= 0) EditorPush(h, c, v);
+            });
+            return true;
         }
 
         internal bool EditorShowing(int rowHandle, GridColumn c)

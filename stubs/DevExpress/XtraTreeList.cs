@@ -532,6 +532,7 @@ namespace DevExpress.XtraTreeList
         readonly TreeList tree;
         List<TreeListNode> rows = new List<TreeListNode>();
         internal bool Syncing;
+        internal readonly CellEditorHost Editors;
         Point dragStart;
         TreeListNode dragNode;
 
@@ -547,6 +548,7 @@ namespace DevExpress.XtraTreeList
             RowHeadersWidth = 20;
             BackgroundColor = SystemColors.Window;
             EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
+            Editors = new CellEditorHost(this);
         }
 
         TreeListColumn Col(int i) => i >= 0 && i < Columns.Count ? Columns[i].Tag as TreeListColumn : null;
@@ -571,6 +573,7 @@ namespace DevExpress.XtraTreeList
                 bool same = cols != null && Columns.Count == cols.Count && cols.Select((c, i) => Columns[i].Tag == c).All(b => b);
                 if (!same)
                 {
+                    Editors.Close(false);
                     RowCount = 0;
                     Columns.Clear();
                     if (cols == null) Columns.Add(new DataGridViewTextBoxColumn { Tag = null, SortMode = DataGridViewColumnSortMode.NotSortable });
@@ -583,7 +586,7 @@ namespace DevExpress.XtraTreeList
                     dc.AutoSizeMode = tree.OptionsView.AutoWidth ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.NotSet;
                     if (c != null && c.Width > 0 && !tree.OptionsView.AutoWidth) dc.Width = c.Width;
                     if (c != null && c.MinWidth > 0) dc.MinimumWidth = c.MinWidth;
-                    dc.ReadOnly = i == 0 || c == null || !tree.OptionsBehavior.Editable || tree.OptionsBehavior.ReadOnly || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
+                    dc.ReadOnly = i == 0 || c == null || c.ColumnEdit != null || !tree.OptionsBehavior.Editable || tree.OptionsBehavior.ReadOnly || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
                 }
                 ColumnHeadersVisible = tree.OptionsView.ShowColumns;
                 RowHeadersVisible = tree.OptionsView.ShowIndicator;
@@ -692,6 +695,9 @@ namespace DevExpress.XtraTreeList
             base.OnCellMouseClick(e);
             var n = Row(e.RowIndex);
             if (n == null) return;
+            var c = Col(e.ColumnIndex);
+            if (e.Button == MouseButtons.Left && e.ColumnIndex > 0 && c?.ColumnEdit != null && !CellEditorHost.IsCheck(c.ColumnEdit) && tree.OptionsBehavior.Editable && c.OptionsColumn.AllowEdit)
+                Editors.Show(c.ColumnEdit, e.RowIndex, e.ColumnIndex, n.GetValue(c), v => { if (!tree.OptionsBehavior.ReadOnly && !c.OptionsColumn.ReadOnly) n.SetValue(c, v); });
             var pt = PointToClient(Control.MousePosition);
             tree.RaiseRowClick(new RowClickEventArgs(new MouseEventArgs(e.Button, e.Clicks, pt.X, pt.Y, 0), n));
         }
@@ -720,6 +726,7 @@ namespace DevExpress.XtraTreeList
         // Enter ends the cell edit (and keeps the row), Escape drops it
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
+            if (Editors.Editor != null && (keyData == Keys.Enter || keyData == Keys.Escape)) { Editors.Close(keyData == Keys.Enter); return true; }
             if (IsCurrentCellInEditMode && keyData == Keys.Enter) { EndEdit(); return true; }
             if (IsCurrentCellInEditMode && keyData == Keys.Escape) { CancelEdit(); EndEdit(); return true; }
             return base.ProcessCmdKey(ref msg, keyData);

@@ -128,6 +128,7 @@ namespace DevExpress.XtraTreeList.Nodes
         {
             var c = column as TreeListColumn ?? (column is int i ? TreeList?.Columns[i] : TreeList?.Columns[column as string]);
             var v = c != null ? GetValue(c) : GetValue(column);
+            if (c?.ColumnEdit != null && c.Format.IsEmpty) return c.ColumnEdit.GetDisplayText(v);
             return c != null ? c.FormatValue(v) : (v == null || v == DBNull.Value ? "" : Convert.ToString(v));
         }
 

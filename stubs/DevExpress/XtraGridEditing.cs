@@ -1,0 +1,92 @@
+// Stand-in for DevExpress (not available here): in-place cell editors of grids and tree lists. A cell whose
+// column has a repository item is edited by the editor that item creates, laid over the cell; check items
+// flip the cell's value directly.
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraGrid
+{
+    internal class CellEditorHost
+    {
+        static readonly FieldInfo editValueField = typeof(BaseEdit).GetField("editValue", BindingFlags.NonPublic | BindingFlags.Instance);
+        static readonly MethodInfo updateDisplay = typeof(BaseEdit).GetMethod("UpdateDisplay", BindingFlags.NonPublic | BindingFlags.Instance);
+        readonly DataGridView owner;
+        BaseEdit editor;
+        Action<object> commit;
+
+        internal CellEditorHost(DataGridView owner)
+        {
+            this.owner = owner;
+            owner.Scroll += (s, e) => Close(true);
+            owner.ColumnWidthChanged += (s, e) => Close(true);
+        }
+
+        internal BaseEdit Editor => editor;
+        internal static bool IsCheck(RepositoryItem item) => item is RepositoryItemCheckEdit;
+
+        internal static bool IsChecked(RepositoryItem item, object value)
+        {
+            if (item is RepositoryItemCheckEdit c && value != null && !(value is DBNull) && Equals(value, c.ValueChecked)) return true;
+            try { return value != null && !(value is DBNull) && Convert.ToBoolean(value); } catch (Exception) { return false; }
+        }
+
+        /// <summary>An editor made by the item, holding the value without raising the item's change events.</summary>
+        static BaseEdit Create(RepositoryItem item, object value)
+        {
+            var ed = item.CreateEditor();
+            ed.InplaceType = true;
+            if (editValueField != null && updateDisplay != null) { editValueField.SetValue(ed, value is DBNull ? null : value); updateDisplay.Invoke(ed, null); }
+            else ed.EditValue = value;
+            return ed;
+        }
+
+        /// <summary>Flips a check cell as its editor would (EditValueChanging may refuse); returns the new value or null.</summary>
+        internal static bool TryToggle(RepositoryItem item, object value, out object newValue)
+        {
+            var c = item as RepositoryItemCheckEdit;
+            bool on = IsChecked(item, value);
+            newValue = c == null ? (object)!on : (on ? c.ValueUnchecked : c.ValueChecked);
+            if (item == null) return true;
+            using (var ed = Create(item, value))
+            {
+                ed.EditValue = newValue;
+                if (!Equals(ed.EditValue, newValue)) return false;
+                newValue = ed.EditValue;
+                return true;
+            }
+        }
+
+        internal void Show(RepositoryItem item, int row, int col, object value, Action<object> commit)
+        {
+            Close(true);
+            var ed = Create(item, value);
+            this.commit = commit;
+            editor = ed;
+            ed.Bounds = owner.GetCellDisplayRectangle(col, row, false);
+            ed.KeyDown += (s, e) =>
+            {
+                if (e.KeyCode == Keys.Enter) { e.Handled = true; Close(true); }
+                else if (e.KeyCode == Keys.Escape) { e.Handled = true; Close(false); }
+            };
+            ed.Leave += (s, e) => { if (editor == ed && !ed.ContainsFocus) owner.BeginInvoke((Action)(() => { if (editor == ed && !ed.ContainsFocus) Close(true); })); };
+            owner.Controls.Add(ed);
+            ed.Focus();
+        }
+
+        internal void Close(bool save)
+        {
+            var ed = editor;
+            if (ed == null) return;
+            editor = null;
+            var c = commit;
+            commit = null;
+            if (save && ed.IsModified) c?.Invoke(ed.EditValue);
+            owner.Controls.Remove(ed);
+            ed.Dispose();
+            if (owner.CanFocus) owner.Focus();
+        }
+    }
+}
