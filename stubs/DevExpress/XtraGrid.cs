@@ -148,11 +148,24 @@ namespace DevExpress.XtraGrid
             if (v != null && c != null && !v.EditorShowing(e.RowIndex, c)) e.Cancel = true;
         }
 
+        Font underline;
+        static readonly System.Text.RegularExpressions.Regex Tag = new System.Text.RegularExpressions.Regex("<[^>]+>");
+
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
             base.OnCellFormatting(e);
             var v = View; var c = Col(e.ColumnIndex);
             if (v == null || c == null || e.RowIndex < 0 || e.RowIndex >= v.RowCount) return;
+            // HTML の表示文字列は文字だけを、色・右寄せ・下線を付けて出す
+            if (e.Value is string html && html.StartsWith("<") && Tag.IsMatch(html))
+            {
+                var style = html.ToLowerInvariant().Replace(" ", "");
+                e.Value = System.Net.WebUtility.HtmlDecode(Tag.Replace(html, ""));
+                e.FormattingApplied = true;
+                if (style.Contains("color:red")) e.CellStyle.ForeColor = Color.Red;
+                if (style.Contains("text-align:right")) e.CellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                if (style.Contains("underline")) e.CellStyle.Font = underline ?? (underline = new Font(e.CellStyle.Font ?? Font, FontStyle.Underline));
+            }
             var app = v.CellAppearance(e.RowIndex, c);
             if (app == null) return;
             if (!app.BackColor.IsEmpty) e.CellStyle.BackColor = app.BackColor;
@@ -239,8 +252,8 @@ namespace DevExpress.XtraGrid
             View?.RaiseMouse(3, dx);
             if (!dx.Handled) base.OnMouseWheel(e);
         }
-        protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); owner.RaiseMouseUp(e); View?.RaiseMouse(1, e); }
-        protected override void OnMouseMove(MouseEventArgs e) { base.OnMouseMove(e); owner.RaiseMouseMove(e); View?.RaiseMouse(2, e); }
+        protected override void OnMouseUp(MouseEventArgs e) { var dx = DXMouseEventArgs.GetMouseArgs(e); View?.RaiseMouse(1, dx); owner.RaiseMouseUp(dx); if (!dx.Handled) base.OnMouseUp(e); }
+        protected override void OnMouseMove(MouseEventArgs e) { var dx = DXMouseEventArgs.GetMouseArgs(e); View?.RaiseMouse(2, dx); owner.RaiseMouseMove(dx); if (!dx.Handled) base.OnMouseMove(e); }
         protected override void OnMouseClick(MouseEventArgs e) { base.OnMouseClick(e); owner.RaiseMouseClick(e); View?.RaiseClick(e); }
         protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); owner.RaiseDoubleClick(e); View?.RaiseDoubleClick(e); }
         protected override void OnKeyDown(KeyEventArgs e)
