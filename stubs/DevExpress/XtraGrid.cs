@@ -166,11 +166,7 @@ namespace DevExpress.XtraGrid
                 if (style.Contains("text-align:right")) e.CellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 if (style.Contains("underline")) e.CellStyle.Font = underline ?? (underline = new Font(e.CellStyle.Font ?? Font, FontStyle.Underline));
             }
-            var app = v.CellAppearance(e.RowIndex, c);
-            if (app == null) return;
-            if (!app.BackColor.IsEmpty) e.CellStyle.BackColor = app.BackColor;
-            if (!app.ForeColor.IsEmpty) e.CellStyle.ForeColor = app.ForeColor;
-            if (app.Font != null) e.CellStyle.Font = app.Font;
+            CellStyles.Apply(v.CellAppearance(e.RowIndex, c), e.CellStyle, Font);
         }
 
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)

@@ -2,8 +2,11 @@
 // column has a repository item is edited by the editor that item creates, laid over the cell; check items
 // flip the cell's value directly.
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 
@@ -88,5 +91,31 @@ namespace DevExpress.XtraGrid
             ed.Dispose();
             if (owner.CanFocus) owner.Focus();
         }
+    }
+
+    /// <summary>Puts an appearance (colours, font, font style, alignment) on a DataGridView cell style.</summary>
+    internal static class CellStyles
+    {
+        static readonly Dictionary<Tuple<Font, FontStyle>, Font> styled = new Dictionary<Tuple<Font, FontStyle>, Font>();
+
+        internal static void Apply(AppearanceObject a, DataGridViewCellStyle style, Font fallback)
+        {
+            if (a == null) return;
+            if (a.Options.UseBackColor && !a.BackColor.IsEmpty) style.BackColor = a.BackColor;
+            if (a.Options.UseForeColor && !a.ForeColor.IsEmpty) style.ForeColor = a.ForeColor;
+            if (a.Options.UseFont) style.Font = a.Font;
+            if (a.FontStyleDelta != FontStyle.Regular)
+            {
+                var f = style.Font ?? fallback;
+                var key = Tuple.Create(f, f.Style | a.FontStyleDelta);
+                if (!styled.TryGetValue(key, out var sf)) styled[key] = sf = new Font(f, key.Item2);
+                style.Font = sf;
+            }
+            var al = Alignment(a.TextOptions.HAlignment);
+            if (al != DataGridViewContentAlignment.NotSet) style.Alignment = al;
+        }
+
+        internal static DataGridViewContentAlignment Alignment(HorzAlignment h) =>
+            h == HorzAlignment.Near ? DataGridViewContentAlignment.MiddleLeft : h == HorzAlignment.Center ? DataGridViewContentAlignment.MiddleCenter : h == HorzAlignment.Far ? DataGridViewContentAlignment.MiddleRight : DataGridViewContentAlignment.NotSet;
     }
 }

@@ -757,6 +757,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                     if (c.Width > 0 && !OptionsView.ColumnAutoWidth) dc.Width = c.Width;
                     dc.AutoSizeMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.NotSet;
                     dc.ReadOnly = !CanEdit(c) || dc is DataGridViewCheckBoxColumn || c.ColumnEdit != null;
+                    CellStyles.Apply(c.AppearanceCell, dc.DefaultCellStyle, d.Font);
+                    dc.HeaderCell.Style.Alignment = CellStyles.Alignment(c.AppearanceHeader.TextOptions.HAlignment);
                     dc.HeaderCell.SortGlyphDirection = c.SortOrder == ColumnSortOrder.Ascending ? SortOrder.Ascending : c.SortOrder == ColumnSortOrder.Descending ? SortOrder.Descending : SortOrder.None;
                 }
                 d.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;

@@ -586,6 +586,7 @@ namespace DevExpress.XtraTreeList
                     dc.AutoSizeMode = tree.OptionsView.AutoWidth ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.NotSet;
                     if (c != null && c.Width > 0 && !tree.OptionsView.AutoWidth) dc.Width = c.Width;
                     if (c != null && c.MinWidth > 0) dc.MinimumWidth = c.MinWidth;
+                    if (c != null) { CellStyles.Apply(c.AppearanceCell, dc.DefaultCellStyle, Font); dc.HeaderCell.Style.Alignment = CellStyles.Alignment(c.AppearanceHeader.TextOptions.HAlignment); }
                     dc.ReadOnly = i == 0 || c == null || c.ColumnEdit != null || !tree.OptionsBehavior.Editable || tree.OptionsBehavior.ReadOnly || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
                 }
                 ColumnHeadersVisible = tree.OptionsView.ShowColumns;
@@ -637,11 +638,7 @@ namespace DevExpress.XtraTreeList
         {
             base.OnCellFormatting(e);
             var n = Row(e.RowIndex); var c = Col(e.ColumnIndex);
-            var a = n == null ? null : tree.CellAppearance(n, c);
-            if (a == null) return;
-            if (!a.BackColor.IsEmpty) e.CellStyle.BackColor = a.BackColor;
-            if (!a.ForeColor.IsEmpty) e.CellStyle.ForeColor = a.ForeColor;
-            if (a.Font != null) e.CellStyle.Font = a.Font;
+            if (n != null) CellStyles.Apply(tree.CellAppearance(n, c), e.CellStyle, Font);
         }
 
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)

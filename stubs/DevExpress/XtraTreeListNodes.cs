@@ -173,12 +173,16 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public void Remove(TreeListNode n)
         {
-            if (!items.Remove(n)) return;
+            int at = items.IndexOf(n);
+            if (at < 0) return;
+            items.RemoveAt(at);
             n.Owner = null;
             if (tree != null)
             {
                 foreach (var d in new[] { n }.Concat(Descendants(n))) tree.Selection.Remove(d);
-                if (tree.FocusedNode != null && (tree.FocusedNode == n || Descendants(n).Contains(tree.FocusedNode))) tree.FocusedNode = null;
+                // 消したノードにフォーカスがあれば、次（なければ前・親）のノードへ移す
+                if (tree.FocusedNode != null && (tree.FocusedNode == n || Descendants(n).Contains(tree.FocusedNode)))
+                    tree.FocusedNode = at < items.Count ? items[at] : at > 0 ? items[at - 1] : ParentNode;
                 tree.LayoutChanged();
                 tree.RaiseNodeChanged(n, NodeChangeTypeEnum.Remove);
             }
