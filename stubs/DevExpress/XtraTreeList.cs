@@ -277,8 +277,18 @@ namespace DevExpress.XtraTreeList
             if (e.ListChangedType == ListChangedType.ItemChanged) { Display.Invalidate(); return; }
             if (structureDirty) return;
             structureDirty = true;
-            if (!Display.IsHandleCreated) { structureDirty = false; BuildNodes(); return; }
-            try { Display.BeginInvoke((Action)(() => { if (structureDirty) { structureDirty = false; BuildNodes(); } })); } catch (InvalidOperationException) { structureDirty = false; }
+            if (!Display.IsHandleCreated) { RebuildKeepingState(); return; }
+            try { Display.BeginInvoke((Action)(() => { if (structureDirty) RebuildKeepingState(); })); } catch (InvalidOperationException) { structureDirty = false; }
+        }
+
+        /// <summary>Rows were added or removed: the nodes are built again, keeping each key's check and expand state.</summary>
+        void RebuildKeepingState()
+        {
+            var state = GetNodeList().Where(n => n.Key != null).GroupBy(n => n.Key).ToDictionary(g => g.Key, g => g.First());
+            BuildNodes();
+            foreach (var n in GetNodeList())
+                if (n.Key != null && state.TryGetValue(n.Key, out var old)) { n.SetCheckSilently(old.CheckState); n.expanded = old.Expanded; }
+            LayoutChanged();
         }
 
         /// <summary>Builds the nodes from the bound list: key field names a row, parent field its parent (RootValue or an unknown key: a root).</summary>
@@ -522,6 +532,7 @@ namespace DevExpress.XtraTreeList
         readonly TreeList tree;
         List<TreeListNode> rows = new List<TreeListNode>();
         internal bool Syncing;
+        internal readonly CellEditorHost Editors;
         Point dragStart;
         TreeListNode dragNode;
 
@@ -537,6 +548,7 @@ namespace DevExpress.XtraTreeList
             RowHeadersWidth = 20;
             BackgroundColor = SystemColors.Window;
             EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
+            Editors = new CellEditorHost(this);
         }
 
         TreeListColumn Col(int i) => i >= 0 && i < Columns.Count ? Columns[i].Tag as TreeListColumn : null;
@@ -561,6 +573,7 @@ namespace DevExpress.XtraTreeList
                 bool same = cols != null && Columns.Count == cols.Count && cols.Select((c, i) => Columns[i].Tag == c).All(b => b);
                 if (!same)
                 {
+                    Editors.Close(false);
                     RowCount = 0;
                     Columns.Clear();
                     if (cols == null) Columns.Add(new DataGridViewTextBoxColumn { Tag = null, SortMode = DataGridViewColumnSortMode.NotSortable });
@@ -573,7 +586,8 @@ namespace DevExpress.XtraTreeList
                     dc.AutoSizeMode = tree.OptionsView.AutoWidth ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.NotSet;
                     if (c != null && c.Width > 0 && !tree.OptionsView.AutoWidth) dc.Width = c.Width;
                     if (c != null && c.MinWidth > 0) dc.MinimumWidth = c.MinWidth;
-                    dc.ReadOnly = i == 0 || c == null || !tree.OptionsBehavior.Editable || tree.OptionsBehavior.ReadOnly || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
+                    if (c != null) { CellStyles.Apply(c.AppearanceCell, dc.DefaultCellStyle, Font); dc.HeaderCell.Style.Alignment = CellStyles.Alignment(c.AppearanceHeader.TextOptions.HAlignment); }
+                    dc.ReadOnly = i == 0 || c == null || c.ColumnEdit != null || !tree.OptionsBehavior.Editable || tree.OptionsBehavior.ReadOnly || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
                 }
                 ColumnHeadersVisible = tree.OptionsView.ShowColumns;
                 RowHeadersVisible = tree.OptionsView.ShowIndicator;
@@ -624,11 +638,7 @@ namespace DevExpress.XtraTreeList
         {
             base.OnCellFormatting(e);
             var n = Row(e.RowIndex); var c = Col(e.ColumnIndex);
-            var a = n == null ? null : tree.CellAppearance(n, c);
-            if (a == null) return;
-            if (!a.BackColor.IsEmpty) e.CellStyle.BackColor = a.BackColor;
-            if (!a.ForeColor.IsEmpty) e.CellStyle.ForeColor = a.ForeColor;
-            if (a.Font != null) e.CellStyle.Font = a.Font;
+            if (n != null) CellStyles.Apply(tree.CellAppearance(n, c), e.CellStyle, Font);
         }
 
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
@@ -639,7 +649,9 @@ namespace DevExpress.XtraTreeList
             var c = Col(e.ColumnIndex);
             if (tree.CustomDrawHandled(e.Graphics, e.CellBounds, n, c, e.CellStyle)) { e.Handled = true; return; }
             if (e.ColumnIndex != 0) return;
-            e.PaintBackground(e.CellBounds, (e.State & DataGridViewElementStates.Selected) != 0);
+            bool sel = (e.State & DataGridViewElementStates.Selected) != 0;
+            using (var bg = new SolidBrush(sel ? e.CellStyle.SelectionBackColor : e.CellStyle.BackColor)) e.Graphics.FillRectangle(bg, e.CellBounds);
+            e.Paint(e.CellBounds, DataGridViewPaintParts.Border);
             var cell = e.CellBounds;
             if (n.HasChildren)
             {
@@ -655,7 +667,6 @@ namespace DevExpress.XtraTreeList
                 ControlPaint.DrawCheckBox(e.Graphics, r, ButtonState.Flat | (n.CheckState == CheckState.Checked ? ButtonState.Checked : n.CheckState == CheckState.Indeterminate ? ButtonState.Checked | ButtonState.Inactive : ButtonState.Normal));
                 x = r.Right + 3;
             }
-            bool sel = (e.State & DataGridViewElementStates.Selected) != 0;
             var text = Convert.ToString(e.FormattedValue);
             var tr = new Rectangle(x, cell.Y, Math.Max(0, cell.Right - x), cell.Height);
             TextRenderer.DrawText(e.Graphics, text, e.CellStyle.Font, tr, sel ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
@@ -681,6 +692,9 @@ namespace DevExpress.XtraTreeList
             base.OnCellMouseClick(e);
             var n = Row(e.RowIndex);
             if (n == null) return;
+            var c = Col(e.ColumnIndex);
+            if (e.Button == MouseButtons.Left && e.ColumnIndex > 0 && c?.ColumnEdit != null && !CellEditorHost.IsCheck(c.ColumnEdit) && tree.OptionsBehavior.Editable && c.OptionsColumn.AllowEdit)
+                Editors.Show(c.ColumnEdit, e.RowIndex, e.ColumnIndex, n.GetValue(c), v => { if (!tree.OptionsBehavior.ReadOnly && !c.OptionsColumn.ReadOnly) n.SetValue(c, v); });
             var pt = PointToClient(Control.MousePosition);
             tree.RaiseRowClick(new RowClickEventArgs(new MouseEventArgs(e.Button, e.Clicks, pt.X, pt.Y, 0), n));
         }
@@ -705,6 +719,15 @@ namespace DevExpress.XtraTreeList
         }
 
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; }
+
+        // Enter ends the cell edit (and keeps the row), Escape drops it
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (Editors.Editor != null && (keyData == Keys.Enter || keyData == Keys.Escape)) { Editors.Close(keyData == Keys.Enter); return true; }
+            if (IsCurrentCellInEditMode && keyData == Keys.Enter) { EndEdit(); return true; }
+            if (IsCurrentCellInEditMode && keyData == Keys.Escape) { CancelEdit(); EndEdit(); return true; }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
