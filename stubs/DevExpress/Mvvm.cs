@@ -240,7 +240,9 @@ namespace DevExpress.Utils.MVVM
 
         static void Listen(object target, string eventName, Action action)
         {
-            var ev = target.GetType().GetEvent(eventName);
+            EventInfo ev = null;   // the most derived one, where a stand-in hides a base event
+            for (var t = target.GetType(); ev == null && t != null; t = t.BaseType)
+                ev = t.GetEvent(eventName, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
             if (ev == null) return;
             var ps = ev.EventHandlerType.GetMethod("Invoke").GetParameters().Select(p => Expression.Parameter(p.ParameterType)).ToArray();
             ev.AddEventHandler(target, Expression.Lambda(ev.EventHandlerType, Expression.Invoke(Expression.Constant(action)), ps).Compile());
