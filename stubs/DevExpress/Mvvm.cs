@@ -152,20 +152,23 @@ namespace DevExpress.Utils.MVVM
             };
             path.Changed += () => OnUiThread(target, toTarget);
             toTarget();
-            if (Array.IndexOf(editValues, tprop.Name) >= 0)
-                Listen(target, tprop.Name + "Changed", () =>
+            if (Array.IndexOf(editValues, tprop.Name) < 0) return;
+            Action fromTarget = () =>
+            {
+                if (busy) return;
+                busy = true;
+                try
                 {
-                    if (busy) return;
-                    busy = true;
-                    try
-                    {
-                        var tv = tprop.GetValue(target);
-                        path.Set(convertBack != null ? convertBack((TTargetValue)tv) : ChangeType(tv, typeof(TValue)));
-                    }
-                    catch (Exception) { }
-                    finally { busy = false; }
-                    toTarget();
-                });
+                    var tv = tprop.GetValue(target);
+                    path.Set(convertBack != null ? convertBack((TTargetValue)tv) : ChangeType(tv, typeof(TValue)));
+                }
+                catch (Exception) { }
+                finally { busy = false; }
+                toTarget();
+            };
+            // An editor's Text, Checked or SelectedIndex follow its EditValue, so its change is heard too.
+            Listen(target, tprop.Name + "Changed", fromTarget);
+            if (tprop.Name != "EditValue") Listen(target, "EditValueChanged", fromTarget);
         }
 
         /// <summary>Keeps one target item (a control, a tab page) per item of the view model's collection.</summary>
