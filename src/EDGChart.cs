@@ -231,6 +231,112 @@ namespace EdgeApp
         }
 
         /// <summary>
+        /// 円グラフを更新する。
+        /// </summary>
+        private void PieUpdateChartProperty(bool isUpdatePanelData)
+        {
+            if (!isUpdatePanelData)
+            {
+                return;
+            }
+
+            // 項目比較は「名称[単位]」、日付比較は日付文字列を項目にする
+            Series series = new Series(Constant.GRAPH_DATATAB_VALUE_COLUMN_LABEL, ViewType.Pie);
+            Series.Add(series);
+            series.LegendTextPattern = "{A}";
+            series.ArgumentDataMember = PanelData.AxisX == PanelData.Axis.ITEM ? "Name" : "DateTimeString";
+            series.ValueDataMembers.AddRange(new string[] { "Value" });
+        }
+
+        /// <summary>
+        /// 時系列で比較（複数ポイント）グラフを更新する。
+        /// </summary>
+        private void TimeSeriesPointUpdateChartProperty(bool isUpdatePanelData)
+        {
+            if (!isUpdatePanelData)
+            {
+                return;
+            }
+
+            XYDiagram diagram = (XYDiagram)Diagram;
+            diagram.SecondaryAxesY.Clear();
+            CustomDrawAxisLabel -= EdgeChartCustomDrawFirstAxisLabel;
+            CustomDrawAxisLabel -= EdgeChartCustomDrawSecondAxisLabel;
+            CustomDrawAxisLabel -= EdgeChartCustomDrawThirdAxisLabel;
+            CustomDrawAxisLabel -= TimeSeriesCompPointCustomDrawAxisYLabel;
+            diagram.AxisY.WholeRange.Auto = true;
+
+            // 第2軸・第3軸（名前 "2"、"3" でラベル処理を分ける）
+            SecondaryAxisY[] secondaryAxes = new SecondaryAxisY[2];
+            for (int axis = 2; axis <= 3; axis++)
+            {
+                if (PanelData.PointList.Any(point => point.Check && point.Axis == axis))
+                {
+                    secondaryAxes[axis - 2] = new SecondaryAxisY(axis.ToString());
+                    secondaryAxes[axis - 2].Alignment = AxisAlignment.Far;
+                    secondaryAxes[axis - 2].Label.Font = new Font(Constant.FONT_NAME, 9F, FontStyle.Regular);
+                    diagram.SecondaryAxesY.Add(secondaryAxes[axis - 2]);
+                }
+            }
+
+            foreach (PanelData.PointData point in PanelData.PointList.Where(point => point.Check))
+            {
+                ViewType viewType;
+                switch (point.Graph)
+                {
+                    case PanelData.GraphType.LINE: viewType = ViewType.Line; break;
+                    case PanelData.GraphType.STACK: viewType = ViewType.StackedBar; break;
+                    case PanelData.GraphType.FULLSTACK: viewType = ViewType.FullStackedBar; break;
+                    default: viewType = ViewType.Bar; break;
+                }
+                string name = point.Name;
+                if (point.Unit != null)
+                {
+                    name += string.Format("[{0}]", point.Unit);
+                }
+                Series series = new Series(name, viewType);
+                series.Tag = point;
+                if (viewType == ViewType.Line)
+                {
+                    ((LineSeriesView)series.View).LineMarkerOptions.Size = 5;
+                    ((LineSeriesView)series.View).LineMarkerOptions.Kind = MarkerKind.Square;
+                    ((LineSeriesView)series.View).MarkerVisibility = DefaultBoolean.True;
+                }
+                Series.Add(series);
+                series.ArgumentDataMember = "DateTimeString";
+                series.ValueDataMembers.AddRange(new string[] { point.IdString });
+
+                // 軸の割り当て。積算電力（Type 3）は -100～100 の百分率表示
+                AxisYBase axisY = point.Axis == 2 || point.Axis == 3 ? (AxisYBase)secondaryAxes[point.Axis - 2] : diagram.AxisY;
+                ((XYDiagramSeriesViewBase)series.View).AxisY = axisY;
+                if (point.Type == 3)
+                {
+                    axisY.WholeRange.SetMinMaxValues(-100, 100);
+                    axisY.WholeRange.SideMarginsValue = 0.0;
+                    CustomDrawAxisLabel -= point.Axis == 2 ? EdgeChartCustomDrawSecondAxisLabel : point.Axis == 3 ? (CustomDrawAxisLabelEventHandler)EdgeChartCustomDrawThirdAxisLabel : EdgeChartCustomDrawFirstAxisLabel;
+                    CustomDrawAxisLabel += point.Axis == 2 ? EdgeChartCustomDrawSecondAxisLabel : point.Axis == 3 ? (CustomDrawAxisLabelEventHandler)EdgeChartCustomDrawThirdAxisLabel : EdgeChartCustomDrawFirstAxisLabel;
+                }
+            }
+
+            // 100％積上げは主軸を百分率で表示
+            if (PanelData.PointList.Any(point => point.Check && point.Graph == PanelData.GraphType.FULLSTACK))
+            {
+                CustomDrawAxisLabel += TimeSeriesCompPointCustomDrawAxisYLabel;
+            }
+
+            //X軸メモリの設定
+            ((AxisBase)diagram.AxisX).GridLines.Visible = true;
+            diagram.AxisX.Tickmarks.MinorVisible = false;
+            diagram.Rotated = false;
+            diagram.AxisX.Label.Font = new Font(Constant.FONT_NAME, 9F, FontStyle.Regular);
+            diagram.AxisY.Label.Font = new Font(Constant.FONT_NAME, 9F, FontStyle.Regular);
+
+            // カーソル移動座標の表示を制御
+            CustomDrawCrosshair -= TimeSeriesCompPointCustomDrawCrosshair;
+            CustomDrawCrosshair += TimeSeriesCompPointCustomDrawCrosshair;
+        }
+
+        /// <summary>
         /// 時系列で比較（複数期間）グラフを更新する。
         /// </summary>
         private void TimeSeriesDateUpdateChartProperty(bool isUpdatePanelData)
@@ -2154,6 +2260,34 @@ namespace EdgeApp
 
             // グループヘッダーを表示
             chart.CrosshairOptions.ShowGroupHeaders = true;
+            return serie;
+        }
+
+        /// <summary>
+        /// Créer une série : 系列を作成（既存グラフの入替時は同名の系列のデータを入れ替える）
+        /// </summary>
+        /// <param name="filtreElement">"element" 列で絞り込む値（null は絞り込まない）</param>
+        /// <param name="isAxeXDate">X 軸が日付か数値か</param>
+        /// <param name="afficherEtiquettes">点のラベルを表示する</param>
+        private Series CreerSerie(ChartControl chart, string nomSerie, ViewType typeGraphique, string filtreElement, bool isAxeXDate,
+            string membreX, string[] membresY, bool afficherEtiquettes, System.Data.DataTable donnees, bool isUpdatePanelData)
+        {
+            Series serie = isUpdatePanelData ? null : chart.Series[nomSerie];
+            if (serie == null)
+            {
+                serie = new Series(nomSerie, typeGraphique);
+                chart.Series.Add(serie);
+                serie.ArgumentScaleType = isAxeXDate ? ScaleType.DateTime : ScaleType.Numerical;
+                serie.ArgumentDataMember = membreX;
+                // 範囲棒は2値（下端・上端）、その他は1値
+                serie.ValueDataMembers.AddRange(membresY.Take(serie.ValueDataMembers.Count).ToArray());
+                if (filtreElement != null)
+                {
+                    serie.DataFilters.Add("element", "System.String", DataFilterCondition.Equal, filtreElement);
+                }
+                serie.LabelsVisibility = afficherEtiquettes ? DefaultBoolean.True : DefaultBoolean.False;
+            }
+            serie.DataSource = donnees;
             return serie;
         }
 
