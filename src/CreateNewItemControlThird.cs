@@ -10,7 +10,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 
 namespace EdgeApp

@@ -8,11 +8,9 @@ using DevExpress.XtraBars;
 using EdgeApp.Common;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
-using DevExpress.Data.Helpers;
 using static EdgeApp.Common.Constant;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraLayout;
-using DevExpress.XtraRichEdit.Fields;
 using System.Runtime.CompilerServices;
 using DevExpress.XtraEditors.Controls;
 

@@ -16,7 +16,6 @@ using DevExpress.Utils;
 using DevExpress.XtraTab;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.Mvvm.Native;
 
 namespace EdgeApp
 {
