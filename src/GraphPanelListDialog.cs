@@ -452,8 +452,8 @@ namespace EdgeApp
                         // 削除対象から除外
                         if (DeleteId != null)
                         {
-                            if (DeleteId.Exists(delegate (int n) { return n == (int)graphPanelListGridView.GetFocusedRowCellValue(COLUMN_NO); })){
-                                DeleteId.RemoveAt(DeleteId.FindIndex(delegate (int n) { return n == (int)graphPanelListGridView.GetFocusedRowCellValue(COLUMN_NO); }));
+                            if (DeleteId.Exists(delegate (int n) { return n + 1 == (int)graphPanelListGridView.GetFocusedRowCellValue(COLUMN_NO); })){
+                                DeleteId.RemoveAt(DeleteId.FindIndex(delegate (int n) { return n + 1 == (int)graphPanelListGridView.GetFocusedRowCellValue(COLUMN_NO); }));
                             }
                         }
                         DialogResult = DialogResult.OK;
