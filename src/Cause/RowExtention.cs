@@ -13,7 +13,7 @@ namespace EdgeApp.Cause
         /// Sets the view's sort to the given columns so FindRows can match key values in that
         /// order; this sort stays on the view after the call.
         /// </summary>
-        public static List<DataRow> FindRowCollection(this DataView dv, string sort, object[] key)
+        public static List<DataRow> FindRowCollection(this DataView dv, string sort, params object[] key)
         {
 
             dv.Sort = sort;

@@ -53,6 +53,15 @@ namespace EdgeApp.Common
         public const int C_STATUS_INI = 0;
 
         /// <summary>
+        /// 日付種別（GetTargetPeriodのdateType）
+        /// </summary>
+        public enum TargetPeriodType
+        {
+            TYPE_START = 0,
+            TYPE_END = 1,
+        }
+
+        /// <summary>
         /// 仕様書通りに、評価期間を変数で受け取る関数
         /// </summary>
         /// <param name="targetDate">評価期間の基準日</param>

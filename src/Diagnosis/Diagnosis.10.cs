@@ -16,7 +16,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
-using DatabaseHelper = EdgeApp.Common.DatabaseHelper;
 
 namespace EdgeApp.Diagnosis
 {

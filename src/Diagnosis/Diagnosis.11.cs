@@ -14,12 +14,9 @@ using DevExpress.XtraTreeList;
 using DevExpress.Utils;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraBars;
-using DevExpress.Utils.Layout;
-using DevExpress.Utils.Menu;
 
 using EdgeApp.Common;
 using EdgeApp.Main;
-using EdgeApp.Dashboard;
 
 namespace EdgeApp.Diagnosis
 {

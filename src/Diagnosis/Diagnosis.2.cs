@@ -267,9 +267,9 @@ namespace EdgeApp.Diagnosis
             manualDiagReqData.StartDate = diagnosisStartDate.ToString(DATETIME_FORMAT_YMD);
             manualDiagReqData.EndDate = diagnosisEndDate.ToString(DATETIME_FORMAT_YMD);
             //画面から根本原因分析を定義しているenumに変数に変換
-            manualDiagReqData.EvId = (CauseDiagnosis.EvType)(this.ChangePerspectiveComboBoxEnergyLossIdx(perspectiveComboBoxEnergyLoss.SelectedIndex) + 1);
+            manualDiagReqData.EvId = (Cause.CauseDiagnosis.EvType)(this.ChangePerspectiveComboBoxEnergyLossIdx(perspectiveComboBoxEnergyLoss.SelectedIndex) + 1);
 
-            manualDiagReqData.IsAuto = CauseDiagnosis.DivMethod.Manual;
+            manualDiagReqData.IsAuto = Cause.CauseDiagnosis.DivMethod.Manual;
             manualDiagReqData.IsInsertDB = true;/*DBへのインサート実行する*/
             //診断分析を実行（Task）
             int result = await Task.Run(() =>

@@ -6,7 +6,6 @@ using System.Data.SQLite;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
@@ -17,7 +16,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using EdgeApp.Common;
 using EdgeApp.Main;
-using static EdgeApp.Report.PullDownReportUtil;
 #endregion
 
 namespace EdgeApp.Diagnosis

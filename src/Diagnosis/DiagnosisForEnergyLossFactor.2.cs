@@ -860,7 +860,7 @@ namespace EdgeApp.Diagnosis
             // the diagnosis does not write results again.
             manualDiagnosisData.IsInsertDB = isInit;//DBに登録する場合:true, DBに登録しない：false
 
-            CauseDiagnosis causeDiagnosis = new CauseDiagnosis();
+            Cause.CauseDiagnosis causeDiagnosis = new Cause.CauseDiagnosis();
 
             return causeDiagnosis.DiagnosisAnalysis(manualDiagnosisData);
         }
@@ -1200,22 +1200,22 @@ namespace EdgeApp.Diagnosis
             // Unlisted event types leave adviceStr empty, which blanks the advice text.
             switch(Convert.ToInt32(evId))
             {
-                case (int)Cause.CauseDiagnosis.EvType.StartUp:
+                case (int)Cause.CauseDiagnosis.EvType.LINE_STRTUP_TIME:
                     adviceStr = ConstantAI.ENELOS08_CTRL_ADVICE_STARTUP;
                     break;
-                case (int)Cause.CauseDiagnosis.EvType.ShutDown:
+                case (int)Cause.CauseDiagnosis.EvType.LINE_SHTDOWN_TIME:
                     adviceStr = ConstantAI.ENELOS08_CTRL_ADVICE_SHUTDOWN;
                     break;
-                case (int)Cause.CauseDiagnosis.EvType.UtilityStartUp:
+                case (int)Cause.CauseDiagnosis.EvType.UTIL_STRTUP_TIME:
                     adviceStr = ConstantAI.ENELOS08_CTRL_ADVICE_UTIL_STARTUP;
                     break;
-                case (int)Cause.CauseDiagnosis.EvType.UtilityShutDown:
+                case (int)Cause.CauseDiagnosis.EvType.UTIL_SHTDOWN_TIME:
                     adviceStr = ConstantAI.ENELOS08_CTRL_ADVICE_UTIL_SHUTDOWN;
                     break;
-                case (int)Cause.CauseDiagnosis.EvType.IdleStop:
+                case (int)Cause.CauseDiagnosis.EvType.SPCONS:
                     adviceStr = ConstantAI.ENELOS08_CTRL_ADVICE_SPCON;
                     break;
-                case (int)Cause.CauseDiagnosis.EvType.AchievementRate:
+                case (int)Cause.CauseDiagnosis.EvType.OCCUPANCY_RATE:
                     adviceStr = ConstantAI.ENELOS08_CTRL_ADVICE_ONRATE;
                     break;
             }

@@ -10,8 +10,6 @@ using System.Data;
 using System.Diagnostics.Contracts;
 using System.Linq;
 using static EdgeApp.Common.Constant;
-using static EdgeApp.UpLoadCSV.DataRepository;
-using static EdgeApp.UpLoadCSV.ImportCsvToDbCommon;
 
 namespace EdgeApp.EnergylossExtract
 {
@@ -541,7 +539,7 @@ namespace EdgeApp.EnergylossExtract
                               || deteriorationId == (int)(DETERIORATION_TYPE.AUTO_LOOSEN))
                             {
                                 strLastThsh = Convert.ToString(
-                                CauseDiagnosis.calcPercentile(
+                                Cause.CauseDiagnosis.calcPercentile(
                                     dt.AsEnumerable().ToList(),
                                     "evaluationValue",
                                     decThsh, evStyle));

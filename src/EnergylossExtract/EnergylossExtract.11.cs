@@ -232,7 +232,7 @@ namespace EdgeApp.EnergylossExtract
 
                 // 抽出期間切替により、ERの取得元DBが変更したので
                 // ERの取得年月が同じ値も取得できるようにした
-                foreach (int i in Enum.GetValues(typeof(ConstDBData.ViewPoint)))
+                foreach (int i in Enum.GetValues(typeof(ConstDBData.ViewPoint)).Cast<int>().Distinct())
                 {
                     dcEnergyLossValues.Add(i, null);
                     dcStandardDeviation.Add(i, null);

@@ -1,4 +1,4 @@
-using System.Collections.Generic;
+﻿using System.Collections.Generic;
 using System.Data;
 
 namespace EdgeApp.Models
@@ -30,6 +30,12 @@ namespace EdgeApp.Models
         public int? DivNumberA { get; set; }
         public decimal? DivWidthB { get; set; }
         public decimal? LowLimitC { get; set; }
+
+        // 画面側の呼び名（原因ID＝カテゴリID、原因詳細ID＝条件値）
+        public int CauseId => System.Convert.ToInt32(EdgeApp.CauseDiagnosis.Extention.EnumExtention.GetCategoryId(EnergyLoseCondition));
+        public string CauseDetId => EnergyLoseConditionId;
+        public bool IsEnable { get; set; }
+        public int SubCause { get; set; }
     }
 
     public class CauseQuantityModel
