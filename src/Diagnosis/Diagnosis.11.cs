@@ -17,7 +17,6 @@ using DevExpress.XtraBars;
 
 using EdgeApp.Common;
 using EdgeApp.Main;
-using EdgeApp.Dashboard;
 
 namespace EdgeApp.Diagnosis
 {

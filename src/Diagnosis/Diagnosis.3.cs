@@ -16,7 +16,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using EdgeApp.Common;
 using EdgeApp.Main;
-using static EdgeApp.Report.PullDownReportUtil;
 #endregion
 
 namespace EdgeApp.Diagnosis
