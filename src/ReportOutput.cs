@@ -11,6 +11,8 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
+using static MoreLinq.Extensions.MaxByExtension;
+using static MoreLinq.Extensions.MinByExtension;
 
 namespace EdgeApp
 {
@@ -19,6 +21,12 @@ namespace EdgeApp
     /// </summary>
     public class ReportOutput
     {
+        /// <summary>COMオブジェクトだけを解放する（COMでないオートメーション相手はそのまま）</summary>
+        private static class Marshal
+        {
+            public static int ReleaseComObject(object o) => System.Runtime.InteropServices.Marshal.IsComObject(o) ? System.Runtime.InteropServices.Marshal.ReleaseComObject(o) : 0;
+        }
+
         /// <summary>集計表示行数</summary>
         private const int SUM_ROW_COUNT = 4;
 
@@ -637,7 +645,7 @@ namespace EdgeApp
             try
             {
                 //// Excelを開く
-                xls = Activator.CreateInstance(Type.GetTypeFromProgID("Excel.Application"));
+                xls = Microsoft.VisualBasic.Interaction.CreateObject("Excel.Application");
                 // DisplayAlerts is off, so SaveAs overwrites an existing file without showing a
                 // prompt.
                 xls.DisplayAlerts = false;

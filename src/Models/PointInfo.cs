@@ -12,6 +12,18 @@ namespace EdgeApp.Models
     /// </summary>
     public class PointInfo : PointId
     {
+        /// <summary>帳票計算で使う計測種別（値は格納される point_type = ConstDBData.PointType、ANALOG_INSTANT は格納値なし）</summary>
+        public enum POINT_PRODUCT_TYPE
+        {
+            PULSE = (int)ConstDBData.PointType.PULSE,
+            ANALOG = (int)ConstDBData.PointType.ANALOG,
+            POWER = (int)ConstDBData.PointType.POWER,
+            DEMAND = (int)ConstDBData.PointType.DEMAND,
+            ANALOG_DEMAND = (int)ConstDBData.PointType.DEMAND_15,
+            ENERGY_COUNTER = (int)ConstDBData.PointType.DEMAND_30,
+            ANALOG_INSTANT = 10,
+        }
+
         protected bool _isFill;
         protected bool _isValid;
         protected bool _isError;
