@@ -380,11 +380,9 @@ namespace EdgeApp
                 return;
             }
 
-            //新設定画面なら情報取得
-            if (Mode == (int)EdgeApp.Common.Consts.DIALOG_MODE.NEW)
+            //設定情報を表示（新規・編集とも、頁リストの読み込み後）
+            if (Mode == (int)EdgeApp.Common.Consts.DIALOG_MODE.NEW || Mode == (int)EdgeApp.Common.Consts.DIALOG_MODE.EDIT)
             {
-                // Only a dialog in NEW mode takes this step, and only after the page lists are
-                // loaded and committed.
                 SetSettingValue();
             }
 
