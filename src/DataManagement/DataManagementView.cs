@@ -382,6 +382,11 @@ namespace EdgeApp.DataManagement
         }
 
         /// <summary>
+        /// テーブル更新通知の画面スレッド呼び出し用デリゲート
+        /// </summary>
+        private delegate void updateTableDelegate(String tableName);
+
+        /// <summary>
         /// Called by both SettingInstance and DiagnosisSettingInstance for any change; names
         /// outside the two monitored lists are dropped here so unrelated table writes cause no
         /// reload.
@@ -674,7 +679,7 @@ namespace EdgeApp.DataManagement
         /// DataGrid表示を消去する。(メッセージ使用)
         /// </summary>
         /// <param name="grid">消去対象のデータグリッド</param>
-        private static void ClearGridData(GridControl grid)
+        private void ClearGridData(GridControl grid)
         {
             //データ格納前にペイントイベントを起こさせない(チラつき防止)
             grid.BeginUpdate();
@@ -781,7 +786,7 @@ namespace EdgeApp.DataManagement
         /// </summary>
         /// <param name="visible">表示非表示</param>
         /// <returns>Visible/Never</returns>
-        public static LayoutVisibility VisibilityFromBool(bool visible)
+        public LayoutVisibility VisibilityFromBool(bool visible)
         {
             // false gives Never, not OnlyInCustomization, so the item is fully hidden from the
             // layout.

@@ -104,7 +104,13 @@ namespace EdgeApp.Models
             /// PERIODTYPE_MAX is a bound, not a period. QueryPointsData rejects it and any larger
             /// value before indexing the arrays.
             /// </summary>
-            PERIODTYPE_MAX
+            PERIODTYPE_MAX,
+
+            // データ出力設定の出力周期(datafile_output_setting.data_period: 0時間/1日/2月/3年)
+            Hour = 0,
+            Date = 1,
+            Month = 2,
+            Year = 3
         }
 
         public const int DATA_TABLENAME_START = 1;
