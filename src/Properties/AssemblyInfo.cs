@@ -13,3 +13,4 @@ using System.Runtime.InteropServices;
 // VersionInfo は Major.Minor.Revision を表示する (Constant.APP_VERSION: V0.9.0)
 [assembly: AssemblyVersion("0.9.0.0")]
 [assembly: AssemblyFileVersion("0.9.0.0")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("EdgeApp.Tests")]
