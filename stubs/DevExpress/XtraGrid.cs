@@ -86,6 +86,9 @@ namespace DevExpress.XtraGrid
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
         public bool UseEmbeddedNavigator { get; set; }
+        public object MenuManager { get; set; }
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel => lookAndFeel ?? (lookAndFeel = new DevExpress.LookAndFeel.UserLookAndFeel(this));
+        DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel;
         public bool IsUpdateLocked => updateCount > 0;
 
         public void BeginUpdate() { updateCount++; }
@@ -105,6 +108,7 @@ namespace DevExpress.XtraGrid
     {
         readonly GridControl owner;
         internal bool Syncing;
+        internal readonly CellEditorHost Editors;
 
         internal GridDisplay(GridControl owner)
         {
@@ -118,6 +122,7 @@ namespace DevExpress.XtraGrid
             MultiSelect = false;
             BackgroundColor = SystemColors.Window;
             EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
+            Editors = new CellEditorHost(this);
         }
 
         GridView View => owner.MainView as GridView;
@@ -127,21 +132,13 @@ namespace DevExpress.XtraGrid
         {
             var v = View; var c = Col(e.ColumnIndex);
             if (v == null || c == null || e.RowIndex >= v.RowCount) return;
-            e.Value = Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn ? ToBool(v.GetRowCellValue(e.RowIndex, c)) : (object)v.GetRowCellDisplayText(e.RowIndex, c);
+            e.Value = Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn ? CellEditorHost.IsChecked(c.ColumnEdit, v.GetRowCellValue(e.RowIndex, c)) : (object)v.GetRowCellDisplayText(e.RowIndex, c);
         }
-
-        static bool ToBool(object o) { try { return o != null && o != DBNull.Value && Convert.ToBoolean(o); } catch { return false; } }
 
         protected override void OnCellValuePushed(DataGridViewCellValueEventArgs e)
         {
             var v = View; var c = Col(e.ColumnIndex);
             if (v != null && c != null) v.EditorPush(e.RowIndex, c, e.Value);
-        }
-
-        protected override void OnCurrentCellDirtyStateChanged(EventArgs e)
-        {
-            base.OnCurrentCellDirtyStateChanged(e);
-            if (IsCurrentCellDirty && CurrentCell is DataGridViewCheckBoxCell) CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
 
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
@@ -151,16 +148,25 @@ namespace DevExpress.XtraGrid
             if (v != null && c != null && !v.EditorShowing(e.RowIndex, c)) e.Cancel = true;
         }
 
+        Font underline;
+        static readonly System.Text.RegularExpressions.Regex Tag = new System.Text.RegularExpressions.Regex("<[^>]+>");
+
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
             base.OnCellFormatting(e);
             var v = View; var c = Col(e.ColumnIndex);
             if (v == null || c == null || e.RowIndex < 0 || e.RowIndex >= v.RowCount) return;
-            var app = v.CellAppearance(e.RowIndex, c);
-            if (app == null) return;
-            if (!app.BackColor.IsEmpty) e.CellStyle.BackColor = app.BackColor;
-            if (!app.ForeColor.IsEmpty) e.CellStyle.ForeColor = app.ForeColor;
-            if (app.Font != null) e.CellStyle.Font = app.Font;
+            // HTML の表示文字列は文字だけを、色・右寄せ・下線を付けて出す
+            if (e.Value is string html && html.StartsWith("<") && Tag.IsMatch(html))
+            {
+                var style = html.ToLowerInvariant().Replace(" ", "");
+                e.Value = System.Net.WebUtility.HtmlDecode(Tag.Replace(html, ""));
+                e.FormattingApplied = true;
+                if (style.Contains("color:red")) e.CellStyle.ForeColor = Color.Red;
+                if (style.Contains("text-align:right")) e.CellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                if (style.Contains("underline")) e.CellStyle.Font = underline ?? (underline = new Font(e.CellStyle.Font ?? Font, FontStyle.Underline));
+            }
+            CellStyles.Apply(v.CellAppearance(e.RowIndex, c), e.CellStyle, Font);
         }
 
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
@@ -193,6 +199,11 @@ namespace DevExpress.XtraGrid
         protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e)
         {
             base.OnCellMouseClick(e);
+            if (e.Button == MouseButtons.Left && e.RowIndex >= 0 && View != null && e.ColumnIndex >= 0)
+            {
+                if (Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) View.ToggleCheck(e.RowIndex, Col(e.ColumnIndex));
+                else View.OpenItemEditor(e.RowIndex, Col(e.ColumnIndex));
+            }
             if (e.RowIndex >= 0 && View != null) View.RowClicked(e, e.RowIndex);
         }
 
@@ -203,6 +214,15 @@ namespace DevExpress.XtraGrid
         }
 
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; }
+
+        // Enter ends the cell edit (and keeps the row), Escape drops it
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (Editors.Editor != null && (keyData == Keys.Enter || keyData == Keys.Escape)) { Editors.Close(keyData == Keys.Enter); return true; }
+            if (IsCurrentCellInEditMode && keyData == Keys.Enter) { EndEdit(); return true; }
+            if (IsCurrentCellInEditMode && keyData == Keys.Escape) { CancelEdit(); EndEdit(); return true; }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
 
         // マウス・キー・ドラッグの入力はグリッドコントロールとビューのイベントとして上げる
         // ビューの MouseDown が Handled にした押下はグリッドが処理しない
@@ -228,11 +248,16 @@ namespace DevExpress.XtraGrid
             View?.RaiseMouse(3, dx);
             if (!dx.Handled) base.OnMouseWheel(e);
         }
-        protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); owner.RaiseMouseUp(e); View?.RaiseMouse(1, e); }
-        protected override void OnMouseMove(MouseEventArgs e) { base.OnMouseMove(e); owner.RaiseMouseMove(e); View?.RaiseMouse(2, e); }
+        protected override void OnMouseUp(MouseEventArgs e) { var dx = DXMouseEventArgs.GetMouseArgs(e); View?.RaiseMouse(1, dx); owner.RaiseMouseUp(dx); if (!dx.Handled) base.OnMouseUp(e); }
+        protected override void OnMouseMove(MouseEventArgs e) { var dx = DXMouseEventArgs.GetMouseArgs(e); View?.RaiseMouse(2, dx); owner.RaiseMouseMove(dx); if (!dx.Handled) base.OnMouseMove(e); }
         protected override void OnMouseClick(MouseEventArgs e) { base.OnMouseClick(e); owner.RaiseMouseClick(e); View?.RaiseClick(e); }
         protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); owner.RaiseDoubleClick(e); View?.RaiseDoubleClick(e); }
-        protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); if (!e.Handled) owner.RaiseKeyDown(e); if (!e.Handled) View?.RaiseKeyDown(e); }
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Space && CurrentCell != null && Columns[CurrentCell.ColumnIndex] is DataGridViewCheckBoxColumn && View != null) { View.ToggleCheck(CurrentCell.RowIndex, Col(CurrentCell.ColumnIndex)); e.Handled = true; }
+            else if (e.KeyCode == Keys.F2 && CurrentCell != null && View != null && View.OpenItemEditor(CurrentCell.RowIndex, Col(CurrentCell.ColumnIndex))) e.Handled = true;
+            base.OnKeyDown(e); if (!e.Handled) owner.RaiseKeyDown(e); if (!e.Handled) View?.RaiseKeyDown(e);
+        }
         protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); owner.RaiseKeyUp(e); View?.RaiseKeyUp(e); }
         protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); owner.RaiseKeyPress(e); View?.RaiseKeyPress(e); }
         protected override void OnDragEnter(DragEventArgs e) { base.OnDragEnter(e); owner.RaiseDragEnter(e); }

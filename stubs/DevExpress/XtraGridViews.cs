@@ -207,9 +207,13 @@ namespace DevExpress.XtraGrid.Views.Base
             if (list is IBindingList bl) bl.ListChanged += OnListChanged;
             if (Columns.Count == 0 && props != null && props.Count > 0) PopulateColumns();
             selected.Clear();
+            int prev = focused;
             focused = GridControl.InvalidRowHandle;
             dirty = true;
             RefreshData();
+            // 新しいデータの行にフォーカスが移ったことを知らせる
+            if (!IsUpdateLocked && !(GridControl?.IsUpdateLocked ?? false) && prev != GridControl.InvalidRowHandle && focused == GridControl.InvalidRowHandle)
+                OnFocusedRowChanged(prev, focused);
         }
 
         internal static IList ResolveList(object ds, string member)
@@ -238,6 +242,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (!dirty) return;
             dirty = false;
+            var focusedItem = focused >= 0 && focused < rows.Count ? ListItem(rows[focused]) : null;
             var r = new List<int>();
             if (list != null)
             {
@@ -247,6 +252,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     if (!string.IsNullOrWhiteSpace(activeFilterString)) filters.Add(MakeFilter(activeFilterString));
                     foreach (var f in ActiveFilter) if (!string.IsNullOrWhiteSpace(f.Filter?.FilterString)) filters.Add(MakeFilter(f.Filter.FilterString));
                 }
+                rows = Enumerable.Range(0, list.Count).ToList(); // 絞り込み中の行ハンドルはリストの並びのまま
                 for (int i = 0; i < list.Count; i++)
                 {
                     if (list[i] is DataRowView drv && drv.Row.RowState == DataRowState.Deleted) continue;
@@ -274,7 +280,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
             }
             rows = r;
+            // フォーカス行は並べ替え・追加の後も同じデータ行に付いて行く
+            if (focusedItem != null) { int h = rows.FindIndex(i => SameItem(ListItem(i), focusedItem)); if (h >= 0) focused = h; }
         }
+
+        static bool SameItem(object a, object b) => a is DataRowView x && b is DataRowView y ? x.Row == y.Row : Equals(a, b);
 
         static int CompareValues(object a, object b)
         {
@@ -309,10 +319,10 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public override void RefreshData()
         {
+            int prev = focused;
             dirty = true;
             if (IsUpdateLocked || (GridControl?.IsUpdateLocked ?? false)) return;
             EnsureRows();
-            int prev = focused;
             if (rows.Count == 0) focused = GridControl.InvalidRowHandle;
             else if (focused < 0 || focused >= rows.Count) focused = Math.Max(0, Math.Min(rows.Count - 1, focused));
             SyncDisplay();
@@ -393,7 +403,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (column == null) return "";
             int src = GetDataSourceRowIndex(rowHandle);
             var v = GetListSourceRowCellValue(src, column);
-            string text = column.FormatValue(v);
+            var item = column.ColumnEdit;
+            string text = item == null || !column.DisplayFormat.IsEmpty ? column.FormatValue(v) : item.GetDisplayText(v);
             if (CustomColumnDisplayText != null)
             {
                 var e = new CustomColumnDisplayTextEventArgs(column, v, text, src);
@@ -724,15 +735,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 d.CancelEdit();
                 var cols = VisibleColumns;
-                bool same = d.Columns.Count == cols.Count && cols.Select((c, i) => d.Columns[i].Tag == c).All(b => b);
+                Func<GridColumn, bool> isCheck = IsCheckColumn;
+                bool same = d.Columns.Count == cols.Count && cols.Select((c, i) => d.Columns[i].Tag == c && (d.Columns[i] is DataGridViewCheckBoxColumn) == isCheck(c)).All(b => b);
                 if (!same)
                 {
+                    d.Editors.Close(false);
                     d.RowCount = 0;
                     d.Columns.Clear();
                     foreach (var c in cols)
                     {
-                        var t = ColumnType(c);
-                        DataGridViewColumn dc = t == typeof(bool) || t == typeof(bool?) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                        DataGridViewColumn dc = isCheck(c) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                         dc.Tag = c;
                         dc.SortMode = DataGridViewColumnSortMode.Programmatic;
                         d.Columns.Add(dc);
@@ -744,7 +756,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                     dc.HeaderText = c.GetCaption();
                     if (c.Width > 0 && !OptionsView.ColumnAutoWidth) dc.Width = c.Width;
                     dc.AutoSizeMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.NotSet;
-                    dc.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
+                    dc.ReadOnly = !CanEdit(c) || dc is DataGridViewCheckBoxColumn || c.ColumnEdit != null;
+                    CellStyles.Apply(c.AppearanceCell, dc.DefaultCellStyle, d.Font);
+                    dc.HeaderCell.Style.Alignment = CellStyles.Alignment(c.AppearanceHeader.TextOptions.HAlignment);
                     dc.HeaderCell.SortGlyphDirection = c.SortOrder == ColumnSortOrder.Ascending ? SortOrder.Ascending : c.SortOrder == ColumnSortOrder.Descending ? SortOrder.Descending : SortOrder.None;
                 }
                 d.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
@@ -824,6 +838,35 @@ namespace DevExpress.XtraGrid.Views.Grid
             c.SortOrder = next;
         }
 
+        internal bool CanOpenEditor(GridColumn c) => OptionsBehavior.Editable && c.OptionsColumn.AllowEdit;
+        internal bool CanEdit(GridColumn c) => CanOpenEditor(c) && !OptionsBehavior.ReadOnly && !c.OptionsColumn.ReadOnly;
+        internal bool IsCheckColumn(GridColumn c) => c.ColumnEdit != null ? CellEditorHost.IsCheck(c.ColumnEdit) : ColumnType(c) == typeof(bool) || ColumnType(c) == typeof(bool?);
+
+        /// <summary>A click (or space) on a check cell: the cell's editor opens and flips the value.</summary>
+        internal void ToggleCheck(int rowHandle, GridColumn c)
+        {
+            if (!CanEdit(c) || !EditorShowing(rowHandle, c)) return;
+            if (CellEditorHost.TryToggle(CellEdit(rowHandle, c), GetRowCellValue(rowHandle, c), out var nv)) EditorPush(rowHandle, c, nv);
+        }
+
+        /// <summary>A click on a cell whose column has a repository item: that item's editor opens over the cell.</summary>
+        internal bool OpenItemEditor(int rowHandle, GridColumn c)
+        {
+            var d = Display;
+            var item = CellEdit(rowHandle, c);
+            if (d == null || item == null || CellEditorHost.IsCheck(item) || !CanOpenEditor(c) || !EditorShowing(rowHandle, c)) return false;
+            int col = d.Columns.Cast<DataGridViewColumn>().ToList().FindIndex(x => x.Tag == c);
+            if (col < 0) return false;
+            var row = GetRow(rowHandle);
+            d.Editors.Show(item, rowHandle, col, GetRowCellValue(rowHandle, c), v =>
+            {
+                if (!CanEdit(c)) return;
+                int h = GetRowHandle(List.IndexOf(row));
+                if (h >= 0) EditorPush(h, c, v);
+            });
+            return true;
+        }
+
         internal bool EditorShowing(int rowHandle, GridColumn c)
         {
             var e = new CancelEventArgs();
@@ -833,6 +876,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal void EditorPush(int rowHandle, GridColumn c, object value)
         {
+            FocusedColumn = c;
             if (ValidatingEditor != null)
             {
                 var ve = new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs(value);

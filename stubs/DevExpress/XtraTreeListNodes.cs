@@ -60,6 +60,7 @@ namespace DevExpress.XtraTreeList.Nodes
             set { if (checkState == value) return; checkState = value; TreeList?.RefreshNode(this); TreeList?.RaiseNodeChanged(this, NodeChangeTypeEnum.CheckedState); }
         }
 
+        internal void SetCheckSilently(CheckState state) { checkState = state; }
         public bool Checked { get { return checkState == CheckState.Checked; } set { CheckState = value ? CheckState.Checked : CheckState.Unchecked; } }
 
         public void CheckAll() { Checked = true; foreach (TreeListNode n in Nodes) n.CheckAll(); }
@@ -127,6 +128,7 @@ namespace DevExpress.XtraTreeList.Nodes
         {
             var c = column as TreeListColumn ?? (column is int i ? TreeList?.Columns[i] : TreeList?.Columns[column as string]);
             var v = c != null ? GetValue(c) : GetValue(column);
+            if (c?.ColumnEdit != null && c.Format.IsEmpty) return c.ColumnEdit.GetDisplayText(v);
             return c != null ? c.FormatValue(v) : (v == null || v == DBNull.Value ? "" : Convert.ToString(v));
         }
 
@@ -171,12 +173,16 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public void Remove(TreeListNode n)
         {
-            if (!items.Remove(n)) return;
+            int at = items.IndexOf(n);
+            if (at < 0) return;
+            items.RemoveAt(at);
             n.Owner = null;
             if (tree != null)
             {
                 foreach (var d in new[] { n }.Concat(Descendants(n))) tree.Selection.Remove(d);
-                if (tree.FocusedNode != null && (tree.FocusedNode == n || Descendants(n).Contains(tree.FocusedNode))) tree.FocusedNode = null;
+                // 消したノードにフォーカスがあれば、次（なければ前・親）のノードへ移す
+                if (tree.FocusedNode != null && (tree.FocusedNode == n || Descendants(n).Contains(tree.FocusedNode)))
+                    tree.FocusedNode = at < items.Count ? items[at] : at > 0 ? items[at - 1] : ParentNode;
                 tree.LayoutChanged();
                 tree.RaiseNodeChanged(n, NodeChangeTypeEnum.Remove);
             }
