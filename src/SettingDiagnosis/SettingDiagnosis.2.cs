@@ -272,8 +272,8 @@ namespace EdgeApp.SettingDiagnosis
             }
             else
             {
-                // RetValue comes from SyncDiagnosisTimeProcess: 1 means cancelled, 2 means rows
-                // were updated, 0 means none were, and -1 or anything else shows the error
+                // RetValue comes from SyncDiagnosisTimeProcess: 0 means rows were updated, 1 means
+                // cancelled, 2 means no line was a target, and -1 or anything else shows the error
                 // message.
                 switch (task.RetValue)
                 {
@@ -365,7 +365,7 @@ namespace EdgeApp.SettingDiagnosis
 
             }
 
-            if (diaCnt != 0)
+            if (diaCnt == 0)
             {
                 return 2;
             }
@@ -678,8 +678,8 @@ namespace EdgeApp.SettingDiagnosis
                     affectedBreakCnt = -1;
                 }
 
-                // Returns 0 when no break was filled. The caller then shows nothing.
-                return affectedBreakCnt;
+                // 0: 反映済み、2: 反映対象なし（休止時間未入力）、-1: 失敗
+                return affectedBreakCnt == -1 ? -1 : (affectedBreakCnt == 0 ? 2 : 0);
             }
             catch
             {
