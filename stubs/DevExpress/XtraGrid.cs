@@ -21,8 +21,6 @@ namespace DevExpress.XtraGrid
     {
         public string Name { get; set; }
         public GridColumn Column { get; set; }
-        public GridColumn ColumnApplyTo { get; set; }
-        public bool ApplyToRow { get; set; }
         public object Rule { get; set; }
     }
 
@@ -38,7 +36,7 @@ namespace DevExpress.XtraGrid
 
     public partial class GridControl : UserControl
     {
-        public const int InvalidRowHandle = int.MinValue;
+        internal const int InvalidRowHandle = int.MinValue;
         internal readonly GridDisplay Display;
         object dataSource;
         string dataMember = "";
@@ -80,16 +78,13 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        public BaseView FocusedView { get { return mainView; } set { MainView = value; } }
-        public BaseView DefaultView => mainView;
         public ViewCollection ViewCollection { get; } = new ViewCollection();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
-        public bool UseEmbeddedNavigator { get; set; }
         public object MenuManager { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel => lookAndFeel ?? (lookAndFeel = new DevExpress.LookAndFeel.UserLookAndFeel(this));
         DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel;
-        public bool IsUpdateLocked => updateCount > 0;
+        internal bool IsUpdateLocked => updateCount > 0;
 
         public void BeginUpdate() { updateCount++; }
         public void EndUpdate() { if (updateCount > 0 && --updateCount == 0) RefreshDataSource(); }

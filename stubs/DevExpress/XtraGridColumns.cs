@@ -18,7 +18,6 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowSize { get; set; } = true;
         public bool AllowSort { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public bool FixedWidth { get; set; }
         public bool ShowCaption { get; set; } = true;
     }
 
@@ -27,9 +26,8 @@ namespace DevExpress.XtraGrid.Columns
     public class ColumnFilterInfo
     {
         public ColumnFilterInfo() { }
-        public ColumnFilterInfo(string filterString, string displayText) { FilterString = filterString; DisplayText = displayText; }
-        public string FilterString { get; }
-        public string DisplayText { get; }
+        public ColumnFilterInfo(string filterString, string displayText) { FilterString = filterString; }
+        internal string FilterString { get; }
     }
 
     public class GridColumn
@@ -53,20 +51,16 @@ namespace DevExpress.XtraGrid.Columns
         RepositoryItem defaultEdit;
         public ColumnFilterMode FilterMode { get; set; }
         public ColumnSortMode SortMode { get; set; }
-        public int SortIndex { get; set; } = -1;
+        internal int SortIndex { get; set; } = -1;
         public int MinWidth { get; set; }
         public int MaxWidth { get; set; }
-        public UnboundColumnType UnboundType { get; set; }
-        public string UnboundExpression { get; set; }
         public RepositoryItem ColumnEdit { get; set; }
         public string ColumnEditName => ColumnEdit?.GetType().GetProperty("Name")?.GetValue(ColumnEdit) as string ?? "";
-        public int AbsoluteIndex => View?.Columns.IndexOf(this) ?? -1;
 
         public string Caption { get { return caption; } set { caption = value; View?.LayoutChanged(); } }
         public string FieldName { get { return fieldName; } set { fieldName = value ?? ""; View?.LayoutChanged(); } }
         public int Width { get { return width; } set { width = value; View?.LayoutChanged(); } }
-        public string GetCaption() => string.IsNullOrEmpty(caption) ? fieldName : caption;
-        public string GetTextCaption() => GetCaption();
+        internal string GetCaption() => string.IsNullOrEmpty(caption) ? fieldName : caption;
 
         public bool Visible
         {
@@ -113,13 +107,8 @@ namespace DevExpress.XtraGrid.Columns
 
         public GridColumn this[string fieldName] => this.FirstOrDefault(c => c.FieldName == fieldName) ?? this.FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase));
         public GridColumn ColumnByFieldName(string fieldName) => this[fieldName];
-        public GridColumn ColumnByName(string name) => this.FirstOrDefault(c => c.Name == name);
 
         public new GridColumn Add(GridColumn c) { c.View = view; base.Add(c); view.LayoutChanged(); return c; }
-        public GridColumn Add() => Add(new GridColumn());
-        public GridColumn AddField(string fieldName) => Add(new GridColumn { FieldName = fieldName });
-        public GridColumn AddVisible(string fieldName) => Add(new GridColumn { FieldName = fieldName, Visible = true, VisibleIndex = this.Count(c => c.Visible) });
-        public GridColumn AddVisible(string fieldName, string caption) { var c = AddVisible(fieldName); c.Caption = caption; return c; }
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) { c.View = view; base.Add(c); } view.LayoutChanged(); }
         public new void Remove(GridColumn c) { if (base.Remove(c)) { c.View = null; view.LayoutChanged(); } }
         public new void Clear() { foreach (var c in this) c.View = null; base.Clear(); view.LayoutChanged(); }

@@ -61,13 +61,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool Handled { get; set; }
     }
 
-    public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
-    public class RowCellStyleEventArgs : CustomRowCellEventArgs
-    {
-        public RowCellStyleEventArgs(int rowHandle, GridColumn column, AppearanceObject appearance) : base(rowHandle, column) { Appearance = appearance; }
-        public AppearanceObject Appearance { get; }
-    }
-
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
     public class CustomColumnDisplayTextEventArgs : EventArgs
     {
@@ -87,14 +80,13 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool Handled { get; set; }
     }
 
-    public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
+    /// <summary>Arguments of the program's row check handlers (no view raises them).</summary>
     public class ValidateRowEventArgs : EventArgs
     {
         public ValidateRowEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; Valid = true; }
         public int RowHandle { get; }
         public object Row { get; }
         public bool Valid { get; set; }
-        public string ErrorText { get; set; }
     }
 
     public class OptionsSelection
@@ -128,7 +120,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public string Name { get; set; }
         public object Tag { get; set; }
         public int DetailHeight { get; set; }
-        public bool IsUpdateLocked => updateCount > 0;
+        internal bool IsUpdateLocked => updateCount > 0;
 
         public GridControl GridControl
         {
@@ -138,11 +130,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal virtual void DataSourceChanged() { }
         public virtual void RefreshData() { }
-        public virtual void LayoutChanged() { }
+        internal virtual void LayoutChanged() { }
         public void BeginUpdate() { updateCount++; }
         public void EndUpdate() { if (updateCount > 0 && --updateCount == 0) RefreshData(); }
-        public void BeginDataUpdate() => BeginUpdate();
-        public void EndDataUpdate() => EndUpdate();
         public void Invalidate() { grid?.Display.Invalidate(); }
         public virtual void PopulateColumns() { }
         public virtual void CopyToClipboard() { }
@@ -156,7 +146,6 @@ namespace DevExpress.XtraGrid.Views.Base
         PropertyDescriptorCollection props;
         List<int> rows = new List<int>();
         bool dirty = true;
-        string activeFilterString = "";
         int focused = GridControl.InvalidRowHandle;
         internal readonly HashSet<object> selected = new HashSet<object>();
 
@@ -171,28 +160,16 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridFormatRuleCollection FormatRules { get; } = new GridFormatRuleCollection();
         public object Images { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool ActiveFilterEnabled { get; set; } = true;
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event CellValueChangedEventHandler CellValueChanged;
         public event CellValueChangedEventHandler CellValueChanging;
         public event RowFilterEventHandler CustomRowFilter;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
-        public event ValidateRowEventHandler ValidateRow;
-        public event CustomColumnDataEventHandler CustomUnboundColumnData;
         public event SelectionChangedEventHandler SelectionChanged;
-        public event EventHandler ColumnFilterChanged;
-        public event EventHandler DataSourceChanged_;
 
-        public List<GridColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ThenBy(c => Columns.IndexOf(c)).ToList();
+        internal List<GridColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ThenBy(c => Columns.IndexOf(c)).ToList();
 
-        public string ActiveFilterString
-        {
-            get { return activeFilterString; }
-            set { activeFilterString = value ?? ""; RefreshData(); ColumnFilterChanged?.Invoke(this, EventArgs.Empty); }
-        }
-
-        public void ClearColumnsFilter() { ActiveFilter.Clear(); ActiveFilterString = ""; }
         public void ClearSorting() { foreach (var c in Columns) { c.sortOrder = ColumnSortOrder.None; c.SortIndex = -1; } RefreshData(); }
 
         #region data source
@@ -247,11 +224,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (list != null)
             {
                 var filters = new List<Func<int, bool>>();
-                if (ActiveFilterEnabled)
-                {
-                    if (!string.IsNullOrWhiteSpace(activeFilterString)) filters.Add(MakeFilter(activeFilterString));
-                    foreach (var f in ActiveFilter) if (!string.IsNullOrWhiteSpace(f.Filter?.FilterString)) filters.Add(MakeFilter(f.Filter.FilterString));
-                }
+                foreach (var f in ActiveFilter) if (!string.IsNullOrWhiteSpace(f.Filter?.FilterString)) filters.Add(MakeFilter(f.Filter.FilterString));
                 rows = Enumerable.Range(0, list.Count).ToList(); // 絞り込み中の行ハンドルはリストの並びのまま
                 for (int i = 0; i < list.Count; i++)
                 {
@@ -340,30 +313,22 @@ namespace DevExpress.XtraGrid.Views.Base
                 Columns.Add(new GridColumn { FieldName = p.Name, Caption = p.DisplayName, VisibleIndex = i++ });
         }
 
-        internal Type ColumnType(GridColumn c)
-        {
-            if (c.UnboundType != UnboundColumnType.Bound) return c.UnboundType == UnboundColumnType.Boolean ? typeof(bool) : typeof(object);
-            return props?.Find(c.FieldName, true)?.PropertyType;
-        }
+        internal Type ColumnType(GridColumn c) => props?.Find(c.FieldName, true)?.PropertyType;
         #endregion
 
         #region rows and cells
         public int RowCount { get { EnsureRows(); return rows.Count; } }
         public int DataRowCount => RowCount;
-        public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount;
-        public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
-        public bool IsEmpty => RowCount == 0;
+        internal bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount;
 
         public int GetDataSourceRowIndex(int rowHandle) { EnsureRows(); return rowHandle >= 0 && rowHandle < rows.Count ? rows[rowHandle] : -1; }
         public int GetRowHandle(int dataSourceIndex) { EnsureRows(); return rows.IndexOf(dataSourceIndex) is int h && h >= 0 ? h : GridControl.InvalidRowHandle; }
         public int GetVisibleRowHandle(int rowVisibleIndex) => IsValidRowHandle(rowVisibleIndex) ? rowVisibleIndex : GridControl.InvalidRowHandle;
-        public int GetVisibleIndex(int rowHandle) => IsValidRowHandle(rowHandle) ? rowHandle : -1;
         public int GetFocusedDataSourceRowIndex() => GetDataSourceRowIndex(FocusedRowHandle);
 
         public object GetRow(int rowHandle) => ListItem(GetDataSourceRowIndex(rowHandle));
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
-        public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
 
         public object GetListSourceRowCellValue(int listSourceRowIndex, string fieldName)
         {
@@ -374,14 +339,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetListSourceRowCellValue(int listSourceRowIndex, GridColumn column)
         {
             var item = ListItem(listSourceRowIndex);
-            if (item == null || column == null) return null;
-            if (column.UnboundType != UnboundColumnType.Bound)
-            {
-                var e = new CustomColumnDataEventArgs(column, listSourceRowIndex, item, true, null);
-                CustomUnboundColumnData?.Invoke(this, e);
-                return e.Value;
-            }
-            return ItemValue(item, column.FieldName);
+            return item == null || column == null ? null : ItemValue(item, column.FieldName);
         }
 
         object ItemValue(object item, string field)
@@ -397,8 +355,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
 
-        public string GetRowCellDisplayText(int rowHandle, string fieldName) => GetRowCellDisplayText(rowHandle, Columns[fieldName]);
-        public string GetRowCellDisplayText(int rowHandle, GridColumn column)
+        internal string GetRowCellDisplayText(int rowHandle, GridColumn column)
         {
             if (column == null) return "";
             int src = GetDataSourceRowIndex(rowHandle);
@@ -426,9 +383,7 @@ namespace DevExpress.XtraGrid.Views.Base
             int src = GetDataSourceRowIndex(rowHandle);
             var item = ListItem(src);
             if (item == null || column == null) return;
-            if (column.UnboundType != UnboundColumnType.Bound)
-                CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, src, item, false, value));
-            else SetItemValue(item, column.FieldName, value);
+            SetItemValue(item, column.FieldName, value);
             RefreshRow(rowHandle);
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
         }
@@ -458,40 +413,7 @@ namespace DevExpress.XtraGrid.Views.Base
             return t.IsEnum ? Enum.Parse(t, value.ToString()) : Convert.ChangeType(value, t);
         }
 
-        public virtual void RefreshRow(int rowHandle) { Invalidate(); }
-
-        /// <summary>Adds a new row to the bound list and focuses it.</summary>
-        public void AddNewRow()
-        {
-            var l = List;
-            if (l is DataView dv) { var r = dv.Table.NewRow(); dv.Table.Rows.Add(r); }
-            else if (l is IBindingList bl && bl.AllowNew) bl.AddNew();
-            else return;
-            dirty = true;
-            RefreshData();
-            FocusedRowHandle = RowCount - 1;
-        }
-
-        public void DeleteRow(int rowHandle)
-        {
-            var item = GetRow(rowHandle);
-            if (item == null) return;
-            if (item is DataRowView drv) drv.Row.Delete();
-            else if (!List.IsFixedSize) List.Remove(item);
-            selected.Remove(item);
-            dirty = true;
-            RefreshData();
-        }
-
-        public void DeleteSelectedRows() { foreach (var h in GetSelectedRows().OrderByDescending(h => h)) DeleteRow(h); }
-
-        internal bool RaiseValidateRow(int rowHandle)
-        {
-            if (ValidateRow == null) return true;
-            var e = new ValidateRowEventArgs(rowHandle, GetRow(rowHandle));
-            ValidateRow(this, e);
-            return e.Valid;
-        }
+        internal virtual void RefreshRow(int rowHandle) { Invalidate(); }
 
         internal void RaiseCellValueChanging(int rowHandle, GridColumn column, object value) => CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
         #endregion
@@ -530,16 +452,13 @@ namespace DevExpress.XtraGrid.Views.Base
         public int SelectedRowsCount => GetSelectedRows().Length;
         public bool IsRowSelected(int rowHandle) => OptionsSelection.MultiSelect ? GetRow(rowHandle) is object o && selected.Contains(o) : rowHandle == FocusedRowHandle && rowHandle >= 0;
 
-        public void SelectRow(int rowHandle) { var o = GetRow(rowHandle); if (o != null && selected.Add(o)) SelectionDone(CollectionChangeAction.Add, rowHandle); }
-        public void UnselectRow(int rowHandle) { var o = GetRow(rowHandle); if (o != null && selected.Remove(o)) SelectionDone(CollectionChangeAction.Remove, rowHandle); }
-        public void ClearSelection() { selected.Clear(); SelectionDone(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle); }
-        public void SelectAll() { EnsureRows(); foreach (var i in rows) selected.Add(list[i]); SelectionDone(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle); }
-        public void SelectRange(int startRowHandle, int endRowHandle) { for (int h = Math.Min(startRowHandle, endRowHandle); h <= Math.Max(startRowHandle, endRowHandle); h++) { var o = GetRow(h); if (o != null) selected.Add(o); } SelectionDone(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle); }
+        public void SelectRow(int rowHandle) { var o = GetRow(rowHandle); if (o != null && selected.Add(o)) SelectionDone(); }
+        public void ClearSelection() { selected.Clear(); SelectionDone(); }
 
-        internal void SelectionDone(CollectionChangeAction action, int rowHandle)
+        internal void SelectionDone()
         {
             SyncSelection();
-            SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(action, rowHandle));
+            SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
         }
         internal virtual void SyncSelection() { }
         #endregion
@@ -553,9 +472,8 @@ namespace DevExpress.XtraGrid.Views.Grid
     public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
     public enum EditFormBindingMode { Default, Direct, Cached }
     public enum GridBestFitMode { Default, Fast, Full }
-    public enum GridMenuType { User, Column, Group, Summary, AutoFilter, Row }
 
-    public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
+    /// <summary>Arguments of the program's cell editor handlers (no view raises them).</summary>
     public class CustomRowCellEditEventArgs : CustomRowCellEventArgs
     {
         public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem item) : base(rowHandle, column) { RepositoryItem = item; }
@@ -568,24 +486,20 @@ namespace DevExpress.XtraGrid.Views.Grid
         public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
         public int RowHandle { get; }
         public AppearanceObject Appearance { get; }
-        public bool HighPriority { get; set; }
     }
 
     public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
     public class PopupMenuShowingEventArgs : EventArgs
     {
-        public PopupMenuShowingEventArgs(GridMenuType menuType, GridHitInfo hitInfo, Point point) { MenuType = menuType; HitInfo = hitInfo; Point = point; Allow = true; }
-        public GridMenuType MenuType { get; }
-        public GridHitInfo HitInfo { get; }
+        public PopupMenuShowingEventArgs(Point point) { Point = point; Allow = true; }
         public Point Point { get; }
         public bool Allow { get; set; }
     }
 
     public class RowClickEventArgs : MouseEventArgs
     {
-        public RowClickEventArgs(MouseEventArgs e, int rowHandle, GridHitInfo hitInfo) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; HitInfo = hitInfo; }
+        public RowClickEventArgs(MouseEventArgs e, int rowHandle) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; }
         public int RowHandle { get; }
-        public GridHitInfo HitInfo { get; }
         public bool Handled { get; set; }
     }
     public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
@@ -595,7 +509,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
         public DefaultBoolean AllowAddRows { get; set; }
-        public DefaultBoolean AllowDeleteRows { get; set; }
         public EditorShowMode EditorShowMode { get; set; }
     }
     public class OptionsCustomization
@@ -604,7 +517,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowColumnResizing { get; set; } = true;
         public bool AllowFilter { get; set; } = true;
         public bool AllowSort { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
     }
     public class OptionsView
     {
@@ -615,7 +527,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool RowAutoHeight { get; set; }
         public bool ShowColumnHeaders { get; set; } = true;
         public bool ShowHorizontalLines { get; set; } = true;
-        public bool ShowVerticalLines { get; set; } = true;
         public bool AllowHtmlDrawHeaders { get; set; }
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
         public GridBestFitMode BestFitMode { get; set; }
@@ -649,9 +560,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public ScrollVisibility VertScrollVisibility { get; set; }
 
         public event RowStyleEventHandler RowStyle;
-        public event RowCellStyleEventHandler RowCellStyle;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
-        public event CustomRowCellEditEventHandler CustomRowCellEdit;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event RowClickEventHandler RowClick;
         public event CancelEventHandler ShowingEditor;
@@ -684,8 +593,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void MakeRowVisible(int rowHandle) { TopRowIndex = rowHandle; }
         public void BestFitColumns() { Display?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells); }
-        public override void LayoutChanged() { SyncDisplay(); }
-        public override void RefreshRow(int rowHandle) { var d = Display; if (d != null && rowHandle >= 0 && rowHandle < d.RowCount) d.InvalidateRow(rowHandle); }
+        internal override void LayoutChanged() { SyncDisplay(); }
+        internal override void RefreshRow(int rowHandle) { var d = Display; if (d != null && rowHandle >= 0 && rowHandle < d.RowCount) d.InvalidateRow(rowHandle); }
 
         /// <summary>Copies the selected rows' visible cells to the clipboard, tab-separated.</summary>
         public override void CopyToClipboard()
@@ -715,15 +624,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
         public GridHitInfo CalcHitInfo(int x, int y) => CalcHitInfo(new Point(x, y));
 
-        public void ShowEditor() { var d = Display; if (d?.CurrentCell != null) d.BeginEdit(true); }
-        public void CloseEditor() { Display?.EndEdit(); }
-        public bool PostEditor() { return Display?.EndEdit() ?? true; }
-        public bool UpdateCurrentRow() { PostEditor(); return RaiseValidateRow(FocusedRowHandle); }
-        public void HideEditor() { Display?.CancelEdit(); }
-        public void MoveFirst() { FocusedRowHandle = 0; }
-        public void MoveLast() { FocusedRowHandle = RowCount - 1; }
-        public void MoveNext() { FocusedRowHandle = FocusedRowHandle + 1; }
-        public void MovePrev() { if (FocusedRowHandle > 0) FocusedRowHandle = FocusedRowHandle - 1; }
 
         #region display
         internal override void SyncDisplay()
@@ -815,7 +715,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             FocusedColumn = column;
             if (rowHandle == FocusedRowHandle) return;
             int prev = FocusedRowHandle;
-            if (prev >= 0 && !RaiseValidateRow(prev)) { SyncFocus(); return; }
             SetFocusedSilently(rowHandle);
             OnFocusedRowChanged(prev, rowHandle);
         }
@@ -826,7 +725,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             var d = Display;
             selected.Clear();
             foreach (DataGridViewRow r in d.SelectedRows) { var o = GetRow(r.Index); if (o != null) selected.Add(o); }
-            SelectionDone(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle);
+            SelectionDone();
         }
 
         internal void ToggleSort(GridColumn c)
@@ -891,10 +790,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal AppearanceObject CellAppearance(int rowHandle, GridColumn c)
         {
-            if (RowStyle == null && RowCellStyle == null) return null;
+            if (RowStyle == null) return null;
             var app = new AppearanceObject();
-            RowStyle?.Invoke(this, new RowStyleEventArgs(rowHandle, app));
-            RowCellStyle?.Invoke(this, new RowCellStyleEventArgs(rowHandle, c, app));
+            RowStyle(this, new RowStyleEventArgs(rowHandle, app));
             return app;
         }
 
@@ -917,32 +815,25 @@ namespace DevExpress.XtraGrid.Views.Grid
             return false;
         }
 
-        internal RepositoryItem CellEdit(int rowHandle, GridColumn c)
-        {
-            var e = new CustomRowCellEditEventArgs(rowHandle, c, c.ColumnEdit);
-            CustomRowCellEdit?.Invoke(this, e);
-            return e.RepositoryItem;
-        }
+        internal RepositoryItem CellEdit(int rowHandle, GridColumn c) => c.ColumnEdit;
 
         internal void RowClicked(MouseEventArgs m, int rowHandle)
         {
             var d = Display;
             var pt = d.PointToClient(Control.MousePosition);
-            RowClick?.Invoke(this, new RowClickEventArgs(new MouseEventArgs(m.Button, m.Clicks, pt.X, pt.Y, 0), rowHandle, CalcHitInfo(pt)));
+            RowClick?.Invoke(this, new RowClickEventArgs(new MouseEventArgs(m.Button, m.Clicks, pt.X, pt.Y, 0), rowHandle));
         }
 
         internal void RowDoubleClicked(MouseEventArgs m, int rowHandle)
         {
             var d = Display;
             var pt = d.PointToClient(Control.MousePosition);
-            RowClick?.Invoke(this, new RowClickEventArgs(new MouseEventArgs(m.Button, 2, pt.X, pt.Y, 0), rowHandle, CalcHitInfo(pt)));
+            RowClick?.Invoke(this, new RowClickEventArgs(new MouseEventArgs(m.Button, 2, pt.X, pt.Y, 0), rowHandle));
         }
 
         internal void ShowPopupMenu(Point pt)
         {
-            var hi = CalcHitInfo(pt);
-            var type = hi.InColumn ? GridMenuType.Column : hi.InRow ? GridMenuType.Row : GridMenuType.User;
-            PopupMenuShowing?.Invoke(this, new PopupMenuShowingEventArgs(type, hi, pt));
+            PopupMenuShowing?.Invoke(this, new PopupMenuShowingEventArgs(pt));
         }
 
         internal void RaiseMouse(int kind, MouseEventArgs e) { (kind == 0 ? MouseDown : kind == 1 ? MouseUp : kind == 2 ? MouseMove : MouseWheel)?.Invoke(this, e); }
@@ -991,9 +882,5 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public GridHitTest HitTest { get; set; }
         public bool InRow => HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator || HitTest == GridHitTest.Row;
         public bool InRowCell => HitTest == GridHitTest.RowCell;
-        public bool InDataRow => InRow && RowHandle >= 0;
-        public bool InColumn => HitTest == GridHitTest.Column;
-        public bool InColumnPanel => HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel;
-        public bool IsValid => HitTest != GridHitTest.None;
     }
 }

@@ -30,7 +30,6 @@ namespace DevExpress.XtraTreeList
     public enum DefaultNodeCheckBoxStyle { Default, Check, Radio }
     public enum NodeCheckBoxStyle { Default, None, Check, Radio }
     public enum DragInsertPosition { None, AsChild, Before, After }
-    public enum NodeChangeTypeEnum { Add, Remove, Expanded, CheckedState, Tag, ImageIndex, SelectImageIndex, StateImageIndex, Selected, User1 }
 
     public delegate void NodeEventHandler(object sender, NodeEventArgs e);
     public class NodeEventArgs : EventArgs
@@ -39,27 +38,10 @@ namespace DevExpress.XtraTreeList
         public TreeListNode Node { get; }
     }
 
-    public delegate void CheckNodeEventHandler(object sender, CheckNodeEventArgs e);
-    public class CheckNodeEventArgs : NodeEventArgs
-    {
-        public CheckNodeEventArgs(TreeListNode node, CheckState prevState, CheckState state) : base(node) { PrevState = prevState; State = state; CanCheck = true; }
-        public CheckState PrevState { get; }
-        public CheckState State { get; set; }
-        public bool CanCheck { get; set; }
-    }
-
-    public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
-    public class FocusedNodeChangedEventArgs : NodeEventArgs
-    {
-        public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node) : base(node) { OldNode = oldNode; }
-        public TreeListNode OldNode { get; }
-    }
-
     public delegate void NodeChangedEventHandler(object sender, NodeChangedEventArgs e);
     public class NodeChangedEventArgs : NodeEventArgs
     {
-        public NodeChangedEventArgs(TreeListNode node, NodeChangeTypeEnum changeType) : base(node) { ChangeType = changeType; }
-        public NodeChangeTypeEnum ChangeType { get; }
+        public NodeChangedEventArgs(TreeListNode node) : base(node) { }
     }
 
     public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
@@ -73,44 +55,19 @@ namespace DevExpress.XtraTreeList
     public delegate void CalcNodeDragImageIndexEventHandler(object sender, CalcNodeDragImageIndexEventArgs e);
     public class CalcNodeDragImageIndexEventArgs : NodeEventArgs
     {
-        public CalcNodeDragImageIndexEventArgs(TreeListNode node, int imageIndex, Point pt, DragEventArgs dragArgs) : base(node) { ImageIndex = imageIndex; PtClient = pt; DragArgs = dragArgs; }
+        public CalcNodeDragImageIndexEventArgs(TreeListNode node, int imageIndex, DragEventArgs dragArgs) : base(node) { ImageIndex = imageIndex; DragArgs = dragArgs; }
         public int ImageIndex { get; set; }
-        public Point PtClient { get; }
-        public DragEventArgs DragArgs { get; }
+        DragEventArgs DragArgs { get; }
         public DragDropEffects Effect { get { return DragArgs?.Effect ?? DragDropEffects.None; } set { if (DragArgs != null) DragArgs.Effect = value; } }
-    }
-
-    public delegate void GetCustomNodeCellStyleEventHandler(object sender, GetCustomNodeCellStyleEventArgs e);
-    public class GetCustomNodeCellStyleEventArgs : NodeEventArgs
-    {
-        public GetCustomNodeCellStyleEventArgs(TreeListNode node, TreeListColumn column, AppearanceObject appearance) : base(node) { Column = column; Appearance = appearance; }
-        public TreeListColumn Column { get; }
-        public AppearanceObject Appearance { get; }
-    }
-
-    public delegate void CustomDrawNodeCellEventHandler(object sender, CustomDrawNodeCellEventArgs e);
-    public class CustomDrawNodeCellEventArgs : NodeEventArgs
-    {
-        public CustomDrawNodeCellEventArgs(Graphics g, Rectangle bounds, AppearanceObject appearance, TreeListNode node, TreeListColumn column, object cellValue, string text) : base(node)
-        { Graphics = g; Bounds = bounds; Appearance = appearance; Column = column; CellValue = cellValue; CellText = text; }
-        public Graphics Graphics { get; }
-        public Rectangle Bounds { get; }
-        public AppearanceObject Appearance { get; }
-        public TreeListColumn Column { get; }
-        public object CellValue { get; }
-        public string CellText { get; set; }
-        public bool Handled { get; set; }
     }
 
     /// <summary>A drag over or onto a tree list: the dragged node and where it would go.</summary>
     public class DXDragEventArgs
     {
         readonly DragEventArgs args;
-        internal DXDragEventArgs(DragEventArgs args, TreeListNode node, TreeListNode targetNode, DragInsertPosition position) { this.args = args; Node = node; TargetNode = targetNode; DragInsertPosition = position; }
+        internal DXDragEventArgs(DragEventArgs args, TreeListNode node, DragInsertPosition position) { this.args = args; Node = node; DragInsertPosition = position; }
         public TreeListNode Node { get; }
-        public TreeListNode TargetNode { get; }
         public DragInsertPosition DragInsertPosition { get; }
-        public object Data => args?.Data;
         public DragDropEffects Effect { get { return args?.Effect ?? DragDropEffects.None; } set { if (args != null) args.Effect = value; } }
         public bool Handled { get; set; }
     }
@@ -123,11 +80,9 @@ namespace DevExpress.XtraTreeList
     }
     public class TreeListOptionsView
     {
-        public bool ShowCheckBoxes { get; set; }
         public DefaultNodeCheckBoxStyle CheckBoxStyle { get; set; }
         public NodeCheckBoxStyle RootCheckBoxStyle { get; set; }
         public bool AutoWidth { get; set; } = true;
-        public bool ShowColumns { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
         public bool ShowRoot { get; set; } = true;
         public bool ShowHorzLines { get; set; } = true;
@@ -200,9 +155,9 @@ namespace DevExpress.XtraTreeList
         public TreeListOptionsFocus OptionsFocus { get; } = new TreeListOptionsFocus();
         public TreeListOptionsCustomizationForm OptionsCustomizationForm { get; } = new TreeListOptionsCustomizationForm();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public string KeyFieldName { get; set; } = "ID";
-        public string ParentFieldName { get; set; } = "ParentID";
-        public object RootValue { get; set; } = 0;
+        // 表から作るノードはキー "ID"、親 "ParentID"（大文字小文字は問わない）、親 0 が最上位
+        internal const string KeyFieldName = "ID", ParentFieldName = "ParentID";
+        internal static readonly object RootValue = 0;
         public object StateImageList { get; set; }
         public object SelectImageList { get; set; }
         public TreeListViewStyle ViewStyle { get; set; }
@@ -212,19 +167,13 @@ namespace DevExpress.XtraTreeList
         public Rectangle CustomizationFormBounds { get; set; }
         public int TreeLevelWidth { get; set; } = 18;
         public int MinWidth { get; set; }
-        public bool IsUnboundMode => dataSource == null;
 
         public event NodeEventHandler AfterCheckNode;
-        public event CheckNodeEventHandler BeforeCheckNode;
-        public event FocusedNodeChangedEventHandler FocusedNodeChanged;
         public event NodeChangedEventHandler NodeChanged;
         public event RowClickEventHandler RowClick;
         public event CalcNodeDragImageIndexEventHandler CalcNodeDragImageIndex;
         public event EventHandler DataSourceChanged;
         public event EventHandler SelectionChanged;
-        public event GetCustomNodeCellStyleEventHandler NodeCellStyle;
-        public event CustomDrawNodeCellEventHandler CustomDrawNodeCell;
-        public event NodeEventHandler AfterExpand, AfterCollapse;
 
         #region view info
         protected virtual TreeListViewInfo CreateViewInfo() => new TreeListViewInfo(this);
@@ -233,7 +182,7 @@ namespace DevExpress.XtraTreeList
         /// <summary>Whether a node shows a check box: the tree's check box options, then the view info's say.</summary>
         internal bool HasCheckBox(TreeListNode node)
         {
-            bool on = OptionsView.ShowCheckBoxes || OptionsView.CheckBoxStyle == DefaultNodeCheckBoxStyle.Check || OptionsView.CheckBoxStyle == DefaultNodeCheckBoxStyle.Radio;
+            bool on = OptionsView.CheckBoxStyle == DefaultNodeCheckBoxStyle.Check || OptionsView.CheckBoxStyle == DefaultNodeCheckBoxStyle.Radio;
             if (node.ParentNode == null && OptionsView.RootCheckBoxStyle != NodeCheckBoxStyle.Default) on = OptionsView.RootCheckBoxStyle != NodeCheckBoxStyle.None;
             if (!on) return false;
             var r = new RowInfo(node);
@@ -330,7 +279,6 @@ namespace DevExpress.XtraTreeList
         internal static string KeyText(object v) => v == null || v == DBNull.Value ? null : Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture);
 
         public DataRow GetDataRow(int nodeId) => (ListItem(nodeId) as DataRowView)?.Row;
-        public object GetDataRecordByNode(TreeListNode node) => node == null ? null : node.IsBound ? ListItem(node.Id) : node.Tag;
         #endregion
 
         #region unbound nodes
@@ -348,18 +296,13 @@ namespace DevExpress.XtraTreeList
             return n;
         }
 
-        public void ClearNodes() { Nodes.Clear(); }
-        public void DeleteNode(TreeListNode node) { node?.Remove(); }
-        internal int NewId() => nextId++;
         #endregion
 
         #region finding
         internal TreeListNode FindNode(Func<TreeListNode, bool> match) => GetNodeList().FirstOrDefault(match);
-        public TreeListNode FindNodeByID(int nodeId) => FindNode(n => n.Id == nodeId);
-        public TreeListNode FindNodeByKeyID(object keyValue) { var k = KeyText(keyValue); return FindNode(n => n.Key == k); }
-        public TreeListNode FindNodeByFieldValue(string fieldName, object cellValue) => FindNode(n => Equals(n.GetValue(fieldName), cellValue) || KeyText(n.GetValue(fieldName)) == KeyText(cellValue));
+        internal TreeListNode FindNodeByID(int nodeId) => FindNode(n => n.Id == nodeId);
 
-        public List<TreeListNode> GetNodeList()
+        internal List<TreeListNode> GetNodeList()
         {
             var r = new List<TreeListNode>();
             void Walk(TreeListNodes ns) { foreach (TreeListNode n in ns) { r.Add(n); Walk(n.Nodes); } }
@@ -380,14 +323,10 @@ namespace DevExpress.XtraTreeList
                 if (value != null) { for (var p = value.ParentNode; p != null; p = p.ParentNode) p.expanded = true; }
                 if (!OptionsSelection.MultiSelect || value != null && !Selection.Contains(value)) { Selection.Clear(); if (value != null) Selection.Add(value); }
                 LayoutChanged();
-                FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, value));
                 SelectionChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
-        public void SelectNode(TreeListNode node) { if (node != null && !Selection.Contains(node)) { Selection.Add(node); Display.SyncSelection(); SelectionChanged?.Invoke(this, EventArgs.Empty); } }
-        public void UnselectNode(TreeListNode node) { if (Selection.Remove(node)) { Display.SyncSelection(); SelectionChanged?.Invoke(this, EventArgs.Empty); } }
-        public void SelectAll() { Selection.Clear(); Selection.AddRange(GetNodeList()); Display.SyncSelection(); SelectionChanged?.Invoke(this, EventArgs.Empty); }
         /// <summary>Selects the rows shown from index start to end.</summary>
         public void SelectNodes(int start, int end)
         {
@@ -410,57 +349,34 @@ namespace DevExpress.XtraTreeList
         internal void SetFocusedFromDisplay(TreeListNode node)
         {
             if (node == focused) return;
-            var old = focused;
             focused = node;
-            FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, node));
         }
 
-        public void ExpandAll() { foreach (var n in GetNodeList()) n.expanded = true; LayoutChanged(); }
         public void CollapseAll() { foreach (var n in GetNodeList()) n.expanded = false; LayoutChanged(); }
 
         internal void OnExpandedChanged(TreeListNode node)
         {
             LayoutChanged();
-            (node.Expanded ? AfterExpand : AfterCollapse)?.Invoke(this, new NodeEventArgs(node));
-            RaiseNodeChanged(node, NodeChangeTypeEnum.Expanded);
+            RaiseNodeChanged(node);
         }
 
-        /// <summary>The user toggles a node's check box: BeforeCheckNode may refuse, AfterCheckNode follows.</summary>
+        /// <summary>The user toggles a node's check box; AfterCheckNode follows.</summary>
         internal void UserCheck(TreeListNode node)
         {
-            var prev = node.CheckState;
-            var e = new CheckNodeEventArgs(node, prev, prev == CheckState.Checked ? CheckState.Unchecked : CheckState.Checked);
-            BeforeCheckNode?.Invoke(this, e);
-            if (!e.CanCheck) return;
-            node.CheckState = e.State;
+            node.CheckState = node.CheckState == CheckState.Checked ? CheckState.Unchecked : CheckState.Checked;
             AfterCheckNode?.Invoke(this, new NodeEventArgs(node));
         }
 
-        internal void RaiseNodeChanged(TreeListNode node, NodeChangeTypeEnum type) => NodeChanged?.Invoke(this, new NodeChangedEventArgs(node, type));
+        internal void RaiseNodeChanged(TreeListNode node) => NodeChanged?.Invoke(this, new NodeChangedEventArgs(node));
         internal void RaiseRowClick(RowClickEventArgs e) => RowClick?.Invoke(this, e);
 
-        internal int RaiseCalcNodeDragImageIndex(TreeListNode node, Point pt, DragEventArgs e)
+        internal int RaiseCalcNodeDragImageIndex(TreeListNode node, DragEventArgs e)
         {
-            var a = new CalcNodeDragImageIndexEventArgs(node, 0, pt, e);
+            var a = new CalcNodeDragImageIndexEventArgs(node, 0, e);
             CalcNodeDragImageIndex?.Invoke(this, a);
             return a.ImageIndex;
         }
 
-        internal AppearanceObject CellAppearance(TreeListNode node, TreeListColumn column)
-        {
-            if (NodeCellStyle == null) return null;
-            var a = new AppearanceObject();
-            NodeCellStyle(this, new GetCustomNodeCellStyleEventArgs(node, column, a));
-            return a;
-        }
-
-        internal bool CustomDrawHandled(Graphics g, Rectangle bounds, TreeListNode node, TreeListColumn column, DataGridViewCellStyle style)
-        {
-            if (CustomDrawNodeCell == null) return false;
-            var e = new CustomDrawNodeCellEventArgs(g, bounds, new AppearanceObject { BackColor = style.BackColor, ForeColor = style.ForeColor, Font = style.Font }, node, column, node.GetValue(column), node.GetDisplayText(column));
-            CustomDrawNodeCell(this, e);
-            return e.Handled;
-        }
         #endregion
 
         #region drag and drop
@@ -474,31 +390,26 @@ namespace DevExpress.XtraTreeList
                 var pt = Display.PointToClient(new Point(e.X, e.Y));
                 target = Display.NodeAt(pt);
             }
-            return new DXDragEventArgs(e, node, target, target == null ? DragInsertPosition.None : DragInsertPosition.AsChild);
+            return new DXDragEventArgs(e, node, target == null ? DragInsertPosition.None : DragInsertPosition.AsChild);
         }
 
-        public TreeListHitInfo CalcHitInfo(Point pt) => new TreeListHitInfo { Node = Display.NodeAt(pt), Column = Display.ColumnAt(pt), HitPoint = pt };
         #endregion
 
         #region update and layout
         public int LeftCoord { get { return Display.HorizontalScrollingOffset; } set { Display.HorizontalScrollingOffset = Math.Max(0, value); } }
-        public int TopVisibleNodeIndex { get { return Display.RowCount > 0 ? Display.FirstDisplayedScrollingRowIndex : 0; } set { if (value >= 0 && value < Display.RowCount) Display.FirstDisplayedScrollingRowIndex = value; } }
-        public bool IsUpdateLocked => updateCount > 0;
+        internal bool IsUpdateLocked => updateCount > 0;
         public void BeginUpdate() { updateCount++; }
         public void EndUpdate() { if (updateCount > 0 && --updateCount == 0) LayoutChanged(); }
         public void BeginInit() { updateCount++; }
         public void EndInit() { EndUpdate(); }
-        public void LayoutChanged() { if (!IsUpdateLocked) Display.Rebuild(); }
+        internal void LayoutChanged() { if (!IsUpdateLocked) Display.Rebuild(); }
         public void RefreshDataSource() { BuildNodes(); }
-        public void RefreshNode(TreeListNode node) { Display.Invalidate(); }
+        internal void RefreshNode(TreeListNode node) { Display.Invalidate(); }
         public void ForceInitialize() { LayoutChanged(); }
         public void BestFitColumns() { if (!IsUpdateLocked) Display.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells); }
         public void ClearSorting() { foreach (var c in Columns) c.sortOrder = DevExpress.Data.ColumnSortOrder.None; LayoutChanged(); }
         public void ClearColumnsFilter() { LayoutChanged(); }
-        public void CloseEditor() { Display.EndEdit(); }
-        public void PostEditor() { Display.EndEdit(); }
-        public void MakeNodeVisible(TreeListNode node) { if (node == null) return; for (var p = node.ParentNode; p != null; p = p.ParentNode) p.expanded = true; LayoutChanged(); Display.ShowNode(node); }
-        public List<TreeListColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ThenBy(c => c.AbsoluteIndex).ToList();
+        internal List<TreeListColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ThenBy(c => c.AbsoluteIndex).ToList();
 
         public override bool AllowDrop { get { return base.AllowDrop; } set { base.AllowDrop = value; Display.AllowDrop = value; } }
 
@@ -515,15 +426,6 @@ namespace DevExpress.XtraTreeList
         internal void RaiseDragDrop(DragEventArgs e) => OnDragDrop(e);
         internal void RaiseDragLeave(EventArgs e) => OnDragLeave(e);
         #endregion
-    }
-
-    public class TreeListHitInfo
-    {
-        public TreeListNode Node { get; set; }
-        public TreeListColumn Column { get; set; }
-        public Point HitPoint { get; set; }
-        public bool InRow => Node != null;
-        public bool InRowCell => Node != null && Column != null;
     }
 
     /// <summary>What a tree list shows: its expanded nodes as rows; the first column holds indent, button and check box.</summary>
@@ -555,8 +457,6 @@ namespace DevExpress.XtraTreeList
         TreeListNode Row(int i) => i >= 0 && i < rows.Count ? rows[i] : null;
         internal List<TreeListNode> ShownNodes => rows;
         internal TreeListNode NodeAt(Point pt) { var h = HitTest(pt.X, pt.Y); return h.RowIndex >= 0 ? Row(h.RowIndex) : null; }
-        internal TreeListColumn ColumnAt(Point pt) => Col(HitTest(pt.X, pt.Y).ColumnIndex);
-        internal void ShowNode(TreeListNode n) { int i = rows.IndexOf(n); if (i >= 0 && RowCount > i) FirstDisplayedScrollingRowIndex = i; }
 
         internal void Rebuild()
         {
@@ -589,7 +489,6 @@ namespace DevExpress.XtraTreeList
                     if (c != null) { CellStyles.Apply(c.AppearanceCell, dc.DefaultCellStyle, Font); dc.HeaderCell.Style.Alignment = CellStyles.Alignment(c.AppearanceHeader.TextOptions.HAlignment); }
                     dc.ReadOnly = i == 0 || c == null || c.ColumnEdit != null || !tree.OptionsBehavior.Editable || tree.OptionsBehavior.ReadOnly || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
                 }
-                ColumnHeadersVisible = tree.OptionsView.ShowColumns;
                 RowHeadersVisible = tree.OptionsView.ShowIndicator;
                 MultiSelect = tree.OptionsSelection.MultiSelect;
                 if (RowCount != rows.Count) RowCount = rows.Count;
@@ -634,20 +533,11 @@ namespace DevExpress.XtraTreeList
             if (n != null && c != null) n.SetValue(c, e.Value);
         }
 
-        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
-        {
-            base.OnCellFormatting(e);
-            var n = Row(e.RowIndex); var c = Col(e.ColumnIndex);
-            if (n != null) CellStyles.Apply(tree.CellAppearance(n, c), e.CellStyle, Font);
-        }
-
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
             base.OnCellPainting(e);
             var n = Row(e.RowIndex);
             if (n == null || e.ColumnIndex < 0) return;
-            var c = Col(e.ColumnIndex);
-            if (tree.CustomDrawHandled(e.Graphics, e.CellBounds, n, c, e.CellStyle)) { e.Handled = true; return; }
             if (e.ColumnIndex != 0) return;
             bool sel = (e.State & DataGridViewElementStates.Selected) != 0;
             using (var bg = new SolidBrush(sel ? e.CellStyle.SelectionBackColor : e.CellStyle.BackColor)) e.Graphics.FillRectangle(bg, e.CellBounds);
@@ -774,7 +664,7 @@ namespace DevExpress.XtraTreeList
         {
             base.OnDragOver(e);
             var node = e.Data?.GetData(typeof(TreeListNode)) as TreeListNode;
-            if (node != null) tree.RaiseCalcNodeDragImageIndex(node, PointToClient(new Point(e.X, e.Y)), e);
+            if (node != null) tree.RaiseCalcNodeDragImageIndex(node, e);
             tree.RaiseDragOver(e);
         }
         protected override void OnDragDrop(DragEventArgs e) { base.OnDragDrop(e); tree.RaiseDragDrop(e); }

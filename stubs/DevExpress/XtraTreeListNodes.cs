@@ -35,17 +35,10 @@ namespace DevExpress.XtraTreeList.Nodes
         public object Tag { get; set; }
         public int ImageIndex { get; set; } = -1;
         public int SelectImageIndex { get; set; } = -1;
-        public int StateImageIndex { get; set; } = -1;
         public bool Visible { get; set; } = true;
         public int Level => ParentNode == null ? 0 : ParentNode.Level + 1;
-        public bool HasChildren => nodes != null && nodes.Count > 0;
-        public TreeListNode RootNode => ParentNode == null ? this : ParentNode.RootNode;
+        internal bool HasChildren => nodes != null && nodes.Count > 0;
         public bool Selected => TreeList != null && TreeList.Selection.Contains(this);
-        public bool Focused => TreeList != null && TreeList.FocusedNode == this;
-        public TreeListNode FirstNode => HasChildren ? nodes[0] : null;
-        public TreeListNode LastNode => HasChildren ? nodes[nodes.Count - 1] : null;
-        public TreeListNode NextNode { get { var o = Owner; int i = o?.IndexOf(this) ?? -1; return i >= 0 && i + 1 < o.Count ? o[i + 1] : null; } }
-        public TreeListNode PrevNode { get { var o = Owner; int i = o?.IndexOf(this) ?? -1; return i > 0 ? o[i - 1] : null; } }
         internal string Key => IsBound ? TreeList.KeyText(GetValue(TreeList.KeyFieldName)) : null;
 
         public bool Expanded
@@ -57,17 +50,14 @@ namespace DevExpress.XtraTreeList.Nodes
         public CheckState CheckState
         {
             get { return checkState; }
-            set { if (checkState == value) return; checkState = value; TreeList?.RefreshNode(this); TreeList?.RaiseNodeChanged(this, NodeChangeTypeEnum.CheckedState); }
+            set { if (checkState == value) return; checkState = value; TreeList?.RefreshNode(this); TreeList?.RaiseNodeChanged(this); }
         }
 
         internal void SetCheckSilently(CheckState state) { checkState = state; }
         public bool Checked { get { return checkState == CheckState.Checked; } set { CheckState = value ? CheckState.Checked : CheckState.Unchecked; } }
 
-        public void CheckAll() { Checked = true; foreach (TreeListNode n in Nodes) n.CheckAll(); }
         public void UncheckAll() { Checked = false; foreach (TreeListNode n in Nodes) n.UncheckAll(); }
-        public void ExpandAll() { expanded = true; foreach (TreeListNode n in Nodes) n.ExpandAll(); TreeList?.LayoutChanged(); }
         public void Remove() { Owner?.Remove(this); }
-        public void SetParent(TreeListNode parent) { Owner?.Remove(this); (parent?.Nodes ?? TreeList.Nodes).Add(this); }
 
         object DataItem => IsBound ? TreeList?.ListItem(Id) : null;
 
@@ -98,7 +88,7 @@ namespace DevExpress.XtraTreeList.Nodes
             return (TreeList.ItemProperties?.Find(field, true) ?? TypeDescriptor.GetProperties(item).Find(field, true))?.GetValue(item);
         }
 
-        public void SetValue(object column, object value)
+        internal void SetValue(object column, object value)
         {
             var c = column as TreeListColumn ?? (column is int i ? TreeList?.Columns[i] : TreeList?.Columns[column as string]);
             string field = c?.FieldName ?? column as string;
@@ -124,13 +114,14 @@ namespace DevExpress.XtraTreeList.Nodes
             TreeList?.RefreshNode(this);
         }
 
-        public string GetDisplayText(object column)
+        internal string GetDisplayText(object column)
         {
             var c = column as TreeListColumn ?? (column is int i ? TreeList?.Columns[i] : TreeList?.Columns[column as string]);
             var v = c != null ? GetValue(c) : GetValue(column);
             if (c?.ColumnEdit != null && c.Format.IsEmpty) return c.ColumnEdit.GetDisplayText(v);
             return c != null ? c.FormatValue(v) : (v == null || v == DBNull.Value ? "" : Convert.ToString(v));
         }
+
 
         public object this[object column] { get { return GetValue(column); } set { SetValue(column, value); } }
 
@@ -150,11 +141,8 @@ namespace DevExpress.XtraTreeList.Nodes
         internal TreeListNodes(TreeList tree, TreeListNode parent) { this.tree = tree; ParentNode = parent; }
 
         public TreeListNode ParentNode { get; }
-        public TreeList TreeList => tree;
         public int Count => items.Count;
         public TreeListNode this[int index] => items[index];
-        public TreeListNode FirstNode => items.FirstOrDefault();
-        public TreeListNode LastNode => items.LastOrDefault();
         public int IndexOf(TreeListNode node) => items.IndexOf(node);
         public IEnumerator<TreeListNode> GetEnumerator() => items.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => items.GetEnumerator();
@@ -162,13 +150,12 @@ namespace DevExpress.XtraTreeList.Nodes
         internal void AddSilently(TreeListNode n) { n.Owner = this; n.ParentNode = ParentNode; n.TreeList = tree; items.Add(n); }
         internal void ClearSilently() { items.Clear(); }
 
-        public TreeListNode Add(object nodeData) => tree.AppendNode(nodeData, ParentNode);
 
         internal void Add(TreeListNode n)
         {
             AddSilently(n);
             tree?.LayoutChanged();
-            tree?.RaiseNodeChanged(n, NodeChangeTypeEnum.Add);
+            tree?.RaiseNodeChanged(n);
         }
 
         public void Remove(TreeListNode n)
@@ -184,7 +171,7 @@ namespace DevExpress.XtraTreeList.Nodes
                 if (tree.FocusedNode != null && (tree.FocusedNode == n || Descendants(n).Contains(tree.FocusedNode)))
                     tree.FocusedNode = at < items.Count ? items[at] : at > 0 ? items[at - 1] : ParentNode;
                 tree.LayoutChanged();
-                tree.RaiseNodeChanged(n, NodeChangeTypeEnum.Remove);
+                tree.RaiseNodeChanged(n);
             }
         }
 
@@ -209,7 +196,6 @@ namespace DevExpress.XtraTreeList.Nodes.Operations
     public abstract class TreeListOperation
     {
         public abstract void Execute(TreeListNode node);
-        public virtual bool NeedsVisitChildren(TreeListNode node) => true;
     }
 }
 
@@ -244,16 +230,15 @@ namespace DevExpress.XtraTreeList.Columns
         public FormatInfo Format { get; } = new FormatInfo();
         public XtraGrid.ColumnFilterMode FilterMode { get; set; }
         public RepositoryItem ColumnEdit { get; set; }
-        public UnboundColumnType UnboundType { get; set; }
         public int MinWidth { get; set; }
         public int MaxWidth { get; set; }
-        public int AbsoluteIndex => TreeList?.Columns.IndexOf(this) ?? -1;
+        internal int AbsoluteIndex => TreeList?.Columns.IndexOf(this) ?? -1;
         public ColumnSortOrder SortOrder { get { return sortOrder; } set { sortOrder = value; } }
 
         public string Caption { get { return caption; } set { caption = value; TreeList?.LayoutChanged(); } }
         public string FieldName { get { return fieldName; } set { fieldName = value ?? ""; TreeList?.LayoutChanged(); } }
         public int Width { get { return width; } set { width = value; TreeList?.LayoutChanged(); } }
-        public string GetCaption() => string.IsNullOrEmpty(caption) ? fieldName : caption;
+        internal string GetCaption() => string.IsNullOrEmpty(caption) ? fieldName : caption;
 
         public bool Visible
         {
@@ -285,11 +270,7 @@ namespace DevExpress.XtraTreeList.Columns
 
         public TreeListColumn this[string fieldName] => this.FirstOrDefault(c => c.FieldName == fieldName) ?? this.FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase));
         public TreeListColumn ColumnByFieldName(string fieldName) => this[fieldName];
-        public TreeListColumn ColumnByName(string name) => this.FirstOrDefault(c => c.Name == name);
         public new TreeListColumn Add(TreeListColumn c) { c.TreeList = tree; base.Add(c); tree.LayoutChanged(); return c; }
-        public TreeListColumn Add() => Add(new TreeListColumn());
-        public TreeListColumn AddField(string fieldName) => Add(new TreeListColumn { FieldName = fieldName });
-        public TreeListColumn AddVisible(string fieldName) => Add(new TreeListColumn { FieldName = fieldName, Visible = true });
         public void AddRange(TreeListColumn[] columns) { foreach (var c in columns) { c.TreeList = tree; base.Add(c); } tree.LayoutChanged(); }
         public new void Remove(TreeListColumn c) { if (base.Remove(c)) { c.TreeList = null; tree.LayoutChanged(); } }
         public new void Clear() { foreach (var c in this) c.TreeList = null; base.Clear(); tree.LayoutChanged(); }
