@@ -409,7 +409,7 @@ namespace EdgeApp.Common
         /// <param name='message'>表示するメッセージ文字列</param>
         /// <param name='defaultButton'>フォーカスを合わせるダイアログ初期設定</param>
         /// <returns>ダイアログ結果</returns>
-        public static DialogResult ShowMessageYesNo(string message, MessageBoxDefaultButton defaultButton)
+        public static DialogResult ShowMessageYesNo(string message, MessageBoxDefaultButton defaultButton = MessageBoxDefaultButton.Button1)
         {
             if (message == null)
             {
@@ -735,6 +735,19 @@ namespace EdgeApp.Common
                 return true;
             }
             return false;
+        }
+
+        /// <summary>
+        /// 処理中メッセージ表示（メッセージ付き、取消ボタンなし）
+        /// </summary>
+        /// <param name='parent'>表示を置くペアレントコントロール</param>
+        /// <param name='message'>表示するメッセージ</param>
+        /// <returns>表示した処理中画面</returns>
+        public static PanelControl ShowWaitPanel(Control parent, string message)
+        {
+            PanelControl panel = ShowWaitPanel(parent, null, true);
+            ChangeProgressWaitPanel(parent, null, null, message);
+            return panel;
         }
 
         /// <summary>

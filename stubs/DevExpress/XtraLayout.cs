@@ -13,8 +13,6 @@ using DevExpress.XtraLayout.Utils;
 namespace DevExpress.XtraLayout.Utils
 {
     public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime }
-    public enum LayoutMode { Regular, Flow, Table }
-    public enum LayoutType { Horizontal, Vertical }
 
     public struct Padding
     {
@@ -36,17 +34,13 @@ namespace DevExpress.XtraLayout
     public enum SizeConstraintsType { Default, SupportHorzAlignment, SupportVertAlignment, Custom }
     public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize }
     public enum TextAlignModeGroup { AlignLocal, AlignWithChildren, AutoSize, CustomSize, UseParentOptions }
-    public enum GroupStyle { Inherited, Light, Title, Card, Group }
-    public enum Locations { Default, Top, Left, Bottom, Right }
 
     public class OptionsTableLayoutItem
     {
         public int RowIndex { get; set; }
         public int ColumnIndex { get; set; }
-        public int RowSpan { get; set; } = 1;
-        public int ColumnSpan { get; set; } = 1;
     }
-    public class OptionsPrintItem { public bool AllowPrint { get; set; } = true; public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject(); }
+    public class OptionsPrintItem { public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject(); }
 
     public abstract class BaseLayoutItem : Component
     {
@@ -70,21 +64,18 @@ namespace DevExpress.XtraLayout
         public int X { get => Location.X; set => Location = new Point(value, Location.Y); }
         public int Y { get => Location.Y; set => Location = new Point(Location.X, value); }
         public virtual bool Enabled { get; set; } = true;
-        public bool AllowHtmlStringInCaption { get; set; }
         public Size MinSize { get; set; }
         public Size MaxSize { get; set; }
         public SizeConstraintsType SizeConstraintsType { get; set; }
         public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
         public OptionsTableLayoutItem OptionsTableLayoutItem { get; } = new OptionsTableLayoutItem();
         public OptionsPrintItem OptionsPrint { get; } = new OptionsPrintItem();
-        public object Tag { get; set; }
         public LayoutControlGroup Parent { get; internal set; }
         internal LayoutControl owner;
         internal LayoutControl Owner => owner ?? Parent?.Owner;
         public LayoutVisibility Visibility { get => visibility; set { visibility = value; Owner?.Relayout(); } }
-        public bool IsHidden => !Shown;
         internal bool InHiddenItems { get; set; }
-        internal bool Shown => !InHiddenItems && visibility != LayoutVisibility.Never && visibility != LayoutVisibility.OnlyInCustomization && (Parent == null || Parent.Shown);
+        internal bool Shown => !InHiddenItems && visibility != LayoutVisibility.Never && visibility != LayoutVisibility.OnlyInCustomization && (Parent == null || (Parent.Shown && Parent.Expanded));
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -98,11 +89,8 @@ namespace DevExpress.XtraLayout
         public override bool Enabled { get => control?.Enabled ?? base.Enabled; set { base.Enabled = value; if (control != null) control.Enabled = value; } }
         public ContentAlignment ControlAlignment { get; set; }
         public TextAlignModeItem TextAlignMode { get; set; }
-        public bool ContentVisible { get; set; } = true;
         public bool FillControlToClientArea { get; set; } = true;
-        public ImageOptionsItem ImageOptions { get; } = new ImageOptionsItem();
     }
-    public class ImageOptionsItem { public Image Image { get; set; } }
 
     public class EmptySpaceItem : BaseLayoutItem, ISupportInitialize { }
     public class SimpleSeparator : BaseLayoutItem, ISupportInitialize { }
@@ -127,48 +115,37 @@ namespace DevExpress.XtraLayout
 
     public class LayoutControlGroup : BaseLayoutItem, ISupportInitialize
     {
-        bool expanded = true;
+        bool expanded = true, expandButton;
         public LayoutControlGroup() { Items = new LayoutGroupItemCollection(this); }
         public LayoutGroupItemCollection Items { get; }
         public bool GroupBordersVisible { get; set; } = true;
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public GroupStyle GroupStyle { get; set; }
-        public bool ExpandButtonVisible { get; set; }
+        public bool ExpandButtonVisible { get => expandButton; set { expandButton = value; Owner?.Relayout(); } }
         public bool AllowCustomizeChildren { get; set; } = true;
         public bool Expanded { get => expanded; set { expanded = value; Owner?.Relayout(); } }
         public TextAlignModeGroup TextAlignMode { get; set; }
-        public LayoutMode LayoutMode { get; set; }
-        public AppearanceObject AppearanceGroup { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceTabPage { get; } = new AppearanceObject();
         public LayoutControlItem AddItem(string text, Control control) { var i = new LayoutControlItem { Text = text, Control = control }; Items.Add(i); return i; }
         public BaseLayoutItem AddItem(BaseLayoutItem item) { Items.Add(item); return item; }
         public LayoutControlGroup AddGroup(string text) { var g = new LayoutControlGroup { Text = text }; Items.Add(g); return g; }
-        public IEnumerable<BaseLayoutItem> AllItems() => Items.SelectMany(i => i is LayoutControlGroup g ? new[] { i }.Concat(g.AllItems()) : new[] { i });
+        internal IEnumerable<BaseLayoutItem> AllItems() => Items.SelectMany(i => i is LayoutControlGroup g ? new[] { i }.Concat(g.AllItems()) : new[] { i });
     }
 
     public class OptionsCustomizationForm
     {
         public Rectangle? DesignTimeCustomizationFormPositionAndSize { get; set; }
-        public bool ShowPropertyGrid { get; set; }
-        public bool ShowLoadButton { get; set; }
-        public bool ShowSaveButton { get; set; }
     }
-    public class OptionsFocus { public bool EnableAutoTabOrder { get; set; } = true; public bool AllowFocusGroups { get; set; } }
+    public class OptionsFocus { public bool EnableAutoTabOrder { get; set; } = true; }
     public class OptionsView
     {
         public bool UseDefaultDragAndDropRendering { get; set; }
-        public bool AlwaysScrollActiveControlIntoView { get; set; }
-        public bool ShareLookAndFeelWithChildren { get; set; }
-        public bool HighlightFocusedItem { get; set; }
-        public bool UseParentAutoScaleFactor { get; set; }
     }
-    public class OptionsPrintControl { public bool AppearanceGroupCaption { get; set; } }
 
     /// <summary>Hosts its controls at the designer's places, scaled with its size; hides the controls of hidden items.</summary>
     public class LayoutControl : Panel, ISupportInitialize
     {
         LayoutControlGroup root; bool init; Size design;
-        readonly Dictionary<Control, Rectangle> bounds = new Dictionary<Control, Rectangle>();
+        readonly Dictionary<Control, Rectangle> bounds = new Dictionary<Control, Rectangle>(), applied = new Dictionary<Control, Rectangle>();
         readonly Dictionary<BaseLayoutItem, Label> captions = new Dictionary<BaseLayoutItem, Label>();
         public LayoutControl() { HiddenItems = new HiddenItemCollection(this); }
         public LayoutControlGroup Root { get => root; set { root = value; if (root != null) root.owner = this; Relayout(); } }
@@ -176,16 +153,16 @@ namespace DevExpress.XtraLayout
         public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
         public OptionsFocus OptionsFocus { get; } = new OptionsFocus();
         public OptionsView OptionsView { get; } = new OptionsView();
-        public OptionsPrintControl OptionsPrint { get; } = new OptionsPrintControl();
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public IEnumerable<BaseLayoutItem> Items => (root?.AllItems() ?? Enumerable.Empty<BaseLayoutItem>()).Concat(HiddenItems.SelectMany(i => i is LayoutControlGroup g ? new[] { i }.Concat(g.AllItems()) : new[] { i }));
+        internal IEnumerable<BaseLayoutItem> Items => (root?.AllItems() ?? Enumerable.Empty<BaseLayoutItem>()).Concat(HiddenItems.SelectMany(i => i is LayoutControlGroup g ? new[] { i }.Concat(g.AllItems()) : new[] { i }));
         /// <summary>Items kept out of the layout: their controls stay hidden.</summary>
         public HiddenItemCollection HiddenItems { get; }
         public void BeginInit() { init = true; }
-        public void EndInit() { init = false; design = Size; Relayout(); }
-        public void BeginUpdate() { init = true; }
-        public void EndUpdate() { init = false; Relayout(); }
-        public BaseLayoutItem GetItemByControl(Control c) => Items.OfType<LayoutControlItem>().FirstOrDefault(i => i.Control == c);
+        public void EndInit()
+        {
+            init = false; design = Size;
+            foreach (Control c in Controls) if (c.Dock == DockStyle.None && !bounds.ContainsKey(c)) bounds[c] = c.Bounds;
+            Relayout();
+        }
 
         /// <summary>Shows or hides each item's control and caption after the items' Visibility.</summary>
         internal void Relayout()
@@ -198,7 +175,7 @@ namespace DevExpress.XtraLayout
                 if (item is LayoutControlItem li && li.Control != null)
                 {
                     if (li.Control.Parent != this) Controls.Add(li.Control);
-                    li.Control.Visible = li.Shown && li.ContentVisible;
+                    li.Control.Visible = li.Shown;
                     if (label != null) label.Visible = li.Shown;
                 }
                 else if (label != null) label.Visible = item.Shown;
@@ -248,7 +225,11 @@ namespace DevExpress.XtraLayout
                     at = item is LayoutControlGroup g
                         ? new Rectangle(o.X + g.Location.X + 4, o.Y + g.Location.Y + 4, g.Size.Width, 20)
                         : new Rectangle(o.X + item.Location.X + item.Padding.Left, o.Y + item.Location.Y + item.Padding.Top, item.Size.Width, item.Size.Height);
-                    if (item is LayoutControlGroup) label.Font = new Font(Font, FontStyle.Bold);
+                    if (item is LayoutControlGroup lg)
+                    {
+                        label.Font = new Font(Font, FontStyle.Bold);
+                        label.Click += (s, e) => { if (lg.ExpandButtonVisible) lg.Expanded = !lg.Expanded; };
+                    }
                 }
                 if (at == null) return null;
                 label.Location = at.Value.Location;
@@ -257,7 +238,7 @@ namespace DevExpress.XtraLayout
                 bounds[label] = at.Value;
                 captions[item] = label;
             }
-            label.Text = text;
+            label.Text = item is LayoutControlGroup eg && eg.ExpandButtonVisible ? (eg.Expanded ? "▼ " : "▶ ") + text : text;
             return label;
         }
 
@@ -266,15 +247,19 @@ namespace DevExpress.XtraLayout
         {
             base.OnLayout(e);
             if (init || design.Width <= 0 || design.Height <= 0) return;
-            foreach (Control c in Controls)
-                if (!bounds.ContainsKey(c) && c.Dock == DockStyle.None) bounds[c] = c.Bounds;
             float sx = (float)ClientSize.Width / design.Width, sy = (float)ClientSize.Height / design.Height;
-            foreach (var kv in bounds)
+            Rectangle Unscaled(Control c) => new Rectangle((int)(c.Left / sx), (int)(c.Top / sy), c is Label ? c.Width : (int)(c.Width / sx), c.Height > 60 ? (int)(c.Height / sy) : c.Height);
+            foreach (Control c in Controls)
+                if (!bounds.ContainsKey(c) && c.Dock == DockStyle.None) bounds[c] = Unscaled(c);
+            foreach (var c in bounds.Keys.ToList())
             {
-                var r = kv.Value; var c = kv.Key;
                 if (c.Parent != this || c.Dock != DockStyle.None) continue;
+                // a control the program moved or sized itself keeps that place (taken back to the design scale)
+                if (applied.TryGetValue(c, out var last) && last != c.Bounds) bounds[c] = Unscaled(c);
+                var r = bounds[c];
                 int h = r.Height > 60 ? (int)(r.Height * sy) : r.Height;
                 c.Bounds = new Rectangle((int)(r.X * sx), (int)(r.Y * sy), c is Label ? r.Width : (int)(r.Width * sx), h);
+                applied[c] = c.Bounds;
             }
         }
     }
