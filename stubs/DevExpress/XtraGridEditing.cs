@@ -4,7 +4,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -14,8 +13,6 @@ namespace DevExpress.XtraGrid
 {
     internal class CellEditorHost
     {
-        static readonly FieldInfo editValueField = typeof(BaseEdit).GetField("editValue", BindingFlags.NonPublic | BindingFlags.Instance);
-        static readonly MethodInfo updateDisplay = typeof(BaseEdit).GetMethod("UpdateDisplay", BindingFlags.NonPublic | BindingFlags.Instance);
         readonly DataGridView owner;
         BaseEdit editor;
         Action<object> commit;
@@ -41,8 +38,7 @@ namespace DevExpress.XtraGrid
         {
             var ed = item.CreateEditor();
             ed.InplaceType = true;
-            if (editValueField != null && updateDisplay != null) { editValueField.SetValue(ed, value is DBNull ? null : value); updateDisplay.Invoke(ed, null); }
-            else ed.EditValue = value;
+            ed.LoadEditValue(value is DBNull ? null : value);
             return ed;
         }
 
