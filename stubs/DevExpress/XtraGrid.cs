@@ -34,7 +34,7 @@ namespace DevExpress.XtraGrid
         public bool Visible { get; set; }
     }
 
-    public partial class GridControl : UserControl
+    public partial class GridControl : UserControl, System.ComponentModel.ISupportInitialize
     {
         internal const int InvalidRowHandle = int.MinValue;
         internal readonly GridDisplay Display;
@@ -87,6 +87,8 @@ namespace DevExpress.XtraGrid
         internal bool IsUpdateLocked => updateCount > 0;
 
         public void BeginUpdate() { updateCount++; }
+        public void BeginInit() => BeginUpdate();
+        public void EndInit() => EndUpdate();
         public void EndUpdate() { if (updateCount > 0 && --updateCount == 0) RefreshDataSource(); }
         public void RefreshDataSource() { mainView?.RefreshData(); }
         public void ForceInitialize() { mainView?.RefreshData(); }

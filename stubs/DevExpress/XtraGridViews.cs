@@ -113,7 +113,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
 
     /// <summary>Base of the grid's views.</summary>
-    public class BaseView : Component
+    public class BaseView : Component, ISupportInitialize
     {
         GridControl grid;
         int updateCount;
@@ -132,6 +132,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void RefreshData() { }
         internal virtual void LayoutChanged() { }
         public void BeginUpdate() { updateCount++; }
+        public void BeginInit() => BeginUpdate();
+        public void EndInit() => EndUpdate();
         public void EndUpdate() { if (updateCount > 0 && --updateCount == 0) RefreshData(); }
         public void Invalidate() { grid?.Display.Invalidate(); }
         public virtual void PopulateColumns() { }
@@ -593,7 +595,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void MakeRowVisible(int rowHandle) { TopRowIndex = rowHandle; }
         public void BestFitColumns() { Display?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells); }
-        internal override void LayoutChanged() { SyncDisplay(); }
+        internal override void LayoutChanged() { if (!IsUpdateLocked && !(GridControl?.IsUpdateLocked ?? false)) SyncDisplay(); }
         internal override void RefreshRow(int rowHandle) { var d = Display; if (d != null && rowHandle >= 0 && rowHandle < d.RowCount) d.InvalidateRow(rowHandle); }
 
         /// <summary>Copies the selected rows' visible cells to the clipboard, tab-separated.</summary>
