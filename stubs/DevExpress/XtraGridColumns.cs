@@ -65,15 +65,12 @@ namespace DevExpress.XtraGrid.Columns
         public bool Visible
         {
             get { return visibleIndex >= 0; }
-            set
-            {
-                if (value == Visible) return;
-                visibleIndex = value ? (View?.Columns.Count(c => c.Visible) ?? 0) : -1;
-                View?.LayoutChanged();
-            }
+            set { if (value == Visible) return; if (View == null) visibleIndex = value ? 0 : -1; else View.MoveColumn(this, value ? int.MaxValue : -1); }
         }
 
-        public int VisibleIndex { get { return visibleIndex; } set { visibleIndex = Math.Max(-1, value); View?.LayoutChanged(); } }
+        /// <summary>Place among the shown columns (-1: hidden); setting it moves the column there and shifts the others.</summary>
+        public int VisibleIndex { get { return visibleIndex; } set { if (View == null) visibleIndex = Math.Max(-1, value); else View.MoveColumn(this, value); } }
+        internal void SetVisibleIndex(int value) { visibleIndex = value; }
 
         public ColumnSortOrder SortOrder
         {

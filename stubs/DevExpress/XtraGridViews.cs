@@ -170,6 +170,14 @@ namespace DevExpress.XtraGrid.Views.Base
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public event SelectionChangedEventHandler SelectionChanged;
 
+        internal void MoveColumn(GridColumn c, int index)
+        {
+            var order = VisibleColumns.Where(x => x != c).ToList();
+            if (index >= 0) order.Insert(Math.Min(index, order.Count), c); else c.SetVisibleIndex(-1);
+            for (int i = 0; i < order.Count; i++) order[i].SetVisibleIndex(i);
+            LayoutChanged();
+        }
+
         internal List<GridColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ThenBy(c => Columns.IndexOf(c)).ToList();
 
         public void ClearSorting() { foreach (var c in Columns) { c.sortOrder = ColumnSortOrder.None; c.SortIndex = -1; } RefreshData(); }

@@ -243,10 +243,19 @@ namespace DevExpress.XtraTreeList.Columns
         public bool Visible
         {
             get { return visibleIndex >= 0; }
-            set { if (value == Visible) return; visibleIndex = value ? (TreeList?.Columns.Count(c => c.Visible) ?? 0) : -1; TreeList?.LayoutChanged(); }
+            set { if (value == Visible) return; if (TreeList == null) visibleIndex = value ? 0 : -1; else Move(value ? int.MaxValue : -1); }
         }
 
-        public int VisibleIndex { get { return visibleIndex; } set { visibleIndex = Math.Max(-1, value); TreeList?.LayoutChanged(); } }
+        /// <summary>Place among the shown columns (-1: hidden); setting it moves the column there and shifts the others.</summary>
+        public int VisibleIndex { get { return visibleIndex; } set { if (TreeList == null) visibleIndex = Math.Max(-1, value); else Move(value); } }
+
+        void Move(int index)
+        {
+            var order = TreeList.VisibleColumns.Where(x => x != this).ToList();
+            if (index >= 0) order.Insert(Math.Min(index, order.Count), this); else visibleIndex = -1;
+            for (int i = 0; i < order.Count; i++) order[i].visibleIndex = i;
+            TreeList.LayoutChanged();
+        }
         public void BestFit() { }
 
         internal string FormatValue(object v)
