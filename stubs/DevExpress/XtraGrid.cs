@@ -106,6 +106,7 @@ namespace DevExpress.XtraGrid
         readonly GridControl owner;
         internal bool Syncing;
         internal readonly CellEditorHost Editors;
+        bool pressHandled;
 
         internal GridDisplay(GridControl owner)
         {
@@ -196,6 +197,7 @@ namespace DevExpress.XtraGrid
         protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e)
         {
             base.OnCellMouseClick(e);
+            if (pressHandled) return;
             if (e.Button == MouseButtons.Left && e.RowIndex >= 0 && View != null && e.ColumnIndex >= 0)
             {
                 if (Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) View.ToggleCheck(e.RowIndex, Col(e.ColumnIndex));
@@ -228,6 +230,7 @@ namespace DevExpress.XtraGrid
             var dx = new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
             View?.RaiseMouse(0, dx);
             owner.RaiseMouseDown(dx);
+            pressHandled = dx.Handled;
             if (dx.Handled) return;
             base.OnMouseDown(e);
             if (e.Button == MouseButtons.Right && View != null)
