@@ -180,6 +180,9 @@ namespace DevExpress.XtraTreeList
         public TreeListViewInfo ViewInfo => viewInfo ?? (viewInfo = CreateViewInfo());
 
         /// <summary>Whether a node shows a check box: the tree's check box options, then the view info's say.</summary>
+        internal bool IsRadio(TreeListNode node) => node.ParentNode == null && OptionsView.RootCheckBoxStyle != NodeCheckBoxStyle.Default
+            ? OptionsView.RootCheckBoxStyle == NodeCheckBoxStyle.Radio : OptionsView.CheckBoxStyle == DefaultNodeCheckBoxStyle.Radio;
+
         internal bool HasCheckBox(TreeListNode node)
         {
             bool on = OptionsView.CheckBoxStyle == DefaultNodeCheckBoxStyle.Check || OptionsView.CheckBoxStyle == DefaultNodeCheckBoxStyle.Radio;
@@ -554,7 +557,8 @@ namespace DevExpress.XtraTreeList
             if (tree.HasCheckBox(n))
             {
                 var r = CheckRect(cell, n);
-                ControlPaint.DrawCheckBox(e.Graphics, r, ButtonState.Flat | (n.CheckState == CheckState.Checked ? ButtonState.Checked : n.CheckState == CheckState.Indeterminate ? ButtonState.Checked | ButtonState.Inactive : ButtonState.Normal));
+                var state = ButtonState.Flat | (n.CheckState == CheckState.Checked ? ButtonState.Checked : n.CheckState == CheckState.Indeterminate ? ButtonState.Checked | ButtonState.Inactive : ButtonState.Normal);
+                if (tree.IsRadio(n)) ControlPaint.DrawRadioButton(e.Graphics, r, state); else ControlPaint.DrawCheckBox(e.Graphics, r, state);
                 x = r.Right + 3;
             }
             var text = Convert.ToString(e.FormattedValue);
