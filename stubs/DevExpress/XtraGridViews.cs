@@ -566,8 +566,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DrawFocusRectStyle FocusRectStyle { get; set; }
         public string GroupFormat { get; set; }
         public int HorzScrollStep { get; set; }
-        public ScrollVisibility HorzScrollVisibility { get; set; }
-        public ScrollVisibility VertScrollVisibility { get; set; }
+        public ScrollVisibility HorzScrollVisibility { get; set; } = ScrollVisibility.Auto;
+        public ScrollVisibility VertScrollVisibility { get; set; } = ScrollVisibility.Auto;
 
         public event RowStyleEventHandler RowStyle;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
@@ -674,6 +674,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                 d.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
                 d.RowHeadersVisible = OptionsView.ShowIndicator;
                 d.MultiSelect = OptionsSelection.MultiSelect;
+                d.ScrollBars = (HorzScrollVisibility == ScrollVisibility.Never ? ScrollBars.None : ScrollBars.Horizontal) | (VertScrollVisibility == ScrollVisibility.Never ? ScrollBars.None : ScrollBars.Vertical);
+                // 行のフォーカス色を使わないビューは選択行も地の色のまま
+                bool plain = !OptionsSelection.EnableAppearanceFocusedRow && !OptionsSelection.MultiSelect;
+                d.DefaultCellStyle.SelectionBackColor = plain ? d.DefaultCellStyle.BackColor : SystemColors.Highlight;
+                d.DefaultCellStyle.SelectionForeColor = plain ? d.DefaultCellStyle.ForeColor : SystemColors.HighlightText;
                 d.AllowUserToResizeColumns = OptionsCustomization.AllowColumnResizing;
                 d.AllowUserToOrderColumns = false;
                 if (d.RowCount != RowCount) d.RowCount = RowCount;

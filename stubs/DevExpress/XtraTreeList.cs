@@ -162,8 +162,7 @@ namespace DevExpress.XtraTreeList
         public object SelectImageList { get; set; }
         public TreeListViewStyle ViewStyle { get; set; }
         public ShowButtonModeEnum ShowButtonMode { get; set; }
-        public DevExpress.XtraGrid.Views.Base.ScrollVisibility HorzScrollVisibility { get; set; }
-        public DevExpress.XtraGrid.Views.Base.ScrollVisibility VertScrollVisibility { get; set; }
+        public DevExpress.XtraGrid.Views.Base.ScrollVisibility HorzScrollVisibility { get; set; } = DevExpress.XtraGrid.Views.Base.ScrollVisibility.Auto;
         public Rectangle CustomizationFormBounds { get; set; }
         public int TreeLevelWidth { get; set; } = 18;
         public int MinWidth { get; set; }
