@@ -58,13 +58,14 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        internal void Show(RepositoryItem item, int row, int col, object value, Action<object> commit)
+        internal void Show(RepositoryItem item, int row, int col, object value, Action<object> commit, int indent = 0)
         {
             Close(true);
             var ed = Create(item, value);
             this.commit = commit;
             editor = ed;
-            ed.Bounds = owner.GetCellDisplayRectangle(col, row, false);
+            var r = owner.GetCellDisplayRectangle(col, row, false);
+            ed.Bounds = new System.Drawing.Rectangle(r.X + indent, r.Y, Math.Max(20, r.Width - indent), r.Height);
             ed.KeyDown += (s, e) =>
             {
                 if (e.KeyCode == Keys.Enter) { e.Handled = true; Close(true); }

@@ -438,6 +438,7 @@ namespace DevExpress.XtraTreeList
         internal bool Syncing;
         internal readonly CellEditorHost Editors;
         Point dragStart;
+        bool glyphPress;
         TreeListNode dragNode;
 
         internal TreeListDisplay(TreeList tree)
@@ -569,12 +570,13 @@ namespace DevExpress.XtraTreeList
         protected override void OnCellMouseDown(DataGridViewCellMouseEventArgs e)
         {
             var n = Row(e.RowIndex);
+            glyphPress = false;
             if (n != null && e.ColumnIndex == 0 && e.Button == MouseButtons.Left)
             {
                 var cell = GetCellDisplayRectangle(0, e.RowIndex, false);
                 var pt = new Point(cell.X + e.X, cell.Y + e.Y);
-                if (n.HasChildren && Rectangle.Inflate(ButtonRect(cell, n), 3, 3).Contains(pt)) { n.Expanded = !n.Expanded; return; }
-                if (tree.HasCheckBox(n) && Rectangle.Inflate(CheckRect(cell, n), 2, 2).Contains(pt)) { base.OnCellMouseDown(e); tree.UserCheck(n); return; }
+                if (n.HasChildren && Rectangle.Inflate(ButtonRect(cell, n), 3, 3).Contains(pt)) { glyphPress = true; n.Expanded = !n.Expanded; return; }
+                if (tree.HasCheckBox(n) && Rectangle.Inflate(CheckRect(cell, n), 2, 2).Contains(pt)) { glyphPress = true; base.OnCellMouseDown(e); tree.UserCheck(n); return; }
             }
             if (n != null && e.Button == MouseButtons.Right && !tree.Selection.Contains(n)) CurrentCell = Rows[e.RowIndex].Cells[Math.Max(0, e.ColumnIndex)];
             base.OnCellMouseDown(e);
@@ -586,8 +588,9 @@ namespace DevExpress.XtraTreeList
             var n = Row(e.RowIndex);
             if (n == null) return;
             var c = Col(e.ColumnIndex);
-            if (e.Button == MouseButtons.Left && e.ColumnIndex > 0 && c?.ColumnEdit != null && !CellEditorHost.IsCheck(c.ColumnEdit) && tree.OptionsBehavior.Editable && c.OptionsColumn.AllowEdit)
-                Editors.Show(c.ColumnEdit, e.RowIndex, e.ColumnIndex, n.GetValue(c), v => { if (!tree.OptionsBehavior.ReadOnly && !c.OptionsColumn.ReadOnly) n.SetValue(c, v); });
+            if (e.Button == MouseButtons.Left && !glyphPress && c?.ColumnEdit != null && !CellEditorHost.IsCheck(c.ColumnEdit) && tree.OptionsBehavior.Editable && c.OptionsColumn.AllowEdit)
+                Editors.Show(c.ColumnEdit, e.RowIndex, e.ColumnIndex, n.GetValue(c), v => { if (!tree.OptionsBehavior.ReadOnly && !c.OptionsColumn.ReadOnly) n.SetValue(c, v); },
+                    e.ColumnIndex == 0 ? Indent(n) + (tree.HasCheckBox(n) ? 18 : 0) : 0);
             var pt = PointToClient(Control.MousePosition);
             tree.RaiseRowClick(new RowClickEventArgs(new MouseEventArgs(e.Button, e.Clicks, pt.X, pt.Y, 0), n));
         }
