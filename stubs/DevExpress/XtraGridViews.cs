@@ -303,13 +303,15 @@ namespace DevExpress.XtraGrid.Views.Base
         public override void RefreshData()
         {
             int prev = focused;
+            var prevItem = !dirty && focused >= 0 && focused < rows.Count ? ListItem(rows[focused]) : null;
             dirty = true;
             if (IsUpdateLocked || (GridControl?.IsUpdateLocked ?? false)) return;
             EnsureRows();
             if (rows.Count == 0) focused = GridControl.InvalidRowHandle;
             else if (focused < 0 || focused >= rows.Count) focused = Math.Max(0, Math.Min(rows.Count - 1, focused));
             SyncDisplay();
-            if (prev != focused) OnFocusedRowChanged(prev, focused);
+            // 絞り込みなどでフォーカス行のデータが替わったときも知らせる
+            if (prev != focused || prevItem != null && !SameItem(prevItem, focused >= 0 ? ListItem(rows[focused]) : null)) OnFocusedRowChanged(prev, focused);
         }
 
         internal virtual void SyncDisplay() { }
