@@ -734,6 +734,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             int prev = FocusedRowHandle;
             SetFocusedSilently(rowHandle);
             OnFocusedRowChanged(prev, rowHandle);
+            if (!OptionsSelection.MultiSelect) SelectionDone();
         }
 
         internal void SelectionFromDisplay()
