@@ -80,7 +80,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool Handled { get; set; }
     }
 
-    /// <summary>Arguments of the program's row check handlers (no view raises them).</summary>
+    public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
     public class ValidateRowEventArgs : EventArgs
     {
         public ValidateRowEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; Valid = true; }
@@ -161,7 +161,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public ViewFilter ActiveFilter { get; }
         public GridFormatRuleCollection FormatRules { get; } = new GridFormatRuleCollection();
         public object Images { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public GridViewAppearances Appearance { get; } = new GridViewAppearances();
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event CellValueChangedEventHandler CellValueChanged;
@@ -398,7 +398,11 @@ namespace DevExpress.XtraGrid.Views.Base
             SetItemValue(item, column.FieldName, value);
             RefreshRow(rowHandle);
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
+            ValidateRow?.Invoke(this, new ValidateRowEventArgs(rowHandle, GetRow(rowHandle)));
         }
+
+        /// <summary>Raised when an edited row's new value has been written to the data source.</summary>
+        public event ValidateRowEventHandler ValidateRow;
 
         public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(FocusedRowHandle, fieldName, value);
         public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(FocusedRowHandle, column, value);
@@ -535,7 +539,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowGroupPanel { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
         public bool ColumnAutoWidth { get; set; } = true;
-        public bool ColumnHeaderAutoHeight { get; set; }
+        public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
         public bool RowAutoHeight { get; set; }
         public bool ShowColumnHeaders { get; set; } = true;
         public bool ShowHorizontalLines { get; set; } = true;
@@ -582,7 +586,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event KeyEventHandler KeyDown, KeyUp;
         public event KeyPressEventHandler KeyPress;
 
-        GridDisplay Display => GridControl?.MainView == this ? GridControl.Display : null;
+        internal GridDisplay Display => GridControl?.MainView == this ? GridControl.Display : null;
 
         public int TopRowIndex
         {
@@ -595,7 +599,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>The rows now on screen, top to bottom.</summary>
         public GridViewInfo GetViewInfo()
         {
-            var vi = new GridViewInfo();
+            var vi = new GridViewInfo { View = this };
             var d = Display;
             if (d != null && d.RowCount > 0)
                 for (int i = Math.Max(0, d.FirstDisplayedScrollingRowIndex), n = d.DisplayedRowCount(true); i < d.RowCount && vi.RowsInfo.Count < n; i++)
@@ -748,7 +752,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal void ToggleSort(GridColumn c)
         {
-            if (!OptionsCustomization.AllowSort || !c.OptionsColumn.AllowSort) return;
+            if (!OptionsCustomization.AllowSort || c.OptionsColumn.AllowSort == DefaultBoolean.False) return;
             var next = c.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
             foreach (var o in Columns) if (o != c) { o.sortOrder = ColumnSortOrder.None; o.SortIndex = -1; }
             c.SortIndex = 0;
@@ -888,7 +892,27 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     }
 
     public class GridRowInfo { public int RowHandle { get; set; } }
-    public class GridViewInfo { public List<GridRowInfo> RowsInfo { get; } = new List<GridRowInfo>(); }
+    /// <summary>Appearances of a view's parts; the view itself reads the plain colours and font.</summary>
+    public class GridViewAppearances : AppearanceObject
+    {
+        public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
+        public AppearanceObject Row { get; } = new AppearanceObject();
+    }
+
+    public class GridViewInfo
+    {
+        internal GridView View;
+        public List<GridRowInfo> RowsInfo { get; } = new List<GridRowInfo>();
+        /// <summary>Height the view needs to show all its rows (headers included), at most the given bounds.</summary>
+        public int CalcRealViewHeight(Rectangle bounds, bool calcAllRows)
+        {
+            var grid = View?.Display;
+            if (grid == null) return bounds.Height;
+            int h = grid.ColumnHeadersVisible ? grid.ColumnHeadersHeight : 0;
+            foreach (DataGridViewRow r in grid.Rows) h += r.Height;
+            return Math.Min(bounds.Height, h + 2);
+        }
+    }
 
     /// <summary>What lies under a point of a grid view.</summary>
     public class GridHitInfo

@@ -62,6 +62,11 @@ namespace DevExpress.XtraTreeList
     }
 
     /// <summary>A drag over or onto a tree list: the dragged node and where it would go.</summary>
+    public static class DXDragEventArgsExtension
+    {
+        public static DXDragEventArgs GetDXDragEventArgs(TreeList treeList, DragEventArgs e) => treeList.GetDXDragEventArgs(e);
+    }
+
     public class DXDragEventArgs
     {
         readonly DragEventArgs args;
@@ -87,7 +92,7 @@ namespace DevExpress.XtraTreeList
         public bool ShowRoot { get; set; } = true;
         public bool ShowHorzLines { get; set; } = true;
         public bool ShowVertLines { get; set; } = true;
-        public bool ShowTreeLines { get; set; } = true;
+        public DefaultBoolean ShowTreeLines { get; set; }
         public bool ShowFirstLines { get; set; } = true;
         public bool ShowIndentAsRowStyle { get; set; }
         public DefaultBoolean ShowHierarchyIndentationLines { get; set; }
@@ -107,7 +112,7 @@ namespace DevExpress.XtraTreeList
         public DropNodesMode DropNodesMode { get; set; }
         public bool AcceptOuterNodes { get; set; }
         public bool CanCloneNodesOnDrop { get; set; }
-        public DefaultBoolean ExpandNodeOnDrag { get; set; }
+        public bool ExpandNodeOnDrag { get; set; } = true;
         public bool InsertNodesInSelectionOrder { get; set; }
     }
     public class TreeListOptionsCustomization { public bool AllowColumnMoving { get; set; } = true; public bool AllowBandMoving { get; set; } = true; public bool AllowBandResizing { get; set; } = true; public bool AllowFilter { get; set; } = true; public bool AllowSort { get; set; } = true; }
@@ -156,7 +161,14 @@ namespace DevExpress.XtraTreeList
         public TreeListOptionsCustomizationForm OptionsCustomizationForm { get; } = new TreeListOptionsCustomizationForm();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         // 表から作るノードはキー "ID"、親 "ParentID"（大文字小文字は問わない）、親 0 が最上位
-        internal const string KeyFieldName = "ID", ParentFieldName = "ParentID";
+        public string KeyFieldName { get; set; } = "ID";
+        public string ParentFieldName { get; set; } = "ParentID";
+        public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle
+        {
+            get { return borderStyle; }
+            set { borderStyle = value; base.BorderStyle = value == DevExpress.XtraEditors.Controls.BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
+        }
+        DevExpress.XtraEditors.Controls.BorderStyles borderStyle;
         internal static readonly object RootValue = 0;
         public object StateImageList { get; set; }
         public object SelectImageList { get; set; }
