@@ -358,8 +358,20 @@ namespace DevExpress.XtraEditors
     /// <summary>A list box whose items carry an image beside their description.</summary>
     public class ImageListBoxControl : BaseListBoxControl
     {
-        public ImageListBoxControl() { DrawMode = DrawMode.OwnerDrawFixed; ItemHeight = 20; }
+        public ImageListBoxControl() { DrawMode = DrawMode.OwnerDrawFixed; ItemHeight = 20; Items = new ImageListBoxItemCollection(base.Items); }
         public object ImageList { get; set; }
+        public new ImageListBoxItemCollection Items { get; }
+
+        /// <summary>The list box's items seen as image items.</summary>
+        public class ImageListBoxItemCollection
+        {
+            readonly ObjectCollection items;
+            internal ImageListBoxItemCollection(ObjectCollection items) { this.items = items; }
+            public ImageListBoxItem this[int index] => (ImageListBoxItem)items[index];
+            public int Count => items.Count;
+            public void AddRange(ImageListBoxItem[] range) => items.AddRange(range);
+            public void Remove(ImageListBoxItem item) => items.Remove(item);
+        }
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             e.DrawBackground();
