@@ -80,32 +80,32 @@ namespace EdgeApp
             // 帳票設定全体
             var all = Group(layoutControlGroup1, Point.Empty, layoutControlGroupAll, "layoutControlGroupAll", 0, 0, 960, 260);
             simpleLabelItemSettingName = Label(layoutControlGroupAll, "simpleLabelItemSettingName", 0, 0);
-            textEditSettingName = Edit(layoutControlGroupAll, all, ref layoutControlItem2, new TextEdit(), "textEditSettingName", 130, 0, 300);
+            textEditSettingName = Edit(layoutControlGroupAll, all, ref layoutControlItem2, new TextEdit(), "textEditSettingName", 170, 0, 300);
             textEditSettingName.Properties.MaxLength = 50;
             labelControlMessage = Edit(layoutControlGroupAll, all, ref layoutControlItem3, new LabelControl(), "labelControlMessage", 0, 26, 430);
             simpleLabelItem1 = Label(layoutControlGroupAll, "simpleLabelItem1", 0, 52);
-            textEditCompanyName = Edit(layoutControlGroupAll, all, ref layoutControlItem8, new TextEdit(), "textEditCompanyName", 130, 52, 300);
+            textEditCompanyName = Edit(layoutControlGroupAll, all, ref layoutControlItem8, new TextEdit(), "textEditCompanyName", 170, 52, 300);
             simpleLabelItem3 = Label(layoutControlGroupAll, "simpleLabelItem3", 0, 78);
-            comboBoxEditHeaderTime = Edit(layoutControlGroupAll, all, ref layoutControlItem14, Combo(), "comboBoxEditHeaderTime", 130, 78, 200);
+            comboBoxEditHeaderTime = Edit(layoutControlGroupAll, all, ref layoutControlItem14, Combo(), "comboBoxEditHeaderTime", 170, 78, 200);
             simpleLabelItem4 = Label(layoutControlGroupAll, "simpleLabelItem4", 0, 104);
-            comboBoxEditAnalog = Edit(layoutControlGroupAll, all, ref layoutControlItem16, Combo(), "comboBoxEditAnalog", 130, 104, 200);
+            comboBoxEditAnalog = Edit(layoutControlGroupAll, all, ref layoutControlItem16, Combo(), "comboBoxEditAnalog", 170, 104, 200);
             simpleLabelItem5 = Label(layoutControlGroupAll, "simpleLabelItem5", 0, 130);
-            comboBoxEditPower = Edit(layoutControlGroupAll, all, ref layoutControlItem17, Combo(), "comboBoxEditPower", 130, 130, 200);
+            comboBoxEditPower = Edit(layoutControlGroupAll, all, ref layoutControlItem17, Combo(), "comboBoxEditPower", 170, 130, 200);
             simpleLabelItem6 = Label(layoutControlGroupAll, "simpleLabelItem6", 0, 156);
-            comboBoxEditComp = Edit(layoutControlGroupAll, all, ref layoutControlItem22, Combo(), "comboBoxEditComp", 130, 156, 200);
+            comboBoxEditComp = Edit(layoutControlGroupAll, all, ref layoutControlItem22, Combo(), "comboBoxEditComp", 170, 156, 200);
             simpleLabelItem7 = Label(layoutControlGroupAll, "simpleLabelItem7", 0, 182);
-            comboBoxEditDemand = Edit(layoutControlGroupAll, all, ref layoutControlItem27, Combo(), "comboBoxEditDemand", 130, 182, 200);
+            comboBoxEditDemand = Edit(layoutControlGroupAll, all, ref layoutControlItem27, Combo(), "comboBoxEditDemand", 170, 182, 200);
 
             // 置印
             var stamp = Group(layoutControlGroupAll, all, layoutControlGroup7, "layoutControlGroup7", 450, 0, 480, 150);
-            checkEditStamp1 = Edit(layoutControlGroup7, stamp, ref layoutControlItem9, new CheckEdit(), "checkEditStamp1", 0, 0, 30);
-            textEditStamp1 = Edit(layoutControlGroup7, stamp, ref layoutControlItem4, new TextEdit(), "textEditStamp1", 30, 0, 420, textWidth: 80);
-            checkEditStamp2 = Edit(layoutControlGroup7, stamp, ref layoutControlItem10, new CheckEdit(), "checkEditStamp2", 0, 26, 30);
-            textEditStamp2 = Edit(layoutControlGroup7, stamp, ref layoutControlItem5, new TextEdit(), "textEditStamp2", 30, 26, 420, textWidth: 80);
-            checkEditStamp3 = Edit(layoutControlGroup7, stamp, ref layoutControlItem11, new CheckEdit(), "checkEditStamp3", 0, 52, 30);
-            textEditStamp3 = Edit(layoutControlGroup7, stamp, ref layoutControlItem6, new TextEdit(), "textEditStamp3", 30, 52, 420, textWidth: 80);
-            checkEditStamp4 = Edit(layoutControlGroup7, stamp, ref layoutControlItem13, new CheckEdit(), "checkEditStamp4", 0, 78, 30);
-            textEditStamp4 = Edit(layoutControlGroup7, stamp, ref layoutControlItem7, new TextEdit(), "textEditStamp4", 30, 78, 420, textWidth: 80);
+            checkEditStamp1 = Edit(layoutControlGroup7, stamp, ref layoutControlItem9, new CheckEdit(), "checkEditStamp1", 424, 0, 30);
+            textEditStamp1 = Edit(layoutControlGroup7, stamp, ref layoutControlItem4, new TextEdit(), "textEditStamp1", 0, 0, 420, textWidth: 140);
+            checkEditStamp2 = Edit(layoutControlGroup7, stamp, ref layoutControlItem10, new CheckEdit(), "checkEditStamp2", 424, 26, 30);
+            textEditStamp2 = Edit(layoutControlGroup7, stamp, ref layoutControlItem5, new TextEdit(), "textEditStamp2", 0, 26, 420, textWidth: 140);
+            checkEditStamp3 = Edit(layoutControlGroup7, stamp, ref layoutControlItem11, new CheckEdit(), "checkEditStamp3", 424, 52, 30);
+            textEditStamp3 = Edit(layoutControlGroup7, stamp, ref layoutControlItem6, new TextEdit(), "textEditStamp3", 0, 52, 420, textWidth: 140);
+            checkEditStamp4 = Edit(layoutControlGroup7, stamp, ref layoutControlItem13, new CheckEdit(), "checkEditStamp4", 424, 78, 30);
+            textEditStamp4 = Edit(layoutControlGroup7, stamp, ref layoutControlItem7, new TextEdit(), "textEditStamp4", 0, 78, 420, textWidth: 140);
             foreach (var text in new[] { textEditStamp1, textEditStamp2, textEditStamp3, textEditStamp4 })
             {
                 text.Enabled = false;
