@@ -43,7 +43,7 @@ namespace EdgeApp.ServerSetting
                 // 登録処理実行
                 try
                 {
-                    resulstRun = await _viewModel.InsertOrUpdate();
+                    resulstRun = await _viewModel.ExcuteInsertOrUpdateDB();
                     if (!resulstRun)
                     {
                         AppUtils.ShowMessageOK(message);

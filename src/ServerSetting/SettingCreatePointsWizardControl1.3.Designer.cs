@@ -347,7 +347,7 @@ namespace EdgeApp.ServerSetting {
             this.okButton.StyleController = this.footerLayoutControl;
             this.okButton.TabIndex = 0;
             this.okButton.Text = "登録";
-            this.okButton.Click += new System.EventHandler(this.registButton_Click);
+            this.okButton.Click += new System.EventHandler(this.next_Click);
             // 
             // backButton
             // 

@@ -267,7 +267,7 @@ namespace EdgeApp.ServerSetting
 					( DataRow row ) =>{return new PointInfo( row );}
 				).ToArray();
 
-				string point_str = string.Join("\n", problem_points);
+				string point_str = string.Join<PointInfo>("\n", problem_points);
 
 				// 警告のメッセージ
 				if(AppUtils.ShowAlertMessageYesNo

@@ -458,7 +458,7 @@ namespace EdgeApp.ServerSetting
                             name: nameText.Text,
                             type: (int)ConvertToPointTypeSelectedIndex(),
                             unit: unitCombo.Text,
-                            decimalpoint: decimalPoint);
+                            decimalPoint: decimalPoint);
 
             _pointModel.Operation = operationText.Text;
 
