@@ -61,13 +61,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool Handled { get; set; }
     }
 
-    public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
-    public class RowCellStyleEventArgs : CustomRowCellEventArgs
-    {
-        public RowCellStyleEventArgs(int rowHandle, GridColumn column, AppearanceObject appearance) : base(rowHandle, column) { Appearance = appearance; }
-        public AppearanceObject Appearance { get; }
-    }
-
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
     public class CustomColumnDisplayTextEventArgs : EventArgs
     {
@@ -94,7 +87,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public int RowHandle { get; }
         public object Row { get; }
         public bool Valid { get; set; }
-        public string ErrorText { get; set; }
     }
 
     public class OptionsSelection
@@ -121,14 +113,14 @@ namespace DevExpress.XtraGrid.Views.Base
     }
 
     /// <summary>Base of the grid's views.</summary>
-    public class BaseView : Component
+    public class BaseView : Component, ISupportInitialize
     {
         GridControl grid;
         int updateCount;
         public string Name { get; set; }
         public object Tag { get; set; }
         public int DetailHeight { get; set; }
-        public bool IsUpdateLocked => updateCount > 0;
+        internal bool IsUpdateLocked => updateCount > 0;
 
         public GridControl GridControl
         {
@@ -138,11 +130,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal virtual void DataSourceChanged() { }
         public virtual void RefreshData() { }
-        public virtual void LayoutChanged() { }
+        internal virtual void LayoutChanged() { }
         public void BeginUpdate() { updateCount++; }
+        public void BeginInit() => BeginUpdate();
+        public void EndInit() => EndUpdate();
         public void EndUpdate() { if (updateCount > 0 && --updateCount == 0) RefreshData(); }
-        public void BeginDataUpdate() => BeginUpdate();
-        public void EndDataUpdate() => EndUpdate();
         public void Invalidate() { grid?.Display.Invalidate(); }
         public virtual void PopulateColumns() { }
         public virtual void CopyToClipboard() { }
@@ -156,7 +148,6 @@ namespace DevExpress.XtraGrid.Views.Base
         PropertyDescriptorCollection props;
         List<int> rows = new List<int>();
         bool dirty = true;
-        string activeFilterString = "";
         int focused = GridControl.InvalidRowHandle;
         internal readonly HashSet<object> selected = new HashSet<object>();
 
@@ -170,29 +161,25 @@ namespace DevExpress.XtraGrid.Views.Base
         public ViewFilter ActiveFilter { get; }
         public GridFormatRuleCollection FormatRules { get; } = new GridFormatRuleCollection();
         public object Images { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool ActiveFilterEnabled { get; set; } = true;
+        public GridViewAppearances Appearance { get; } = new GridViewAppearances();
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event CellValueChangedEventHandler CellValueChanged;
         public event CellValueChangedEventHandler CellValueChanging;
         public event RowFilterEventHandler CustomRowFilter;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
-        public event ValidateRowEventHandler ValidateRow;
-        public event CustomColumnDataEventHandler CustomUnboundColumnData;
         public event SelectionChangedEventHandler SelectionChanged;
-        public event EventHandler ColumnFilterChanged;
-        public event EventHandler DataSourceChanged_;
 
-        public List<GridColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ThenBy(c => Columns.IndexOf(c)).ToList();
-
-        public string ActiveFilterString
+        internal void MoveColumn(GridColumn c, int index)
         {
-            get { return activeFilterString; }
-            set { activeFilterString = value ?? ""; RefreshData(); ColumnFilterChanged?.Invoke(this, EventArgs.Empty); }
+            var order = VisibleColumns.Where(x => x != c).ToList();
+            if (index >= 0) order.Insert(Math.Min(index, order.Count), c); else c.SetVisibleIndex(-1);
+            for (int i = 0; i < order.Count; i++) order[i].SetVisibleIndex(i);
+            LayoutChanged();
         }
 
-        public void ClearColumnsFilter() { ActiveFilter.Clear(); ActiveFilterString = ""; }
+        internal List<GridColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ThenBy(c => Columns.IndexOf(c)).ToList();
+
         public void ClearSorting() { foreach (var c in Columns) { c.sortOrder = ColumnSortOrder.None; c.SortIndex = -1; } RefreshData(); }
 
         #region data source
@@ -207,9 +194,13 @@ namespace DevExpress.XtraGrid.Views.Base
             if (list is IBindingList bl) bl.ListChanged += OnListChanged;
             if (Columns.Count == 0 && props != null && props.Count > 0) PopulateColumns();
             selected.Clear();
+            int prev = focused;
             focused = GridControl.InvalidRowHandle;
             dirty = true;
             RefreshData();
+            // 新しいデータの行にフォーカスが移ったことを知らせる
+            if (!IsUpdateLocked && !(GridControl?.IsUpdateLocked ?? false) && prev != GridControl.InvalidRowHandle && focused == GridControl.InvalidRowHandle)
+                OnFocusedRowChanged(prev, focused);
         }
 
         internal static IList ResolveList(object ds, string member)
@@ -238,15 +229,13 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (!dirty) return;
             dirty = false;
+            var focusedItem = focused >= 0 && focused < rows.Count ? ListItem(rows[focused]) : null;
             var r = new List<int>();
             if (list != null)
             {
                 var filters = new List<Func<int, bool>>();
-                if (ActiveFilterEnabled)
-                {
-                    if (!string.IsNullOrWhiteSpace(activeFilterString)) filters.Add(MakeFilter(activeFilterString));
-                    foreach (var f in ActiveFilter) if (!string.IsNullOrWhiteSpace(f.Filter?.FilterString)) filters.Add(MakeFilter(f.Filter.FilterString));
-                }
+                foreach (var f in ActiveFilter) if (!string.IsNullOrWhiteSpace(f.Filter?.FilterString)) filters.Add(MakeFilter(f.Filter.FilterString));
+                rows = Enumerable.Range(0, list.Count).ToList(); // 絞り込み中の行ハンドルはリストの並びのまま
                 for (int i = 0; i < list.Count; i++)
                 {
                     if (list[i] is DataRowView drv && drv.Row.RowState == DataRowState.Deleted) continue;
@@ -274,7 +263,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
             }
             rows = r;
+            // フォーカス行は並べ替え・追加の後も同じデータ行に付いて行く
+            if (focusedItem != null) { int h = rows.FindIndex(i => SameItem(ListItem(i), focusedItem)); if (h >= 0) focused = h; }
         }
+
+        static bool SameItem(object a, object b) => a is DataRowView x && b is DataRowView y ? x.Row == y.Row : Equals(a, b);
 
         static int CompareValues(object a, object b)
         {
@@ -309,14 +302,16 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public override void RefreshData()
         {
+            int prev = focused;
+            var prevItem = !dirty && focused >= 0 && focused < rows.Count ? ListItem(rows[focused]) : null;
             dirty = true;
             if (IsUpdateLocked || (GridControl?.IsUpdateLocked ?? false)) return;
             EnsureRows();
-            int prev = focused;
             if (rows.Count == 0) focused = GridControl.InvalidRowHandle;
             else if (focused < 0 || focused >= rows.Count) focused = Math.Max(0, Math.Min(rows.Count - 1, focused));
             SyncDisplay();
-            if (prev != focused) OnFocusedRowChanged(prev, focused);
+            // 絞り込みなどでフォーカス行のデータが替わったときも知らせる
+            if (prev != focused || prevItem != null && !SameItem(prevItem, focused >= 0 ? ListItem(rows[focused]) : null)) OnFocusedRowChanged(prev, focused);
         }
 
         internal virtual void SyncDisplay() { }
@@ -330,30 +325,22 @@ namespace DevExpress.XtraGrid.Views.Base
                 Columns.Add(new GridColumn { FieldName = p.Name, Caption = p.DisplayName, VisibleIndex = i++ });
         }
 
-        internal Type ColumnType(GridColumn c)
-        {
-            if (c.UnboundType != UnboundColumnType.Bound) return c.UnboundType == UnboundColumnType.Boolean ? typeof(bool) : typeof(object);
-            return props?.Find(c.FieldName, true)?.PropertyType;
-        }
+        internal Type ColumnType(GridColumn c) => props?.Find(c.FieldName, true)?.PropertyType;
         #endregion
 
         #region rows and cells
         public int RowCount { get { EnsureRows(); return rows.Count; } }
         public int DataRowCount => RowCount;
-        public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount;
-        public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
-        public bool IsEmpty => RowCount == 0;
+        internal bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount;
 
         public int GetDataSourceRowIndex(int rowHandle) { EnsureRows(); return rowHandle >= 0 && rowHandle < rows.Count ? rows[rowHandle] : -1; }
         public int GetRowHandle(int dataSourceIndex) { EnsureRows(); return rows.IndexOf(dataSourceIndex) is int h && h >= 0 ? h : GridControl.InvalidRowHandle; }
         public int GetVisibleRowHandle(int rowVisibleIndex) => IsValidRowHandle(rowVisibleIndex) ? rowVisibleIndex : GridControl.InvalidRowHandle;
-        public int GetVisibleIndex(int rowHandle) => IsValidRowHandle(rowHandle) ? rowHandle : -1;
         public int GetFocusedDataSourceRowIndex() => GetDataSourceRowIndex(FocusedRowHandle);
 
         public object GetRow(int rowHandle) => ListItem(GetDataSourceRowIndex(rowHandle));
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
-        public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
 
         public object GetListSourceRowCellValue(int listSourceRowIndex, string fieldName)
         {
@@ -364,14 +351,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetListSourceRowCellValue(int listSourceRowIndex, GridColumn column)
         {
             var item = ListItem(listSourceRowIndex);
-            if (item == null || column == null) return null;
-            if (column.UnboundType != UnboundColumnType.Bound)
-            {
-                var e = new CustomColumnDataEventArgs(column, listSourceRowIndex, item, true, null);
-                CustomUnboundColumnData?.Invoke(this, e);
-                return e.Value;
-            }
-            return ItemValue(item, column.FieldName);
+            return item == null || column == null ? null : ItemValue(item, column.FieldName);
         }
 
         object ItemValue(object item, string field)
@@ -387,13 +367,13 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
 
-        public string GetRowCellDisplayText(int rowHandle, string fieldName) => GetRowCellDisplayText(rowHandle, Columns[fieldName]);
-        public string GetRowCellDisplayText(int rowHandle, GridColumn column)
+        internal string GetRowCellDisplayText(int rowHandle, GridColumn column)
         {
             if (column == null) return "";
             int src = GetDataSourceRowIndex(rowHandle);
             var v = GetListSourceRowCellValue(src, column);
-            string text = column.FormatValue(v);
+            var item = column.ColumnEdit;
+            string text = item == null || !column.DisplayFormat.IsEmpty ? column.FormatValue(v) : item.GetDisplayText(v);
             if (CustomColumnDisplayText != null)
             {
                 var e = new CustomColumnDisplayTextEventArgs(column, v, text, src);
@@ -415,12 +395,14 @@ namespace DevExpress.XtraGrid.Views.Base
             int src = GetDataSourceRowIndex(rowHandle);
             var item = ListItem(src);
             if (item == null || column == null) return;
-            if (column.UnboundType != UnboundColumnType.Bound)
-                CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, src, item, false, value));
-            else SetItemValue(item, column.FieldName, value);
+            SetItemValue(item, column.FieldName, value);
             RefreshRow(rowHandle);
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
+            ValidateRow?.Invoke(this, new ValidateRowEventArgs(rowHandle, GetRow(rowHandle)));
         }
+
+        /// <summary>Raised when an edited row's new value has been written to the data source.</summary>
+        public event ValidateRowEventHandler ValidateRow;
 
         public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(FocusedRowHandle, fieldName, value);
         public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(FocusedRowHandle, column, value);
@@ -447,40 +429,7 @@ namespace DevExpress.XtraGrid.Views.Base
             return t.IsEnum ? Enum.Parse(t, value.ToString()) : Convert.ChangeType(value, t);
         }
 
-        public virtual void RefreshRow(int rowHandle) { Invalidate(); }
-
-        /// <summary>Adds a new row to the bound list and focuses it.</summary>
-        public void AddNewRow()
-        {
-            var l = List;
-            if (l is DataView dv) { var r = dv.Table.NewRow(); dv.Table.Rows.Add(r); }
-            else if (l is IBindingList bl && bl.AllowNew) bl.AddNew();
-            else return;
-            dirty = true;
-            RefreshData();
-            FocusedRowHandle = RowCount - 1;
-        }
-
-        public void DeleteRow(int rowHandle)
-        {
-            var item = GetRow(rowHandle);
-            if (item == null) return;
-            if (item is DataRowView drv) drv.Row.Delete();
-            else if (!List.IsFixedSize) List.Remove(item);
-            selected.Remove(item);
-            dirty = true;
-            RefreshData();
-        }
-
-        public void DeleteSelectedRows() { foreach (var h in GetSelectedRows().OrderByDescending(h => h)) DeleteRow(h); }
-
-        internal bool RaiseValidateRow(int rowHandle)
-        {
-            if (ValidateRow == null) return true;
-            var e = new ValidateRowEventArgs(rowHandle, GetRow(rowHandle));
-            ValidateRow(this, e);
-            return e.Valid;
-        }
+        internal virtual void RefreshRow(int rowHandle) { Invalidate(); }
 
         internal void RaiseCellValueChanging(int rowHandle, GridColumn column, object value) => CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
         #endregion
@@ -519,16 +468,13 @@ namespace DevExpress.XtraGrid.Views.Base
         public int SelectedRowsCount => GetSelectedRows().Length;
         public bool IsRowSelected(int rowHandle) => OptionsSelection.MultiSelect ? GetRow(rowHandle) is object o && selected.Contains(o) : rowHandle == FocusedRowHandle && rowHandle >= 0;
 
-        public void SelectRow(int rowHandle) { var o = GetRow(rowHandle); if (o != null && selected.Add(o)) SelectionDone(CollectionChangeAction.Add, rowHandle); }
-        public void UnselectRow(int rowHandle) { var o = GetRow(rowHandle); if (o != null && selected.Remove(o)) SelectionDone(CollectionChangeAction.Remove, rowHandle); }
-        public void ClearSelection() { selected.Clear(); SelectionDone(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle); }
-        public void SelectAll() { EnsureRows(); foreach (var i in rows) selected.Add(list[i]); SelectionDone(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle); }
-        public void SelectRange(int startRowHandle, int endRowHandle) { for (int h = Math.Min(startRowHandle, endRowHandle); h <= Math.Max(startRowHandle, endRowHandle); h++) { var o = GetRow(h); if (o != null) selected.Add(o); } SelectionDone(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle); }
+        public void SelectRow(int rowHandle) { var o = GetRow(rowHandle); if (o != null && selected.Add(o)) SelectionDone(); }
+        public void ClearSelection() { selected.Clear(); SelectionDone(); }
 
-        internal void SelectionDone(CollectionChangeAction action, int rowHandle)
+        internal void SelectionDone()
         {
             SyncSelection();
-            SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(action, rowHandle));
+            SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
         }
         internal virtual void SyncSelection() { }
         #endregion
@@ -542,9 +488,8 @@ namespace DevExpress.XtraGrid.Views.Grid
     public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
     public enum EditFormBindingMode { Default, Direct, Cached }
     public enum GridBestFitMode { Default, Fast, Full }
-    public enum GridMenuType { User, Column, Group, Summary, AutoFilter, Row }
 
-    public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
+    /// <summary>Arguments of the program's cell editor handlers (no view raises them).</summary>
     public class CustomRowCellEditEventArgs : CustomRowCellEventArgs
     {
         public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem item) : base(rowHandle, column) { RepositoryItem = item; }
@@ -557,24 +502,20 @@ namespace DevExpress.XtraGrid.Views.Grid
         public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
         public int RowHandle { get; }
         public AppearanceObject Appearance { get; }
-        public bool HighPriority { get; set; }
     }
 
     public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
     public class PopupMenuShowingEventArgs : EventArgs
     {
-        public PopupMenuShowingEventArgs(GridMenuType menuType, GridHitInfo hitInfo, Point point) { MenuType = menuType; HitInfo = hitInfo; Point = point; Allow = true; }
-        public GridMenuType MenuType { get; }
-        public GridHitInfo HitInfo { get; }
+        public PopupMenuShowingEventArgs(Point point) { Point = point; Allow = true; }
         public Point Point { get; }
         public bool Allow { get; set; }
     }
 
     public class RowClickEventArgs : MouseEventArgs
     {
-        public RowClickEventArgs(MouseEventArgs e, int rowHandle, GridHitInfo hitInfo) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; HitInfo = hitInfo; }
+        public RowClickEventArgs(MouseEventArgs e, int rowHandle) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; }
         public int RowHandle { get; }
-        public GridHitInfo HitInfo { get; }
         public bool Handled { get; set; }
     }
     public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
@@ -584,7 +525,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
         public DefaultBoolean AllowAddRows { get; set; }
-        public DefaultBoolean AllowDeleteRows { get; set; }
         public EditorShowMode EditorShowMode { get; set; }
     }
     public class OptionsCustomization
@@ -593,18 +533,16 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowColumnResizing { get; set; } = true;
         public bool AllowFilter { get; set; } = true;
         public bool AllowSort { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
     }
     public class OptionsView
     {
         public bool ShowGroupPanel { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
         public bool ColumnAutoWidth { get; set; } = true;
-        public bool ColumnHeaderAutoHeight { get; set; }
+        public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
         public bool RowAutoHeight { get; set; }
         public bool ShowColumnHeaders { get; set; } = true;
         public bool ShowHorizontalLines { get; set; } = true;
-        public bool ShowVerticalLines { get; set; } = true;
         public bool AllowHtmlDrawHeaders { get; set; }
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
         public GridBestFitMode BestFitMode { get; set; }
@@ -634,13 +572,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DrawFocusRectStyle FocusRectStyle { get; set; }
         public string GroupFormat { get; set; }
         public int HorzScrollStep { get; set; }
-        public ScrollVisibility HorzScrollVisibility { get; set; }
-        public ScrollVisibility VertScrollVisibility { get; set; }
+        public ScrollVisibility HorzScrollVisibility { get; set; } = ScrollVisibility.Auto;
+        public ScrollVisibility VertScrollVisibility { get; set; } = ScrollVisibility.Auto;
 
         public event RowStyleEventHandler RowStyle;
-        public event RowCellStyleEventHandler RowCellStyle;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
-        public event CustomRowCellEditEventHandler CustomRowCellEdit;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event RowClickEventHandler RowClick;
         public event CancelEventHandler ShowingEditor;
@@ -650,7 +586,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event KeyEventHandler KeyDown, KeyUp;
         public event KeyPressEventHandler KeyPress;
 
-        GridDisplay Display => GridControl?.MainView == this ? GridControl.Display : null;
+        internal GridDisplay Display => GridControl?.MainView == this ? GridControl.Display : null;
 
         public int TopRowIndex
         {
@@ -663,7 +599,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>The rows now on screen, top to bottom.</summary>
         public GridViewInfo GetViewInfo()
         {
-            var vi = new GridViewInfo();
+            var vi = new GridViewInfo { View = this };
             var d = Display;
             if (d != null && d.RowCount > 0)
                 for (int i = Math.Max(0, d.FirstDisplayedScrollingRowIndex), n = d.DisplayedRowCount(true); i < d.RowCount && vi.RowsInfo.Count < n; i++)
@@ -673,8 +609,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void MakeRowVisible(int rowHandle) { TopRowIndex = rowHandle; }
         public void BestFitColumns() { Display?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells); }
-        public override void LayoutChanged() { SyncDisplay(); }
-        public override void RefreshRow(int rowHandle) { var d = Display; if (d != null && rowHandle >= 0 && rowHandle < d.RowCount) d.InvalidateRow(rowHandle); }
+        internal override void LayoutChanged() { if (!IsUpdateLocked && !(GridControl?.IsUpdateLocked ?? false)) SyncDisplay(); }
+        internal override void RefreshRow(int rowHandle) { var d = Display; if (d != null && rowHandle >= 0 && rowHandle < d.RowCount) d.InvalidateRow(rowHandle); }
 
         /// <summary>Copies the selected rows' visible cells to the clipboard, tab-separated.</summary>
         public override void CopyToClipboard()
@@ -704,15 +640,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
         public GridHitInfo CalcHitInfo(int x, int y) => CalcHitInfo(new Point(x, y));
 
-        public void ShowEditor() { var d = Display; if (d?.CurrentCell != null) d.BeginEdit(true); }
-        public void CloseEditor() { Display?.EndEdit(); }
-        public bool PostEditor() { return Display?.EndEdit() ?? true; }
-        public bool UpdateCurrentRow() { PostEditor(); return RaiseValidateRow(FocusedRowHandle); }
-        public void HideEditor() { Display?.CancelEdit(); }
-        public void MoveFirst() { FocusedRowHandle = 0; }
-        public void MoveLast() { FocusedRowHandle = RowCount - 1; }
-        public void MoveNext() { FocusedRowHandle = FocusedRowHandle + 1; }
-        public void MovePrev() { if (FocusedRowHandle > 0) FocusedRowHandle = FocusedRowHandle - 1; }
 
         #region display
         internal override void SyncDisplay()
@@ -724,15 +651,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 d.CancelEdit();
                 var cols = VisibleColumns;
-                bool same = d.Columns.Count == cols.Count && cols.Select((c, i) => d.Columns[i].Tag == c).All(b => b);
+                Func<GridColumn, bool> isCheck = IsCheckColumn;
+                bool same = d.Columns.Count == cols.Count && cols.Select((c, i) => d.Columns[i].Tag == c && (d.Columns[i] is DataGridViewCheckBoxColumn) == isCheck(c)).All(b => b);
                 if (!same)
                 {
+                    d.Editors.Close(false);
                     d.RowCount = 0;
                     d.Columns.Clear();
                     foreach (var c in cols)
                     {
-                        var t = ColumnType(c);
-                        DataGridViewColumn dc = t == typeof(bool) || t == typeof(bool?) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                        DataGridViewColumn dc = isCheck(c) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                         dc.Tag = c;
                         dc.SortMode = DataGridViewColumnSortMode.Programmatic;
                         d.Columns.Add(dc);
@@ -744,12 +672,19 @@ namespace DevExpress.XtraGrid.Views.Grid
                     dc.HeaderText = c.GetCaption();
                     if (c.Width > 0 && !OptionsView.ColumnAutoWidth) dc.Width = c.Width;
                     dc.AutoSizeMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.NotSet;
-                    dc.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
+                    dc.ReadOnly = !CanEdit(c) || dc is DataGridViewCheckBoxColumn || c.ColumnEdit != null;
+                    CellStyles.Apply(c.AppearanceCell, dc.DefaultCellStyle, d.Font);
+                    dc.HeaderCell.Style.Alignment = CellStyles.Alignment(c.AppearanceHeader.TextOptions.HAlignment);
                     dc.HeaderCell.SortGlyphDirection = c.SortOrder == ColumnSortOrder.Ascending ? SortOrder.Ascending : c.SortOrder == ColumnSortOrder.Descending ? SortOrder.Descending : SortOrder.None;
                 }
                 d.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
                 d.RowHeadersVisible = OptionsView.ShowIndicator;
                 d.MultiSelect = OptionsSelection.MultiSelect;
+                d.ScrollBars = (HorzScrollVisibility == ScrollVisibility.Never ? ScrollBars.None : ScrollBars.Horizontal) | (VertScrollVisibility == ScrollVisibility.Never ? ScrollBars.None : ScrollBars.Vertical);
+                // 行のフォーカス色を使わないビューは選択行も地の色のまま
+                bool plain = !OptionsSelection.EnableAppearanceFocusedRow && !OptionsSelection.MultiSelect;
+                d.DefaultCellStyle.SelectionBackColor = plain ? d.DefaultCellStyle.BackColor : SystemColors.Highlight;
+                d.DefaultCellStyle.SelectionForeColor = plain ? d.DefaultCellStyle.ForeColor : SystemColors.HighlightText;
                 d.AllowUserToResizeColumns = OptionsCustomization.AllowColumnResizing;
                 d.AllowUserToOrderColumns = false;
                 if (d.RowCount != RowCount) d.RowCount = RowCount;
@@ -801,9 +736,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             FocusedColumn = column;
             if (rowHandle == FocusedRowHandle) return;
             int prev = FocusedRowHandle;
-            if (prev >= 0 && !RaiseValidateRow(prev)) { SyncFocus(); return; }
             SetFocusedSilently(rowHandle);
             OnFocusedRowChanged(prev, rowHandle);
+            if (!OptionsSelection.MultiSelect) SelectionDone();
         }
 
         internal void SelectionFromDisplay()
@@ -812,16 +747,45 @@ namespace DevExpress.XtraGrid.Views.Grid
             var d = Display;
             selected.Clear();
             foreach (DataGridViewRow r in d.SelectedRows) { var o = GetRow(r.Index); if (o != null) selected.Add(o); }
-            SelectionDone(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle);
+            SelectionDone();
         }
 
         internal void ToggleSort(GridColumn c)
         {
-            if (!OptionsCustomization.AllowSort || !c.OptionsColumn.AllowSort) return;
+            if (!OptionsCustomization.AllowSort || c.OptionsColumn.AllowSort == DefaultBoolean.False) return;
             var next = c.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
             foreach (var o in Columns) if (o != c) { o.sortOrder = ColumnSortOrder.None; o.SortIndex = -1; }
             c.SortIndex = 0;
             c.SortOrder = next;
+        }
+
+        internal bool CanOpenEditor(GridColumn c) => OptionsBehavior.Editable && c.OptionsColumn.AllowEdit;
+        internal bool CanEdit(GridColumn c) => CanOpenEditor(c) && !OptionsBehavior.ReadOnly && !c.OptionsColumn.ReadOnly;
+        internal bool IsCheckColumn(GridColumn c) => c.ColumnEdit != null ? CellEditorHost.IsCheck(c.ColumnEdit) : ColumnType(c) == typeof(bool) || ColumnType(c) == typeof(bool?);
+
+        /// <summary>A click (or space) on a check cell: the cell's editor opens and flips the value.</summary>
+        internal void ToggleCheck(int rowHandle, GridColumn c)
+        {
+            if (!CanEdit(c) || !EditorShowing(rowHandle, c)) return;
+            if (CellEditorHost.TryToggle(CellEdit(rowHandle, c), GetRowCellValue(rowHandle, c), out var nv)) EditorPush(rowHandle, c, nv);
+        }
+
+        /// <summary>A click on a cell whose column has a repository item: that item's editor opens over the cell.</summary>
+        internal bool OpenItemEditor(int rowHandle, GridColumn c)
+        {
+            var d = Display;
+            var item = CellEdit(rowHandle, c);
+            if (d == null || item == null || CellEditorHost.IsCheck(item) || !CanOpenEditor(c) || !EditorShowing(rowHandle, c)) return false;
+            int col = d.Columns.Cast<DataGridViewColumn>().ToList().FindIndex(x => x.Tag == c);
+            if (col < 0) return false;
+            var row = GetRow(rowHandle);
+            d.Editors.Show(item, rowHandle, col, GetRowCellValue(rowHandle, c), v =>
+            {
+                if (!CanEdit(c)) return;
+                int h = GetRowHandle(List.IndexOf(row));
+                if (h >= 0) EditorPush(h, c, v);
+            });
+            return true;
         }
 
         internal bool EditorShowing(int rowHandle, GridColumn c)
@@ -833,6 +797,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal void EditorPush(int rowHandle, GridColumn c, object value)
         {
+            FocusedColumn = c;
             if (ValidatingEditor != null)
             {
                 var ve = new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs(value);
@@ -847,10 +812,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal AppearanceObject CellAppearance(int rowHandle, GridColumn c)
         {
-            if (RowStyle == null && RowCellStyle == null) return null;
+            if (RowStyle == null) return null;
             var app = new AppearanceObject();
-            RowStyle?.Invoke(this, new RowStyleEventArgs(rowHandle, app));
-            RowCellStyle?.Invoke(this, new RowCellStyleEventArgs(rowHandle, c, app));
+            RowStyle(this, new RowStyleEventArgs(rowHandle, app));
             return app;
         }
 
@@ -873,32 +837,25 @@ namespace DevExpress.XtraGrid.Views.Grid
             return false;
         }
 
-        internal RepositoryItem CellEdit(int rowHandle, GridColumn c)
-        {
-            var e = new CustomRowCellEditEventArgs(rowHandle, c, c.ColumnEdit);
-            CustomRowCellEdit?.Invoke(this, e);
-            return e.RepositoryItem;
-        }
+        internal RepositoryItem CellEdit(int rowHandle, GridColumn c) => c.ColumnEdit;
 
         internal void RowClicked(MouseEventArgs m, int rowHandle)
         {
             var d = Display;
             var pt = d.PointToClient(Control.MousePosition);
-            RowClick?.Invoke(this, new RowClickEventArgs(new MouseEventArgs(m.Button, m.Clicks, pt.X, pt.Y, 0), rowHandle, CalcHitInfo(pt)));
+            RowClick?.Invoke(this, new RowClickEventArgs(new MouseEventArgs(m.Button, m.Clicks, pt.X, pt.Y, 0), rowHandle));
         }
 
         internal void RowDoubleClicked(MouseEventArgs m, int rowHandle)
         {
             var d = Display;
             var pt = d.PointToClient(Control.MousePosition);
-            RowClick?.Invoke(this, new RowClickEventArgs(new MouseEventArgs(m.Button, 2, pt.X, pt.Y, 0), rowHandle, CalcHitInfo(pt)));
+            RowClick?.Invoke(this, new RowClickEventArgs(new MouseEventArgs(m.Button, 2, pt.X, pt.Y, 0), rowHandle));
         }
 
         internal void ShowPopupMenu(Point pt)
         {
-            var hi = CalcHitInfo(pt);
-            var type = hi.InColumn ? GridMenuType.Column : hi.InRow ? GridMenuType.Row : GridMenuType.User;
-            PopupMenuShowing?.Invoke(this, new PopupMenuShowingEventArgs(type, hi, pt));
+            PopupMenuShowing?.Invoke(this, new PopupMenuShowingEventArgs(pt));
         }
 
         internal void RaiseMouse(int kind, MouseEventArgs e) { (kind == 0 ? MouseDown : kind == 1 ? MouseUp : kind == 2 ? MouseMove : MouseWheel)?.Invoke(this, e); }
@@ -935,7 +892,27 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     }
 
     public class GridRowInfo { public int RowHandle { get; set; } }
-    public class GridViewInfo { public List<GridRowInfo> RowsInfo { get; } = new List<GridRowInfo>(); }
+    /// <summary>Appearances of a view's parts; the view itself reads the plain colours and font.</summary>
+    public class GridViewAppearances : AppearanceObject
+    {
+        public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
+        public AppearanceObject Row { get; } = new AppearanceObject();
+    }
+
+    public class GridViewInfo
+    {
+        internal GridView View;
+        public List<GridRowInfo> RowsInfo { get; } = new List<GridRowInfo>();
+        /// <summary>Height the view needs to show all its rows (headers included), at most the given bounds.</summary>
+        public int CalcRealViewHeight(Rectangle bounds, bool calcAllRows)
+        {
+            var grid = View?.Display;
+            if (grid == null) return bounds.Height;
+            int h = grid.ColumnHeadersVisible ? grid.ColumnHeadersHeight : 0;
+            foreach (DataGridViewRow r in grid.Rows) h += r.Height;
+            return Math.Min(bounds.Height, h + 2);
+        }
+    }
 
     /// <summary>What lies under a point of a grid view.</summary>
     public class GridHitInfo
@@ -947,9 +924,5 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public GridHitTest HitTest { get; set; }
         public bool InRow => HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator || HitTest == GridHitTest.Row;
         public bool InRowCell => HitTest == GridHitTest.RowCell;
-        public bool InDataRow => InRow && RowHandle >= 0;
-        public bool InColumn => HitTest == GridHitTest.Column;
-        public bool InColumnPanel => HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel;
-        public bool IsValid => HitTest != GridHitTest.None;
     }
 }
