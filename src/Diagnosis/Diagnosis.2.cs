@@ -13,7 +13,9 @@ using EdgeApp.Cause;
 
 using CauseDiagnosis = EdgeApp.Cause.CauseDiagnosis;
 using ConstantAI = EdgeApp.Common.ConstantAI;
+#if ALTERNATE_COPIES // calls APIs that exist nowhere in the project (see README)
 using CommonControlPanel = EdgeApp.Common.CommonControlPanel;
+#endif
 
 namespace EdgeApp.Diagnosis
 {
@@ -209,6 +211,7 @@ namespace EdgeApp.Diagnosis
                 }
             }
         }
+#if ALTERNATE_COPIES // calls APIs that exist nowhere in the project (see README)
         private async void factorDiagnosisButton_Click(object sender, EventArgs e)
         {
             // Set before the run so that the Error check below reflects this click and not an
@@ -247,6 +250,7 @@ namespace EdgeApp.Diagnosis
                 }
             }
         }
+#endif
 
         /// <summary>
         /// Runs one manual diagnosis for the selected line and period, and waits for it to end
@@ -302,6 +306,7 @@ namespace EdgeApp.Diagnosis
             diagnosisPanelList.ShowDialog();
         }
 
+#if ALTERNATE_COPIES // calls APIs that exist nowhere in the project (see README)
         private async void dashBoardRegisterBtn1_Click(object sender, System.EventArgs e)
 
         {
@@ -377,7 +382,9 @@ namespace EdgeApp.Diagnosis
                 }
             }
         }
+#endif
 
+#if ALTERNATE_COPIES // calls APIs that exist nowhere in the project (see README)
         /// <summary>
         /// Same flow as dashBoardRegisterBtn1_Click.
         /// </summary>
@@ -447,6 +454,7 @@ namespace EdgeApp.Diagnosis
                 }
             }
         }
+#endif
 
         private void DiagnosisGraphCustomDrawCrosshair(object sender, CustomDrawCrosshairEventArgs e)
         {
@@ -611,6 +619,7 @@ namespace EdgeApp.Diagnosis
             toDateEditAfter.EditValueChanged += new System.EventHandler(this.toDateEditAfter_EditValueChanged);
         }
 
+#if ALTERNATE_COPIES // calls APIs that exist nowhere in the project (see README)
         private async void checkEffectButton_ItemClick(object sender, ItemClickEventArgs e)
         {
             /*ライン未選択*/
@@ -748,6 +757,7 @@ namespace EdgeApp.Diagnosis
                 }
             }
         }
+#endif
 
         /*改善効果確認層データを設定*/
         private void SetCheckValuePointData()

@@ -622,6 +622,7 @@ namespace EdgeApp.Diagnosis
 
         }
 
+#if ALTERNATE_COPIES // calls APIs that exist nowhere in the project (see README)
         /// <summary>
         /// 電力量視点用パネルの登録ボタン
         /// </summary>
@@ -644,6 +645,7 @@ namespace EdgeApp.Diagnosis
             // プログレス表示終了
             DialogParentControl.HideWaitForm();
         }
+#endif
 
 
         // 電力量視点用パネル保存
@@ -736,6 +738,7 @@ namespace EdgeApp.Diagnosis
 
 
 
+#if ALTERNATE_COPIES // calls APIs that exist nowhere in the project (see README)
         /// <summary>
         /// 　診断結果①改善効果
         /// 　登録ボタン押下で診断確定
@@ -753,6 +756,7 @@ namespace EdgeApp.Diagnosis
             // プログレス表示終了
             DialogParentControl.HideWaitForm();
         }
+#endif
 
         //パネルテーブルへ更新
 

@@ -1133,8 +1133,10 @@ namespace EdgeApp.Diagnosis
                 }
 
                 // 原単位、停止診断一覧更新
+#if ALTERNATE_COPIES // calls APIs that exist nowhere in the project (see README)
                 SetOriginalPerformanceDiagnosis(false);
                 SetStopAnalysisResult(false);
+#endif
                 SetDataEnergyLossFactor(true);
                 energyLossGridView_FocusedRowChanged(this.energyLossGridView, new FocusedRowChangedEventArgs(0, 0));
             }

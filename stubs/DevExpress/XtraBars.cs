@@ -35,6 +35,7 @@ namespace DevExpress.XtraBars
     {
         public Image Image { get; set; }
         public Image LargeImage { get; set; }
+        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
     }
 
     /// <summary>A command. Every tool strip item shown for it is kept in step with its state.</summary>

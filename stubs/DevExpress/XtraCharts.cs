@@ -170,8 +170,9 @@ namespace DevExpress.XtraCharts
             if (table == null || string.IsNullOrEmpty(ArgumentDataMember) || !ValueDataMembers.IsSet) return;
             if (!table.Columns.Contains(ArgumentDataMember) || ValueDataMembers.Any(m => !table.Columns.Contains(m))) { _points.Clear(); return; }
             var points = new List<SeriesPoint>();
-            foreach (DataRow row in table.Rows)
+            foreach (DataRowView view in table.DefaultView)
             {
+                DataRow row = view.Row;
                 if (row.RowState == DataRowState.Deleted || DataFilters.Any(f => table.Columns.Contains(f.ColumnName) && !f.Accepts(row[f.ColumnName]))) continue;
                 object arg = row[ArgumentDataMember];
                 if (arg == DBNull.Value) continue;
@@ -179,7 +180,7 @@ namespace DevExpress.XtraCharts
                 else if (ArgumentScaleType == ScaleType.Numerical) arg = Convert.ToDouble(arg);
                 else if (ArgumentScaleType == ScaleType.DateTime) arg = Convert.ToDateTime(arg);
                 var values = ValueDataMembers.Select(m => row[m] == DBNull.Value ? double.NaN : Convert.ToDouble(row[m])).ToArray();
-                points.Add(new SeriesPoint(arg, values) { Tag = row, IsEmpty = values.Any(double.IsNaN) });
+                points.Add(new SeriesPoint(arg, values) { Tag = view, IsEmpty = values.Any(double.IsNaN) });
             }
             _points.Changed = null;
             _points.Clear();

@@ -23,7 +23,7 @@ namespace DevExpress.XtraEditors
 
     public class EditorButtonImageOptions : ImageOptions { }
     public class SimpleButtonImageOptions : ImageOptions { }
-    public class LabelControlImageOptions : ImageOptions { }
+    public class LabelControlImageOptions : ImageOptions { public ContentAlignment Alignment { get; set; } = ContentAlignment.MiddleCenter; }
 
 
 

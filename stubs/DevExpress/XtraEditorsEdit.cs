@@ -262,6 +262,17 @@ namespace DevExpress.XtraEditors
         protected override void OnEnter(EventArgs e) { base.OnEnter(e); UpdateDisplay(); }
         protected override void OnLeave(EventArgs e) { base.OnLeave(e); UpdateDisplay(); }
         public int SelectionStart { get { return TextBox?.SelectionStart ?? 0; } set { if (TextBox != null) TextBox.SelectionStart = value; } }
+        public string SelectedText
+        {
+            get { return (InnerControl as TextBox)?.SelectedText ?? (InnerControl as ComboBox)?.SelectedText ?? ""; }
+            set
+            {
+                if (InnerControl is TextBox t) t.SelectedText = value;
+                else if (InnerControl is ComboBox c) { c.SelectedText = value; if (!Equals(EditValue, c.Text)) EditValue = c.Text; }
+            }
+        }
+        /// <summary>Copies the selected text to the clipboard.</summary>
+        public void Copy() { if (SelectedText.Length > 0) Clipboard.SetText(SelectedText); }
         public override string Text { get { return TextBox != null && updating == 0 && EditValue is string ? TextBox.Text : DisplayText; } set { EditValue = value; } }
     }
 
@@ -392,6 +403,7 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemComboBox(); }
         public new RepositoryItemComboBox Properties { get { return (RepositoryItemComboBox)base.Properties; } }
         protected ComboBox ComboBox { get { return InnerControl as ComboBox; } }
+        public void RefreshEditValue() { UpdateDisplay(); }
         protected override Control CreateInnerControl()
         {
             var c = new ComboBox { DropDownStyle = ComboBoxStyle.DropDown, IntegralHeight = false };

@@ -287,7 +287,7 @@ namespace DevExpress.XtraEditors.Repository
         public DateTime MinValue { get { return minValue; } set { minValue = value; OnPropertiesChanged(); } }
         public DateTime MaxValue { get { return maxValue; } set { maxValue = value; OnPropertiesChanged(); } }
         public DefaultBoolean CalendarTimeEditing { get; set; }
-        public DefaultBoolean CalendarDateEditing { get; set; }
+        public bool CalendarDateEditing { get; set; } = true;
         public RepositoryItemTimeEdit CalendarTimeProperties { get { return calendarTime ?? (calendarTime = new RepositoryItemTimeEdit()); } }
         RepositoryItemTimeEdit calendarTime;
         public VistaCalendarViewStyle VistaCalendarViewStyle { get; set; }

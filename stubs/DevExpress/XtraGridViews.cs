@@ -469,6 +469,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsRowSelected(int rowHandle) => OptionsSelection.MultiSelect ? GetRow(rowHandle) is object o && selected.Contains(o) : rowHandle == FocusedRowHandle && rowHandle >= 0;
 
         public void SelectRow(int rowHandle) { var o = GetRow(rowHandle); if (o != null && selected.Add(o)) SelectionDone(); }
+        public void SelectRows(int startRowHandle, int endRowHandle) { for (int i = Math.Min(startRowHandle, endRowHandle); i <= Math.Max(startRowHandle, endRowHandle); i++) SelectRow(i); }
+        public object DataSource => GridControl?.DataSource;
+        public GridColumn AutoFillColumn { get; set; }
         public void ClearSelection() { selected.Clear(); SelectionDone(); }
 
         internal void SelectionDone()
@@ -490,6 +493,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     public enum GridBestFitMode { Default, Fast, Full }
 
     /// <summary>Arguments of the program's cell editor handlers (no view raises them).</summary>
+    public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
     public class CustomRowCellEditEventArgs : CustomRowCellEventArgs
     {
         public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem item) : base(rowHandle, column) { RepositoryItem = item; }
@@ -542,7 +546,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
         public bool RowAutoHeight { get; set; }
         public bool ShowColumnHeaders { get; set; } = true;
-        public bool ShowHorizontalLines { get; set; } = true;
+        public DefaultBoolean ShowHorizontalLines { get; set; }
         public bool AllowHtmlDrawHeaders { get; set; }
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
         public GridBestFitMode BestFitMode { get; set; }
@@ -837,7 +841,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             return false;
         }
 
-        internal RepositoryItem CellEdit(int rowHandle, GridColumn c) => c.ColumnEdit;
+        internal RepositoryItem CellEdit(int rowHandle, GridColumn c)
+        {
+            if (CustomRowCellEdit == null) return c.ColumnEdit;
+            var e = new CustomRowCellEditEventArgs(rowHandle, c, c.ColumnEdit);
+            CustomRowCellEdit(this, e);
+            return e.RepositoryItem;
+        }
+
+        /// <summary>Lets the program pick the editor of one cell.</summary>
+        public event CustomRowCellEditEventHandler CustomRowCellEdit;
 
         internal void RowClicked(MouseEventArgs m, int rowHandle)
         {

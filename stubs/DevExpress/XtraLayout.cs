@@ -34,6 +34,7 @@ namespace DevExpress.XtraLayout
     public enum SizeConstraintsType { Default, SupportHorzAlignment, SupportVertAlignment, Custom }
     public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize }
     public enum TextAlignModeGroup { AlignLocal, AlignWithChildren, AutoSize, CustomSize, UseParentOptions }
+    public class LayoutGroupItemTextOptions { public TextAlignModeGroup TextAlignMode { get; set; } public int TextToControlDistance { get; set; } }
 
     public class OptionsTableLayoutItem
     {
@@ -125,6 +126,7 @@ namespace DevExpress.XtraLayout
         public bool AllowCustomizeChildren { get; set; } = true;
         public bool Expanded { get => expanded; set { expanded = value; Owner?.Relayout(); } }
         public TextAlignModeGroup TextAlignMode { get; set; }
+        public LayoutGroupItemTextOptions OptionsItemText { get; } = new LayoutGroupItemTextOptions();
         public LayoutControlItem AddItem(string text, Control control) { var i = new LayoutControlItem { Text = text, Control = control }; Items.Add(i); return i; }
         public BaseLayoutItem AddItem(BaseLayoutItem item) { Items.Add(item); return item; }
         public LayoutControlGroup AddGroup(string text) { var g = new LayoutControlGroup { Text = text }; Items.Add(g); return g; }

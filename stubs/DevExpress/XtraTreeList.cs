@@ -72,6 +72,7 @@ namespace DevExpress.XtraTreeList
         readonly DragEventArgs args;
         internal DXDragEventArgs(DragEventArgs args, TreeListNode node, DragInsertPosition position) { this.args = args; Node = node; DragInsertPosition = position; }
         public TreeListNode Node { get; }
+        public TreeListNode TargetNode { get; internal set; }
         public DragInsertPosition DragInsertPosition { get; }
         public DragDropEffects Effect { get { return args?.Effect ?? DragDropEffects.None; } set { if (args != null) args.Effect = value; } }
         public bool Handled { get; set; }
@@ -404,7 +405,7 @@ namespace DevExpress.XtraTreeList
                 var pt = Display.PointToClient(new Point(e.X, e.Y));
                 target = Display.NodeAt(pt);
             }
-            return new DXDragEventArgs(e, node, target == null ? DragInsertPosition.None : DragInsertPosition.AsChild);
+            return new DXDragEventArgs(e, node, target == null ? DragInsertPosition.None : DragInsertPosition.AsChild) { TargetNode = target };
         }
 
         #endregion
