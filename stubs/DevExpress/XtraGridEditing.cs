@@ -4,7 +4,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -14,8 +13,6 @@ namespace DevExpress.XtraGrid
 {
     internal class CellEditorHost
     {
-        static readonly FieldInfo editValueField = typeof(BaseEdit).GetField("editValue", BindingFlags.NonPublic | BindingFlags.Instance);
-        static readonly MethodInfo updateDisplay = typeof(BaseEdit).GetMethod("UpdateDisplay", BindingFlags.NonPublic | BindingFlags.Instance);
         readonly DataGridView owner;
         BaseEdit editor;
         Action<object> commit;
@@ -41,8 +38,7 @@ namespace DevExpress.XtraGrid
         {
             var ed = item.CreateEditor();
             ed.InplaceType = true;
-            if (editValueField != null && updateDisplay != null) { editValueField.SetValue(ed, value is DBNull ? null : value); updateDisplay.Invoke(ed, null); }
-            else ed.EditValue = value;
+            ed.LoadEditValue(value is DBNull ? null : value);
             return ed;
         }
 
@@ -62,13 +58,14 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        internal void Show(RepositoryItem item, int row, int col, object value, Action<object> commit)
+        internal void Show(RepositoryItem item, int row, int col, object value, Action<object> commit, int indent = 0)
         {
             Close(true);
             var ed = Create(item, value);
             this.commit = commit;
             editor = ed;
-            ed.Bounds = owner.GetCellDisplayRectangle(col, row, false);
+            var r = owner.GetCellDisplayRectangle(col, row, false);
+            ed.Bounds = new System.Drawing.Rectangle(r.X + indent, r.Y, Math.Max(20, r.Width - indent), r.Height);
             ed.KeyDown += (s, e) =>
             {
                 if (e.KeyCode == Keys.Enter) { e.Handled = true; Close(true); }

@@ -61,13 +61,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool Handled { get; set; }
     }
 
-    public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
-    public class RowCellStyleEventArgs : CustomRowCellEventArgs
-    {
-        public RowCellStyleEventArgs(int rowHandle, GridColumn column, AppearanceObject appearance) : base(rowHandle, column) { Appearance = appearance; }
-        public AppearanceObject Appearance { get; }
-    }
-
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
     public class CustomColumnDisplayTextEventArgs : EventArgs
     {
@@ -94,7 +87,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public int RowHandle { get; }
         public object Row { get; }
         public bool Valid { get; set; }
-        public string ErrorText { get; set; }
     }
 
     public class OptionsSelection
@@ -121,14 +113,14 @@ namespace DevExpress.XtraGrid.Views.Base
     }
 
     /// <summary>Base of the grid's views.</summary>
-    public class BaseView : Component
+    public class BaseView : Component, ISupportInitialize
     {
         GridControl grid;
         int updateCount;
         public string Name { get; set; }
         public object Tag { get; set; }
         public int DetailHeight { get; set; }
-        public bool IsUpdateLocked => updateCount > 0;
+        internal bool IsUpdateLocked => updateCount > 0;
 
         public GridControl GridControl
         {
@@ -138,11 +130,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal virtual void DataSourceChanged() { }
         public virtual void RefreshData() { }
-        public virtual void LayoutChanged() { }
+        internal virtual void LayoutChanged() { }
         public void BeginUpdate() { updateCount++; }
+        public void BeginInit() => BeginUpdate();
+        public void EndInit() => EndUpdate();
         public void EndUpdate() { if (updateCount > 0 && --updateCount == 0) RefreshData(); }
-        public void BeginDataUpdate() => BeginUpdate();
-        public void EndDataUpdate() => EndUpdate();
         public void Invalidate() { grid?.Display.Invalidate(); }
         public virtual void PopulateColumns() { }
         public virtual void CopyToClipboard() { }
@@ -156,7 +148,6 @@ namespace DevExpress.XtraGrid.Views.Base
         PropertyDescriptorCollection props;
         List<int> rows = new List<int>();
         bool dirty = true;
-        string activeFilterString = "";
         int focused = GridControl.InvalidRowHandle;
         internal readonly HashSet<object> selected = new HashSet<object>();
 
@@ -170,29 +161,25 @@ namespace DevExpress.XtraGrid.Views.Base
         public ViewFilter ActiveFilter { get; }
         public GridFormatRuleCollection FormatRules { get; } = new GridFormatRuleCollection();
         public object Images { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool ActiveFilterEnabled { get; set; } = true;
+        public GridViewAppearances Appearance { get; } = new GridViewAppearances();
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event CellValueChangedEventHandler CellValueChanged;
         public event CellValueChangedEventHandler CellValueChanging;
         public event RowFilterEventHandler CustomRowFilter;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
-        public event ValidateRowEventHandler ValidateRow;
-        public event CustomColumnDataEventHandler CustomUnboundColumnData;
         public event SelectionChangedEventHandler SelectionChanged;
-        public event EventHandler ColumnFilterChanged;
-        public event EventHandler DataSourceChanged_;
 
-        public List<GridColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ThenBy(c => Columns.IndexOf(c)).ToList();
-
-        public string ActiveFilterString
+        internal void MoveColumn(GridColumn c, int index)
         {
-            get { return activeFilterString; }
-            set { activeFilterString = value ?? ""; RefreshData(); ColumnFilterChanged?.Invoke(this, EventArgs.Empty); }
+            var order = VisibleColumns.Where(x => x != c).ToList();
+            if (index >= 0) order.Insert(Math.Min(index, order.Count), c); else c.SetVisibleIndex(-1);
+            for (int i = 0; i < order.Count; i++) order[i].SetVisibleIndex(i);
+            LayoutChanged();
         }
 
-        public void ClearColumnsFilter() { ActiveFilter.Clear(); ActiveFilterString = ""; }
+        internal List<GridColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ThenBy(c => Columns.IndexOf(c)).ToList();
+
         public void ClearSorting() { foreach (var c in Columns) { c.sortOrder = ColumnSortOrder.None; c.SortIndex = -1; } RefreshData(); }
 
         #region data source
@@ -247,11 +234,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (list != null)
             {
                 var filters = new List<Func<int, bool>>();
-                if (ActiveFilterEnabled)
-                {
-                    if (!string.IsNullOrWhiteSpace(activeFilterString)) filters.Add(MakeFilter(activeFilterString));
-                    foreach (var f in ActiveFilter) if (!string.IsNullOrWhiteSpace(f.Filter?.FilterString)) filters.Add(MakeFilter(f.Filter.FilterString));
-                }
+                foreach (var f in ActiveFilter) if (!string.IsNullOrWhiteSpace(f.Filter?.FilterString)) filters.Add(MakeFilter(f.Filter.FilterString));
                 rows = Enumerable.Range(0, list.Count).ToList(); // 絞り込み中の行ハンドルはリストの並びのまま
                 for (int i = 0; i < list.Count; i++)
                 {
@@ -320,13 +303,15 @@ namespace DevExpress.XtraGrid.Views.Base
         public override void RefreshData()
         {
             int prev = focused;
+            var prevItem = !dirty && focused >= 0 && focused < rows.Count ? ListItem(rows[focused]) : null;
             dirty = true;
             if (IsUpdateLocked || (GridControl?.IsUpdateLocked ?? false)) return;
             EnsureRows();
             if (rows.Count == 0) focused = GridControl.InvalidRowHandle;
             else if (focused < 0 || focused >= rows.Count) focused = Math.Max(0, Math.Min(rows.Count - 1, focused));
             SyncDisplay();
-            if (prev != focused) OnFocusedRowChanged(prev, focused);
+            // 絞り込みなどでフォーカス行のデータが替わったときも知らせる
+            if (prev != focused || prevItem != null && !SameItem(prevItem, focused >= 0 ? ListItem(rows[focused]) : null)) OnFocusedRowChanged(prev, focused);
         }
 
         internal virtual void SyncDisplay() { }
@@ -340,30 +325,22 @@ namespace DevExpress.XtraGrid.Views.Base
                 Columns.Add(new GridColumn { FieldName = p.Name, Caption = p.DisplayName, VisibleIndex = i++ });
         }
 
-        internal Type ColumnType(GridColumn c)
-        {
-            if (c.UnboundType != UnboundColumnType.Bound) return c.UnboundType == UnboundColumnType.Boolean ? typeof(bool) : typeof(object);
-            return props?.Find(c.FieldName, true)?.PropertyType;
-        }
+        internal Type ColumnType(GridColumn c) => props?.Find(c.FieldName, true)?.PropertyType;
         #endregion
 
         #region rows and cells
         public int RowCount { get { EnsureRows(); return rows.Count; } }
         public int DataRowCount => RowCount;
-        public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount;
-        public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
-        public bool IsEmpty => RowCount == 0;
+        internal bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount;
 
         public int GetDataSourceRowIndex(int rowHandle) { EnsureRows(); return rowHandle >= 0 && rowHandle < rows.Count ? rows[rowHandle] : -1; }
         public int GetRowHandle(int dataSourceIndex) { EnsureRows(); return rows.IndexOf(dataSourceIndex) is int h && h >= 0 ? h : GridControl.InvalidRowHandle; }
         public int GetVisibleRowHandle(int rowVisibleIndex) => IsValidRowHandle(rowVisibleIndex) ? rowVisibleIndex : GridControl.InvalidRowHandle;
-        public int GetVisibleIndex(int rowHandle) => IsValidRowHandle(rowHandle) ? rowHandle : -1;
         public int GetFocusedDataSourceRowIndex() => GetDataSourceRowIndex(FocusedRowHandle);
 
         public object GetRow(int rowHandle) => ListItem(GetDataSourceRowIndex(rowHandle));
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
-        public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
 
         public object GetListSourceRowCellValue(int listSourceRowIndex, string fieldName)
         {
@@ -374,14 +351,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetListSourceRowCellValue(int listSourceRowIndex, GridColumn column)
         {
             var item = ListItem(listSourceRowIndex);
-            if (item == null || column == null) return null;
-            if (column.UnboundType != UnboundColumnType.Bound)
-            {
-                var e = new CustomColumnDataEventArgs(column, listSourceRowIndex, item, true, null);
-                CustomUnboundColumnData?.Invoke(this, e);
-                return e.Value;
-            }
-            return ItemValue(item, column.FieldName);
+            return item == null || column == null ? null : ItemValue(item, column.FieldName);
         }
 
         object ItemValue(object item, string field)
@@ -397,8 +367,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
 
-        public string GetRowCellDisplayText(int rowHandle, string fieldName) => GetRowCellDisplayText(rowHandle, Columns[fieldName]);
-        public string GetRowCellDisplayText(int rowHandle, GridColumn column)
+        internal string GetRowCellDisplayText(int rowHandle, GridColumn column)
         {
             if (column == null) return "";
             int src = GetDataSourceRowIndex(rowHandle);
@@ -426,12 +395,14 @@ namespace DevExpress.XtraGrid.Views.Base
             int src = GetDataSourceRowIndex(rowHandle);
             var item = ListItem(src);
             if (item == null || column == null) return;
-            if (column.UnboundType != UnboundColumnType.Bound)
-                CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, src, item, false, value));
-            else SetItemValue(item, column.FieldName, value);
+            SetItemValue(item, column.FieldName, value);
             RefreshRow(rowHandle);
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
+            ValidateRow?.Invoke(this, new ValidateRowEventArgs(rowHandle, GetRow(rowHandle)));
         }
+
+        /// <summary>Raised when an edited row's new value has been written to the data source.</summary>
+        public event ValidateRowEventHandler ValidateRow;
 
         public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(FocusedRowHandle, fieldName, value);
         public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(FocusedRowHandle, column, value);
@@ -458,40 +429,7 @@ namespace DevExpress.XtraGrid.Views.Base
             return t.IsEnum ? Enum.Parse(t, value.ToString()) : Convert.ChangeType(value, t);
         }
 
-        public virtual void RefreshRow(int rowHandle) { Invalidate(); }
-
-        /// <summary>Adds a new row to the bound list and focuses it.</summary>
-        public void AddNewRow()
-        {
-            var l = List;
-            if (l is DataView dv) { var r = dv.Table.NewRow(); dv.Table.Rows.Add(r); }
-            else if (l is IBindingList bl && bl.AllowNew) bl.AddNew();
-            else return;
-            dirty = true;
-            RefreshData();
-            FocusedRowHandle = RowCount - 1;
-        }
-
-        public void DeleteRow(int rowHandle)
-        {
-            var item = GetRow(rowHandle);
-            if (item == null) return;
-            if (item is DataRowView drv) drv.Row.Delete();
-            else if (!List.IsFixedSize) List.Remove(item);
-            selected.Remove(item);
-            dirty = true;
-            RefreshData();
-        }
-
-        public void DeleteSelectedRows() { foreach (var h in GetSelectedRows().OrderByDescending(h => h)) DeleteRow(h); }
-
-        internal bool RaiseValidateRow(int rowHandle)
-        {
-            if (ValidateRow == null) return true;
-            var e = new ValidateRowEventArgs(rowHandle, GetRow(rowHandle));
-            ValidateRow(this, e);
-            return e.Valid;
-        }
+        internal virtual void RefreshRow(int rowHandle) { Invalidate(); }
 
         internal void RaiseCellValueChanging(int rowHandle, GridColumn column, object value) => CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
         #endregion
@@ -530,16 +468,16 @@ namespace DevExpress.XtraGrid.Views.Base
         public int SelectedRowsCount => GetSelectedRows().Length;
         public bool IsRowSelected(int rowHandle) => OptionsSelection.MultiSelect ? GetRow(rowHandle) is object o && selected.Contains(o) : rowHandle == FocusedRowHandle && rowHandle >= 0;
 
-        public void SelectRow(int rowHandle) { var o = GetRow(rowHandle); if (o != null && selected.Add(o)) SelectionDone(CollectionChangeAction.Add, rowHandle); }
-        public void UnselectRow(int rowHandle) { var o = GetRow(rowHandle); if (o != null && selected.Remove(o)) SelectionDone(CollectionChangeAction.Remove, rowHandle); }
-        public void ClearSelection() { selected.Clear(); SelectionDone(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle); }
-        public void SelectAll() { EnsureRows(); foreach (var i in rows) selected.Add(list[i]); SelectionDone(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle); }
-        public void SelectRange(int startRowHandle, int endRowHandle) { for (int h = Math.Min(startRowHandle, endRowHandle); h <= Math.Max(startRowHandle, endRowHandle); h++) { var o = GetRow(h); if (o != null) selected.Add(o); } SelectionDone(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle); }
+        public void SelectRow(int rowHandle) { var o = GetRow(rowHandle); if (o != null && selected.Add(o)) SelectionDone(); }
+        public void SelectRows(int startRowHandle, int endRowHandle) { for (int i = Math.Min(startRowHandle, endRowHandle); i <= Math.Max(startRowHandle, endRowHandle); i++) SelectRow(i); }
+        public object DataSource => GridControl?.DataSource;
+        public GridColumn AutoFillColumn { get; set; }
+        public void ClearSelection() { selected.Clear(); SelectionDone(); }
 
-        internal void SelectionDone(CollectionChangeAction action, int rowHandle)
+        internal void SelectionDone()
         {
             SyncSelection();
-            SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(action, rowHandle));
+            SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
         }
         internal virtual void SyncSelection() { }
         #endregion
@@ -553,8 +491,8 @@ namespace DevExpress.XtraGrid.Views.Grid
     public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
     public enum EditFormBindingMode { Default, Direct, Cached }
     public enum GridBestFitMode { Default, Fast, Full }
-    public enum GridMenuType { User, Column, Group, Summary, AutoFilter, Row }
 
+    /// <summary>Arguments of the program's cell editor handlers (no view raises them).</summary>
     public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
     public class CustomRowCellEditEventArgs : CustomRowCellEventArgs
     {
@@ -568,24 +506,20 @@ namespace DevExpress.XtraGrid.Views.Grid
         public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
         public int RowHandle { get; }
         public AppearanceObject Appearance { get; }
-        public bool HighPriority { get; set; }
     }
 
     public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
     public class PopupMenuShowingEventArgs : EventArgs
     {
-        public PopupMenuShowingEventArgs(GridMenuType menuType, GridHitInfo hitInfo, Point point) { MenuType = menuType; HitInfo = hitInfo; Point = point; Allow = true; }
-        public GridMenuType MenuType { get; }
-        public GridHitInfo HitInfo { get; }
+        public PopupMenuShowingEventArgs(Point point) { Point = point; Allow = true; }
         public Point Point { get; }
         public bool Allow { get; set; }
     }
 
     public class RowClickEventArgs : MouseEventArgs
     {
-        public RowClickEventArgs(MouseEventArgs e, int rowHandle, GridHitInfo hitInfo) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; HitInfo = hitInfo; }
+        public RowClickEventArgs(MouseEventArgs e, int rowHandle) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; }
         public int RowHandle { get; }
-        public GridHitInfo HitInfo { get; }
         public bool Handled { get; set; }
     }
     public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
@@ -595,7 +529,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
         public DefaultBoolean AllowAddRows { get; set; }
-        public DefaultBoolean AllowDeleteRows { get; set; }
         public EditorShowMode EditorShowMode { get; set; }
     }
     public class OptionsCustomization
@@ -604,18 +537,16 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowColumnResizing { get; set; } = true;
         public bool AllowFilter { get; set; } = true;
         public bool AllowSort { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
     }
     public class OptionsView
     {
         public bool ShowGroupPanel { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
         public bool ColumnAutoWidth { get; set; } = true;
-        public bool ColumnHeaderAutoHeight { get; set; }
+        public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
         public bool RowAutoHeight { get; set; }
         public bool ShowColumnHeaders { get; set; } = true;
-        public bool ShowHorizontalLines { get; set; } = true;
-        public bool ShowVerticalLines { get; set; } = true;
+        public DefaultBoolean ShowHorizontalLines { get; set; }
         public bool AllowHtmlDrawHeaders { get; set; }
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
         public GridBestFitMode BestFitMode { get; set; }
@@ -645,13 +576,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DrawFocusRectStyle FocusRectStyle { get; set; }
         public string GroupFormat { get; set; }
         public int HorzScrollStep { get; set; }
-        public ScrollVisibility HorzScrollVisibility { get; set; }
-        public ScrollVisibility VertScrollVisibility { get; set; }
+        public ScrollVisibility HorzScrollVisibility { get; set; } = ScrollVisibility.Auto;
+        public ScrollVisibility VertScrollVisibility { get; set; } = ScrollVisibility.Auto;
 
         public event RowStyleEventHandler RowStyle;
-        public event RowCellStyleEventHandler RowCellStyle;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
-        public event CustomRowCellEditEventHandler CustomRowCellEdit;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event RowClickEventHandler RowClick;
         public event CancelEventHandler ShowingEditor;
@@ -661,7 +590,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event KeyEventHandler KeyDown, KeyUp;
         public event KeyPressEventHandler KeyPress;
 
-        GridDisplay Display => GridControl?.MainView == this ? GridControl.Display : null;
+        internal GridDisplay Display => GridControl?.MainView == this ? GridControl.Display : null;
 
         public int TopRowIndex
         {
@@ -674,7 +603,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>The rows now on screen, top to bottom.</summary>
         public GridViewInfo GetViewInfo()
         {
-            var vi = new GridViewInfo();
+            var vi = new GridViewInfo { View = this };
             var d = Display;
             if (d != null && d.RowCount > 0)
                 for (int i = Math.Max(0, d.FirstDisplayedScrollingRowIndex), n = d.DisplayedRowCount(true); i < d.RowCount && vi.RowsInfo.Count < n; i++)
@@ -684,8 +613,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void MakeRowVisible(int rowHandle) { TopRowIndex = rowHandle; }
         public void BestFitColumns() { Display?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells); }
-        public override void LayoutChanged() { SyncDisplay(); }
-        public override void RefreshRow(int rowHandle) { var d = Display; if (d != null && rowHandle >= 0 && rowHandle < d.RowCount) d.InvalidateRow(rowHandle); }
+        internal override void LayoutChanged() { if (!IsUpdateLocked && !(GridControl?.IsUpdateLocked ?? false)) SyncDisplay(); }
+        internal override void RefreshRow(int rowHandle) { var d = Display; if (d != null && rowHandle >= 0 && rowHandle < d.RowCount) d.InvalidateRow(rowHandle); }
 
         /// <summary>Copies the selected rows' visible cells to the clipboard, tab-separated.</summary>
         public override void CopyToClipboard()
@@ -715,15 +644,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
         public GridHitInfo CalcHitInfo(int x, int y) => CalcHitInfo(new Point(x, y));
 
-        public void ShowEditor() { var d = Display; if (d?.CurrentCell != null) d.BeginEdit(true); }
-        public void CloseEditor() { Display?.EndEdit(); }
-        public bool PostEditor() { return Display?.EndEdit() ?? true; }
-        public bool UpdateCurrentRow() { PostEditor(); return RaiseValidateRow(FocusedRowHandle); }
-        public void HideEditor() { Display?.CancelEdit(); }
-        public void MoveFirst() { FocusedRowHandle = 0; }
-        public void MoveLast() { FocusedRowHandle = RowCount - 1; }
-        public void MoveNext() { FocusedRowHandle = FocusedRowHandle + 1; }
-        public void MovePrev() { if (FocusedRowHandle > 0) FocusedRowHandle = FocusedRowHandle - 1; }
 
         #region display
         internal override void SyncDisplay()
@@ -764,6 +684,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                 d.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
                 d.RowHeadersVisible = OptionsView.ShowIndicator;
                 d.MultiSelect = OptionsSelection.MultiSelect;
+                d.ScrollBars = (HorzScrollVisibility == ScrollVisibility.Never ? ScrollBars.None : ScrollBars.Horizontal) | (VertScrollVisibility == ScrollVisibility.Never ? ScrollBars.None : ScrollBars.Vertical);
+                // 行のフォーカス色を使わないビューは選択行も地の色のまま
+                bool plain = !OptionsSelection.EnableAppearanceFocusedRow && !OptionsSelection.MultiSelect;
+                d.DefaultCellStyle.SelectionBackColor = plain ? d.DefaultCellStyle.BackColor : SystemColors.Highlight;
+                d.DefaultCellStyle.SelectionForeColor = plain ? d.DefaultCellStyle.ForeColor : SystemColors.HighlightText;
                 d.AllowUserToResizeColumns = OptionsCustomization.AllowColumnResizing;
                 d.AllowUserToOrderColumns = false;
                 if (d.RowCount != RowCount) d.RowCount = RowCount;
@@ -815,9 +740,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             FocusedColumn = column;
             if (rowHandle == FocusedRowHandle) return;
             int prev = FocusedRowHandle;
-            if (prev >= 0 && !RaiseValidateRow(prev)) { SyncFocus(); return; }
             SetFocusedSilently(rowHandle);
             OnFocusedRowChanged(prev, rowHandle);
+            if (!OptionsSelection.MultiSelect) SelectionDone();
         }
 
         internal void SelectionFromDisplay()
@@ -826,12 +751,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             var d = Display;
             selected.Clear();
             foreach (DataGridViewRow r in d.SelectedRows) { var o = GetRow(r.Index); if (o != null) selected.Add(o); }
-            SelectionDone(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle);
+            SelectionDone();
         }
 
         internal void ToggleSort(GridColumn c)
         {
-            if (!OptionsCustomization.AllowSort || !c.OptionsColumn.AllowSort) return;
+            if (!OptionsCustomization.AllowSort || c.OptionsColumn.AllowSort == DefaultBoolean.False) return;
             var next = c.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
             foreach (var o in Columns) if (o != c) { o.sortOrder = ColumnSortOrder.None; o.SortIndex = -1; }
             c.SortIndex = 0;
@@ -891,10 +816,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal AppearanceObject CellAppearance(int rowHandle, GridColumn c)
         {
-            if (RowStyle == null && RowCellStyle == null) return null;
+            if (RowStyle == null) return null;
             var app = new AppearanceObject();
-            RowStyle?.Invoke(this, new RowStyleEventArgs(rowHandle, app));
-            RowCellStyle?.Invoke(this, new RowCellStyleEventArgs(rowHandle, c, app));
+            RowStyle(this, new RowStyleEventArgs(rowHandle, app));
             return app;
         }
 
@@ -919,30 +843,32 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal RepositoryItem CellEdit(int rowHandle, GridColumn c)
         {
+            if (CustomRowCellEdit == null) return c.ColumnEdit;
             var e = new CustomRowCellEditEventArgs(rowHandle, c, c.ColumnEdit);
-            CustomRowCellEdit?.Invoke(this, e);
+            CustomRowCellEdit(this, e);
             return e.RepositoryItem;
         }
+
+        /// <summary>Lets the program pick the editor of one cell.</summary>
+        public event CustomRowCellEditEventHandler CustomRowCellEdit;
 
         internal void RowClicked(MouseEventArgs m, int rowHandle)
         {
             var d = Display;
             var pt = d.PointToClient(Control.MousePosition);
-            RowClick?.Invoke(this, new RowClickEventArgs(new MouseEventArgs(m.Button, m.Clicks, pt.X, pt.Y, 0), rowHandle, CalcHitInfo(pt)));
+            RowClick?.Invoke(this, new RowClickEventArgs(new MouseEventArgs(m.Button, m.Clicks, pt.X, pt.Y, 0), rowHandle));
         }
 
         internal void RowDoubleClicked(MouseEventArgs m, int rowHandle)
         {
             var d = Display;
             var pt = d.PointToClient(Control.MousePosition);
-            RowClick?.Invoke(this, new RowClickEventArgs(new MouseEventArgs(m.Button, 2, pt.X, pt.Y, 0), rowHandle, CalcHitInfo(pt)));
+            RowClick?.Invoke(this, new RowClickEventArgs(new MouseEventArgs(m.Button, 2, pt.X, pt.Y, 0), rowHandle));
         }
 
         internal void ShowPopupMenu(Point pt)
         {
-            var hi = CalcHitInfo(pt);
-            var type = hi.InColumn ? GridMenuType.Column : hi.InRow ? GridMenuType.Row : GridMenuType.User;
-            PopupMenuShowing?.Invoke(this, new PopupMenuShowingEventArgs(type, hi, pt));
+            PopupMenuShowing?.Invoke(this, new PopupMenuShowingEventArgs(pt));
         }
 
         internal void RaiseMouse(int kind, MouseEventArgs e) { (kind == 0 ? MouseDown : kind == 1 ? MouseUp : kind == 2 ? MouseMove : MouseWheel)?.Invoke(this, e); }
@@ -979,7 +905,27 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     }
 
     public class GridRowInfo { public int RowHandle { get; set; } }
-    public class GridViewInfo { public List<GridRowInfo> RowsInfo { get; } = new List<GridRowInfo>(); }
+    /// <summary>Appearances of a view's parts; the view itself reads the plain colours and font.</summary>
+    public class GridViewAppearances : AppearanceObject
+    {
+        public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
+        public AppearanceObject Row { get; } = new AppearanceObject();
+    }
+
+    public class GridViewInfo
+    {
+        internal GridView View;
+        public List<GridRowInfo> RowsInfo { get; } = new List<GridRowInfo>();
+        /// <summary>Height the view needs to show all its rows (headers included), at most the given bounds.</summary>
+        public int CalcRealViewHeight(Rectangle bounds, bool calcAllRows)
+        {
+            var grid = View?.Display;
+            if (grid == null) return bounds.Height;
+            int h = grid.ColumnHeadersVisible ? grid.ColumnHeadersHeight : 0;
+            foreach (DataGridViewRow r in grid.Rows) h += r.Height;
+            return Math.Min(bounds.Height, h + 2);
+        }
+    }
 
     /// <summary>What lies under a point of a grid view.</summary>
     public class GridHitInfo
@@ -991,9 +937,5 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public GridHitTest HitTest { get; set; }
         public bool InRow => HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator || HitTest == GridHitTest.Row;
         public bool InRowCell => HitTest == GridHitTest.RowCell;
-        public bool InDataRow => InRow && RowHandle >= 0;
-        public bool InColumn => HitTest == GridHitTest.Column;
-        public bool InColumnPanel => HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel;
-        public bool IsValid => HitTest != GridHitTest.None;
     }
 }
