@@ -3,15 +3,26 @@ using System.IO;
 
 namespace EdgeApp.Tests
 {
-    /// <summary>A throwaway folder per test: HOME points at it, so the program's Documents folder is temporary.</summary>
+    /// <summary>
+    /// A throwaway folder per test. HOME points at one temporary folder for the whole run (Mono reads it once for the
+    /// Documents folder), and the program's own folder in it is removed before and after each test.
+    /// </summary>
     public sealed class TempHome : IDisposable
     {
-        public string Path { get; } = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "edgeapp-" + Guid.NewGuid().ToString("N"));
+        private static readonly string Home = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "edgeapp-home-" + Guid.NewGuid().ToString("N"));
+
+        static TempHome()
+        {
+            Directory.CreateDirectory(Home);
+            Environment.SetEnvironmentVariable("HOME", Home);
+        }
+
+        public string Path { get; } = System.IO.Path.Combine(Home, Guid.NewGuid().ToString("N"));
 
         public TempHome()
         {
+            ClearProgramFolder();
             Directory.CreateDirectory(Path);
-            Environment.SetEnvironmentVariable("HOME", Path);
         }
 
         /// <summary>A fresh copy of one of the template databases that the build puts beside the program.</summary>
@@ -22,9 +33,15 @@ namespace EdgeApp.Tests
             return target;
         }
 
+        private static void ClearProgramFolder()
+        {
+            string folder = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "MES3-EAP1-AI-DEMO");
+            if (Directory.Exists(folder)) Directory.Delete(folder, true);
+        }
+
         public void Dispose()
         {
-            try { Directory.Delete(Path, true); } catch (IOException) { }
+            try { ClearProgramFolder(); Directory.Delete(Path, true); } catch (IOException) { }
         }
     }
 }
