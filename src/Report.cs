@@ -61,6 +61,12 @@ namespace EdgeApp
         private DateEdit dateEditTo;
         private SimpleButton outputButton;
         private SimpleButton openFolderButton;
+        private GroupControl groupControlAuto;
+        private TimeEdit timeEditOutTime;
+        private ComboBoxEdit comboBoxEditOutDay;
+        private ComboBoxEdit comboBoxEditOutMonth;
+        private TextEdit[] textEditFolders;
+        private SimpleButton saveButton;
 
         /// <summary>
         /// コンストラクタ
@@ -70,6 +76,7 @@ namespace EdgeApp
             InitializeComponent();
             comboBoxEditReportType.SelectedIndex = 0;
             RefreshList();
+            LoadOutputSetting();
         }
 
         #region 帳票設定一覧
@@ -360,6 +367,10 @@ namespace EdgeApp
                 AppUtils.ShowMessageOK(Constant.MSG_EXCEL_NOT_INSTALLED);
                 return;
             }
+            if (OutputExists(no, cycleType, from, to) && AppUtils.ShowMessageYesNo(Constant.REPORT_SETTINGMAIN_MESSAGE_OVERWRITE, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+            {
+                return;
+            }
             if (Main.Scheduler.Instance.IsExecutingTaskNew("ReportDaily", "ReportMonthly", "ReportYearly", "CollectionEcoServer", "CollectionEdgecross", "AutoCollection"))
             {
                 AppUtils.ShowMessageOK(Constant.REPORT_MAINVIEW_MESSAGE_TASKACT);
@@ -395,6 +406,24 @@ namespace EdgeApp
                     AppUtils.ShowErrorMessage(Constant.REPORT_MAINVIEW_MESSAGE_FAIL);
                     break;
             }
+        }
+
+        /// <summary>
+        /// 期間内に出力済みの帳票があるか
+        /// </summary>
+        public static bool OutputExists(long settingId, ReportCommon.REPORT_TYPE cycleType, DateTime from, DateTime to)
+        {
+            for (DateTime date = from; date <= to; date = cycleType == ReportCommon.REPORT_TYPE.DAY ? date.AddDays(1) : cycleType == ReportCommon.REPORT_TYPE.MONTH ? date.AddMonths(1) : date.AddYears(1))
+            {
+                string path = cycleType == ReportCommon.REPORT_TYPE.DAY ? ReportCommon.DayReportPath(settingId, date)
+                            : cycleType == ReportCommon.REPORT_TYPE.MONTH ? ReportCommon.MonthReportPath(settingId, date)
+                            : ReportCommon.YearReportPath(settingId, date);
+                if (File.Exists(path + ".xlsx"))
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         /// <summary>
@@ -469,6 +498,47 @@ namespace EdgeApp
         }
         #endregion
 
+        #region 自動出力の設定
+        /// <summary>
+        /// 自動出力の時刻・日・月と出力先フォルダを表示する
+        /// </summary>
+        private void LoadOutputSetting()
+        {
+            var settings = SystemSettings.Instance;
+            timeEditOutTime.Time = settings.ReportAutoCreateTimeDaily;
+            comboBoxEditOutDay.SelectedIndex = settings.ReportAutoCreateTimeMonthly - 1;
+            comboBoxEditOutMonth.SelectedIndex = settings.ReportAutoCreateTimeYearly - 1;
+            textEditFolders[0].Text = settings.ReportDailyPath;
+            textEditFolders[1].Text = settings.ReportMonthlyPath;
+            textEditFolders[2].Text = settings.ReportYearlyPath;
+        }
+
+        /// <summary>
+        /// 自動出力の設定を保存する
+        /// </summary>
+        private void saveButton_Click(object sender, EventArgs e)
+        {
+            if (comboBoxEditOutDay.SelectedIndex < 0 || comboBoxEditOutMonth.SelectedIndex < 0 || Array.Exists(textEditFolders, text => string.IsNullOrWhiteSpace(text.Text)))
+            {
+                AppUtils.ShowMessageOK(Constant.REPORT_OUTPUT_MESSAGE_ERR);
+                return;
+            }
+            var settings = SystemSettings.Instance;
+            settings.ReportAutoCreateTimeDaily = timeEditOutTime.Time;
+            settings.ReportAutoCreateTimeMonthly = comboBoxEditOutDay.SelectedIndex + 1;
+            settings.ReportAutoCreateTimeYearly = comboBoxEditOutMonth.SelectedIndex + 1;
+            settings.ReportDailyPath = textEditFolders[0].Text.Trim();
+            settings.ReportMonthlyPath = textEditFolders[1].Text.Trim();
+            settings.ReportYearlyPath = textEditFolders[2].Text.Trim();
+            if (settings.Save() != 0)
+            {
+                AppUtils.ShowErrorMessage(Constant.REPORT_MESSAGE_ERR_SAVE);
+                return;
+            }
+            AppUtils.ShowMessageOK(Constant.REPORT_MESSAGE_SAVED);
+        }
+        #endregion
+
         private GridColumn AddColumn(string fieldName, string caption, int width)
         {
             var column = new GridColumn() { FieldName = fieldName, Caption = caption, Name = "gridColumn" + fieldName, Visible = true, VisibleIndex = gridViewSetting.Columns.Count, Width = width };
@@ -493,6 +563,12 @@ namespace EdgeApp
             dateEditTo = new DateEdit();
             outputButton = new SimpleButton();
             openFolderButton = new SimpleButton();
+            groupControlAuto = new GroupControl();
+            timeEditOutTime = new TimeEdit();
+            comboBoxEditOutDay = new ComboBoxEdit();
+            comboBoxEditOutMonth = new ComboBoxEdit();
+            textEditFolders = new[] { new TextEdit(), new TextEdit(), new TextEdit() };
+            saveButton = new SimpleButton();
             SuspendLayout();
 
             // 帳票設定一覧
@@ -564,7 +640,53 @@ namespace EdgeApp
             openFolderButton.Click += openFolderButton_Click;
             groupControlOutput.Controls.AddRange(new Control[] { comboBoxEditReportType, labelControlFrom, dateEditFrom, labelControlTo, dateEditTo, labelControlDate, outputButton, openFolderButton });
 
-            Controls.AddRange(new Control[] { groupControlSetting, groupControlOutput });
+            // 自動出力の設定
+            groupControlAuto.Text = Constant.REPORT_OUTPUT_HEADER_OUTSETTING;
+            groupControlAuto.Location = new Point(540, 266);
+            groupControlAuto.Size = new Size(360, 300);
+            var labelOutTime = new LabelControl() { Text = Constant.REPORT_OUTPUT_HEADER_OUTTIME, Location = new Point(12, 30) };
+            var labelTime = new LabelControl() { Text = Constant.REPORT_OUTPUT_OUT_TIME, Location = new Point(12, 58) };
+            timeEditOutTime.Name = "timeEditOutTime";
+            timeEditOutTime.Location = new Point(150, 54);
+            timeEditOutTime.Size = new Size(120, 22);
+            timeEditOutTime.Properties.Mask.EditMask = "HH:mm";
+            var labelDay = new LabelControl() { Text = Constant.REPORT_OUTPUT_OUT_DAY, Location = new Point(12, 86) };
+            comboBoxEditOutDay.Name = "comboBoxEditOutDay";
+            comboBoxEditOutDay.Location = new Point(150, 82);
+            comboBoxEditOutDay.Size = new Size(120, 22);
+            comboBoxEditOutDay.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            for (int day = 1; day <= 31; day++)
+            {
+                comboBoxEditOutDay.Properties.Items.Add(day);
+            }
+            var labelMonth = new LabelControl() { Text = Constant.REPORT_OUTPUT_OUT_MONTH, Location = new Point(12, 114) };
+            comboBoxEditOutMonth.Name = "comboBoxEditOutMonth";
+            comboBoxEditOutMonth.Location = new Point(150, 110);
+            comboBoxEditOutMonth.Size = new Size(120, 22);
+            comboBoxEditOutMonth.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            for (int month = 1; month <= 12; month++)
+            {
+                comboBoxEditOutMonth.Properties.Items.Add(month);
+            }
+            var labelFolder = new LabelControl() { Text = Constant.REPORT_OUTPUT_TITLE_FOLDER, Location = new Point(12, 146) };
+            groupControlAuto.Controls.AddRange(new Control[] { labelOutTime, labelTime, timeEditOutTime, labelDay, comboBoxEditOutDay, labelMonth, comboBoxEditOutMonth, labelFolder });
+            string[] folderLabels = { Constant.REPORT_SETTINGMAIN_DAILY, Constant.REPORT_SETTINGMAIN_MONTHLY, Constant.REPORT_SETTINGMAIN_YEARLY };
+            for (int i = 0; i < textEditFolders.Length; i++)
+            {
+                textEditFolders[i].Name = "textEditFolder" + (i + 1);
+                textEditFolders[i].Location = new Point(100, 170 + i * 28);
+                textEditFolders[i].Size = new Size(248, 22);
+                groupControlAuto.Controls.Add(new LabelControl() { Text = folderLabels[i], Location = new Point(12, 174 + i * 28) });
+                groupControlAuto.Controls.Add(textEditFolders[i]);
+            }
+            saveButton.Text = Constant.REPORT_OUTPUT_BUTTON_SAVE;
+            saveButton.Name = "saveButton";
+            saveButton.Location = new Point(188, 258);
+            saveButton.Size = new Size(160, 30);
+            saveButton.Click += saveButton_Click;
+            groupControlAuto.Controls.Add(saveButton);
+
+            Controls.AddRange(new Control[] { groupControlSetting, groupControlOutput, groupControlAuto });
             Name = "Report";
             Size = new Size(925, 660);
             ResumeLayout(false);
