@@ -91,24 +91,6 @@ namespace EdgeApp.SettingDiagnosis
         private string _validitem;
         #endregion
 
-        /// <summary>
-        /// 料金変更後の診断設定の再読込（lineId が空なら全体）：料金設定部品を保存値に戻す
-        /// </summary>
-        private void RefreshSettingOfDianogsis(string lineId)
-        {
-            InitializeControlValueElectricityPrice();
-            EnabledPriceApplyButton();
-        }
-
-        /// <summary>料金変更時の設定（診断再読込の要否。未設定 = null は再読込する）</summary>
-        private static class PriceSettings
-        {
-            public static class PriceSetting
-            {
-                public static bool? IsForceDiagnosis { get; set; }
-            }
-        }
-
         #region 計測ポイントツリー
         private EdgeApp.Models.PointTreeModel _treeModel;
         private EdgeApp.Models.GroupTreeModel _groupTreeModel;

@@ -152,12 +152,14 @@ namespace EdgeApp.SettingDiagnosis
         EnabledPriceApplyButton();
         EdgeApp.Common.AppUtils.ShowInformationMessage(EdgeApp.Common.ConstantAI.LSTG05_MSG_WRITE_SUCCEED,
                                               EdgeApp.Common.ConstantAI.DIALOG_TITLE_MESSAGE);
+#if ALTERNATE_COPIES // calls APIs that exist nowhere in the project (see README)
         // A null IsForceDiagnosis is handled the same as true, so the diagnosis refresh runs
         // unless the flag is explicitly false.
         if (PriceSettings.PriceSetting.IsForceDiagnosis == null || (bool)PriceSettings.PriceSetting.IsForceDiagnosis)
         {
           RefreshSettingOfDianogsis(string.Empty);
         }
+#endif
       }
       else
       {

@@ -250,17 +250,14 @@ namespace DevExpress.XtraEditors
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; }
         public GroupStyle GroupStyle { get; set; }
-        public bool ShowCaption { get { return showCaption; } set { showCaption = value; Invalidate(); } }
+        public bool ShowCaption { get { return showCaption; } set { showCaption = value; base.Text = value ? caption : ""; } }
         bool showCaption = true;
+        string caption = "";
         public BorderStyles BorderStyle { get; set; }
-        public override string Text { get { return base.Text; } set { base.Text = value; } }
+        // The caption is kept here; the group box shows it only while ShowCaption is on.
+        public override string Text { get { return caption; } set { caption = value ?? ""; base.Text = showCaption ? caption : ""; } }
         public void BeginInit() { }
         public void EndInit() { }
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            if (!showCaption) { var t = base.Text; base.Text = ""; base.OnPaint(e); base.Text = t; return; }
-            base.OnPaint(e);
-        }
     }
 
     /// <summary>One side of a split container: a panel with a caption and a minimum size.</summary>

@@ -470,7 +470,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void SelectRow(int rowHandle) { var o = GetRow(rowHandle); if (o != null && selected.Add(o)) SelectionDone(); }
         public void SelectRows(int startRowHandle, int endRowHandle) { for (int i = Math.Min(startRowHandle, endRowHandle); i <= Math.Max(startRowHandle, endRowHandle); i++) SelectRow(i); }
-        public object DataSource => GridControl?.DataSource;
+        public object DataSource => GridControl?.DataSource is System.Data.DataTable table ? table.DefaultView : GridControl?.DataSource;
         public GridColumn AutoFillColumn { get; set; }
         public void ClearSelection() { selected.Clear(); SelectionDone(); }
 
@@ -691,7 +691,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 d.DefaultCellStyle.SelectionForeColor = plain ? d.DefaultCellStyle.ForeColor : SystemColors.HighlightText;
                 d.AllowUserToResizeColumns = OptionsCustomization.AllowColumnResizing;
                 d.AllowUserToOrderColumns = false;
-                if (d.RowCount != RowCount) d.RowCount = RowCount;
+                if (d.RowCount != RowCount && d.ColumnCount > 0) d.RowCount = RowCount;
                 d.Invalidate();
             }
             finally { d.Syncing = false; }
