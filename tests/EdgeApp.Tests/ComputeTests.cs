@@ -124,5 +124,44 @@ namespace EdgeApp.Tests
             Assert.Equal(new double?[] { 35, 50, 9 }, new[] { 1, 2, 3 }.Select(p => Value("collection_data_month", "2021-01", p, 1)));
             Assert.Equal(new double?[] { 35, 50, 9 }, new[] { 1, 2, 3 }.Select(p => Value("collection_data_year", "2021", p, 1)));
         }
+
+        [Fact]
+        public void RetentionDeletesRowsOlderThanTheSavePeriodsAndKeepsTheRest()
+        {
+            var settings = SystemSettings.Instance;
+            int[] saved = { settings.SavePeriodCycle, settings.SavePeriodDay, settings.SavePeriodMonth, settings.SavePeriodYear };
+            settings.SavePeriodCycle = 1; settings.SavePeriodDay = 2; settings.SavePeriodMonth = 3; settings.SavePeriodYear = 4;
+            SystemSettingsDiagnosis.Instance.SavePeriod1MDetailedData = 62;
+            try
+            {
+                string[,] rows =
+                {
+                    { "collection_data", "2020-03-31 23:45", "2020-04-01 00:00" }, { "operation_data_day", "2019-03-31", "2019-04-01" },
+                    { "timezone_data_month", "2018-03", "2018-04" }, { "spcons_data_year", "2016", "2017" },
+                };
+                for (int i = 0; i < rows.GetLength(0); i++)
+                {
+                    string columns = rows[i, 0] == "collection_data" ? "low_system_id,date_time" : "date_time";
+                    for (int k = 1; k <= 2; k++) Insert(Data, rows[i, 0], columns, (rows[i, 0] == "collection_data" ? new object[] { 1 } : new object[0]).Concat(new object[] { rows[i, k] }).ToArray());
+                }
+                Insert(SQLiteDBAccess.DiagnosisInstance, "collection_data_1min", "low_system_id,date_time", 1, "2021-02-11 23:59");
+                Insert(SQLiteDBAccess.DiagnosisInstance, "collection_data_1min", "low_system_id,date_time", 1, "2021-02-12 00:00");
+
+                var retention = new PeriodManagement { DateNow = new DateTime(2021, 4, 15, 10, 0, 0) };
+                Assert.True(retention.DataManagement());
+                Assert.True(retention.DiagnosisDataManagement());
+                for (int i = 0; i < rows.GetLength(0); i++)
+                {
+                    var left = Data.ExecuteQuery("SELECT date_time FROM " + rows[i, 0]).AsEnumerable().Select(r => r.Field<string>(0));
+                    Assert.Equal(new[] { rows[i, 2] }, left);
+                }
+                var detail = SQLiteDBAccess.DiagnosisInstance.ExecuteQuery("SELECT date_time FROM collection_data_1min").AsEnumerable().Select(r => r.Field<string>(0));
+                Assert.Equal(new[] { "2021-02-12 00:00" }, detail);
+            }
+            finally
+            {
+                settings.SavePeriodCycle = saved[0]; settings.SavePeriodDay = saved[1]; settings.SavePeriodMonth = saved[2]; settings.SavePeriodYear = saved[3];
+            }
+        }
     }
 }
