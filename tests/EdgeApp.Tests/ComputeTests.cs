@@ -57,18 +57,9 @@ namespace EdgeApp.Tests
             }
         }
 
-        [Fact]
-        public void ManualComputeFillsTimezoneFormulaAndSpecificConsumptionTables()
+        /// <summary>Manual compute over 00:15..01:00 of 2021-03-30 for the collected points the user selected, through the scheduler.</summary>
+        private static int RunManualCompute()
         {
-            CollectedQuarterHours();
-            Insert(Data, "collection_data_day", "low_system_id,date_time,value_0001,value_0002", 1, "2021-03-30", 100.0, 23.0);
-            var settings = SQLiteDBAccess.SettingInstance;
-            Insert(settings, "timezone_point_info", "point_id,point_name,point_type,point_value_lsid,point_value,timezone_point_lsid,timezone_point,timezone_type,decimal_point",
-                1, "product 1 energy", 8, 1, 1, 1, 3, 1, 2);
-            Insert(settings, "operation_point_info", "point_id,point_name,point_type,operation,decimal_point", 1, "formula", 0, "[001_0001]*2+[TIM_0001]", 2);
-            Insert(settings, "spcons_point_info", "point_id,point_name,energy_point_lsid,energy_point,production_point_lsid,production_point,decimal_point",
-                1, "per piece", 1002, 1, 1, 2, 3);
-
             var selected = new DataTable();
             selected.Columns.Add("low_system_id", typeof(long));
             selected.Columns.Add("point_id", typeof(long));
@@ -81,7 +72,38 @@ namespace EdgeApp.Tests
                 StartDateTime = new DateTime(2021, 3, 30, 0, 15, 0), EndDateTime = new DateTime(2021, 3, 30, 1, 0, 0), DetailData = selected
             });
             Assert.True(done.Task.Wait(60000));
-            Assert.Equal(0, done.Task.Result);
+            return done.Task.Result;
+        }
+
+        [Fact]
+        public void ManualComputeRollsBackEveryTableWhenAFormulaCannotBeComputed()
+        {
+            CollectedQuarterHours();
+            var settings = SQLiteDBAccess.SettingInstance;
+            Insert(settings, "timezone_point_info", "point_id,point_type,point_value_lsid,point_value,timezone_point_lsid,timezone_point,timezone_type",
+                1, 8, 1, 1, 1, 3, 1);
+            // point 300 has no column: the formula step fails after the timezone steps wrote their rows
+            Insert(settings, "operation_point_info", "point_id,point_type,operation,decimal_point", 1, 0, "[001_0300]+[001_0001]", 2);
+            Assert.Equal(-1, RunManualCompute());
+            foreach (string table in new[] { "timezone_data", "timezone_data_day", "operation_data" })
+            {
+                Assert.Equal(0L, Data.ExecuteQuery("SELECT COUNT(*) AS n FROM " + table).Rows[0].Field<long>("n"));
+            }
+        }
+
+        [Fact]
+        public void ManualComputeFillsTimezoneFormulaAndSpecificConsumptionTables()
+        {
+            CollectedQuarterHours();
+            Insert(Data, "collection_data_day", "low_system_id,date_time,value_0001,value_0002", 1, "2021-03-30", 100.0, 23.0);
+            var settings = SQLiteDBAccess.SettingInstance;
+            Insert(settings, "timezone_point_info", "point_id,point_name,point_type,point_value_lsid,point_value,timezone_point_lsid,timezone_point,timezone_type,decimal_point",
+                1, "product 1 energy", 8, 1, 1, 1, 3, 1, 2);
+            Insert(settings, "operation_point_info", "point_id,point_name,point_type,operation,decimal_point", 1, "formula", 0, "[001_0001]*2+[TIM_0001]", 2);
+            Insert(settings, "spcons_point_info", "point_id,point_name,energy_point_lsid,energy_point,production_point_lsid,production_point,decimal_point",
+                1, "per piece", 1002, 1, 1, 2, 3);
+
+            Assert.Equal(0, RunManualCompute());
 
             // the product-1 energy: NULL while product 2 runs; summed per day, month and year
             Assert.Equal(new double?[] { 10, 20, null, 40 }, new[] { "00:15", "00:30", "00:45", "01:00" }.Select(m => Value("timezone_data", "2021-03-30 " + m)));
