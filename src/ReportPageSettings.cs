@@ -161,7 +161,7 @@ namespace EdgeApp
 
         private void treeListPoint_MouseDown(object sender, MouseEventArgs e)
         {
-            _dragNode = e.Button == MouseButtons.Left ? treeListPoint.FocusedNode : null;
+            _dragNode = e.Button == MouseButtons.Left ? treeListPoint.CalcHitInfo(e.Location).Node : null;
             _dragStart = e.Location;
         }
 
