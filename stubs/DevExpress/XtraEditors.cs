@@ -23,7 +23,7 @@ namespace DevExpress.XtraEditors
 
     public class EditorButtonImageOptions : ImageOptions { }
     public class SimpleButtonImageOptions : ImageOptions { }
-    public class LabelControlImageOptions : ImageOptions { }
+    public class LabelControlImageOptions : ImageOptions { public ContentAlignment Alignment { get; set; } = ContentAlignment.MiddleCenter; }
 
 
 
@@ -250,17 +250,14 @@ namespace DevExpress.XtraEditors
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; }
         public GroupStyle GroupStyle { get; set; }
-        public bool ShowCaption { get { return showCaption; } set { showCaption = value; Invalidate(); } }
+        public bool ShowCaption { get { return showCaption; } set { showCaption = value; base.Text = value ? caption : ""; } }
         bool showCaption = true;
+        string caption = "";
         public BorderStyles BorderStyle { get; set; }
-        public override string Text { get { return base.Text; } set { base.Text = value; } }
+        // The caption is kept here; the group box shows it only while ShowCaption is on.
+        public override string Text { get { return caption; } set { caption = value ?? ""; base.Text = showCaption ? caption : ""; } }
         public void BeginInit() { }
         public void EndInit() { }
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            if (!showCaption) { var t = base.Text; base.Text = ""; base.OnPaint(e); base.Text = t; return; }
-            base.OnPaint(e);
-        }
     }
 
     /// <summary>One side of a split container: a panel with a caption and a minimum size.</summary>
@@ -358,8 +355,20 @@ namespace DevExpress.XtraEditors
     /// <summary>A list box whose items carry an image beside their description.</summary>
     public class ImageListBoxControl : BaseListBoxControl
     {
-        public ImageListBoxControl() { DrawMode = DrawMode.OwnerDrawFixed; ItemHeight = 20; }
+        public ImageListBoxControl() { DrawMode = DrawMode.OwnerDrawFixed; ItemHeight = 20; Items = new ImageListBoxItemCollection(base.Items); }
         public object ImageList { get; set; }
+        public new ImageListBoxItemCollection Items { get; }
+
+        /// <summary>The list box's items seen as image items.</summary>
+        public class ImageListBoxItemCollection
+        {
+            readonly ObjectCollection items;
+            internal ImageListBoxItemCollection(ObjectCollection items) { this.items = items; }
+            public ImageListBoxItem this[int index] => (ImageListBoxItem)items[index];
+            public int Count => items.Count;
+            public void AddRange(ImageListBoxItem[] range) => items.AddRange(range);
+            public void Remove(ImageListBoxItem item) => items.Remove(item);
+        }
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             e.DrawBackground();

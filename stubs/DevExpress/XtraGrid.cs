@@ -21,8 +21,6 @@ namespace DevExpress.XtraGrid
     {
         public string Name { get; set; }
         public GridColumn Column { get; set; }
-        public GridColumn ColumnApplyTo { get; set; }
-        public bool ApplyToRow { get; set; }
         public object Rule { get; set; }
     }
 
@@ -36,9 +34,9 @@ namespace DevExpress.XtraGrid
         public bool Visible { get; set; }
     }
 
-    public partial class GridControl : UserControl
+    public partial class GridControl : UserControl, System.ComponentModel.ISupportInitialize
     {
-        public const int InvalidRowHandle = int.MinValue;
+        internal const int InvalidRowHandle = int.MinValue;
         internal readonly GridDisplay Display;
         object dataSource;
         string dataMember = "";
@@ -80,18 +78,17 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        public BaseView FocusedView { get { return mainView; } set { MainView = value; } }
-        public BaseView DefaultView => mainView;
         public ViewCollection ViewCollection { get; } = new ViewCollection();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
-        public bool UseEmbeddedNavigator { get; set; }
         public object MenuManager { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel => lookAndFeel ?? (lookAndFeel = new DevExpress.LookAndFeel.UserLookAndFeel(this));
         DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel;
-        public bool IsUpdateLocked => updateCount > 0;
+        internal bool IsUpdateLocked => updateCount > 0;
 
         public void BeginUpdate() { updateCount++; }
+        public void BeginInit() => BeginUpdate();
+        public void EndInit() => EndUpdate();
         public void EndUpdate() { if (updateCount > 0 && --updateCount == 0) RefreshDataSource(); }
         public void RefreshDataSource() { mainView?.RefreshData(); }
         public void ForceInitialize() { mainView?.RefreshData(); }
@@ -109,6 +106,7 @@ namespace DevExpress.XtraGrid
         readonly GridControl owner;
         internal bool Syncing;
         internal readonly CellEditorHost Editors;
+        bool pressHandled;
 
         internal GridDisplay(GridControl owner)
         {
@@ -199,6 +197,7 @@ namespace DevExpress.XtraGrid
         protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e)
         {
             base.OnCellMouseClick(e);
+            if (pressHandled) return;
             if (e.Button == MouseButtons.Left && e.RowIndex >= 0 && View != null && e.ColumnIndex >= 0)
             {
                 if (Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) View.ToggleCheck(e.RowIndex, Col(e.ColumnIndex));
@@ -231,6 +230,7 @@ namespace DevExpress.XtraGrid
             var dx = new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
             View?.RaiseMouse(0, dx);
             owner.RaiseMouseDown(dx);
+            pressHandled = dx.Handled;
             if (dx.Handled) return;
             base.OnMouseDown(e);
             if (e.Button == MouseButtons.Right && View != null)
