@@ -27,7 +27,7 @@ namespace EdgeApp
         private ReportSetting.ReportPage _page;
         private readonly PointTreeModel _pointTreeModel = new PointTreeModel();
         private readonly GroupTreeModel _groupTreeModel = new GroupTreeModel();
-        private TreeListNode _dragNode;
+        private bool _dragReady;
         private Point _dragStart;
 
         private LabelControl labelControlTitle;
@@ -161,21 +161,22 @@ namespace EdgeApp
 
         private void treeListPoint_MouseDown(object sender, MouseEventArgs e)
         {
-            _dragNode = e.Button == MouseButtons.Left ? treeListPoint.CalcHitInfo(e.Location).Node : null;
+            _dragReady = e.Button == MouseButtons.Left;
             _dragStart = e.Location;
         }
 
         private void treeListPoint_MouseMove(object sender, MouseEventArgs e)
         {
-            if (_dragNode == null || e.Button != MouseButtons.Left)
+            if (!_dragReady || e.Button != MouseButtons.Left)
             {
                 return;
             }
             var dragRect = new Rectangle(_dragStart.X - SystemInformation.DragSize.Width / 2, _dragStart.Y - SystemInformation.DragSize.Height / 2, SystemInformation.DragSize.Width, SystemInformation.DragSize.Height);
             if (!dragRect.Contains(e.Location))
             {
-                var points = NodePoints(_dragNode);
-                _dragNode = null;
+                // 押した行はマウスダウン後にフォーカスされている
+                var points = NodePoints(treeListPoint.FocusedNode);
+                _dragReady = false;
                 if (points.Length > 0)
                 {
                     treeListPoint.DoDragDrop(points, DragDropEffects.Copy);
