@@ -730,9 +730,18 @@ namespace EdgeApp.Common
         /// <returns>true:Excelあり、false:Excelなし</returns>
         public static bool CheckExcelInstalled()
         {
-            if (Type.GetTypeFromProgID("Excel.Application") != null)
+            try
             {
-                return true;
+                if (Type.GetTypeFromProgID("Excel.Application") != null)
+                {
+                    return true;
+                }
+            }
+            catch (NotImplementedException)
+            {
+                // ProgID の登録簿がない環境（Mono）では CreateObject で探す
+                try { return Microsoft.VisualBasic.Interaction.CreateObject("Excel.Application") != null; }
+                catch (Exception) { }
             }
             return false;
         }
