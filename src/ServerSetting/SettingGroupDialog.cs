@@ -50,7 +50,7 @@ namespace EdgeApp.ServerSetting
             this.ShowInTaskbar = false;
             this.MinimizeBox = false;
 
-            hintLabel = new LabelControl { Dock = DockStyle.Top, AutoSize = false, Height = 40, Padding = new Padding(8),
+            hintLabel = new LabelControl { Dock = DockStyle.Top, AutoSize = false, Height = 52, Padding = new Padding(8),
                 Text = Constant.SETTING_GROUP_HINT_LABEL + Environment.NewLine
                     + string.Format(Constant.SETTING_GROUP_MSG_MAX_RECORDS_REF, SettingGroupModel.GROUP_MAX_RECORDS, SettingGroupModel.IN_GROUP_MAX_RECORDS, SettingGroupModel.TREE_NODE_MAX_LEVEL) };
 
