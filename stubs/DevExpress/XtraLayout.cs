@@ -162,6 +162,8 @@ namespace DevExpress.XtraLayout
         public void EndInit()
         {
             init = false; design = Size;
+            // the layout places its controls itself: their anchors would stretch them when the control is resized
+            foreach (Control c in Controls) if (c.Dock == DockStyle.None) c.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             foreach (Control c in Controls) if (c.Dock == DockStyle.None && !bounds.ContainsKey(c)) bounds[c] = c.Bounds;
             Relayout();
         }
