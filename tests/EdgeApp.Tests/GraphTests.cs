@@ -1,0 +1,165 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using DevExpress.XtraCharts;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTab;
+using EdgeApp.Main;
+using Xunit;
+using Xunit.Abstractions;
+
+namespace EdgeApp.Tests
+{
+    /// <summary>The graph screen (navigation "graph") on collected data written here: tiles, saved graphs, periods, points.</summary>
+    public class GraphTests : IDisposable
+    {
+        private readonly TempHome _home = new TempHome();
+        private readonly ITestOutputHelper _out;
+        private readonly MainForm _main = new MainForm();
+        private Graph _graph;
+
+        public GraphTests(ITestOutputHelper output)
+        {
+            _out = output;
+            Assert.True(SQLiteDBAccess.Instance.DBConnect(_home.CopyTemplate("EcoAdviser")));
+            Assert.True(SQLiteDBAccess.SettingInstance.DBConnect(_home.CopyTemplate("EcoAdviserSettings")));
+            Assert.True(SQLiteDBAccess.DiagnosisInstance.DBConnect(_home.CopyTemplate("EcoAdviserDiagnosis")));
+            Assert.True(SQLiteDBAccess.DiagnosisSettingInstance.DBConnect(_home.CopyTemplate("EcoAdviserDiagnosisSettings")));
+            var set = SQLiteDBAccess.SettingInstance;
+            set.ExecuteNonQuery("INSERT INTO system_info(low_system_id, low_system_name, low_system_type, acquisition) VALUES (?,?,?,?)", 1, "Line A", "csv", 1);
+            foreach (var p in new[] { (1, "Power A", 0), (2, "Power B", 0), (3, "Gas C", 1) })
+            {
+                set.ExecuteNonQuery("INSERT INTO point_info(low_system_id, point_id, point_name, point_unit, point_type, decimal_point) VALUES (1,?,?,?,?,1)", p.Item1, p.Item2, "kWh", p.Item3);
+            }
+            const string insert = "INSERT INTO {0}(low_system_id, date_time, value_0001, value_0002, value_0003) VALUES (1,?,?,?,?)";
+            var db = SQLiteDBAccess.Instance;
+            for (int d = 1; d <= 31; d++) db.ExecuteNonQuery(string.Format(insert, "collection_data_day"), $"2021-03-{d:D2}", d, 2 * d, 100);
+            for (int h = 0; h < 24; h++) db.ExecuteNonQuery(string.Format(insert, "collection_data"), $"2021-03-30 {h:D2}:00", h, 1, 2);
+            Scheduler.Instance.Run();
+            _graph = new Graph();
+            _main.Controls.Add(_graph);
+        }
+
+        public void Dispose()
+        {
+            _graph.Dispose();
+            _main.Dispose();
+            Scheduler.Instance.Init();
+            foreach (var db in new[] { SQLiteDBAccess.Instance, SQLiteDBAccess.SettingInstance, SQLiteDBAccess.DiagnosisInstance, SQLiteDBAccess.DiagnosisSettingInstance })
+            {
+                db.DBDisconnect();
+            }
+            _home.Dispose();
+        }
+
+        private static T Pump<T>(Task<T> task)
+        {
+            var end = DateTime.Now.AddSeconds(30);
+            while (!task.IsCompleted && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(5); }
+            return task.Result;
+        }
+
+        private static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        private object Call(string name, params object[] args)
+        {
+            return typeof(Graph).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(_graph, args);
+        }
+
+        /// <summary>Runs the action on the first open form of type T as soon as it shows (a user answering a dialog).</summary>
+        private static System.Windows.Forms.Timer Answer<T>(Action<T> action) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (form == null || !form.Visible) return;
+                timer.Dispose();
+                action(form);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static void PumpUntil(Func<bool> done)
+        {
+            var end = DateTime.Now.AddSeconds(30);
+            while (!done() && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(5); }
+            Assert.True(done());
+        }
+
+        private List<PanelControl> Panels => (List<PanelControl>)Field(_graph, "_panelList");
+
+        /// <summary>New button: the wizard is answered through its view model as its three pages set it (type, axes, interval, first period, points), then a tile is made.</summary>
+        private EDGChart NewGraph(PanelData.GraphType type, PanelData.Axis axisX, PanelData.Axis axisY, int interval, DateTime from, DateTime to, params int[] points)
+        {
+            int count = Panels.Count;
+            Answer<CreateNewItemForm>(form =>
+            {
+                var vm = (CreateNewItemFormViewModel)Field(form, "_viewModel");
+                vm.ChangeGraphType(type);
+                vm.ChangeAxisX(axisX);
+                vm.ChangeAxisY(axisY);
+                vm.ChangeInterval(interval);
+                vm.ChangeDateFirst(from, to);
+                foreach (int id in points)
+                {
+                    var point = new PanelData.PointData(1, id) { Check = true, Axis = 1 };
+                    point.Graph = type != PanelData.GraphType.TIME_SERIES ? type : point.Type == (int)PanelData.PointType.MEAS_DATA ? PanelData.GraphType.BAR : PanelData.GraphType.LINE;
+                    vm.GraphData.PointList.Add(point);
+                }
+                form.DialogResult = DialogResult.OK;
+            });
+            Call("newButton_ItemClick", null, null);
+            PumpUntil(() => Panels.Count == count + 1);
+            return Chart(Panels.Last());
+        }
+
+        private static EDGChart Chart(PanelControl panel)
+        {
+            return panel.Controls.OfType<XtraTabControl>().Single().TabPages[0].Controls.OfType<EDGChart>().Single();
+        }
+
+        /// <summary>Each series as "name:value,value,…" (argument=value where the argument is a number).</summary>
+        private static string Values(EDGChart chart)
+        {
+            return string.Join(" | ", chart.Series.Cast<Series>().Select(s => s.Name + ":" + string.Join(",", s.Points.Cast<SeriesPoint>()
+                .Select(p => (p.Argument != null && double.TryParse(p.Argument, out _) ? p.Argument + "=" : "") + string.Join("/", p.Values)))));
+        }
+
+        private static string Days(Func<int, object> value) => string.Join(",", Enumerable.Range(1, 31).Select(value));
+
+        public static IEnumerable<object[]> Graphs => new[]
+        {
+            // Point 1 (a line) day by day and point 3 (a bar, the measured-data type) side by side.
+            new object[] { PanelData.GraphType.TIME_SERIES, 1, new[] { 1, 3 }, "Power A[kWh]:" + Days(d => d) + " | Gas C[kWh]:" + Days(d => 100) },
+            // A measured-data point is summed over the period, another takes the value at the start.
+            new object[] { PanelData.GraphType.PIE, 1, new[] { 1, 3 }, "データ値:1,3100" },
+            new object[] { PanelData.GraphType.SCATTER, 1, new[] { 1, 2 }, "Scattered:" + Days(d => d + "=" + 2 * d) + " | Approximated:1=2,31=62" },
+            // 24 hourly values 0..23 of point 1 in ten classes.
+            new object[] { PanelData.GraphType.HISTOGRAM, 0, new[] { 1 }, "Power A[kWh]:2,2,2,2,2,2,2,2,2,6" },
+        };
+
+        [Theory]
+        [MemberData(nameof(Graphs))]
+        public void EachGraphTypeShowsTheCollectedValues(PanelData.GraphType type, int interval, int[] points, string expected)
+        {
+            bool hour = interval == 0;
+            var axis = type == PanelData.GraphType.TIME_SERIES ? PanelData.Axis.COMP_POINT : PanelData.Axis.ITEM;
+            EDGChart chart = NewGraph(type, PanelData.Axis.ITEM, axis, interval, new DateTime(2021, 3, hour ? 30 : 1), new DateTime(2021, 3, 31), points);
+            Assert.Equal(expected, Values(chart));
+            if (type == PanelData.GraphType.TIME_SERIES)
+            {
+                Assert.Equal(new[] { ViewType.Line, ViewType.Bar }, chart.Series.Cast<Series>().Select(s => s.View is LineSeriesView ? ViewType.Line : ViewType.Bar).ToArray());
+            }
+        }
+    }
+}
