@@ -161,5 +161,93 @@ namespace EdgeApp.Tests
                 Assert.Equal(new[] { ViewType.Line, ViewType.Bar }, chart.Series.Cast<Series>().Select(s => s.View is LineSeriesView ? ViewType.Line : ViewType.Bar).ToArray());
             }
         }
+
+        /// <summary>Answers every message box that shows until disposed, keeping their texts.</summary>
+        private sealed class MessageBoxes : IDisposable
+        {
+            public readonly List<string> Texts = new List<string>();
+            private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 50 };
+
+            public MessageBoxes()
+            {
+                _timer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                    {
+                        Texts.Add((string)Field(box, "msgbox_text"));
+                        box.DialogResult = DialogResult.Yes;
+                    }
+                };
+                _timer.Start();
+            }
+
+            public void Dispose() => _timer.Dispose();
+        }
+
+        private PanelData Selected => (PanelData)Field(_graph, "_selectedGraphData");
+
+        /// <summary>A graph-list dialog (open, save as or delete) answered by picking slot rows and OK.</summary>
+        private void ListDialog(string button, params int[] rows)
+        {
+            Answer<GraphPanelListDialog>(dialog =>
+            {
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)Field(dialog, "graphPanelListGridView");
+                view.FocusedRowHandle = rows[0];
+                foreach (int row in rows) view.SelectRow(row);
+                ((Button)Field(dialog, "okButton")).PerformClick();
+                if (dialog.Visible) dialog.Close();
+            });
+            Call(button, null, null);
+        }
+
+        private static int SavedCount(int slot) => Convert.ToInt32(SQLiteDBAccess.SettingInstance.ExecuteQuery("SELECT COUNT(*) AS c FROM panel_data WHERE id = ?", slot).Rows[0]["c"]);
+
+        [Fact]
+        public void ASavedGraphReopensWithItsPointsPeriodsAndAppearanceAndADeletedOneIsGone()
+        {
+            NewGraph(PanelData.GraphType.TIME_SERIES, PanelData.Axis.ITEM, PanelData.Axis.COMP_POINT, 1, new DateTime(2021, 3, 1), new DateTime(2021, 3, 31), 1, 3);
+            Call("menuButtonClick", null, EventArgs.Empty);   // the tile's menu button
+            ((DevExpress.XtraBars.BarCheckItem)Field(_graph, "legendPositionLeftCheckItem")).Checked = true;
+            ((DevExpress.XtraBars.BarCheckItem)Field(_graph, "showPanelTitleCheckItem")).Checked = false;
+            ((DevExpress.XtraBars.PopupMenu)Field(_graph, "graphPanelPopupMenu")).HidePopup();
+            Selected.ColorPaletteName = "Blue";
+            Selected.PointList[1].Axis = 2;
+
+            // Save as slot 3: an empty name is refused, then a name is taken.
+            using (var boxes = new MessageBoxes())
+            {
+                int tries = 0;
+                var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<NameInputDialog>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null || boxes.Texts.Count < tries) return;
+                    ((TextEdit)Field(dialog, "nameTextEdit")).Text = tries++ == 0 ? " " : "Kept graph";
+                    dialog.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.None).PerformClick();
+                    if (tries == 2) timer.Dispose();
+                };
+                timer.Start();
+                ListDialog("saveAsButton_ItemClick", 2);
+                Assert.Equal(new[] { Common.Constant.GRAPH_MSG_EMPTY_PANELTITLE }, boxes.Texts);
+            }
+            Assert.Equal(1, SavedCount(3));
+            Assert.Equal(3, Selected.PanelId);
+
+            ListDialog("openButton_ItemClick", 2);
+            PumpUntil(() => Panels.Count == 2);
+            PanelData opened = (PanelData)Panels[1].Tag;
+            Assert.Equal("Kept graph", opened.PanelName);
+            Assert.Equal(new[] { "1:1:LINE:1", "1:3:BAR:2" }, opened.PointList.Select(p => $"{p.ParentId}:{p.Id}:{p.Graph}:{p.Axis}").ToArray());
+            Assert.Equal((new DateTime(2021, 3, 1), new DateTime(2021, 3, 31), true, false), (opened.FromDate1, opened.ToDate1, opened.ExistDate1, opened.ExistDate2));
+            Assert.Equal((PanelData.LegendPosition.LEFT, false, "Blue", PanelData.Interval.DAY), (opened.Legend, opened.GraphTitleVisible, opened.ColorPaletteName, opened.DisplayInterval));
+            Assert.Equal("Power A[kWh]:" + Days(d => d) + " | Gas C[kWh]:" + Days(d => 100), Values(Chart(Panels[1])));
+
+            using (var boxes = new MessageBoxes())
+            {
+                ListDialog("deleteButton_ItemClick", 2);
+            }
+            Assert.Equal(0, SavedCount(3));
+            Assert.Equal(0, SQLiteDBAccess.SettingInstance.ExecuteQuery("SELECT * FROM panel_point WHERE panel_data_id = 3").Rows.Count);
+        }
     }
 }
