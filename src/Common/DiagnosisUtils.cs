@@ -527,7 +527,9 @@ namespace EdgeApp.Common
             StringBuilder whereParam = new StringBuilder();
             foreach (DataRow data in dt.Rows)
             {
-                if (data.Field<Nullable<double>>(pointIndex).HasValue)
+                // INTEGER columns (util_on_time) come back as long, so the value is converted rather than cast
+                double? value = data.IsNull(pointIndex) ? (double?)null : Convert.ToDouble(data[pointIndex]);
+                if (value.HasValue)
                 {
                     if (whereParam.Length > 0)
                     {
@@ -542,7 +544,7 @@ namespace EdgeApp.Common
 
                     // The value is written into the expression text by the current culture's
                     // double formatting, so a comma decimal separator would break Compute.
-                    whereParam.Append(data.Field<Nullable<double>>(pointIndex));
+                    whereParam.Append(value);
                 }
             }
 

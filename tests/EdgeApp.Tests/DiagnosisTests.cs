@@ -65,8 +65,8 @@ namespace EdgeApp.Tests
         [Fact]
         public void ExtractionOverDaysOfMinuteDataFillsTheLossTablesAndTheRanking()
         {
-            MakeLine(14);
-            Assert.True(RunExtract(14));
+            MakeLine(35);
+            Assert.True(RunExtract(35));
             foreach (var table in new[] { "el_startup_data", "el_shutdown_data", "el_day_data", "el_day_cause_data", "energyloss_data_day", "attention_line_data" })
                 Assert.True(Count(Diag, table) > 0, table);
             Assert.Equal("3", Diag.ExecuteQueryForString("SELECT DISTINCT state_001 FROM energyloss_status_data"));
