@@ -879,7 +879,8 @@ namespace EdgeApp.Diagnosis
             dashboardRegisterButton.Enabled = false;
             AppUtils.ShowWaitPanel(this, "Loading...");
             // This is the height at load time. displayButton_Click grows the form relative to it.
-            formHeight = DiagnosisForEnergyLossFactor.ActiveForm.Height;
+            // While a dialog loads no form may be active yet; then its own height is taken.
+            formHeight = (DiagnosisForEnergyLossFactor.ActiveForm ?? this).Height;
             int resultRow = 0;
             // A table that is already filled means the results were passed in, so only focus and
             // graphs need setting up.
@@ -888,8 +889,8 @@ namespace EdgeApp.Diagnosis
                 // While isInit is true, the focus handler builds the graph on a background task
                 // instead of inline.
                 this.isInit = true;
-
-                
+                // 損失改善策グリッドへ結果を表示（初回は上位5件）
+                SetDataEnergyLossFactor(true);
                 if (!IsFindBeforeSelRow(ref resultRow))
                 {
                     energyLossGridView_FocusedRowChanged(this.energyLossGridView, new FocusedRowChangedEventArgs(resultRow, resultRow));
