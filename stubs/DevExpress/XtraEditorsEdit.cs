@@ -311,7 +311,8 @@ namespace DevExpress.XtraEditors
         void BuildButtons()
         {
             if (buttonPanel == null) return;
-            bool hideText = Properties.TextEditStyle == TextEditStyles.HideTextEditor;
+            // a combo box shows its choice and draws its own arrow: only a text box gives way to the buttons
+            bool hideText = Properties.TextEditStyle == TextEditStyles.HideTextEditor && !(InnerControl is ComboBox);
             bool same = shownButtons.Count == Properties.Buttons.Count;
             for (int i = 0; same && i < shownButtons.Count; i++) same = ReferenceEquals(shownButtons[i], Properties.Buttons[i]);
             buttonPanel.SuspendLayout();

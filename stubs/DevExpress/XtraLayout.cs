@@ -1,6 +1,6 @@
 // Stand-in for DevExpress (not available here): the layout control. It hosts its controls where the designer
 // placed them, scales them with its own size, shows the items' and groups' captions as labels, and hides the
-// control of an item (or group) whose Visibility is Never.
+// control of an item (or group) whose Visibility is Never (a neighbour in the same column takes its height).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -246,6 +246,20 @@ namespace DevExpress.XtraLayout
             return label;
         }
 
+        /// <summary>A shown tall item takes the height of a hidden item of the same column just above or below it in its group.</summary>
+        Rectangle Stretched(Control c, Rectangle r)
+        {
+            var li = Items.OfType<LayoutControlItem>().FirstOrDefault(i => i.Control == c);
+            if (r.Height <= 60 || li?.Parent == null || !li.Shown) return r;
+            foreach (var h in li.Parent.Items.OfType<LayoutControlItem>())
+            {
+                if (h == li || h.Shown || h.Control == null || h.X != li.X || h.Width != li.Width) continue;
+                if (h.Y == li.Y + li.Height) r.Height += h.Height;
+                else if (h.Y + h.Height == li.Y) { r.Y -= h.Height; r.Height += h.Height; }
+            }
+            return r;
+        }
+
         /// <summary>Scales the designer's places with the control's size (heights only for tall controls).</summary>
         protected override void OnLayout(LayoutEventArgs e)
         {
@@ -260,7 +274,7 @@ namespace DevExpress.XtraLayout
                 if (c.Parent != this || c.Dock != DockStyle.None) continue;
                 // a control the program moved or sized itself keeps that place (taken back to the design scale)
                 if (applied.TryGetValue(c, out var last) && last != c.Bounds) bounds[c] = Unscaled(c);
-                var r = bounds[c];
+                var r = Stretched(c, bounds[c]);
                 int h = r.Height > 60 ? (int)(r.Height * sy) : r.Height;
                 c.Bounds = new Rectangle((int)(r.X * sx), (int)(r.Y * sy), c is Label ? r.Width : (int)(r.Width * sx), h);
                 applied[c] = c.Bounds;
