@@ -612,7 +612,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public void MakeRowVisible(int rowHandle) { TopRowIndex = rowHandle; }
-        public void BestFitColumns() { Display?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells); }
+        bool bestFitPending;
+        // 更新中に呼ばれたときは、行が表示に入ってから幅を合わせる
+        public void BestFitColumns() { if (IsUpdateLocked || (GridControl?.IsUpdateLocked ?? false)) bestFitPending = true; else Display?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells); }
         internal override void LayoutChanged() { if (!IsUpdateLocked && !(GridControl?.IsUpdateLocked ?? false)) SyncDisplay(); }
         internal override void RefreshRow(int rowHandle) { var d = Display; if (d != null && rowHandle >= 0 && rowHandle < d.RowCount) d.InvalidateRow(rowHandle); }
 
@@ -695,6 +697,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 d.Invalidate();
             }
             finally { d.Syncing = false; }
+            if (bestFitPending) { bestFitPending = false; d.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells); }
             SyncFocus();
             SyncSelection();
         }
