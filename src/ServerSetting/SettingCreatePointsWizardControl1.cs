@@ -199,6 +199,9 @@ namespace EdgeApp.ServerSetting
         private void SettingCreatePointsWizardControl1_Load(object sender, EventArgs e)
 #pragma warning restore IDE0060 // 未使用のパラメーターを削除します
         {
+            // デマンド監視の需要地点テンプレート(point_info_dm)を初回のみ登録する
+            createDemandTable();
+
             // 低位システム/ポイント定義変更の場合はデータをロードする
             switch (_viewModel.LaunchingFormStatus)
             {
