@@ -121,7 +121,9 @@ namespace EdgeApp.ServerSetting
         /// </summary>
         internal async Task<bool> LoadData()
         {
-            bool pointLoaded = await _pointTreeModel.LoadPointList(false, false);
+            // 計測点なし（ダミー行）は読込エラーとしない
+            bool pointLoaded = await _pointTreeModel.LoadPointList(false, false)
+                || _pointTreeModel.DataSource.Rows[0]["DISPNAME"] as string != Constant.ERRMSG_GETDATA;
             pointTreeList.DataSource = _pointTreeModel.DataSource;
             ShowOnlyColumn(pointTreeList, "DISPNAME");
 
