@@ -691,7 +691,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                 d.DefaultCellStyle.SelectionForeColor = plain ? d.DefaultCellStyle.ForeColor : SystemColors.HighlightText;
                 d.AllowUserToResizeColumns = OptionsCustomization.AllowColumnResizing;
                 d.AllowUserToOrderColumns = false;
-                if (d.RowCount != RowCount) d.RowCount = RowCount;
+                // 列の無い表示には行を置けない
+                int rowCount = d.Columns.Count == 0 ? 0 : RowCount;
+                if (d.RowCount != rowCount) d.RowCount = rowCount;
                 d.Invalidate();
             }
             finally { d.Syncing = false; }

@@ -91,7 +91,7 @@ namespace EdgeApp.Tests
 
         private static void PumpUntil(Func<bool> done)
         {
-            var end = DateTime.Now.AddSeconds(30);
+            var end = DateTime.Now.AddSeconds(10);
             while (!done() && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(5); }
             Assert.True(done());
         }
@@ -248,6 +248,34 @@ namespace EdgeApp.Tests
             }
             Assert.Equal(0, SavedCount(3));
             Assert.Equal(0, SQLiteDBAccess.SettingInstance.ExecuteQuery("SELECT * FROM panel_point WHERE panel_data_id = 3").Rows.Count);
+        }
+
+        private static string FirstValues(EDGChart chart, int n) => string.Join(",", chart.Series[0].Points.Cast<SeriesPoint>().Take(n).Select(p => p.Values[0]));
+
+        [Fact]
+        public void TheDisplayPeriodIsClampedToAYearOfDaysAndTheTileReloads()
+        {
+            EDGChart chart = NewGraph(PanelData.GraphType.TIME_SERIES, PanelData.Axis.ITEM, PanelData.Axis.COMP_POINT, 1, new DateTime(2021, 3, 1), new DateTime(2021, 3, 31), 1);
+            var fromEdit = (DevExpress.XtraBars.BarEditItem)Field(_graph, "fromDateEdit");
+            var toEdit = (DevExpress.XtraBars.BarEditItem)Field(_graph, "toDateEdit");
+
+            toEdit.EditValue = new DateTime(2022, 6, 1);        // the start follows to 364 days before
+            Assert.Equal((new DateTime(2021, 6, 2), new DateTime(2022, 6, 1)), (Selected.FromDate1, Selected.ToDate1));
+            Assert.Equal(new DateTime(2021, 6, 2), fromEdit.EditValue);
+
+            fromEdit.EditValue = new DateTime(2021, 3, 10);    // the end is pulled to 364 days after
+            Assert.Equal((new DateTime(2021, 3, 10), new DateTime(2022, 3, 9)), (Selected.FromDate1, Selected.ToDate1));
+            PumpUntil(() => FirstValues(chart, 2) == "10,11");
+        }
+
+        [Fact]
+        public void APointDeletedFromTheSettingsDropsOutOfTheGraph()
+        {
+            EDGChart chart = NewGraph(PanelData.GraphType.TIME_SERIES, PanelData.Axis.ITEM, PanelData.Axis.COMP_POINT, 1, new DateTime(2021, 3, 1), new DateTime(2021, 3, 31), 1, 3);
+            Assert.NotEqual(IntPtr.Zero, _graph.Handle);   // the settings observer reaches the screen through BeginInvoke
+            SQLiteDBAccess.SettingInstance.ExecuteNonQuery("DELETE FROM point_info WHERE low_system_id = ? AND point_id = ?", 1, 3);
+            PumpUntil(() => Selected.PointList.Count == 1 && chart.Series.Count == 1);
+            Assert.Equal("Power A[kWh]:" + Days(d => d), Values(chart));
         }
     }
 }
