@@ -277,5 +277,44 @@ namespace EdgeApp.Tests
             PumpUntil(() => Selected.PointList.Count == 1 && chart.Series.Count == 1);
             Assert.Equal("Power A[kWh]:" + Days(d => d), Values(chart));
         }
+
+        private static void Click(Control page, string handler, object sender = null, EventArgs e = null)
+        {
+            page.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new[] { sender, e ?? EventArgs.Empty });
+        }
+
+        [Fact]
+        public void TheWizardRefusesNoPointAndTooManyPointsAndSaveAsRefusesAGraphWithoutPoints()
+        {
+            using (var boxes = new MessageBoxes())
+            {
+                Answer<CreateNewItemForm>(form =>
+                {
+                    var first = form.Controls.OfType<CreateNewItemControlFirst>().Single();
+                    ((DevExpress.XtraEditors.RadioGroup)Field(first, "typeRadioGroup")).SelectedIndex = 5;    // histogram: one point
+                    Click(first, "simpleButtonNext_Click");
+                    Click(form.Controls.OfType<CreateNewItemControlSecond>().Single(), "simpleButtonNext_Click");
+                    var third = form.Controls.OfType<CreateNewItemControlThird>().Single();
+                    var tree = (DevExpress.XtraTreeList.TreeList)Field(third, "measurePointTreeList");
+                    var target = Field(third, "targetPointTreeList");
+                    PumpUntil(() => tree.Nodes.Count == 1 && tree.Nodes[0].Nodes.Count == 3);
+                    Click(third, "okButton_Click");
+                    tree.Selection.AddRange(new[] { tree.Nodes[0].Nodes[0], tree.Nodes[0].Nodes[1] });
+                    var drop = new DragEventArgs(null, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
+                    Click(third, "targetPointTreeList_DragDrop", target, drop);
+                    tree.Selection.RemoveAt(1);
+                    Click(third, "targetPointTreeList_DragDrop", target, drop);
+                    Click(third, "okButton_Click");
+                });
+                Call("newButton_ItemClick", null, null);
+                PumpUntil(() => Panels.Count == 1);
+                Assert.Equal(new[] { (PanelData.GraphType.HISTOGRAM, 1) }, Selected.PointList.Select(p => (p.Graph, p.Id)).ToArray());
+
+                Selected.PointList.Clear();
+                Call("saveAsButton_ItemClick", null, null);
+                PumpUntil(() => boxes.Texts.Count == 3);
+                Assert.Equal(new[] { Common.Constant.GRAPH_CREATE_MSG_EMPTY_POINT, string.Format(Common.Constant.GRAPH_CREATE_MSG_MAX_POINT, 1), Common.Constant.GRAPH_MSG_ERROR_NOTHING_POINT }, boxes.Texts);
+            }
+        }
     }
 }
