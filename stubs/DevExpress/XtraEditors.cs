@@ -335,8 +335,9 @@ namespace DevExpress.XtraEditors
             Panel1.Controls.AddRange(b.ToArray()); Panel2.Controls.AddRange(a.ToArray());
             var t = Panel1.Text; Panel1.Text = Panel2.Text; Panel2.Text = t;
         }
-        void ISupportInitialize.BeginInit() { }
-        void ISupportInitialize.EndInit() { }
+        // 初期化中は内側パネルの配置を止め、アンカー付きの子の余白を最終サイズで測らせる
+        void ISupportInitialize.BeginInit() { Panel1.SuspendLayout(); Panel2.SuspendLayout(); }
+        void ISupportInitialize.EndInit() { Panel1.ResumeLayout(false); Panel2.ResumeLayout(false); }
     }
 
 
