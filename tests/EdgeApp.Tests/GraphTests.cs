@@ -91,7 +91,7 @@ namespace EdgeApp.Tests
 
         private static void PumpUntil(Func<bool> done)
         {
-            var end = DateTime.Now.AddSeconds(30);
+            var end = DateTime.Now.AddSeconds(10);
             while (!done() && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(5); }
             Assert.True(done());
         }
@@ -248,6 +248,73 @@ namespace EdgeApp.Tests
             }
             Assert.Equal(0, SavedCount(3));
             Assert.Equal(0, SQLiteDBAccess.SettingInstance.ExecuteQuery("SELECT * FROM panel_point WHERE panel_data_id = 3").Rows.Count);
+        }
+
+        private static string FirstValues(EDGChart chart, int n) => string.Join(",", chart.Series[0].Points.Cast<SeriesPoint>().Take(n).Select(p => p.Values[0]));
+
+        [Fact]
+        public void TheDisplayPeriodIsClampedToAYearOfDaysAndTheTileReloads()
+        {
+            EDGChart chart = NewGraph(PanelData.GraphType.TIME_SERIES, PanelData.Axis.ITEM, PanelData.Axis.COMP_POINT, 1, new DateTime(2021, 3, 1), new DateTime(2021, 3, 31), 1);
+            var fromEdit = (DevExpress.XtraBars.BarEditItem)Field(_graph, "fromDateEdit");
+            var toEdit = (DevExpress.XtraBars.BarEditItem)Field(_graph, "toDateEdit");
+
+            toEdit.EditValue = new DateTime(2022, 6, 1);        // the start follows to 364 days before
+            Assert.Equal((new DateTime(2021, 6, 2), new DateTime(2022, 6, 1)), (Selected.FromDate1, Selected.ToDate1));
+            Assert.Equal(new DateTime(2021, 6, 2), fromEdit.EditValue);
+
+            fromEdit.EditValue = new DateTime(2021, 3, 10);    // the end is pulled to 364 days after
+            Assert.Equal((new DateTime(2021, 3, 10), new DateTime(2022, 3, 9)), (Selected.FromDate1, Selected.ToDate1));
+            PumpUntil(() => FirstValues(chart, 2) == "10,11");
+        }
+
+        [Fact]
+        public void APointDeletedFromTheSettingsDropsOutOfTheGraph()
+        {
+            EDGChart chart = NewGraph(PanelData.GraphType.TIME_SERIES, PanelData.Axis.ITEM, PanelData.Axis.COMP_POINT, 1, new DateTime(2021, 3, 1), new DateTime(2021, 3, 31), 1, 3);
+            Assert.NotEqual(IntPtr.Zero, _graph.Handle);   // the settings observer reaches the screen through BeginInvoke
+            SQLiteDBAccess.SettingInstance.ExecuteNonQuery("DELETE FROM point_info WHERE low_system_id = ? AND point_id = ?", 1, 3);
+            PumpUntil(() => Selected.PointList.Count == 1 && chart.Series.Count == 1);
+            Assert.Equal("Power A[kWh]:" + Days(d => d), Values(chart));
+        }
+
+        private static void Click(Control page, string handler, object sender = null, EventArgs e = null)
+        {
+            page.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new[] { sender, e ?? EventArgs.Empty });
+        }
+
+        [Fact]
+        public void TheWizardRefusesNoPointAndTooManyPointsAndSaveAsRefusesAGraphWithoutPoints()
+        {
+            using (var boxes = new MessageBoxes())
+            {
+                Answer<CreateNewItemForm>(form =>
+                {
+                    var first = form.Controls.OfType<CreateNewItemControlFirst>().Single();
+                    ((DevExpress.XtraEditors.RadioGroup)Field(first, "typeRadioGroup")).SelectedIndex = 5;    // histogram: one point
+                    Click(first, "simpleButtonNext_Click");
+                    Click(form.Controls.OfType<CreateNewItemControlSecond>().Single(), "simpleButtonNext_Click");
+                    var third = form.Controls.OfType<CreateNewItemControlThird>().Single();
+                    var tree = (DevExpress.XtraTreeList.TreeList)Field(third, "measurePointTreeList");
+                    var target = Field(third, "targetPointTreeList");
+                    PumpUntil(() => tree.Nodes.Count == 1 && tree.Nodes[0].Nodes.Count == 3);
+                    Click(third, "okButton_Click");
+                    tree.Selection.AddRange(new[] { tree.Nodes[0].Nodes[0], tree.Nodes[0].Nodes[1] });
+                    var drop = new DragEventArgs(null, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
+                    Click(third, "targetPointTreeList_DragDrop", target, drop);
+                    tree.Selection.RemoveAt(1);
+                    Click(third, "targetPointTreeList_DragDrop", target, drop);
+                    Click(third, "okButton_Click");
+                });
+                Call("newButton_ItemClick", null, null);
+                PumpUntil(() => Panels.Count == 1);
+                Assert.Equal(new[] { (PanelData.GraphType.HISTOGRAM, 1) }, Selected.PointList.Select(p => (p.Graph, p.Id)).ToArray());
+
+                Selected.PointList.Clear();
+                Call("saveAsButton_ItemClick", null, null);
+                PumpUntil(() => boxes.Texts.Count == 3);
+                Assert.Equal(new[] { Common.Constant.GRAPH_CREATE_MSG_EMPTY_POINT, string.Format(Common.Constant.GRAPH_CREATE_MSG_MAX_POINT, 1), Common.Constant.GRAPH_MSG_ERROR_NOTHING_POINT }, boxes.Texts);
+            }
         }
     }
 }
