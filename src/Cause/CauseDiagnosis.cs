@@ -436,6 +436,13 @@ public class CauseDiagnosis
         {
             resultList[j].Order = (j + 1);
         }
+        // A manual caller that does not ask to store (the factor dialog re-running the diagnosis
+        // for its rating points inside its own transaction) gets the list only; the daily
+        // automatic diagnosis always stores.
+        if (!diagnosisData.IsInsertDB && diagnosisData.IsAuto == DivMethod.Manual)
+        {
+            return resultList;
+        }
         // The delete and the inserts share one transaction, so earlier results for this line, EV
         // type and manual flag are replaced as a whole or not at all.
         SQLiteDBAccess.DiagnosisInstance.TransactionStart();

@@ -817,14 +817,14 @@ CREATE TABLE user_fbpA_data (
     line_id INTEGER,
     ev_type INTEGER,
     cause_id INTEGER,
-    point INTEGER
+    point REAL
 );
 CREATE TABLE user_fbpB_data (
     line_id INTEGER,
     ev_type INTEGER,
     cause_id INTEGER,
     cause_det_id INTEGER,
-    point INTEGER
+    point REAL
 );
 
 CREATE INDEX idx_collection_data_1min_1 ON collection_data_1min(low_system_id, date_time);

@@ -785,9 +785,9 @@ namespace EdgeApp.Diagnosis
                         }
                     }
                 }
-                // This is the result of the last write, or 1 if no write happened, or 1 from the
-                // not-higher branch.
-                return result;
+                // Every rated row that got here was written (a failed write returned above), and the
+                // caller commits only on 0; with no rated row the result stays 1 and nothing is kept.
+                return diagnosisResultTable.AsEnumerable().Any(r => r["rate"] != DBNull.Value && (Convert.ToInt32(r["rate"]) == 0 || Convert.ToInt32(r["rate"]) == 1)) ? 0 : result;
             }
             catch
             {

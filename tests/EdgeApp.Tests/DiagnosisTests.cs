@@ -1,5 +1,8 @@
 using System;
+using System.Collections;
 using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
 using System.Linq;
 using EdgeApp.EnergylossExtract;
 using Xunit;
@@ -87,6 +90,54 @@ namespace EdgeApp.Tests
             // Monday (day_of_week 1) ties with the causes that come with it (later production start, fewer products)
             Assert.Contains(result.TakeWhile(r => r.EvValue == result[0].EvValue), r => r.EnergyLoseCondition.ToString() == "day_of_week" && r.EnergyLoseConditionId == "1");
             Assert.Equal(result.Count, Count(Diag, "diagnosis_result_data"));
+        }
+    
+        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
+
+        /// <summary>The factor dialog as the screen's factor button opens it for the stored result of line 1, startup viewpoint.</summary>
+        private static Diagnosis.DiagnosisForEnergyLossFactor OpenFactorDialog(int days)
+        {
+            var form = new Diagnosis.DiagnosisForEnergyLossFactor(new Hashtable { { "lineId", 1 }, { "evId", 1 }, { "originalFrom", From.ToString("d") },
+                { "originalTo", From.AddDays(days - 1).ToString("d") }, { "diagnosisTarget", "Line A" }, { "perspective", "(1)Startup" }, { "graphUnit", "min" }, { "lastThsh", (decimal?)60m } });
+            form.Show();
+            for (var end = DateTime.Now.AddSeconds(5); DateTime.Now < end && Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "energyLossGridView").RowCount == 0;)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return form;
+        }
+
+        [Fact]
+        public void FactorDialogShowsTheRankingAndTheLossGraphOfTheFocusedCause()
+        {
+            MakeLine(28);
+            RunExtract(28);
+            var result = Diagnose(28);
+            using var form = OpenFactorDialog(28);
+            var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "energyLossGridView");
+            Assert.Equal(Math.Min(5, result.Count), grid.RowCount);
+            Assert.Equal((long)result[0].CauseId, Convert.ToInt64(grid.GetRowCellValue(0, "cat")));
+            // the loss graph of a row is drawn from these day series (on the scheduler thread in the program)
+            Assert.NotEmpty(form.mapCauseEnergyLossGraphDic[result[0].CauseId + "-" + result[0].CauseDetId].Rows);
+        }
+
+        [Fact]
+        public void EvaluatingACauseAsNotRelevantLowersItInTheNextRun()
+        {
+            MakeLine(28);
+            RunExtract(28);
+            Func<Models.CauseDiagnosisResultModel, bool> monday = r => r.CauseId == 1 && r.CauseDetId == "1";
+            var before = Diagnose(28).Single(monday);
+            using (var form = OpenFactorDialog(28))
+            {
+                // the user rates the Monday cause "no" (index 1 of the rating radio group), then presses evaluate
+                Field<DataTable>(form, "diagnosisResultTable").AsEnumerable().Single(r => Convert.ToInt32(r["cat"]) == 1)["rate"] = 1;
+                Assert.True(Diag.TransactionStart());
+                Assert.Equal(0, (int)form.GetType().GetMethod("saveResultInfo", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null }));
+                Assert.True(Diag.Commit());
+            }
+            Assert.True(Diagnose(28).Single(monday).EvValue < before.EvValue);
         }
     }
 }
