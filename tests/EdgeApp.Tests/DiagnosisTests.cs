@@ -139,5 +139,78 @@ namespace EdgeApp.Tests
             }
             Assert.True(Diagnose(28).Single(monday).EvValue < before.EvValue);
         }
+    
+        /// <summary>The diagnosis screen in the main window, the scheduler running; message boxes are answered with OK and their texts kept.</summary>
+        private sealed class Screen : IDisposable
+        {
+            public readonly Main.MainForm Main = new Main.MainForm();
+            public readonly Diagnosis.Diagnosis View;
+            public readonly System.Collections.Generic.List<string> Messages = new System.Collections.Generic.List<string>();
+            private readonly Timer _timer = new Timer { Interval = 50 };
+
+            public Screen(TempHome home)
+            {
+                System.IO.Directory.CreateDirectory(Program.GetConfigPath());
+                SystemSettingsDiagnosis.Instance.WriteInitiaFile(System.IO.Path.Combine(Program.GetConfigPath(), Program.GetSystemDiagnosisFileName()));
+                ActionLogManagement.Instance.Open(home.CopyTemplate("EcoAdviserLog"));
+                DiagnosisActionLogManagement.Instance.Open(home.CopyTemplate("EcoAdviserDiagnosisSettingsLog"));
+                EdgeApp.Main.Scheduler.Instance.Run();
+                View = new Diagnosis.Diagnosis { Dock = DockStyle.Fill };
+                Main.Controls.Add(View);
+                Main.Controls.SetChildIndex(View, 0);
+                IntPtr handle = View.Handle;
+                _timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f.Modal && f.GetType().Name.Contains("MessageBox"))
+                        {
+                            Messages.Add(string.Join(" ", f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))));
+                            f.DialogResult = DialogResult.OK;
+                            return;
+                        }
+                };
+                _timer.Start();
+            }
+
+            public void Call(string handler, params object[] args) =>
+                View.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(View, args.Length == 0 ? new object[] { null, EventArgs.Empty } : args);
+
+            public void Until(Func<bool> done, int seconds = 30)
+            {
+                for (var end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end && !done();)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+            }
+
+            public T Get<T>(string name) => Field<T>(View, name);
+
+            public void Dispose()
+            {
+                _timer.Dispose();
+                Main.Dispose();
+                EdgeApp.Main.Scheduler.Instance.Init();
+                ActionLogManagement.Instance.Close();
+                DiagnosisActionLogManagement.Instance.Close();
+            }
+        }
+
+        [Fact]
+        public void DiagnosisButtonExtractsThePeriodAndShowsTheRankingAndTheDailyResults()
+        {
+            MakeLine(14);
+            using var screen = new Screen(_home);
+            screen.Get<DevExpress.XtraBars.BarEditItem>("fromDateEdit").EditValue = From;
+            screen.Get<DevExpress.XtraBars.BarEditItem>("toDateEdit").EditValue = From.AddDays(13);
+            screen.Call("diagnosisPerformLcButton_Click");
+            var ranking = screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>("worstRankingDataGridView");
+            var daily = screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>("diagnosisDataGridView");
+            screen.Until(() => daily.RowCount > 0);
+            Assert.True(screen.Messages.Count == 0, string.Join(" / ", screen.Messages));
+            Assert.Equal(1, ranking.RowCount);
+            Assert.Equal(14, daily.RowCount);
+            Assert.Equal("3", Diag.ExecuteQueryForString("SELECT DISTINCT state_001 FROM energyloss_status_data"));
+        }
     }
 }
