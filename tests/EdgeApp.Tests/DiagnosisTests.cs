@@ -150,10 +150,11 @@ namespace EdgeApp.Tests
 
             public Screen(TempHome home)
             {
-                System.IO.Directory.CreateDirectory(Program.GetConfigPath());
-                SystemSettingsDiagnosis.Instance.WriteInitiaFile(System.IO.Path.Combine(Program.GetConfigPath(), Program.GetSystemDiagnosisFileName()));
-                ActionLogManagement.Instance.Open(home.CopyTemplate("EcoAdviserLog"));
-                DiagnosisActionLogManagement.Instance.Open(home.CopyTemplate("EcoAdviserDiagnosisSettingsLog"));
+                // the settings file a run saves, kept in this test's own folder
+                Assert.Equal(0, SystemSettingsDiagnosis.Instance.WriteInitiaFile(System.IO.Path.Combine(home.Path, Program.GetSystemDiagnosisFileName())));
+                string Log(string name) => System.IO.File.Exists(System.IO.Path.Combine(home.Path, name + ".db")) ? System.IO.Path.Combine(home.Path, name + ".db") : home.CopyTemplate(name);
+                ActionLogManagement.Instance.Open(Log("EcoAdviserLog"));
+                DiagnosisActionLogManagement.Instance.Open(Log("EcoAdviserDiagnosisSettingsLog"));
                 EdgeApp.Main.Scheduler.Instance.Run();
                 View = new Diagnosis.Diagnosis { Dock = DockStyle.Fill };
                 Main.Controls.Add(View);
@@ -196,21 +197,56 @@ namespace EdgeApp.Tests
             }
         }
 
+        private static void RunFromScreen(Screen screen, int days, int maxDays = 366)
+        {
+            screen.Get<DevExpress.XtraBars.BarEditItem>("fromDateEdit").EditValue = From;
+            screen.Get<DevExpress.XtraBars.BarEditItem>("toDateEdit").EditValue = From.AddDays(days - 1);
+            SystemSettingsDiagnosis.Instance.MaxDayDiagnosis = maxDays;
+            screen.Call("diagnosisPerformLcButton_Click");
+            screen.Until(() => screen.Get<DevExpress.XtraTab.XtraTabControl>("xtraTabControl1").Enabled);
+        }
+
         [Fact]
         public void DiagnosisButtonExtractsThePeriodAndShowsTheRankingAndTheDailyResults()
         {
             MakeLine(14);
             using var screen = new Screen(_home);
-            screen.Get<DevExpress.XtraBars.BarEditItem>("fromDateEdit").EditValue = From;
-            screen.Get<DevExpress.XtraBars.BarEditItem>("toDateEdit").EditValue = From.AddDays(13);
-            screen.Call("diagnosisPerformLcButton_Click");
-            var ranking = screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>("worstRankingDataGridView");
-            var daily = screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>("diagnosisDataGridView");
-            screen.Until(() => daily.RowCount > 0);
+            RunFromScreen(screen, 14);
             Assert.True(screen.Messages.Count == 0, string.Join(" / ", screen.Messages));
-            Assert.Equal(1, ranking.RowCount);
-            Assert.Equal(14, daily.RowCount);
+            Assert.Equal(1, screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>("worstRankingDataGridView").RowCount);
+            Assert.Equal(14, screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>("diagnosisDataGridView").RowCount);
             Assert.Equal("3", Diag.ExecuteQueryForString("SELECT DISTINCT state_001 FROM energyloss_status_data"));
+        }
+
+        [Fact]
+        public void ManualThresholdSavedIsUsedByTheNextDiagnosisAndShownAgain()
+        {
+            MakeLine(14);
+            using var screen = new Screen(_home);
+            RunFromScreen(screen, 14);
+            screen.Get<DevExpress.XtraEditors.CheckEdit>("manualThresholdCheckEdit").Checked = true;
+            screen.Get<DevExpress.XtraEditors.TextEdit>("manualThresholdTextEdit").Text = "100";
+            screen.Call("manualThresholdSaveSimpleButton_Click");
+            screen.Until(() => screen.Messages.Count > 0);
+            Assert.Equal("10|100", DSet.ExecuteQueryForString("SELECT deterioration_id || '|' || thsh FROM deterioration_thsh_info WHERE line_id = 1 AND ev_id = 1"));
+            screen.Messages.Clear();
+            RunFromScreen(screen, 14);
+            Assert.Equal(100.0, Convert.ToDouble(Diag.ExecuteQueryForString("SELECT last_thsh FROM last_thsh_data WHERE line_id = 1 AND ev_type = 1 AND manual_flg = 1")));
+            Assert.Equal("100", screen.Get<DevExpress.XtraEditors.TextEdit>("manualThresholdTextEdit").Text);
+        }
+
+        [Fact]
+        public void DiagnosisIsRefusedForTooLongAPeriodAndOfferedOnlyWithALine()
+        {
+            using (var empty = new Screen(_home))
+                Assert.False(empty.Get<DevExpress.XtraBars.BarButtonItem>("diagnosisButton").Enabled);
+            MakeLine(14);
+            using var screen = new Screen(_home);
+            Assert.True(screen.Get<DevExpress.XtraBars.BarButtonItem>("diagnosisButton").Enabled);
+            try { RunFromScreen(screen, 14, 7); }
+            finally { SystemSettingsDiagnosis.Instance.MaxDayDiagnosis = 366; }
+            Assert.Equal(new[] { Common.ConstantAI.ENELOS01_MSG_DIAGNOSISPERIOD_INPUT_ERROR }, screen.Messages.Select(m => m.Trim()));
+            Assert.Equal(0L, Count(Diag, "el_startup_data"));
         }
     }
 }
