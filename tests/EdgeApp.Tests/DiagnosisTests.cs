@@ -173,8 +173,12 @@ namespace EdgeApp.Tests
                 _timer.Start();
             }
 
-            public void Call(string handler, params object[] args) =>
-                View.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(View, args.Length == 0 ? new object[] { null, EventArgs.Empty } : args);
+            public void Call(string handler)
+            {
+                var method = View.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance);
+                method.Invoke(View, method.GetParameters().Length == 0 ? null : new object[] { null, EventArgs.Empty });
+                Until(() => Get<DevExpress.XtraTab.XtraTabControl>("xtraTabControl1").Enabled);
+            }
 
             public void Until(Func<bool> done, int seconds = 30)
             {
@@ -203,7 +207,6 @@ namespace EdgeApp.Tests
             screen.Get<DevExpress.XtraBars.BarEditItem>("toDateEdit").EditValue = From.AddDays(days - 1);
             SystemSettingsDiagnosis.Instance.MaxDayDiagnosis = maxDays;
             screen.Call("diagnosisPerformLcButton_Click");
-            screen.Until(() => screen.Get<DevExpress.XtraTab.XtraTabControl>("xtraTabControl1").Enabled);
         }
 
         [Fact]
@@ -247,6 +250,23 @@ namespace EdgeApp.Tests
             finally { SystemSettingsDiagnosis.Instance.MaxDayDiagnosis = 366; }
             Assert.Equal(new[] { Common.ConstantAI.ENELOS01_MSG_DIAGNOSISPERIOD_INPUT_ERROR }, screen.Messages.Select(m => m.Trim()));
             Assert.Equal(0L, Count(Diag, "el_startup_data"));
+        }
+    
+        [Fact]
+        public void ImprovementCheckSumsThePowerOfTheBeforeAndAfterPeriods()
+        {
+            MakeLine(14);
+            RunExtract(14);
+            using var screen = new Screen(_home);
+            foreach (var edit in new[] { Tuple.Create("fromDateEditBefore", 0), Tuple.Create("toDateEditBefore", 6), Tuple.Create("fromDateEditAfter", 7), Tuple.Create("toDateEditAfter", 13) })
+                screen.Get<DevExpress.XtraBars.BarEditItem>(edit.Item1).EditValue = From.AddDays(edit.Item2);
+            screen.Call("CheckPowerDataElem");
+            Assert.True(screen.Messages.Count == 0, string.Join(" / ", screen.Messages));
+            string Sum(int first, int last) => string.Format("{0:#,##0.#####}", Convert.ToDecimal(Diag.ExecuteQueryForString("SELECT SUM(power + util_power) FROM el_day_data WHERE date_time BETWEEN ? AND ?",
+                From.AddDays(first).ToString("yyyy-MM-dd"), From.AddDays(last).ToString("yyyy-MM-dd"))));
+            var panel = screen.Get<Diagnosis.ImprovementChartPanel>("powerConsumptionChartPanel");
+            Assert.Equal(Sum(0, 6), panel.Item1Value);
+            Assert.Equal(Sum(7, 13), panel.Item2Value);
         }
     }
 }
