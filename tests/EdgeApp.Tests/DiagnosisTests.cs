@@ -146,6 +146,7 @@ namespace EdgeApp.Tests
             public readonly Main.MainForm Main = new Main.MainForm();
             public readonly Diagnosis.Diagnosis View;
             public readonly System.Collections.Generic.List<string> Messages = new System.Collections.Generic.List<string>();
+            public string PanelName = "Panel";
             private readonly Timer _timer = new Timer { Interval = 50 };
 
             public Screen(TempHome home)
@@ -162,6 +163,15 @@ namespace EdgeApp.Tests
                 IntPtr handle = View.Handle;
                 _timer.Tick += (s, e) =>
                 {
+                    // the save-as-panel dialog: the first free panel number, a name, save
+                    var save = Application.OpenForms.OfType<Diagnosis.DiagnosisPanelSave>().FirstOrDefault(f => f.Visible);
+                    if (save != null)
+                    {
+                        Field<ListView>(save, "panelListView").Items.Cast<ListViewItem>().First(i => !(bool)i.Tag).Selected = true;
+                        Field<DevExpress.XtraEditors.TextEdit>(save, "panelNameTextEdit").Text = PanelName;
+                        Field<DevExpress.XtraEditors.SimpleButton>(save, "okButton").PerformClick();
+                        return;
+                    }
                     foreach (Form f in Application.OpenForms)
                         if (f.Modal && f.GetType().Name.Contains("MessageBox"))
                         {
@@ -267,6 +277,22 @@ namespace EdgeApp.Tests
             var panel = screen.Get<Diagnosis.ImprovementChartPanel>("powerConsumptionChartPanel");
             Assert.Equal(Sum(0, 6), panel.Item1Value);
             Assert.Equal(Sum(7, 13), panel.Item2Value);
+        }
+    
+        [Fact]
+        public void RankingAndResultPanelsAreRegisteredWithTheirRows()
+        {
+            MakeLine(14);
+            using var screen = new Screen(_home);
+            RunFromScreen(screen, 14);
+            screen.PanelName = "Worst lines";
+            screen.Call("diagnosisPanelStartButtonClick");
+            screen.PanelName = "Line A loss";
+            screen.Call("PanelSaveStart");
+            Assert.True(screen.Messages.Count == 0, string.Join(" / ", screen.Messages));
+            var panels = DSet.ExecuteQuery("SELECT id, type, title, line_id FROM panel_data ORDER BY id").AsEnumerable().Select(r => string.Join("|", r.ItemArray));
+            Assert.Equal(new[] { "1|10|Worst lines|", "2|11|Line A loss|1" }, panels);
+            Assert.Equal("1|1", DSet.ExecuteQueryForString("SELECT worst_rank || '|' || line_id FROM panel_data_worst_ranking WHERE id = 1"));
         }
     }
 }
