@@ -505,7 +505,7 @@ namespace EdgeApp
         private void LoadOutputSetting()
         {
             var settings = SystemSettings.Instance;
-            timeEditOutTime.Time = settings.ReportAutoCreateTimeDaily;
+            timeEditOutTime.Time = DateTime.Today + settings.ReportAutoCreateTimeDaily.TimeOfDay; // 時刻だけ使う（保存値の日付は 0001/01/01）
             comboBoxEditOutDay.SelectedIndex = settings.ReportAutoCreateTimeMonthly - 1;
             comboBoxEditOutMonth.SelectedIndex = settings.ReportAutoCreateTimeYearly - 1;
             textEditFolders[0].Text = settings.ReportDailyPath;
@@ -524,7 +524,7 @@ namespace EdgeApp
                 return;
             }
             var settings = SystemSettings.Instance;
-            settings.ReportAutoCreateTimeDaily = timeEditOutTime.Time;
+            settings.ReportAutoCreateTimeDaily = DateTime.MinValue + timeEditOutTime.Time.TimeOfDay;
             settings.ReportAutoCreateTimeMonthly = comboBoxEditOutDay.SelectedIndex + 1;
             settings.ReportAutoCreateTimeYearly = comboBoxEditOutMonth.SelectedIndex + 1;
             settings.ReportDailyPath = textEditFolders[0].Text.Trim();
