@@ -345,5 +345,29 @@ namespace EdgeApp.Tests
             Assert.Equal(new[] { Constant.DATA_NAMEINPUTDIALOG_EMPTYERROR_TEXT }, _messages);
             Assert.Empty(Settings.ExecuteQuery("SELECT id FROM datafile_output_setting").Rows);
         }
+        [Fact]
+        public void ScheduledOutputWritesEachAutomaticSettingUpToTheHour()
+        {
+            Assert.Equal(0, SystemSettings.Instance.WriteInitiaFile(Path.Combine(_home.Path, Program.GetSystemFileName()), SystemSettings.Instance.Language));
+            SystemSettings.Instance.DataFilePath = Path.Combine(_home.Path, "out");
+            Settings.ExecuteNonQuery("INSERT INTO datafile_output_setting(id,name,data_output,data_period,points) VALUES (1,'auto',1,0,'001_0001'),(2,'manual',0,0,'001_0002')");
+            // the "DataOutput" task's observer, at 11:10: the day so far, cut to the hour
+            Call("AutoDataOutput", new Scheduler.TaskInfo { ExecuteTime = new DateTime(2021, 3, 30, 11, 10, 0) }, 0, null);
+            // (the program joins the folder and name with a backslash)
+            string file = Directory.GetFiles(_home.Path, "*data_*.csv", SearchOption.AllDirectories).Single();
+            Assert.EndsWith("data_0001.csv", file);
+            Assert.Equal("DateTime,Power[kWh]\r\n" + string.Concat(Enumerable.Range(0, 5).Select(q => $"2021/03/30 {10 + q / 4}:{q % 4 * 15:D2},{q}.50\r\n")), File.ReadAllText(file));
+        }
+        [Fact]
+        public void ADeletedPointLeavesTheSelectionAndTheGrid()
+        {
+            ExtractQuarterHours();
+            Assert.NotEqual(IntPtr.Zero, _view.Handle); // the change notice is marshalled to the screen's thread through its window
+            Settings.ExecuteNonQuery("DELETE FROM point_info WHERE low_system_id = 1 AND point_id = 2");
+            PumpUntil(() => Selected.Count == 1);
+            Assert.Equal("001_0001", Selected[0].IdString);
+            Assert.Equal(new[] { "date_time", "001_0001" }, Grid.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.Equal(new[] { "001_0001: Power", "OPE_0001: Sum" }, All(Tree.Nodes).Where(n => n.ParentNode != null).Select(n => (string)n.GetValue(0)));
+        }
     }
 }
