@@ -194,6 +194,8 @@ namespace DevExpress.XtraBars
             panel.Controls.Add(new Label { AutoSize = true, Location = new Point(2, 5) });
             panel.Controls.Add(editor);
             var host = new ToolStripControlHost(panel) { AutoSize = false };
+            // Mono の ToolStripControlHost は帯に載っても中のコントロールを帯の子にしないことがある
+            host.OwnerChanged += (s, e) => { if (host.Owner != null && panel.Parent != host.Owner) host.Owner.Controls.Add(panel); };
             Track(host);
             editor.EditValueChanged += (s, e) => { if (!syncing) EditValue = editor.EditValue; };
             return host;
@@ -384,6 +386,7 @@ namespace DevExpress.XtraBars
             HidePopup();
             Parent?.Controls.Remove(this);
             Visible = true;
+            Location = Point.Empty;   // 画面上の設計位置のままだとドロップダウンの外に描かれる
             var d = drop = new ToolStripDropDown { Padding = System.Windows.Forms.Padding.Empty };
             d.Items.Add(new ToolStripControlHost(this) { AutoSize = false, Size = Size, Margin = System.Windows.Forms.Padding.Empty });
             d.Closed += (s, e) => { if (drop == d) drop = null; };
