@@ -278,6 +278,26 @@ namespace EdgeApp.Tests
             Assert.Equal("Power A[kWh]:" + Days(d => d), Values(chart));
         }
 
+        [Fact]
+        public void AManualCollectionReloadsEveryTile()
+        {
+            EDGChart chart = NewGraph(PanelData.GraphType.TIME_SERIES, PanelData.Axis.ITEM, PanelData.Axis.COMP_POINT, 1, new DateTime(2021, 3, 1), new DateTime(2021, 3, 31), 1);
+            Assert.NotEqual(IntPtr.Zero, _graph.Handle);
+            SQLiteDBAccess.Instance.ExecuteNonQuery("UPDATE collection_data_day SET value_0001 = ? WHERE date_time = ?", 99, "2021-03-01");
+            Pump(new OneShotTask().Start("ManualCollection", (task, data) => 0));
+            PumpUntil(() => FirstValues(chart, 2) == "99,2");
+        }
+
+        [Fact]
+        public void TheWeekdayFilterDropsTheDaysLeftOut()
+        {
+            EDGChart chart = NewGraph(PanelData.GraphType.TIME_SERIES, PanelData.Axis.ITEM, PanelData.Axis.COMP_POINT, 1, new DateTime(2021, 3, 1), new DateTime(2021, 3, 31), 1);
+            var weekdays = (DevExpress.XtraBars.BarEditItem)Field(_graph, "dayOfTheWeekEdit");
+            weekdays.EditValue = new List<object> { Common.Constant.GRAPH_WEEK_TUESDAY, Common.Constant.GRAPH_WEEK_WEDNESDAY, Common.Constant.GRAPH_WEEK_THURSDAY,
+                                                    Common.Constant.GRAPH_WEEK_FRIDAY, Common.Constant.GRAPH_WEEK_SATURDAY };   // 1 March 2021 is a Monday
+            PumpUntil(() => FirstValues(chart, 9) == "NaN,2,3,4,5,6,NaN,NaN,9");   // left-out days stay on the axis, empty
+        }
+
         private static void Click(Control page, string handler, object sender = null, EventArgs e = null)
         {
             page.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new[] { sender, e ?? EventArgs.Empty });
