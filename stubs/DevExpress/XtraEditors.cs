@@ -211,6 +211,10 @@ namespace DevExpress.XtraEditors
         {
             if (Appearance.Options.UseBackColor && !Appearance.BackColor.IsEmpty && BackColor != Appearance.BackColor) { UseVisualStyleBackColor = false; BackColor = Appearance.BackColor; }
             base.OnPaint(pevent);
+            // Mono は内側の枠に一行が収まらない低いボタンの文字を描かないので、ここで描く
+            if (ImageOptions.Image == null && !string.IsNullOrEmpty(Text) && ClientSize.Height <= Font.Height + 9)
+                TextRenderer.DrawText(pevent.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoClipping);
         }
     }
 
