@@ -110,6 +110,11 @@ namespace EdgeApp.Tests
                 vm.ChangeAxisY(axisY);
                 vm.ChangeInterval(interval);
                 vm.ChangeDateFirst(from, to);
+                if (axisY == PanelData.Axis.COMP_DATE)
+                {
+                    vm.ChangeDateSecond(new DateTime(2021, 3, 10), new DateTime(2021, 3, 12));   // a second, shorter period
+                    vm.ChangeExistPeriodSecond(true);
+                }
                 foreach (int id in points)
                 {
                     var point = new PanelData.PointData(1, id) { Check = true, Axis = 1 };
@@ -142,6 +147,9 @@ namespace EdgeApp.Tests
             // Point 1 (a line) day by day and point 3 (a bar, the measured-data type) side by side.
             new object[] { PanelData.GraphType.TIME_SERIES, 1, new[] { 1, 3 }, "Power A[kWh]:" + Days(d => d) + " | Gas C[kWh]:" + Days(d => 100) },
             // A measured-data point is summed over the period, another takes the value at the start.
+            // Date comparison (point -1): point 1 over two periods, each counted in days from its own start.
+            new object[] { PanelData.GraphType.TIME_SERIES, 1, new[] { -1 }, "[1]-[31]:" + Days(d => d + "=" + d)
+                + " | [10]-[12]:1=10,2=11,3=12," + string.Join(",", Enumerable.Range(4, 28).Select(i => i + "=NaN")) },
             new object[] { PanelData.GraphType.PIE, 1, new[] { 1, 3 }, "データ値:1,3100" },
             new object[] { PanelData.GraphType.SCATTER, 1, new[] { 1, 2 }, "Scattered:" + Days(d => d + "=" + 2 * d) + " | Approximated:1=2,31=62" },
             // 24 hourly values 0..23 of point 1 in ten classes.
@@ -153,10 +161,11 @@ namespace EdgeApp.Tests
         public void EachGraphTypeShowsTheCollectedValues(PanelData.GraphType type, int interval, int[] points, string expected)
         {
             bool hour = interval == 0;
-            var axis = type == PanelData.GraphType.TIME_SERIES ? PanelData.Axis.COMP_POINT : PanelData.Axis.ITEM;
-            EDGChart chart = NewGraph(type, PanelData.Axis.ITEM, axis, interval, new DateTime(2021, 3, hour ? 30 : 1), new DateTime(2021, 3, 31), points);
-            Assert.Equal(expected, Values(chart));
-            if (type == PanelData.GraphType.TIME_SERIES)
+            var axis = type != PanelData.GraphType.TIME_SERIES ? PanelData.Axis.ITEM : points[0] < 0 ? PanelData.Axis.COMP_DATE : PanelData.Axis.COMP_POINT;
+            EDGChart chart = NewGraph(type, PanelData.Axis.ITEM, axis, interval, new DateTime(2021, 3, hour ? 30 : 1), new DateTime(2021, 3, 31), points.Select(Math.Abs).ToArray());
+            // [d]: 2021-03-d in the current culture's short date, as the series names show it
+            Assert.Equal(System.Text.RegularExpressions.Regex.Replace(expected, @"\[(\d+)\]", m => new DateTime(2021, 3, int.Parse(m.Groups[1].Value)).ToString("d")), Values(chart));
+            if (axis == PanelData.Axis.COMP_POINT)
             {
                 Assert.Equal(new[] { ViewType.Line, ViewType.Bar }, chart.Series.Cast<Series>().Select(s => s.View is LineSeriesView ? ViewType.Line : ViewType.Bar).ToArray());
             }
