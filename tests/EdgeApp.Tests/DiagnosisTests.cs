@@ -1,5 +1,8 @@
 using System;
+using System.Collections;
 using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
 using System.Linq;
 using EdgeApp.EnergylossExtract;
 using Xunit;
@@ -87,6 +90,209 @@ namespace EdgeApp.Tests
             // Monday (day_of_week 1) ties with the causes that come with it (later production start, fewer products)
             Assert.Contains(result.TakeWhile(r => r.EvValue == result[0].EvValue), r => r.EnergyLoseCondition.ToString() == "day_of_week" && r.EnergyLoseConditionId == "1");
             Assert.Equal(result.Count, Count(Diag, "diagnosis_result_data"));
+        }
+    
+        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
+
+        /// <summary>The factor dialog as the screen's factor button opens it for the stored result of line 1, startup viewpoint.</summary>
+        private static Diagnosis.DiagnosisForEnergyLossFactor OpenFactorDialog(int days)
+        {
+            var form = new Diagnosis.DiagnosisForEnergyLossFactor(new Hashtable { { "lineId", 1 }, { "evId", 1 }, { "originalFrom", From.ToString("d") },
+                { "originalTo", From.AddDays(days - 1).ToString("d") }, { "diagnosisTarget", "Line A" }, { "perspective", "(1)Startup" }, { "graphUnit", "min" }, { "lastThsh", (decimal?)60m } });
+            form.Show();
+            for (var end = DateTime.Now.AddSeconds(5); DateTime.Now < end && Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "energyLossGridView").RowCount == 0;)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return form;
+        }
+
+        [Fact]
+        public void FactorDialogShowsTheRankingAndTheLossGraphOfTheFocusedCause()
+        {
+            MakeLine(28);
+            RunExtract(28);
+            var result = Diagnose(28);
+            using var form = OpenFactorDialog(28);
+            var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "energyLossGridView");
+            Assert.Equal(Math.Min(5, result.Count), grid.RowCount);
+            Assert.Equal((long)result[0].CauseId, Convert.ToInt64(grid.GetRowCellValue(0, "cat")));
+            // the loss graph of a row is drawn from these day series (on the scheduler thread in the program)
+            Assert.NotEmpty(form.mapCauseEnergyLossGraphDic[result[0].CauseId + "-" + result[0].CauseDetId].Rows);
+        }
+
+        [Fact]
+        public void EvaluatingACauseAsNotRelevantLowersItInTheNextRun()
+        {
+            MakeLine(28);
+            RunExtract(28);
+            Func<Models.CauseDiagnosisResultModel, bool> monday = r => r.CauseId == 1 && r.CauseDetId == "1";
+            var before = Diagnose(28).Single(monday);
+            using (var form = OpenFactorDialog(28))
+            {
+                // the user rates the Monday cause "no" (index 1 of the rating radio group), then presses evaluate
+                Field<DataTable>(form, "diagnosisResultTable").AsEnumerable().Single(r => Convert.ToInt32(r["cat"]) == 1)["rate"] = 1;
+                Assert.True(Diag.TransactionStart());
+                Assert.Equal(0, (int)form.GetType().GetMethod("saveResultInfo", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null }));
+                Assert.True(Diag.Commit());
+            }
+            Assert.True(Diagnose(28).Single(monday).EvValue < before.EvValue);
+        }
+    
+        /// <summary>The diagnosis screen in the main window, the scheduler running; message boxes are answered with OK and their texts kept.</summary>
+        private sealed class Screen : IDisposable
+        {
+            public readonly Main.MainForm Main = new Main.MainForm();
+            public readonly Diagnosis.Diagnosis View;
+            public readonly System.Collections.Generic.List<string> Messages = new System.Collections.Generic.List<string>();
+            public string PanelName = "Panel";
+            private readonly Timer _timer = new Timer { Interval = 50 };
+
+            public Screen(TempHome home)
+            {
+                // the settings file a run saves, kept in this test's own folder
+                Assert.Equal(0, SystemSettingsDiagnosis.Instance.WriteInitiaFile(System.IO.Path.Combine(home.Path, Program.GetSystemDiagnosisFileName())));
+                string Log(string name) => System.IO.File.Exists(System.IO.Path.Combine(home.Path, name + ".db")) ? System.IO.Path.Combine(home.Path, name + ".db") : home.CopyTemplate(name);
+                ActionLogManagement.Instance.Open(Log("EcoAdviserLog"));
+                DiagnosisActionLogManagement.Instance.Open(Log("EcoAdviserDiagnosisSettingsLog"));
+                EdgeApp.Main.Scheduler.Instance.Run();
+                View = new Diagnosis.Diagnosis { Dock = DockStyle.Fill };
+                Main.Controls.Add(View);
+                Main.Controls.SetChildIndex(View, 0);
+                IntPtr handle = View.Handle;
+                _timer.Tick += (s, e) =>
+                {
+                    // the save-as-panel dialog: the first free panel number, a name, save
+                    var save = Application.OpenForms.OfType<Diagnosis.DiagnosisPanelSave>().FirstOrDefault(f => f.Visible);
+                    if (save != null)
+                    {
+                        Field<ListView>(save, "panelListView").Items.Cast<ListViewItem>().First(i => !(bool)i.Tag).Selected = true;
+                        Field<DevExpress.XtraEditors.TextEdit>(save, "panelNameTextEdit").Text = PanelName;
+                        Field<DevExpress.XtraEditors.SimpleButton>(save, "okButton").PerformClick();
+                        return;
+                    }
+                    foreach (Form f in Application.OpenForms)
+                        if (f.Modal && f.GetType().Name.Contains("MessageBox"))
+                        {
+                            Messages.Add(string.Join(" ", f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))));
+                            f.DialogResult = DialogResult.OK;
+                            return;
+                        }
+                };
+                _timer.Start();
+            }
+
+            public void Call(string handler)
+            {
+                var method = View.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance);
+                method.Invoke(View, method.GetParameters().Length == 0 ? null : new object[] { null, EventArgs.Empty });
+                Until(() => Get<DevExpress.XtraTab.XtraTabControl>("xtraTabControl1").Enabled);
+            }
+
+            public void Until(Func<bool> done, int seconds = 30)
+            {
+                for (var end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end && !done();)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+            }
+
+            public T Get<T>(string name) => Field<T>(View, name);
+
+            public void Dispose()
+            {
+                _timer.Dispose();
+                Main.Dispose();
+                EdgeApp.Main.Scheduler.Instance.Init();
+                ActionLogManagement.Instance.Close();
+                DiagnosisActionLogManagement.Instance.Close();
+            }
+        }
+
+        private static void RunFromScreen(Screen screen, int days, int maxDays = 366)
+        {
+            screen.Get<DevExpress.XtraBars.BarEditItem>("fromDateEdit").EditValue = From;
+            screen.Get<DevExpress.XtraBars.BarEditItem>("toDateEdit").EditValue = From.AddDays(days - 1);
+            SystemSettingsDiagnosis.Instance.MaxDayDiagnosis = maxDays;
+            screen.Call("diagnosisPerformLcButton_Click");
+        }
+
+        [Fact]
+        public void DiagnosisButtonExtractsThePeriodAndShowsTheRankingAndTheDailyResults()
+        {
+            MakeLine(14);
+            using var screen = new Screen(_home);
+            RunFromScreen(screen, 14);
+            Assert.True(screen.Messages.Count == 0, string.Join(" / ", screen.Messages));
+            Assert.Equal(1, screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>("worstRankingDataGridView").RowCount);
+            Assert.Equal(14, screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>("diagnosisDataGridView").RowCount);
+            Assert.Equal("3", Diag.ExecuteQueryForString("SELECT DISTINCT state_001 FROM energyloss_status_data"));
+        }
+
+        [Fact]
+        public void ManualThresholdSavedIsUsedByTheNextDiagnosisAndShownAgain()
+        {
+            MakeLine(14);
+            using var screen = new Screen(_home);
+            RunFromScreen(screen, 14);
+            screen.Get<DevExpress.XtraEditors.CheckEdit>("manualThresholdCheckEdit").Checked = true;
+            screen.Get<DevExpress.XtraEditors.TextEdit>("manualThresholdTextEdit").Text = "100";
+            screen.Call("manualThresholdSaveSimpleButton_Click");
+            screen.Until(() => screen.Messages.Count > 0);
+            Assert.Equal("10|100", DSet.ExecuteQueryForString("SELECT deterioration_id || '|' || thsh FROM deterioration_thsh_info WHERE line_id = 1 AND ev_id = 1"));
+            screen.Messages.Clear();
+            RunFromScreen(screen, 14);
+            Assert.Equal(100.0, Convert.ToDouble(Diag.ExecuteQueryForString("SELECT last_thsh FROM last_thsh_data WHERE line_id = 1 AND ev_type = 1 AND manual_flg = 1")));
+            Assert.Equal("100", screen.Get<DevExpress.XtraEditors.TextEdit>("manualThresholdTextEdit").Text);
+        }
+
+        [Fact]
+        public void DiagnosisIsRefusedForTooLongAPeriodAndOfferedOnlyWithALine()
+        {
+            using (var empty = new Screen(_home))
+                Assert.False(empty.Get<DevExpress.XtraBars.BarButtonItem>("diagnosisButton").Enabled);
+            MakeLine(14);
+            using var screen = new Screen(_home);
+            Assert.True(screen.Get<DevExpress.XtraBars.BarButtonItem>("diagnosisButton").Enabled);
+            try { RunFromScreen(screen, 14, 7); }
+            finally { SystemSettingsDiagnosis.Instance.MaxDayDiagnosis = 366; }
+            Assert.Equal(new[] { Common.ConstantAI.ENELOS01_MSG_DIAGNOSISPERIOD_INPUT_ERROR }, screen.Messages.Select(m => m.Trim()));
+            Assert.Equal(0L, Count(Diag, "el_startup_data"));
+        }
+    
+        [Fact]
+        public void ImprovementCheckSumsThePowerOfTheBeforeAndAfterPeriods()
+        {
+            MakeLine(14);
+            RunExtract(14);
+            using var screen = new Screen(_home);
+            foreach (var edit in new[] { Tuple.Create("fromDateEditBefore", 0), Tuple.Create("toDateEditBefore", 6), Tuple.Create("fromDateEditAfter", 7), Tuple.Create("toDateEditAfter", 13) })
+                screen.Get<DevExpress.XtraBars.BarEditItem>(edit.Item1).EditValue = From.AddDays(edit.Item2);
+            screen.Call("CheckPowerDataElem");
+            Assert.True(screen.Messages.Count == 0, string.Join(" / ", screen.Messages));
+            string Sum(int first, int last) => string.Format("{0:#,##0.#####}", Convert.ToDecimal(Diag.ExecuteQueryForString("SELECT SUM(power + util_power) FROM el_day_data WHERE date_time BETWEEN ? AND ?",
+                From.AddDays(first).ToString("yyyy-MM-dd"), From.AddDays(last).ToString("yyyy-MM-dd"))));
+            var panel = screen.Get<Diagnosis.ImprovementChartPanel>("powerConsumptionChartPanel");
+            Assert.Equal(Sum(0, 6), panel.Item1Value);
+            Assert.Equal(Sum(7, 13), panel.Item2Value);
+        }
+    
+        [Fact]
+        public void RankingAndResultPanelsAreRegisteredWithTheirRows()
+        {
+            MakeLine(14);
+            using var screen = new Screen(_home);
+            RunFromScreen(screen, 14);
+            screen.PanelName = "Worst lines";
+            screen.Call("diagnosisPanelStartButtonClick");
+            screen.PanelName = "Line A loss";
+            screen.Call("PanelSaveStart");
+            Assert.True(screen.Messages.Count == 0, string.Join(" / ", screen.Messages));
+            var panels = DSet.ExecuteQuery("SELECT id, type, title, line_id FROM panel_data ORDER BY id").AsEnumerable().Select(r => string.Join("|", r.ItemArray));
+            Assert.Equal(new[] { "1|10|Worst lines|", "2|11|Line A loss|1" }, panels);
+            Assert.Equal("1|1", DSet.ExecuteQueryForString("SELECT worst_rank || '|' || line_id FROM panel_data_worst_ranking WHERE id = 1"));
         }
     }
 }
