@@ -35,8 +35,7 @@ namespace EdgeApp.Tests
 
         public DiagnosisSettingsTests()
         {
-            string cfg = _config = Program.GetConfigPath();
-            Directory.CreateDirectory(cfg);
+            string cfg = _config = _home.Path;
             SystemSettings.Instance.WriteInitiaFile(Path.Combine(cfg, "SystemInfo.xml"), SystemSettings.LANG_JA);
             SystemSettings.Instance.Load(Path.Combine(cfg, "SystemInfo.xml"));
             SystemSettingsDiagnosis.Instance.WriteInitiaFile(Path.Combine(cfg, "SystemInfoDiagnosis.xml"));
