@@ -211,8 +211,8 @@ namespace DevExpress.XtraEditors
         {
             if (Appearance.Options.UseBackColor && !Appearance.BackColor.IsEmpty && BackColor != Appearance.BackColor) { UseVisualStyleBackColor = false; BackColor = Appearance.BackColor; }
             base.OnPaint(pevent);
-            // Mono hides a text that has to wrap in a one-line button; such a text is drawn on one line instead.
-            if (Image == null && !string.IsNullOrEmpty(Text) && TextRenderer.MeasureText(Text, Font).Width > Width - 16)
+            // Mono hides a text that doesn't fit its text area (a button lower than 23 px, or a text that must wrap); such a text is drawn on one line instead.
+            if (Image == null && !string.IsNullOrEmpty(Text) && (Height < 23 || TextRenderer.MeasureText(Text, Font).Width > Width - 16))
                 TextRenderer.DrawText(pevent.Graphics, Text, Font, new Rectangle(4, 0, Width - 8, Height), Enabled ? ForeColor : SystemColors.GrayText,
                     TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis | TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
