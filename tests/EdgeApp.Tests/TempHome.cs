@@ -4,18 +4,12 @@ using System.IO;
 namespace EdgeApp.Tests
 {
     /// <summary>
-    /// A throwaway folder per test. HOME points at one temporary folder for the whole run (Mono reads it once for the
-    /// Documents folder), and the program's own folder in it is removed before and after each test.
+    /// A throwaway folder per test. The test host runs with HOME set to a temporary folder (test.runsettings), which
+    /// Mono reads once for the Documents folder; the program's own folder in it is removed before and after each test.
     /// </summary>
     public sealed class TempHome : IDisposable
     {
-        private static readonly string Home = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "edgeapp-home-" + Guid.NewGuid().ToString("N"));
-
-        static TempHome()
-        {
-            Directory.CreateDirectory(Home);
-            Environment.SetEnvironmentVariable("HOME", Home);
-        }
+        private static readonly string Home = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 
         public string Path { get; } = System.IO.Path.Combine(Home, Guid.NewGuid().ToString("N"));
 
