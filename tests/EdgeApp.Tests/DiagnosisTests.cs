@@ -74,12 +74,13 @@ namespace EdgeApp.Tests
                 Assert.True(Count(Diag, table) > 0, table);
             Assert.Equal("3", Diag.ExecuteQueryForString("SELECT DISTINCT state_001 FROM energyloss_status_data"));
         }
-        internal static System.Collections.Generic.List<Models.CauseDiagnosisResultModel> Diagnose(int days) =>
-            new Cause.CauseDiagnosis().DiagnosisAnalysis(new EdgeApp.Main.EdgeScheduler.ManualDiagnosisData
-            {
-                LineId = "1", StartDate = From.ToString("yyyy-MM-dd"), EndDate = From.AddDays(days - 1).ToString("yyyy-MM-dd"),
-                EvId = Cause.CauseDiagnosis.EvType.LINE_STRTUP_TIME, IsAuto = Cause.CauseDiagnosis.DivMethod.Manual, IsInsertDB = true,
-            });
+        private static EdgeApp.Main.EdgeScheduler.ManualDiagnosisData Request(int days) => new EdgeApp.Main.EdgeScheduler.ManualDiagnosisData
+        {
+            LineId = "1", StartDate = From.ToString("yyyy-MM-dd"), EndDate = From.AddDays(days - 1).ToString("yyyy-MM-dd"),
+            EvId = Cause.CauseDiagnosis.EvType.LINE_STRTUP_TIME, IsAuto = Cause.CauseDiagnosis.DivMethod.Manual, IsInsertDB = true,
+        };
+
+        internal static System.Collections.Generic.List<Models.CauseDiagnosisResultModel> Diagnose(int days) => new Cause.CauseDiagnosis().DiagnosisAnalysis(Request(days));
 
         [Fact]
         public void DiagnosisOverExtractedDaysRanksTheBuiltInCauseFirst()
@@ -147,6 +148,7 @@ namespace EdgeApp.Tests
             public readonly Diagnosis.Diagnosis View;
             public readonly System.Collections.Generic.List<string> Messages = new System.Collections.Generic.List<string>();
             public string PanelName = "Panel";
+            public Action<Form> OnFactorDialog;
             private readonly Timer _timer = new Timer { Interval = 50 };
 
             public Screen(TempHome home)
@@ -172,6 +174,8 @@ namespace EdgeApp.Tests
                         Field<DevExpress.XtraEditors.SimpleButton>(save, "okButton").PerformClick();
                         return;
                     }
+                    var factor = Application.OpenForms.OfType<Diagnosis.DiagnosisForEnergyLossFactor>().FirstOrDefault(f => f.Visible);
+                    if (factor != null && OnFactorDialog != null) OnFactorDialog(factor);
                     foreach (Form f in Application.OpenForms)
                         if (f.Modal && f.GetType().Name.Contains("MessageBox"))
                         {
@@ -293,6 +297,46 @@ namespace EdgeApp.Tests
             var panels = DSet.ExecuteQuery("SELECT id, type, title, line_id FROM panel_data ORDER BY id").AsEnumerable().Select(r => string.Join("|", r.ItemArray));
             Assert.Equal(new[] { "1|10|Worst lines|", "2|11|Line A loss|1" }, panels);
             Assert.Equal("1|1", DSet.ExecuteQueryForString("SELECT worst_rank || '|' || line_id FROM panel_data_worst_ranking WHERE id = 1"));
+        }
+    
+        [Fact]
+        public void ManualDiagnosisIsNgWhenNoDayIsAboveTheThreshold()
+        {
+            MakeLine(14);
+            DSet.ExecuteNonQuery("UPDATE deterioration_thsh_info SET deterioration_id = 10, thsh = '1000' WHERE line_id = 1 AND ev_id = 1");
+            RunExtract(14);
+            int Process() => (int)typeof(EdgeApp.Main.EdgeScheduler).GetMethod("ManualDiagnosisProcess", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { new EdgeApp.Main.Scheduler.TaskInfo { UserData = Request(14) } });
+            Assert.Equal(Common.Constant.NG, Process());
+            Assert.Equal(0L, Count(Diag, "diagnosis_result_data"));
+            DSet.ExecuteNonQuery("UPDATE deterioration_thsh_info SET deterioration_id = 1, thsh = NULL WHERE line_id = 1 AND ev_id = 1");
+            Assert.True(RunExtract(14));
+            Assert.Equal(Common.Constant.OK, Process());
+        }
+
+        [Fact]
+        public void FactorButtonOpensTheRankingWhoseFactorPanelIsRegistered()
+        {
+            MakeLine(28);
+            using var screen = new Screen(_home);
+            RunFromScreen(screen, 28);
+            int shown = -1;
+            screen.PanelName = "Startup factors";
+            screen.OnFactorDialog = form =>
+            {
+                var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "energyLossGridView");
+                if (shown < 0 && grid.RowCount > 0 && Field<DevExpress.XtraEditors.SimpleButton>(form, "dashboardRegisterButton").Enabled)
+                {
+                    shown = grid.RowCount;
+                    form.BeginInvoke((Action)(() => form.GetType().GetMethod("dashboardRegisterButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty })));
+                }
+                else if (shown > 0 && DSet.ExecuteQueryForString("SELECT COUNT(*) FROM panel_data WHERE type = 12") == "1") form.Close();
+            };
+            screen.Call("manualDiagnosisFactorBtnClick");
+            screen.Until(() => !Application.OpenForms.OfType<Diagnosis.DiagnosisForEnergyLossFactor>().Any());
+            Assert.Equal(5, shown);
+            Assert.Equal("12|Startup factors|1|1", DSet.ExecuteQueryForString("SELECT type || '|' || title || '|' || line_id || '|' || factor_evtype FROM panel_data"));
+            Assert.Equal(Count(Diag, "diagnosis_result_data"), Count(DSet, "panel_data_ranking"));
         }
     }
 }
