@@ -192,6 +192,7 @@ namespace EdgeApp.Diagnosis
 			perspectivePageGroup.Text = ConstantAI.ENELOS08_CTRL_POINT_VIEW;							// 視点
 			closeButton.Text = ConstantAI.ENELOS08_CTRL_CLOSE_BUTTON;									// 閉じる
 			displayButton.Text = ConstantAI.ENELOS08_CTRL_PLUS_BUTTON;									// Hideボタン(+ボタンで仕様変更対応)
+			evaluationBtn.Text = ConstantAI.ENELOS08_CTRL_EVALUATIONBTN;										// 評価実施
 
 			//ラジオボタン
 			this.repositoryItemRadioGroup.Items[0].Description = ConstantAI.ENELOS08_CTRL_RADIO_YES;

@@ -38,6 +38,7 @@ namespace EdgeApp.Tests
         internal static void MakeLine(int days)
         {
             var set = SQLiteDBAccess.SettingInstance;
+            set.ExecuteNonQuery("INSERT INTO system_info(low_system_id, low_system_name) VALUES (1, 'Meter 1')");
             foreach (var p in new[] { Tuple.Create(1, "power", "kWh", 1), Tuple.Create(2, "products", "pcs", 1), Tuple.Create(3, "running", "", 4) })
                 set.ExecuteNonQuery("INSERT INTO point_info(low_system_id, point_id, point_name, point_unit, point_type, decimal_point) VALUES (1,?,?,?,?,2)", p.Item1, p.Item2, p.Item3, p.Item4);
             DSet.ExecuteNonQuery(@"INSERT INTO line_info(line_id, line_name, ene_lowsystem_id, ene_id, p_lowsystem_id, p_id, util_lowsystem_id, util_id,
@@ -50,6 +51,7 @@ namespace EdgeApp.Tests
                 DateTime day = From.AddDays(d);
                 int prodStart = day.DayOfWeek == DayOfWeek.Monday ? 600 : 470 + d * 37 % 17;
                 Diag.ExecuteNonQuery("INSERT INTO energyloss_status_data(date_time, state_001) VALUES (?, 1)", day.ToString("yyyy-MM-dd"));
+                Diag.ExecuteNonQuery("INSERT INTO lowsystem_status_data(date_time, state_001) VALUES (?, 1)", day.ToString("yyyy-MM-dd"));
                 for (int m = 0; m < 1440; m++)
                 {
                     bool on = m >= 420 && m < 1050, producing = m >= prodStart && m < 1020;
