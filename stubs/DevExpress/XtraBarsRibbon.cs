@@ -169,6 +169,8 @@ namespace DevExpress.XtraBars.Ribbon
 
         ToolStripItem Make(BarItemLink l)
         {
+            // a hosted editor is made anew: a host taken out of the strip and put back loses its control under Mono
+            if (made.TryGetValue(l, out var old) && old is ToolStripControlHost && !old.IsDisposed) old.Dispose();
             if (!made.TryGetValue(l, out var t) || t.IsDisposed)
                 made[l] = t = l.Item.CreateStripItem(false, l);
             return t;
