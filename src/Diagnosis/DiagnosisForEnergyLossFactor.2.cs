@@ -1171,6 +1171,8 @@ namespace EdgeApp.Diagnosis
                 evaluationBtn.Enabled = true;
             }
             SetLabelByRow(Index);
+            // 原因比較グラフ（原因ごとの平均値）
+            SetCauseCompareGraph(null, new object[] { Index });
             // 初期表示時:非同期処理
             if (isInit)
             {

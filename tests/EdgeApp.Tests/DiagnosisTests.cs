@@ -121,6 +121,7 @@ namespace EdgeApp.Tests
             var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "energyLossGridView");
             Assert.Equal(Math.Min(5, result.Count), grid.RowCount);
             Assert.Equal((long)result[0].CauseId, Convert.ToInt64(grid.GetRowCellValue(0, "cat")));
+            Assert.NotEmpty(Field<DevExpress.XtraCharts.ChartControl>(form, "comparisonGraph").Series);
             // the loss graph of a row is drawn from these day series (on the scheduler thread in the program)
             Assert.NotEmpty(form.mapCauseEnergyLossGraphDic[result[0].CauseId + "-" + result[0].CauseDetId].Rows);
         }
