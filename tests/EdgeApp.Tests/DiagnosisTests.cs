@@ -44,6 +44,9 @@ namespace EdgeApp.Tests
             DSet.ExecuteNonQuery(@"INSERT INTO line_info(line_id, line_name, ene_lowsystem_id, ene_id, p_lowsystem_id, p_id, util_lowsystem_id, util_id,
                 ene_thsh, ene_thsh_value, util_thsh, util_thsh_value, p_setting, holiday_prdct_num, startup_mask_time, shutdowm_mask_time, shift_time, takt_time,
                 work_start_time, work_end_time) VALUES (1,'Line A',1,1,1,2,1,3,2,1.0,2,0.5,0,0,0,0,0,60,'0700','1800')");
+            // the line's derived points as the diagnosis settings register them (times, rates, standby and break power)
+            foreach (var p in new[] { "1|min", "2|min", "3|min", "4|min", "5|%", "6|kWh/pcs", "10|kWh", "11|kWh", "12|kWh", "13|kWh" }.Select(x => x.Split('|')))
+                DSet.ExecuteNonQuery("INSERT INTO line_point_info(line_id, point_id, point_name, point_unit, point_type, decimal_point) VALUES (1,?,?,?,'',2)", int.Parse(p[0]), "Point " + p[0], p[1]);
             for (int ev = 1; ev <= 6; ev++) DSet.ExecuteNonQuery("INSERT INTO deterioration_thsh_info(line_id, ev_id, deterioration_id, thsh) VALUES (1,?,1,NULL)", ev);
             Diag.TransactionStart();
             for (int d = 0; d < days; d++)
