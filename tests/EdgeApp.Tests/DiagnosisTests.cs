@@ -38,11 +38,15 @@ namespace EdgeApp.Tests
         internal static void MakeLine(int days)
         {
             var set = SQLiteDBAccess.SettingInstance;
+            set.ExecuteNonQuery("INSERT INTO system_info(low_system_id, low_system_name) VALUES (1, 'Meter 1')");
             foreach (var p in new[] { Tuple.Create(1, "power", "kWh", 1), Tuple.Create(2, "products", "pcs", 1), Tuple.Create(3, "running", "", 4) })
                 set.ExecuteNonQuery("INSERT INTO point_info(low_system_id, point_id, point_name, point_unit, point_type, decimal_point) VALUES (1,?,?,?,?,2)", p.Item1, p.Item2, p.Item3, p.Item4);
             DSet.ExecuteNonQuery(@"INSERT INTO line_info(line_id, line_name, ene_lowsystem_id, ene_id, p_lowsystem_id, p_id, util_lowsystem_id, util_id,
                 ene_thsh, ene_thsh_value, util_thsh, util_thsh_value, p_setting, holiday_prdct_num, startup_mask_time, shutdowm_mask_time, shift_time, takt_time,
                 work_start_time, work_end_time) VALUES (1,'Line A',1,1,1,2,1,3,2,1.0,2,0.5,0,0,0,0,0,60,'0700','1800')");
+            // the line's derived points as the diagnosis settings register them (times, rates, standby and break power)
+            foreach (var p in new[] { "1|min", "2|min", "3|min", "4|min", "5|%", "6|kWh/pcs", "10|kWh", "11|kWh", "12|kWh", "13|kWh" }.Select(x => x.Split('|')))
+                DSet.ExecuteNonQuery("INSERT INTO line_point_info(line_id, point_id, point_name, point_unit, point_type, decimal_point) VALUES (1,?,?,?,'',2)", int.Parse(p[0]), "Point " + p[0], p[1]);
             for (int ev = 1; ev <= 6; ev++) DSet.ExecuteNonQuery("INSERT INTO deterioration_thsh_info(line_id, ev_id, deterioration_id, thsh) VALUES (1,?,1,NULL)", ev);
             Diag.TransactionStart();
             for (int d = 0; d < days; d++)
@@ -50,6 +54,7 @@ namespace EdgeApp.Tests
                 DateTime day = From.AddDays(d);
                 int prodStart = day.DayOfWeek == DayOfWeek.Monday ? 600 : 470 + d * 37 % 17;
                 Diag.ExecuteNonQuery("INSERT INTO energyloss_status_data(date_time, state_001) VALUES (?, 1)", day.ToString("yyyy-MM-dd"));
+                Diag.ExecuteNonQuery("INSERT INTO lowsystem_status_data(date_time, state_001) VALUES (?, 1)", day.ToString("yyyy-MM-dd"));
                 for (int m = 0; m < 1440; m++)
                 {
                     bool on = m >= 420 && m < 1050, producing = m >= prodStart && m < 1020;
@@ -74,12 +79,13 @@ namespace EdgeApp.Tests
                 Assert.True(Count(Diag, table) > 0, table);
             Assert.Equal("3", Diag.ExecuteQueryForString("SELECT DISTINCT state_001 FROM energyloss_status_data"));
         }
-        internal static System.Collections.Generic.List<Models.CauseDiagnosisResultModel> Diagnose(int days) =>
-            new Cause.CauseDiagnosis().DiagnosisAnalysis(new EdgeApp.Main.EdgeScheduler.ManualDiagnosisData
-            {
-                LineId = "1", StartDate = From.ToString("yyyy-MM-dd"), EndDate = From.AddDays(days - 1).ToString("yyyy-MM-dd"),
-                EvId = Cause.CauseDiagnosis.EvType.LINE_STRTUP_TIME, IsAuto = Cause.CauseDiagnosis.DivMethod.Manual, IsInsertDB = true,
-            });
+        private static EdgeApp.Main.EdgeScheduler.ManualDiagnosisData Request(int days) => new EdgeApp.Main.EdgeScheduler.ManualDiagnosisData
+        {
+            LineId = "1", StartDate = From.ToString("yyyy-MM-dd"), EndDate = From.AddDays(days - 1).ToString("yyyy-MM-dd"),
+            EvId = Cause.CauseDiagnosis.EvType.LINE_STRTUP_TIME, IsAuto = Cause.CauseDiagnosis.DivMethod.Manual, IsInsertDB = true,
+        };
+
+        internal static System.Collections.Generic.List<Models.CauseDiagnosisResultModel> Diagnose(int days) => new Cause.CauseDiagnosis().DiagnosisAnalysis(Request(days));
 
         [Fact]
         public void DiagnosisOverExtractedDaysRanksTheBuiltInCauseFirst()
@@ -118,6 +124,7 @@ namespace EdgeApp.Tests
             var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "energyLossGridView");
             Assert.Equal(Math.Min(5, result.Count), grid.RowCount);
             Assert.Equal((long)result[0].CauseId, Convert.ToInt64(grid.GetRowCellValue(0, "cat")));
+            Assert.NotEmpty(Field<DevExpress.XtraCharts.ChartControl>(form, "comparisonGraph").Series);
             // the loss graph of a row is drawn from these day series (on the scheduler thread in the program)
             Assert.NotEmpty(form.mapCauseEnergyLossGraphDic[result[0].CauseId + "-" + result[0].CauseDetId].Rows);
         }
@@ -147,6 +154,7 @@ namespace EdgeApp.Tests
             public readonly Diagnosis.Diagnosis View;
             public readonly System.Collections.Generic.List<string> Messages = new System.Collections.Generic.List<string>();
             public string PanelName = "Panel";
+            public Action<Form> OnFactorDialog;
             private readonly Timer _timer = new Timer { Interval = 50 };
 
             public Screen(TempHome home)
@@ -172,6 +180,8 @@ namespace EdgeApp.Tests
                         Field<DevExpress.XtraEditors.SimpleButton>(save, "okButton").PerformClick();
                         return;
                     }
+                    var factor = Application.OpenForms.OfType<Diagnosis.DiagnosisForEnergyLossFactor>().FirstOrDefault(f => f.Visible);
+                    if (factor != null && OnFactorDialog != null) OnFactorDialog(factor);
                     foreach (Form f in Application.OpenForms)
                         if (f.Modal && f.GetType().Name.Contains("MessageBox"))
                         {
@@ -293,6 +303,46 @@ namespace EdgeApp.Tests
             var panels = DSet.ExecuteQuery("SELECT id, type, title, line_id FROM panel_data ORDER BY id").AsEnumerable().Select(r => string.Join("|", r.ItemArray));
             Assert.Equal(new[] { "1|10|Worst lines|", "2|11|Line A loss|1" }, panels);
             Assert.Equal("1|1", DSet.ExecuteQueryForString("SELECT worst_rank || '|' || line_id FROM panel_data_worst_ranking WHERE id = 1"));
+        }
+    
+        [Fact]
+        public void ManualDiagnosisIsNgWhenNoDayIsAboveTheThreshold()
+        {
+            MakeLine(14);
+            DSet.ExecuteNonQuery("UPDATE deterioration_thsh_info SET deterioration_id = 10, thsh = '1000' WHERE line_id = 1 AND ev_id = 1");
+            RunExtract(14);
+            int Process() => (int)typeof(EdgeApp.Main.EdgeScheduler).GetMethod("ManualDiagnosisProcess", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { new EdgeApp.Main.Scheduler.TaskInfo { UserData = Request(14) } });
+            Assert.Equal(Common.Constant.NG, Process());
+            Assert.Equal(0L, Count(Diag, "diagnosis_result_data"));
+            DSet.ExecuteNonQuery("UPDATE deterioration_thsh_info SET deterioration_id = 1, thsh = NULL WHERE line_id = 1 AND ev_id = 1");
+            Assert.True(RunExtract(14));
+            Assert.Equal(Common.Constant.OK, Process());
+        }
+
+        [Fact]
+        public void FactorButtonOpensTheRankingWhoseFactorPanelIsRegistered()
+        {
+            MakeLine(28);
+            using var screen = new Screen(_home);
+            RunFromScreen(screen, 28);
+            int shown = -1;
+            screen.PanelName = "Startup factors";
+            screen.OnFactorDialog = form =>
+            {
+                var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "energyLossGridView");
+                if (shown < 0 && grid.RowCount > 0 && Field<DevExpress.XtraEditors.SimpleButton>(form, "dashboardRegisterButton").Enabled)
+                {
+                    shown = grid.RowCount;
+                    form.BeginInvoke((Action)(() => form.GetType().GetMethod("dashboardRegisterButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty })));
+                }
+                else if (shown > 0 && DSet.ExecuteQueryForString("SELECT COUNT(*) FROM panel_data WHERE type = 12") == "1") form.Close();
+            };
+            screen.Call("manualDiagnosisFactorBtnClick");
+            screen.Until(() => !Application.OpenForms.OfType<Diagnosis.DiagnosisForEnergyLossFactor>().Any());
+            Assert.Equal(5, shown);
+            Assert.Equal("12|Startup factors|1|1", DSet.ExecuteQueryForString("SELECT type || '|' || title || '|' || line_id || '|' || factor_evtype FROM panel_data"));
+            Assert.Equal(Count(Diag, "diagnosis_result_data"), Count(DSet, "panel_data_ranking"));
         }
     }
 }
