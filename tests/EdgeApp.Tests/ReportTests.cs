@@ -205,9 +205,14 @@ namespace EdgeApp.Tests
             EdgeScheduler.StartReportTasks(Day.AddDays(1));   // due at 2020-04-02 00:15, long past
             Scheduler.Instance.Run();
             string report = ReportCommon.DayReportPath(1, Day) + ".xlsx";
-            for (int i = 0; i < 400 && !File.Exists(report); i++) Thread.Sleep(50);
-            Thread.Sleep(500);
-            Assert.Equal("300", Cells(report, "Day1")["B36"]);
+            string total = null;
+            for (int i = 0; i < 400 && total == null; i++)
+            {
+                try { total = Cells(report, "Day1")["B36"]; }
+                catch (Exception) { Thread.Sleep(50); }   // not written yet
+            }
+            EdgeScheduler.StopReportTasks();
+            Assert.Equal("300", total);
             Assert.False(File.Exists(ReportCommon.DayReportPath(2, Day) + ".xlsx"));
         }
     }
