@@ -211,10 +211,10 @@ namespace DevExpress.XtraEditors
         {
             if (Appearance.Options.UseBackColor && !Appearance.BackColor.IsEmpty && BackColor != Appearance.BackColor) { UseVisualStyleBackColor = false; BackColor = Appearance.BackColor; }
             base.OnPaint(pevent);
-            // Mono は内側の枠に一行が収まらない低いボタンの文字を描かないので、ここで描く
-            if (ImageOptions.Image == null && !string.IsNullOrEmpty(Text) && ClientSize.Height <= Font.Height + 9)
-                TextRenderer.DrawText(pevent.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
-                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoClipping);
+            // Mono hides a text that doesn't fit its text area (a button lower than 23 px, or a text that must wrap); such a text is drawn on one line instead.
+            if (Image == null && !string.IsNullOrEmpty(Text) && (Height < 23 || TextRenderer.MeasureText(Text, Font).Width > Width - 16))
+                TextRenderer.DrawText(pevent.Graphics, Text, Font, new Rectangle(4, 0, Width - 8, Height), Enabled ? ForeColor : SystemColors.GrayText,
+                    TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis | TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
     }
 
