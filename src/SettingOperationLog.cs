@@ -56,8 +56,8 @@ namespace EdgeApp
             this.saveYearsEdit = new NumericUpDown { Location = new Point(170, 23), Size = new Size(80, 22), Minimum = 1, Maximum = 10 };
             this.saveGroup.Controls.AddRange(new Control[] { saveLabel, saveYearsEdit });
 
-            this.okButton = new Button { Location = new Point(232, 242), Size = new Size(85, 26), Text = Constant.LOG_SETTING_OK_BUTTON };
-            this.cancelButton = new Button { Location = new Point(327, 242), Size = new Size(85, 26), Text = Constant.LOG_SETTING_CANCEL_BUTTON, DialogResult = DialogResult.Cancel };
+            this.okButton = new Button { Location = new Point(152, 242), Size = new Size(125, 26), Text = Constant.LOG_SETTING_OK_BUTTON };
+            this.cancelButton = new Button { Location = new Point(287, 242), Size = new Size(125, 26), Text = Constant.LOG_SETTING_CANCEL_BUTTON, DialogResult = DialogResult.Cancel };
             this.okButton.Click += new EventHandler(this.okButton_Click);
 
             this.SuspendLayout();

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress (not available here): navigation controls. The accordion is a panel listing its
-// elements as clickable buttons; the navigation pane is a panel with a button per page and the selected page.
+// elements as clickable buttons (an item without text, such as the show/hide toggle, shows ≡); the navigation pane is a panel with a button per page and the selected page.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -111,7 +111,7 @@ namespace DevExpress.XtraBars.Navigation
                     b.Click += (s, e) => el.PerformClick();
                     Controls.Add(b);
                 }
-                b.Text = el.Text; b.Image = el.ImageOptions.Image; b.Enabled = el.Enabled;
+                b.Text = string.IsNullOrEmpty(el.Text) && el.Style == ElementStyle.Item ? "≡" : el.Text; b.Image = el.ImageOptions.Image; b.Enabled = el.Enabled;
                 b.Padding = new Padding(8 + indent, 0, 0, 0); b.Location = new Point(0, y);
                 b.ForeColor = el.Appearance.Normal.ForeColor; b.BackColor = el.Appearance.Normal.BackColor;
                 b.Visible = true;
