@@ -134,7 +134,7 @@ namespace EdgeApp.Tests
 
         private static ComboBox Combo(Settings.SettingSystem screen, string name) => Field<ComboBox>(screen, name);
 
-        [Fact(Skip = "hangs when run in the whole suite (passes alone); see the navsys report")]
+        [Fact]
         public void SystemSettingsAppliedAreSavedAndReadBack()
         {
             var screen = new Settings.SettingSystem();
@@ -215,7 +215,7 @@ namespace EdgeApp.Tests
             Assert.Equal(("YYYY/MM/DD hh:mm:ss", ","), (SystemSettings.Instance.LogDateFormat, SystemSettings.Instance.LogSplitCharacter));
         }
 
-        [Fact(Skip = "hangs when run in the whole suite (passes alone); see the navsys report")]
+        [Fact]
         public void VersionTextCarriesTheAssemblyVersion()
         {
             var version = typeof(Program).Assembly.GetName().Version;
