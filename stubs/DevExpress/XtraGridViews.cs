@@ -201,6 +201,8 @@ namespace DevExpress.XtraGrid.Views.Base
             // 新しいデータの行にフォーカスが移ったことを知らせる
             if (!IsUpdateLocked && !(GridControl?.IsUpdateLocked ?? false) && prev != GridControl.InvalidRowHandle && focused == GridControl.InvalidRowHandle)
                 OnFocusedRowChanged(prev, focused);
+            // 複数選択では新しいデータの先頭のフォーカス行が選択される
+            if (OptionsSelection.MultiSelect && focused >= 0 && GetRow(focused) is object first) { selected.Add(first); SelectionDone(); }
         }
 
         internal static IList ResolveList(object ds, string member)

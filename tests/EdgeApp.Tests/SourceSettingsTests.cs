@@ -53,6 +53,21 @@ namespace EdgeApp.Tests
         private static DataTable Query(string sql) => Set.ExecuteQuery(sql);
 
         [Fact]
+        public void ScreenOpensOnTheFirstSourceWithItsPoints()
+        {
+            using (var form = new System.Windows.Forms.Form { Width = 1200, Height = 800 })
+            {
+                var view = new SettingServerView { Dock = System.Windows.Forms.DockStyle.Fill };
+                form.Controls.Add(view);
+                form.Show();
+                var grid = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(SettingServerView).GetField("pointGridView", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(view);
+                var end = DateTime.Now.AddSeconds(10);
+                while (grid.RowCount != 3 && DateTime.Now < end) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(5); }
+                Assert.Equal(new[] { "p1", "p2", "p3" }, Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRowCellValue(i, "point_name")));
+            }
+        }
+
+        [Fact]
         public async Task SourceRegisteredFromPointCsvHasItsPointsInPointInfo()
         {
             string csv = Path.Combine(_home.Path, "points.csv");
