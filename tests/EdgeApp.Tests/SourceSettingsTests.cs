@@ -48,6 +48,7 @@ namespace EdgeApp.Tests
             SQLiteDBAccess.DiagnosisInstance.DBDisconnect();
             SQLiteDBAccess.DiagnosisSettingInstance.DBDisconnect();
             _home.Dispose();
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = true;
         }
 
         private static DataTable Query(string sql) => Set.ExecuteQuery(sql);
