@@ -173,6 +173,13 @@ namespace EdgeApp.Dashboard
             CardKind = new DevExpress.XtraEditors.LabelControl();
             CardKind.Name = "cardKind";
             CardKind.DataBindings.Add("Text", _panelData, "CardKind");
+            // 実行環境のバインドは PropertyChanged で表示を読み直さないため、値の変更時に読み直す
+            _panelData.PropertyChanged += (s, e) =>
+            {
+                if (e.PropertyName != "CardValue" && e.PropertyName != "CardKind") return;
+                Action read = () => { CardValue.DataBindings[0].ReadValue(); CardKind.DataBindings[0].ReadValue(); };
+                if (InvokeRequired) BeginInvoke(read); else read();
+            };
             CardKind.Font = _panelData.PanelTitleFont;
             CardKind.Size = new Size(300, 40);
             // The kind label is a child of the value label, not of the panel, so it sits in the

@@ -667,7 +667,7 @@ namespace EdgeApp.Dashboard {
                     System.Windows.Forms.Application.DoEvents();
                     // Each tab gets a two-digit numbered subfolder under the export folder. Tab
                     // index 0 maps to "…\0007\01" and index 11 to "…\0007\12".
-                    string htmlPath = string.Format("{0}\\{1:D2}", dashboardExportPath, (i + 1));
+                    string htmlPath = Path.Combine(dashboardExportPath, string.Format("{0:D2}", i + 1));
                     // The tab must be selected before DashboardCapture, because the capture reads
                     // whichever page is currently shown.
                     this._dashboardTab.SelectedTabPageIndex = i;
