@@ -785,9 +785,9 @@ namespace EdgeApp.Diagnosis
                         }
                     }
                 }
-                // This is the result of the last write, or 1 if no write happened, or 1 from the
-                // not-higher branch.
-                return result;
+                // Every rated row that got here was written (a failed write returned above), and the
+                // caller commits only on 0; with no rated row the result stays 1 and nothing is kept.
+                return diagnosisResultTable.AsEnumerable().Any(r => r["rate"] != DBNull.Value && (Convert.ToInt32(r["rate"]) == 0 || Convert.ToInt32(r["rate"]) == 1)) ? 0 : result;
             }
             catch
             {
@@ -879,7 +879,8 @@ namespace EdgeApp.Diagnosis
             dashboardRegisterButton.Enabled = false;
             AppUtils.ShowWaitPanel(this, "Loading...");
             // This is the height at load time. displayButton_Click grows the form relative to it.
-            formHeight = DiagnosisForEnergyLossFactor.ActiveForm.Height;
+            // While a dialog loads no form may be active yet; then its own height is taken.
+            formHeight = (DiagnosisForEnergyLossFactor.ActiveForm ?? this).Height;
             int resultRow = 0;
             // A table that is already filled means the results were passed in, so only focus and
             // graphs need setting up.
@@ -888,8 +889,8 @@ namespace EdgeApp.Diagnosis
                 // While isInit is true, the focus handler builds the graph on a background task
                 // instead of inline.
                 this.isInit = true;
-
-                
+                // 損失改善策グリッドへ結果を表示（初回は上位5件）
+                SetDataEnergyLossFactor(true);
                 if (!IsFindBeforeSelRow(ref resultRow))
                 {
                     energyLossGridView_FocusedRowChanged(this.energyLossGridView, new FocusedRowChangedEventArgs(resultRow, resultRow));
@@ -1170,6 +1171,8 @@ namespace EdgeApp.Diagnosis
                 evaluationBtn.Enabled = true;
             }
             SetLabelByRow(Index);
+            // 原因比較グラフ（原因ごとの平均値）
+            SetCauseCompareGraph(null, new object[] { Index });
             // 初期表示時:非同期処理
             if (isInit)
             {

@@ -211,6 +211,10 @@ namespace DevExpress.XtraEditors
         {
             if (Appearance.Options.UseBackColor && !Appearance.BackColor.IsEmpty && BackColor != Appearance.BackColor) { UseVisualStyleBackColor = false; BackColor = Appearance.BackColor; }
             base.OnPaint(pevent);
+            // Mono hides a text that doesn't fit its text area (a button lower than 23 px, or a text that must wrap); such a text is drawn on one line instead.
+            if (Image == null && !string.IsNullOrEmpty(Text) && (Height < 23 || TextRenderer.MeasureText(Text, Font).Width > Width - 16))
+                TextRenderer.DrawText(pevent.Graphics, Text, Font, new Rectangle(4, 0, Width - 8, Height), Enabled ? ForeColor : SystemColors.GrayText,
+                    TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis | TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
     }
 
@@ -250,17 +254,14 @@ namespace DevExpress.XtraEditors
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; }
         public GroupStyle GroupStyle { get; set; }
-        public bool ShowCaption { get { return showCaption; } set { showCaption = value; Invalidate(); } }
+        public bool ShowCaption { get { return showCaption; } set { showCaption = value; base.Text = value ? caption : ""; } }
         bool showCaption = true;
+        string caption = "";
         public BorderStyles BorderStyle { get; set; }
-        public override string Text { get { return base.Text; } set { base.Text = value; } }
+        // The caption is kept here; the group box shows it only while ShowCaption is on.
+        public override string Text { get { return caption; } set { caption = value ?? ""; base.Text = showCaption ? caption : ""; } }
         public void BeginInit() { }
         public void EndInit() { }
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            if (!showCaption) { var t = base.Text; base.Text = ""; base.OnPaint(e); base.Text = t; return; }
-            base.OnPaint(e);
-        }
     }
 
     /// <summary>One side of a split container: a panel with a caption and a minimum size.</summary>
@@ -338,8 +339,9 @@ namespace DevExpress.XtraEditors
             Panel1.Controls.AddRange(b.ToArray()); Panel2.Controls.AddRange(a.ToArray());
             var t = Panel1.Text; Panel1.Text = Panel2.Text; Panel2.Text = t;
         }
-        void ISupportInitialize.BeginInit() { }
-        void ISupportInitialize.EndInit() { }
+        // 初期化中は内側パネルの配置を止め、アンカー付きの子の余白を最終サイズで測らせる
+        void ISupportInitialize.BeginInit() { Panel1.SuspendLayout(); Panel2.SuspendLayout(); }
+        void ISupportInitialize.EndInit() { Panel1.ResumeLayout(false); Panel2.ResumeLayout(false); }
     }
 
 

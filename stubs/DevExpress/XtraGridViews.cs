@@ -470,7 +470,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void SelectRow(int rowHandle) { var o = GetRow(rowHandle); if (o != null && selected.Add(o)) SelectionDone(); }
         public void SelectRows(int startRowHandle, int endRowHandle) { for (int i = Math.Min(startRowHandle, endRowHandle); i <= Math.Max(startRowHandle, endRowHandle); i++) SelectRow(i); }
-        public object DataSource => GridControl?.DataSource;
+        public object DataSource => GridControl?.DataSource is System.Data.DataTable table ? table.DefaultView : GridControl?.DataSource;
         public GridColumn AutoFillColumn { get; set; }
         public void ClearSelection() { selected.Clear(); SelectionDone(); }
 
@@ -612,7 +612,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public void MakeRowVisible(int rowHandle) { TopRowIndex = rowHandle; }
-        public void BestFitColumns() { Display?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells); }
+        bool bestFitPending;
+        // 更新中に呼ばれたときは、行が表示に入ってから幅を合わせる
+        public void BestFitColumns() { if (IsUpdateLocked || (GridControl?.IsUpdateLocked ?? false)) bestFitPending = true; else Display?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells); }
         internal override void LayoutChanged() { if (!IsUpdateLocked && !(GridControl?.IsUpdateLocked ?? false)) SyncDisplay(); }
         internal override void RefreshRow(int rowHandle) { var d = Display; if (d != null && rowHandle >= 0 && rowHandle < d.RowCount) d.InvalidateRow(rowHandle); }
 
@@ -691,10 +693,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                 d.DefaultCellStyle.SelectionForeColor = plain ? d.DefaultCellStyle.ForeColor : SystemColors.HighlightText;
                 d.AllowUserToResizeColumns = OptionsCustomization.AllowColumnResizing;
                 d.AllowUserToOrderColumns = false;
-                if (d.RowCount != RowCount) d.RowCount = RowCount;
+                if (d.RowCount != RowCount && d.ColumnCount > 0) d.RowCount = RowCount;
                 d.Invalidate();
             }
             finally { d.Syncing = false; }
+            if (bestFitPending) { bestFitPending = false; d.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells); }
             SyncFocus();
             SyncSelection();
         }
