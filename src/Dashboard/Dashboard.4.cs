@@ -112,7 +112,7 @@ namespace EdgeApp.Dashboard
 
                     // 表示されたパネルを図にするためハンドル取得.
                     bmp = new Bitmap(boardPanel.Width, boardPanel.Height);
-                    boardPanel.DrawToBitmap(bmp, new Rectangle(0, 0, boardPanel.Width, boardPanel.Height));
+                    using (var g = Graphics.FromImage(bmp)) DrawWithChildren(boardPanel, g, Point.Empty);
                 }
                 else
                 {
@@ -198,11 +198,29 @@ namespace EdgeApp.Dashboard
             {
                 // user32 が無い環境（Mono）ではコントロール自身に描画させる
                 gfx.ReleaseHdc(hdc);
-                ctrl.DrawToBitmap(bmp, new Rectangle(0, 0, ctrl.Width, ctrl.Height));
+                DrawWithChildren(ctrl, gfx, Point.Empty);
             }
             gfx.Dispose();
 
             return bmp;
+        }
+
+        /// <summary>
+        /// コントロールと配下のコントロールを描画する（実行環境の DrawToBitmap は子を描かないため）
+        /// </summary>
+        private static void DrawWithChildren(Control ctrl, Graphics g, Point at)
+        {
+            using (var own = new Bitmap(Math.Max(1, ctrl.Width), Math.Max(1, ctrl.Height)))
+            {
+                ctrl.DrawToBitmap(own, new Rectangle(0, 0, own.Width, own.Height));
+                g.DrawImage(own, at);
+            }
+            // 前面のコントロールが後に描かれるよう、Z順の逆に描く
+            for (int i = ctrl.Controls.Count - 1; i >= 0; i--)
+            {
+                Control child = ctrl.Controls[i];
+                if (child.Visible) DrawWithChildren(child, g, new Point(at.X + child.Left, at.Y + child.Top));
+            }
         }
 
         /// <summary>
