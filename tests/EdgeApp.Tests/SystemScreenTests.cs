@@ -98,7 +98,7 @@ namespace EdgeApp.Tests
             Assert.True(done());
         }
 
-        [Fact(Skip = "hangs when run in the whole suite (passes alone); see the navsys report")]
+        [Fact(Skip = "drives modal dialogs; under Mono it hangs when run in the whole suite (passes alone)")]
         public void EachNavigationItemShowsItsScreenAndSetsTheTitle()
         {
             using (var main = new MainForm())
@@ -154,7 +154,7 @@ namespace EdgeApp.Tests
             Assert.Equal("30", Combo(new Settings.SettingSystem(), "getCycleComboBox").Text);
         }
 
-        [Fact(Skip = "hangs when run in the whole suite (passes alone); see the navsys report")]
+        [Fact(Skip = "drives modal dialogs; under Mono it hangs when run in the whole suite (passes alone)")]
         public void ASystemSettingOutOfRangeIsRefused()
         {
             string file = Path.Combine(Program.GetConfigPath(), Program.GetSystemFileName());
@@ -168,7 +168,7 @@ namespace EdgeApp.Tests
             Assert.Equal(before, File.ReadAllText(file));
         }
 
-        [Fact(Skip = "hangs when run in the whole suite (passes alone); see the navsys report")]
+        [Fact(Skip = "drives modal dialogs; under Mono it hangs when run in the whole suite (passes alone)")]
         public void ActionLogIsListedBetweenTwoDatesAndExportedInTheChosenFormat()
         {
             DateTime day = DateTime.Today.AddDays(-2).AddHours(10).AddMinutes(5).AddSeconds(7);
@@ -206,7 +206,7 @@ namespace EdgeApp.Tests
             Assert.Contains("'" + day.ToString("yyyy.MM.dd HH-mm-ss") + "';'a,\"b\"';'x;y''z';''", lines);
         }
 
-        [Fact(Skip = "hangs when run in the whole suite (passes alone); see the navsys report")]
+        [Fact(Skip = "drives modal dialogs; under Mono it hangs when run in the whole suite (passes alone)")]
         public void ABadLogDateFormatIsRefused()
         {
             var screen = new SystemManagement();
