@@ -91,12 +91,13 @@ namespace DevExpress.XtraGrid
         public void EndInit() => EndUpdate();
         public void EndUpdate() { if (updateCount > 0 && --updateCount == 0) RefreshDataSource(); }
         public void RefreshDataSource() { mainView?.RefreshData(); }
-        public void ForceInitialize() { mainView?.RefreshData(); }
+        public void ForceInitialize() { mainView?.RefreshData(); (mainView as ColumnView)?.RaisePendingFocus(); }
 
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
             mainView?.RefreshData();
+            (mainView as ColumnView)?.RaisePendingFocus();
         }
     }
 

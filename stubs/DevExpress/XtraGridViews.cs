@@ -313,8 +313,12 @@ namespace DevExpress.XtraGrid.Views.Base
             else if (focused < 0 || focused >= rows.Count) focused = Math.Max(0, Math.Min(rows.Count - 1, focused));
             SyncDisplay();
             // 絞り込みなどでフォーカス行のデータが替わったときも知らせる
-            if (prev != focused || prevItem != null && !SameItem(prevItem, focused >= 0 ? ListItem(rows[focused]) : null)) OnFocusedRowChanged(prev, focused);
+            // まだ作られていないグリッドに来たデータの先頭行は、グリッドが作られたときに知らせる
+            if (prev == GridControl.InvalidRowHandle && focused >= 0 && GridControl != null && !GridControl.IsHandleCreated) focusNoticePending = true;
+            else if (prev != focused || prevItem != null && !SameItem(prevItem, focused >= 0 ? ListItem(rows[focused]) : null)) OnFocusedRowChanged(prev, focused);
         }
+        bool focusNoticePending;
+        internal void RaisePendingFocus() { if (focusNoticePending && FocusedRowHandle >= 0) OnFocusedRowChanged(GridControl.InvalidRowHandle, focused); focusNoticePending = false; }
 
         internal virtual void SyncDisplay() { }
 
@@ -454,7 +458,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        internal void OnFocusedRowChanged(int prev, int now) => FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, now));
+        internal void OnFocusedRowChanged(int prev, int now) { focusNoticePending = false; FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, now)); }
         internal virtual void SyncFocus() { }
         internal void SetFocusedSilently(int h) { focused = h; }
 
