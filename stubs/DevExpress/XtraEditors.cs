@@ -177,6 +177,20 @@ namespace DevExpress.XtraEditors
         }
         protected override void OnPaint(PaintEventArgs e) { ApplyAppearance(); base.OnPaint(e); }
         protected override void OnCreateControl() { base.OnCreateControl(); ApplyAppearance(); }
+        public new Region Region { get { return base.Region; } set { base.Region = Shape.Usable(value); } }
+    }
+
+    /// <summary>libgdiplus gives no area to a region made from a figure that is not closed (GDI+ closes it), so the control
+    /// would not show at all; such a region is taken as its bounds.</summary>
+    static class Shape
+    {
+        static readonly Graphics measure = Graphics.FromImage(new Bitmap(1, 1));
+        internal static Region Usable(Region r)
+        {
+            if (r == null || r.GetRegionScans(new System.Drawing.Drawing2D.Matrix()).Length > 0) return r;
+            var b = r.GetBounds(measure);
+            return b.IsEmpty ? r : new Region(b);
+        }
     }
 
     /// <summary>A push button (WinForms Button) with an appearance and image options.</summary>
@@ -202,6 +216,7 @@ namespace DevExpress.XtraEditors
         public SuperToolTip SuperTip { get; set; }
         public ToolTipController ToolTipController { get; set; }
         public new Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
+        public new Region Region { get { return base.Region; } set { base.Region = Shape.Usable(value); } }
         void ApplyImage()
         {
             base.Image = ImageOptions.Image;
@@ -238,6 +253,7 @@ namespace DevExpress.XtraEditors
             set { borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : value == BorderStyles.Style3D ? System.Windows.Forms.BorderStyle.Fixed3D : System.Windows.Forms.BorderStyle.FixedSingle; }
         }
         protected override void OnPaint(PaintEventArgs e) { AppearanceHelper.Apply(Appearance, this); base.OnPaint(e); }
+        public new Region Region { get { return base.Region; } set { base.Region = Shape.Usable(value); } }
         public void BeginInit() { }
         public void EndInit() { }
     }
