@@ -776,6 +776,8 @@ namespace DevExpress.XtraEditors
                 var item = Properties.Items[i]; int index = i;
                 var rb = new RadioButton { Text = item.Description, AutoCheck = false, Enabled = item.Enabled, Visible = item.Visible, Dock = DockStyle.Fill, Margin = Padding.Empty, UseMnemonic = false };
                 rb.Click += (s, e) => { if (!Properties.ReadOnly) SelectedIndex = index; };
+                // the group's Click comes first, with the point in the group
+                rb.MouseDown += (s, e) => OnClick(new MouseEventArgs(e.Button, e.Clicks, rb.Left + t.Left + e.X, rb.Top + t.Top + e.Y, 0));
                 t.Controls.Add(rb, i % cols, i / cols);
             }
             t.ResumeLayout();
@@ -788,6 +790,15 @@ namespace DevExpress.XtraEditors
         }
         public override string GetDisplayText(object value) { return selectedIndex >= 0 && selectedIndex < Properties.Items.Count ? Properties.Items[selectedIndex].Description : ""; }
         public override string Text { get { return DisplayText; } set { } }
+        /// <summary>A click at a point of the group (the one that opened it in a grid cell): Click, then the item there is selected.</summary>
+        internal void ClickAt(Point p)
+        {
+            var t = Table; if (t == null) return;
+            t.PerformLayout();
+            if (!(t.GetChildAtPoint(new Point(p.X - t.Left, p.Y - t.Top)) is RadioButton rb) || !rb.Enabled) return;
+            OnClick(new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
+            if (!Properties.ReadOnly) SelectedIndex = t.Controls.IndexOf(rb);
+        }
     }
 
     /// <summary>An image viewer (WinForms PictureBox); EditValue is the image (or its bytes).</summary>

@@ -172,13 +172,15 @@ namespace DevExpress.XtraGrid
         {
             base.OnCellPainting(e);
             var v = View; var c = Col(e.ColumnIndex);
-            if (v != null && c != null && e.RowIndex >= 0 && e.RowIndex < v.RowCount && v.CustomDrawCellHandled(e.Graphics, e.CellBounds, e.RowIndex, c, e.CellStyle))
+            if (v != null && c != null && e.RowIndex >= 0 && e.RowIndex < v.RowCount && (v.CustomDrawCellHandled(e.Graphics, e.CellBounds, e.RowIndex, c, e.CellStyle)
+                || CellEditorHost.PaintInPlace(e, v.CellEdit(e.RowIndex, c), v.GetRowCellValue(e.RowIndex, c))))
                 e.Handled = true;
         }
 
         protected override void OnCurrentCellChanged(EventArgs e)
         {
             base.OnCurrentCellChanged(e);
+            if (Editors.Editor != null) Editors.Close(true);
             if (!Syncing && View != null && CurrentCell != null) View.FocusRowFromDisplay(CurrentCell.RowIndex, Col(CurrentCell.ColumnIndex));
         }
 
@@ -202,7 +204,7 @@ namespace DevExpress.XtraGrid
             if (e.Button == MouseButtons.Left && e.RowIndex >= 0 && View != null && e.ColumnIndex >= 0)
             {
                 if (Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) View.ToggleCheck(e.RowIndex, Col(e.ColumnIndex));
-                else View.OpenItemEditor(e.RowIndex, Col(e.ColumnIndex));
+                else if (View.OpenItemEditor(e.RowIndex, Col(e.ColumnIndex))) Editors.ClickAt(MousePosition);
             }
             if (e.RowIndex >= 0 && View != null) View.RowClicked(e, e.RowIndex);
         }

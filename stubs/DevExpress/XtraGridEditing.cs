@@ -1,6 +1,6 @@
 // Stand-in for DevExpress (not available here): in-place cell editors of grids and tree lists. A cell whose
 // column has a repository item is edited by the editor that item creates, laid over the cell; check items
-// flip the cell's value directly.
+// flip the cell's value directly; radio group cells are drawn with their items.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -58,6 +58,28 @@ namespace DevExpress.XtraGrid
             }
         }
 
+        /// <summary>Draws a cell as its in-place editor shows it where the cell's text alone would not: a radio group shows all its items, the one of the value checked.</summary>
+        internal static bool PaintInPlace(DataGridViewCellPaintingEventArgs e, RepositoryItem item, object value)
+        {
+            var radio = item as RepositoryItemRadioGroup;
+            if (radio == null || radio.Items.Count == 0) return false;
+            bool sel = (e.State & DataGridViewElementStates.Selected) != 0;
+            using (var b = new SolidBrush(sel ? e.CellStyle.SelectionBackColor : e.CellStyle.BackColor)) e.Graphics.FillRectangle(b, e.CellBounds);
+            e.Paint(e.CellBounds, DataGridViewPaintParts.Border);
+            int n = radio.Items.Count, cols = radio.Columns > 0 ? radio.Columns : n, rows = (n + cols - 1) / cols;
+            int w = e.CellBounds.Width / cols, h = e.CellBounds.Height / rows, at = radio.Items.GetItemIndexByValue(value);
+            for (int i = 0; i < n && at < 0 && value != null; i++) if (Convert.ToString(radio.Items[i].Value) == Convert.ToString(value)) at = i;
+            for (int i = 0; i < n; i++)
+            {
+                var r = new Rectangle(e.CellBounds.X + i % cols * w, e.CellBounds.Y + i / cols * h, w, h);
+                int g = Math.Min(13, r.Height - 2);
+                ControlPaint.DrawRadioButton(e.Graphics, r.X + 4, r.Y + (r.Height - g) / 2, g, g, i == at ? ButtonState.Checked : ButtonState.Normal);
+                TextRenderer.DrawText(e.Graphics, radio.Items[i].Description, e.CellStyle.Font, new Rectangle(r.X + g + 8, r.Y, Math.Max(0, r.Width - g - 8), r.Height),
+                    sel ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+            }
+            return true;
+        }
+
         internal void Show(RepositoryItem item, int row, int col, object value, Action<object> commit, int indent = 0)
         {
             Close(true);
@@ -75,6 +97,8 @@ namespace DevExpress.XtraGrid
             owner.Controls.Add(ed);
             ed.Focus();
         }
+
+        internal void ClickAt(Point screen) { if (editor is RadioGroup rg) rg.ClickAt(rg.PointToClient(screen)); }
 
         internal void Close(bool save)
         {
