@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
+using DevExpress.XtraCharts;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTab;
 using EdgeApp.Common;
@@ -181,6 +184,10 @@ namespace EdgeApp.Dashboard
                 {
                     _ = UpdateGraphPanelDataSouce(customPanel.Chart, false, true);
                 }
+                else if (panel is CustomPanel diagnosisPanel && panelData.IsDiagnosisType())
+                {
+                    _ = UpdateDiagnosisPanelDataSouce(diagnosisPanel, false, true);
+                }
             }
             return panel;
         }
@@ -278,11 +285,204 @@ namespace EdgeApp.Dashboard
         }
 
         /// <summary>
-        /// 診断パネルの表示更新（診断結果の表・グラフは診断機能側で作成する）
+        /// 診断パネルの表示更新（過去：登録時の診断結果、現在：自動診断の最新結果を表・グラフに表示する）
         /// </summary>
-        private Task UpdateDiagnosisPanelDataSouce(CustomPanel panel, bool updateFlg, bool asyncFlg)
+        private async Task UpdateDiagnosisPanelDataSouce(CustomPanel panel, bool updateFlg, bool asyncFlg)
         {
-            return Task.CompletedTask;
+            PanelData pd = (PanelData)panel.Tag;
+            int bookId = _viewModel.Book == null ? -1 : _viewModel.Book.Id;
+            string info = null;
+            Func<DataTable> load = () => LoadDiagnosisPanelData(pd, bookId, out info);
+            DataTable table = asyncFlg ? await Task.Run(load) : load();
+            if (table == null)
+            {
+                return;
+            }
+            panel.DiagnosisInfo.Text = info;
+            if (panel.DiagnosisGridCtrl != null)
+            {
+                panel.DiagnosisGridCtrl.DataSource = table;
+                panel.DiagnosisGridCtrl.RefreshDataSource();
+            }
+            else if (panel.DiagnosisChart != null)
+            {
+                // 系列0：改善前（改善EV期間）、系列1：改善後（現在の期間）
+                panel.DiagnosisChart.Series.Clear();
+                string[] names = { pd.KaizenKaizenEvDate(ConstantAI.DASHBOARD_DIAGNOSIS_CHART_LEGEND_BEFORE), pd.KaizenOriginalDate(ConstantAI.DASHBOARD_DIAGNOSIS_CHART_LEGEND_AFTER) };
+                for (int i = 0; i < names.Length; i++)
+                {
+                    Series series = new Series(names[i], ViewType.Bar);
+                    foreach (DataRow row in table.Rows)
+                    {
+                        series.Points.Add(row.IsNull(i + 1) ? new SeriesPoint(row[0]) : new SeriesPoint(row[0], Convert.ToDouble(row[i + 1])));
+                    }
+                    panel.DiagnosisChart.Series.Add(series);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 診断パネルの表示データを診断DBから読む（エラー時は null）
+        /// </summary>
+        private static DataTable LoadDiagnosisPanelData(PanelData pd, int bookId, out string info)
+        {
+            SQLiteDBAccess setting = SQLiteDBAccess.DiagnosisSettingInstance;
+            SQLiteDBAccess diag = SQLiteDBAccess.DiagnosisInstance;
+            bool past = pd.DataDisplayPeriod == PanelData.DataPeriod.PAST;
+            // 呼出したパネルはダッシュボードに保存した結果、一覧から置いたパネルは診断画面で登録した結果
+            int sheetId = pd.OriginalDashboadId > 0 ? pd.OriginalDashboadId : pd.DashboardId;
+            int auto = (int)EnergylossExtract.EnergylossExtract.EXTRACT_TYPE.AUTO;
+            string format = Constant.TIME_FORMAT_YYYYMMDD;
+            DateTime from = pd.OriginalFromDate, to = pd.OriginalToDate;
+            DataTable table = null;
+            info = null;
+            switch (pd.PanelType)
+            {
+                case Constant.PANEL_TYPE_WORST_ORDER:
+                    if (past)
+                    {
+                        table = pd.DiagnosisWorstRanking ?? (pd.OpenPanel ? setting.ExecuteQuery(DiagConstSQL.S_DIAGNOSIS_WORSTRANKING_PAST, pd.PanelId, bookId, sheetId)
+                                                                           : setting.ExecuteQuery(DiagConstSQL.S_DIAGNOSIS_WORSTRANKING_PASTNEW, pd.PanelId));
+                    }
+                    else
+                    {
+                        DataTable attention = diag.ExecuteQuery(DiagConstSQL.S_DIAGNOSIS_WORSTRANKING_NOW_ATTENTION, auto);
+                        if (attention == null)
+                        {
+                            return null;
+                        }
+                        string key = new[] { "variation", "roomfor_kaizen_5", "roomfor_kaizen_3" }[(int)pd.WorstType];
+                        table = new DataTable();
+                        table.Columns.Add("rank", typeof(long));
+                        table.Columns.Add("line", typeof(long));
+                        table.Columns.Add("name", typeof(string));
+                        table.Columns.Add("value", typeof(double));
+                        foreach (DataRow row in attention.Select("", key + " DESC, line_id ASC"))
+                        {
+                            DataTable line = setting.ExecuteQuery(DiagConstSQL.S_DIAGNOSIS_LINE_INFO, row["line_id"]);
+                            table.Rows.Add(table.Rows.Count + 1, row["line_id"], line != null && line.Rows.Count > 0 ? line.Rows[0]["name"] : null, row[key]);
+                            from = DateTime.Parse(Convert.ToString(row["from_date"]));
+                            to = DateTime.Parse(Convert.ToString(row["to_date"]));
+                        }
+                    }
+                    pd.DiagnosisWorstRanking = table;
+                    break;
+
+                case Constant.PANEL_TYPE_FACTOR:
+                    if (past)
+                    {
+                        table = pd.DiagnosisRanking ?? (pd.OpenPanel ? setting.ExecuteQuery(DiagConstSQL.S_DIAGNOSIS_FACTOR_EV_PAST, pd.PanelId, bookId, sheetId)
+                                                                     : setting.ExecuteQuery(DiagConstSQL.S_DIAGNOSIS_FACTOR_EV_PASTNEW, pd.PanelId));
+                    }
+                    else
+                    {
+                        table = diag.ExecuteQuery(DiagConstSQL.S_DIAGNOSIS_FACTOR_EV_NOW, pd.LineId, (int)pd.FactorEvType, auto);
+                        if (table != null && table.Rows.Count > 0)
+                        {
+                            from = DateTime.Parse(Convert.ToString(table.Rows[0]["from_date"]));
+                            to = DateTime.Parse(Convert.ToString(table.Rows[0]["to_date"]));
+                        }
+                        if (table != null)
+                        {
+                            table.Columns.Remove("from_date");
+                            table.Columns.Remove("to_date");
+                        }
+                    }
+                    pd.DiagnosisRanking = table;
+                    break;
+
+                case Constant.PANEL_TYPE_ENERGY_LOSS:
+                    if (!past)
+                    {
+                        DataTable thsh = diag.ExecuteQuery(DiagConstSQL.S_DIAGNOSIS_LAST_THSH_DATA, pd.LineId, auto);
+                        if (thsh != null && thsh.Rows.Count > 0)
+                        {
+                            from = DateTime.Parse(Convert.ToString(thsh.Rows[0]["from_date"]));
+                            to = DateTime.Parse(Convert.ToString(thsh.Rows[0]["to_date"]));
+                        }
+                    }
+                    table = new DataTable();
+                    table.PrimaryKey = new[] { table.Columns.Add("date_time", typeof(string)) };
+                    foreach (KeyValuePair<PanelData.Ev_Type, string> ev in DiagnosisEvColumns)
+                    {
+                        bool basic3 = ev.Key >= PanelData.Ev_Type.STOP_POWER;
+                        if (basic3 != (pd.EnergylossType == PanelData.Energyloss_Type.BASIC3) || !IsDiagnosisEvVisible(pd, ev.Key))
+                        {
+                            continue;
+                        }
+                        DataTable values = diag.ExecuteQuery(string.Format(DiagConstSQL.S_DIAGNOSIS_ENERGYLOSS_DATA, "energyloss_data_day", ev.Value), pd.LineId, from.ToString(format), to.ToString(format));
+                        if (values == null)
+                        {
+                            return null;
+                        }
+                        table.Columns.Add(ev.Value, typeof(double));
+                        foreach (DataRow row in values.Rows)
+                        {
+                            (table.Rows.Find(row["date_time"]) ?? table.Rows.Add(row["date_time"]))[ev.Value] = row["value"];
+                        }
+                    }
+                    break;
+
+                case Constant.PANEL_TYPE_KAIZEN_COST:
+                case Constant.PANEL_TYPE_KAIZEN_FACTOR:
+                    // 現在：登録時と同じ日数で昨日までの期間
+                    pd.KaizenToDateNow = past ? to : DateTime.Today.AddDays(-1);
+                    pd.KaizenFromDateNow = past ? from : pd.KaizenToDateNow - (to - from);
+                    from = pd.KaizenFromDateNow;
+                    to = pd.KaizenToDateNow;
+                    // 改善EV：設備の電力量、要因改善：要因EVのエネルギーロス
+                    bool cost = pd.PanelType == Constant.PANEL_TYPE_KAIZEN_COST;
+                    Func<DateTime, DateTime, DataTable> query = (f, t) => cost
+                        ? diag.ExecuteQuery(DiagConstSQL.S_DIAGNOSIS_KAIZEN_EV_EL_DAY_DATA, pd.LineId, f.ToString(format), t.ToString(format))
+                        : diag.ExecuteQuery(string.Format(DiagConstSQL.S_DIAGNOSIS_ENERGYLOSS_DATA, "energyloss_data_day", DiagnosisEvColumns[pd.KaizenFactorEvtype]), pd.LineId, f.ToString(format), t.ToString(format));
+                    DataTable[] periods = { query(pd.KaizenFromDate2, pd.KaizenToDate2), query(from, to) };
+                    DateTime[] starts = { pd.KaizenFromDate2, from };
+                    if (periods[0] == null || periods[1] == null)
+                    {
+                        return null;
+                    }
+                    // 横軸は期間の何日目か
+                    table = new DataTable();
+                    table.Columns.Add("day", typeof(int));
+                    table.Columns.Add("before", typeof(double));
+                    table.Columns.Add("after", typeof(double));
+                    for (int day = 1; day <= Math.Max((pd.KaizenToDate2 - pd.KaizenFromDate2).Days, (to - from).Days) + 1; day++)
+                    {
+                        table.Rows.Add(day);
+                    }
+                    for (int i = 0; i < periods.Length; i++)
+                    {
+                        foreach (DataRow row in periods[i].Rows)
+                        {
+                            int day = (DateTime.Parse(Convert.ToString(row["date_time"])) - starts[i]).Days;
+                            if (day >= 0 && day < table.Rows.Count)
+                            {
+                                table.Rows[day][i + 1] = row[cost ? "power" : "value"];
+                            }
+                        }
+                    }
+                    break;
+            }
+            info = string.Format("{0} {1} - {2}", ConstantAI.ENELOS01_CTRL_DIAGNOSIS_RANGE, from.ToString(format), to.ToString(format));
+            return table;
+        }
+
+        // 要因EV種別ごとのエネルギーロス（日）の列
+        private static readonly Dictionary<PanelData.Ev_Type, string> DiagnosisEvColumns = new Dictionary<PanelData.Ev_Type, string>
+        {
+            { PanelData.Ev_Type.STARTUP, "ev_startup" }, { PanelData.Ev_Type.SHUTDOWN, "ev_shutdown" },
+            { PanelData.Ev_Type.UTIL_STARTUP, "ev_util_startup" }, { PanelData.Ev_Type.UTIL_SHUTDOWN, "ev_util_shutdown" },
+            { PanelData.Ev_Type.ONRATE, "ev_onrate" }, { PanelData.Ev_Type.SPCON, "ev_spcon" },
+            { PanelData.Ev_Type.STOP_POWER, "line_standby_power" }, { PanelData.Ev_Type.UTILOFF_POWER, "util_standby_power" },
+            { PanelData.Ev_Type.BREAKTIME_POWER, "breaktimesum_line_power" }, { PanelData.Ev_Type.UTIL_BREAKTIME_POWER, "breaktimesum_util_power" },
+        };
+
+        // 視点設定（表示する要因EV）
+        private static bool IsDiagnosisEvVisible(PanelData pd, PanelData.Ev_Type ev)
+        {
+            PanelData.Visible[] visible = { pd.StartupVisible, pd.ShutdownVisible, pd.UtilStartupVisible, pd.UtilShutdownVisible, pd.OnrateVisible, pd.SpconVisible,
+                                            pd.StopPowerVisible, pd.UtilOffPowerVisible, pd.BreaktimePowerVisible, pd.UtilBreaktimePowerVisible };
+            return visible[ev >= PanelData.Ev_Type.STOP_POWER ? (int)ev - 4 : (int)ev - 1] == PanelData.Visible.VISIBLE;
         }
 
         #endregion
