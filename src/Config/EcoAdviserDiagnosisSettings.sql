@@ -69,7 +69,7 @@ CREATE TABLE dashboard_panel_data_ranking (
     sheet_id INTEGER,
     lossenergy_rank INTEGER,
     factor_original_rank_cat INTEGER,
-    factor_original_rank_det INTEGER,
+    factor_original_rank_det TEXT,
     factor_original_rank_kaizen INTEGER
 );
 CREATE TABLE dashboard_panel_data_worst_ranking (
@@ -157,7 +157,7 @@ CREATE TABLE panel_data_ranking (
     id INTEGER,
     lossenergy_rank INTEGER,
     factor_original_rank_cat INTEGER,
-    factor_original_rank_det INTEGER,
+    factor_original_rank_det TEXT,
     factor_original_rank_kaizen INTEGER
 );
 CREATE TABLE panel_data_worst_ranking (

@@ -78,8 +78,10 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class RibbonControl : Panel, ISupportInitialize
     {
-        readonly ToolStrip headers = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden };
-        readonly ToolStrip strip = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, LayoutStyle = ToolStripLayoutStyle.Flow };
+        // Clicks on the item strips count as clicks on the ribbon itself, whose items are not controls of their own.
+        class RibbonStrip : ToolStrip { protected override void OnMouseClick(MouseEventArgs e) { (Parent as RibbonControl)?.OnMouseClick(e); } }
+        readonly ToolStrip headers = new RibbonStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden };
+        readonly ToolStrip strip = new RibbonStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, LayoutStyle = ToolStripLayoutStyle.Flow };
         readonly Dictionary<BarItemLink, ToolStripItem> made = new Dictionary<BarItemLink, ToolStripItem>();
         RibbonPage selected; bool minimized; int initCount;
 
