@@ -4,11 +4,12 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using EdgeApp.Common;
+using EdgeApp.Main;
 using Xunit;
 
 namespace EdgeApp.Tests
 {
-    /// <summary>The start as Program.Main runs it: settings and stores at first start, then a second start.</summary>
+    /// <summary>The start as Program.Main runs it: settings and stores at first start, then a second start; the main window's navigation.</summary>
     public class StartTests : IDisposable
     {
         private readonly TempHome _home = new TempHome();
@@ -72,6 +73,58 @@ namespace EdgeApp.Tests
             SystemSettings.Instance.Language = "en-US";
             Assert.True(ReadSettingsAnswering("en-US", DialogResult.Cancel));
             Assert.Equal("ja-JP", SystemSettings.Instance.Language);
+        }
+
+        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        private static void Click(MainForm main, string item)
+        {
+            var element = Field<DevExpress.XtraBars.Navigation.AccordionControlElement>(main, item);
+            element.GetType().GetMethod("PerformClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(element, null);
+            Application.DoEvents();
+        }
+
+        private static void WaitFor(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(10);
+            while (!done() && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            Assert.True(done());
+        }
+
+        [Fact]
+        public void EachNavigationItemShowsItsScreenAndSetsTheTitle()
+        {
+            Assert.True(ReadSettingsAnswering("en-US", DialogResult.OK));
+            Assert.True(Run("InitProc"));
+            using (var main = new MainForm())
+            {
+                main.Show();
+                Application.DoEvents();
+                var items = new[]
+                {
+                    ("accordionGraph", "_graphControl", Constant.FUNCTION_GRAPH), ("accordionDashboard", "_dashboardControl", Constant.FUNCTION_DASHBOARD),
+                    ("accordionReport", "_reportControl", Constant.FUNCTION_REPORT), ("accordionDataView", "_dataViewControl", Constant.FUNCTION_DATAGROUP),
+                    ("accordionAutoExecute", "_autoExeCute", Constant.FUNCTION_AUTOEXECUTE), ("accordionLowSystemSetting", "_settingLowSystemControl", Constant.FUNCTION_SETTING_LOWSYSTEM),
+                    ("accordionSystemSetting", "_settingSystemControl", Constant.FUNCTION_SETTING_SYSTEM), ("accordionSystemManagement", "_systemManagementControl", Constant.FUNCTION_SYSTEM_MAINTENANCE),
+                    ("accordionVersionInfo", "_versionInfoControl", Constant.FUNCTION_VERSIONINFO), ("accordionDiagnosticSetting", "_diagnosticSettingControl", ConstantAI.FUNCTION_DIAGSETTING),
+                    ("accordionDiagnosis", "_diagnosisControl", ConstantAI.FUNCTION_DIAGNOSIS),
+                };
+                var panel = Field<Control>(main, "mainPanel");
+                foreach (var (item, screen, title) in items)
+                {
+                    Click(main, item);
+                    Assert.Equal(new[] { Field<Control>(main, screen) }, panel.Controls.Cast<Control>().Where(c => c.Visible));
+                    Assert.Contains(title, main.Text);
+                }
+
+                // the bar opens and closes
+                var bar = Field<Control>(main, "accordionControl");
+                Click(main, "accordionShowHide");
+                WaitFor(() => bar.Width == Field<int>(main, "_NaviExpandWidth"));
+                Click(main, "accordionShowHide");
+                WaitFor(() => bar.Width == 54);
+                main.Hide();
+            }
         }
 
         [Fact]

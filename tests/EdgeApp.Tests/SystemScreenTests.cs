@@ -9,7 +9,7 @@ using Xunit;
 
 namespace EdgeApp.Tests
 {
-    /// <summary>The main window's navigation and the system screens: settings, maintenance (action log), version.</summary>
+    /// <summary>The system screens: settings, maintenance (action log), version.</summary>
     public class SystemScreenTests : IDisposable
     {
         private readonly TempHome _home = new TempHome();
@@ -96,40 +96,6 @@ namespace EdgeApp.Tests
             var until = DateTime.Now.AddSeconds(10);
             while (!done() && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
             Assert.True(done());
-        }
-
-        [Fact(Skip = "drives modal dialogs; under Mono it hangs when run in the whole suite (passes alone)")]
-        public void EachNavigationItemShowsItsScreenAndSetsTheTitle()
-        {
-            using (var main = new MainForm())
-            {
-                main.Show();
-                Application.DoEvents();
-                var items = new[]
-                {
-                    ("accordionGraph", "_graphControl", Constant.FUNCTION_GRAPH), ("accordionDashboard", "_dashboardControl", Constant.FUNCTION_DASHBOARD),
-                    ("accordionReport", "_reportControl", Constant.FUNCTION_REPORT), ("accordionDataView", "_dataViewControl", Constant.FUNCTION_DATAGROUP),
-                    ("accordionAutoExecute", "_autoExeCute", Constant.FUNCTION_AUTOEXECUTE), ("accordionLowSystemSetting", "_settingLowSystemControl", Constant.FUNCTION_SETTING_LOWSYSTEM),
-                    ("accordionSystemSetting", "_settingSystemControl", Constant.FUNCTION_SETTING_SYSTEM), ("accordionSystemManagement", "_systemManagementControl", Constant.FUNCTION_SYSTEM_MAINTENANCE),
-                    ("accordionVersionInfo", "_versionInfoControl", Constant.FUNCTION_VERSIONINFO), ("accordionDiagnosticSetting", "_diagnosticSettingControl", ConstantAI.FUNCTION_DIAGSETTING),
-                    ("accordionDiagnosis", "_diagnosisControl", ConstantAI.FUNCTION_DIAGNOSIS),
-                };
-                var panel = Field<Control>(main, "mainPanel");
-                foreach (var (item, screen, title) in items)
-                {
-                    Click(main, item);
-                    Assert.Equal(new[] { Field<Control>(main, screen) }, panel.Controls.Cast<Control>().Where(c => c.Visible));
-                    Assert.Contains(title, main.Text);
-                }
-
-                // the bar opens and closes
-                var bar = Field<Control>(main, "accordionControl");
-                Click(main, "accordionShowHide");
-                WaitFor(() => bar.Width == Field<int>(main, "_NaviExpandWidth"));
-                Click(main, "accordionShowHide");
-                WaitFor(() => bar.Width == 54);
-                main.Hide();
-            }
         }
 
         private static ComboBox Combo(Settings.SettingSystem screen, string name) => Field<ComboBox>(screen, name);
