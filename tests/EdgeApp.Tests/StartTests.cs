@@ -127,6 +127,59 @@ namespace EdgeApp.Tests
             }
         }
 
+        /// <summary>Clicks a message box's button by its text, as a user would.</summary>
+        private static bool Answer(Form box, string button)
+        {
+            var b = box.Controls.OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == button);
+            if (b == null) return false;
+            b.PerformClick();
+            return true;
+        }
+
+        [Fact]
+        public void ClosingAsksFirstThenSavesTheAutoRunFlagsAndLogsTheShutdown()
+        {
+            int step = 0;
+            bool keptOpen = false;
+            var until = DateTime.Now.AddSeconds(60);
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var forms = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
+                var box = forms.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                var main = forms.OfType<MainForm>().FirstOrDefault();
+                var language = forms.OfType<SelectLanguage>().FirstOrDefault();
+                if (language != null)
+                {
+                    language.Controls.OfType<RadioButton>().First(r => (string)r.Tag == "en-US").Checked = true;
+                    language.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.OK).PerformClick();
+                }
+                else if (box != null && (step == 1 || step == 3 || DateTime.Now > until))
+                {
+                    if (Answer(box, step == 1 ? "No" : "Yes")) step++;
+                }
+                else if (box == null && main != null && (step == 0 || step == 2))
+                {
+                    keptOpen = step == 2;
+                    main.BeginInvoke(new Action(main.Close));
+                    step++;
+                }
+            };
+            timer.Start();
+            try { typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null); }
+            finally { timer.Dispose(); }
+
+            Assert.Equal(4, step);
+            Assert.True(keptOpen);
+            string config = Program.GetConfigPath();
+            Assert.Contains("<AutoRunSettingAutoCollect>False<", File.ReadAllText(Path.Combine(config, "SystemInfo.xml")));
+            Assert.Contains("<AutoRunSettingAutoDiagnosis>False<", File.ReadAllText(Path.Combine(config, "SystemInfoDiagnosis.xml")));
+            Assert.False(File.Exists(Path.Combine(config, "SystemInfoTemp.xml")) || File.Exists(Path.Combine(config, "SystemInfoDiagnosisTemp.xml")));
+            Assert.True(ActionLogManagement.Instance.Open(Path.Combine(config, "EcoAdviserLog.db")));
+            var log = ActionLogManagement.Instance.Get(DateTime.Now.AddMinutes(-5), DateTime.Now.AddMinutes(1)).Rows.Cast<System.Data.DataRow>().Select(r => (string)r["content"]);
+            Assert.Equal(new[] { Constant.LOG_SOFTWARE_ACTIVATION, Constant.LOG_SOFTWARE_SHUTDOWN }, log.Where(c => c == Constant.LOG_SOFTWARE_ACTIVATION || c == Constant.LOG_SOFTWARE_SHUTDOWN));
+        }
+
         [Fact]
         public void CancellingTheLanguageDialogCreatesNothing()
         {
