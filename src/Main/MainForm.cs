@@ -570,16 +570,17 @@ namespace EdgeApp.Main
                 _maximizedFlag = false;
                 _beforeState = false;
 
-                // mainPanel fills what is left beside the collapsed menu. For example, a form 1000
-                // wide gives 1000 − (54 + 7) = 939.
-                mainPanel.Size = new Size(((MainForm)sender).Width - (NAVI_SHRINK_WIDTH + 7), ((MainForm)sender).Height - (SystemInformation.CaptionHeight + 7));
+                // mainPanel fills what is left of the client area beside the collapsed menu. The
+                // frame's width and the scaled panel position differ between platforms and fonts,
+                // so both are read rather than assumed.
+                mainPanel.Size = new Size(this.ClientSize.Width - mainPanel.Left, this.ClientSize.Height - mainPanel.Top);
             // Formサイズ（最大化時）の格納
             } else {
                 _formSize = new Size(((MainForm)sender).Width, ((MainForm)sender).Height - 7);
                 _maximizedFlag = true;
                 _beforeState = true;
 
-                mainPanel.Size = new Size(((MainForm)sender).Width - 74, ((MainForm)sender).Height - (SystemInformation.CaptionHeight + 14));
+                mainPanel.Size = new Size(this.ClientSize.Width - mainPanel.Left, this.ClientSize.Height - mainPanel.Top);
             }
 
             // ReleaseScreen restores this size after full-screen mode.
