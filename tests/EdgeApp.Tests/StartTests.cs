@@ -154,13 +154,14 @@ namespace EdgeApp.Tests
                     language.Controls.OfType<RadioButton>().First(r => (string)r.Tag == "en-US").Checked = true;
                     language.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.OK).PerformClick();
                 }
-                else if (box != null && (step == 1 || step == 3 || DateTime.Now > until))
+                else if (box != null && DateTime.Now > until) box.DialogResult = DialogResult.Yes;
+                else if (box != null && (step == 1 || step == 3))
                 {
                     if (Answer(box, step == 1 ? "No" : "Yes")) step++;
                 }
-                else if (box == null && main != null && (step == 0 || step == 2))
+                else if (box == null && main != null && (step == 0 || step == 2 || DateTime.Now > until))
                 {
-                    keptOpen = step == 2;
+                    keptOpen |= step == 2;
                     main.BeginInvoke(new Action(main.Close));
                     step++;
                 }
