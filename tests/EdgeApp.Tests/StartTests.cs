@@ -4,11 +4,12 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using EdgeApp.Common;
+using EdgeApp.Main;
 using Xunit;
 
 namespace EdgeApp.Tests
 {
-    /// <summary>The start as Program.Main runs it: settings and stores at first start, then a second start.</summary>
+    /// <summary>The start as Program.Main runs it: settings and stores at first start, then a second start; the main window's navigation.</summary>
     public class StartTests : IDisposable
     {
         private readonly TempHome _home = new TempHome();
@@ -72,6 +73,112 @@ namespace EdgeApp.Tests
             SystemSettings.Instance.Language = "en-US";
             Assert.True(ReadSettingsAnswering("en-US", DialogResult.Cancel));
             Assert.Equal("ja-JP", SystemSettings.Instance.Language);
+        }
+
+        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        private static void Click(MainForm main, string item)
+        {
+            var element = Field<DevExpress.XtraBars.Navigation.AccordionControlElement>(main, item);
+            element.GetType().GetMethod("PerformClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(element, null);
+            Application.DoEvents();
+        }
+
+        private static void WaitFor(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(10);
+            while (!done() && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            Assert.True(done());
+        }
+
+        [Fact]
+        public void EachNavigationItemShowsItsScreenAndSetsTheTitle()
+        {
+            Assert.True(ReadSettingsAnswering("en-US", DialogResult.OK));
+            Assert.True(Run("InitProc"));
+            using (var main = new MainForm())
+            {
+                main.Show();
+                Application.DoEvents();
+                var items = new[]
+                {
+                    ("accordionGraph", "_graphControl", Constant.FUNCTION_GRAPH), ("accordionDashboard", "_dashboardControl", Constant.FUNCTION_DASHBOARD),
+                    ("accordionReport", "_reportControl", Constant.FUNCTION_REPORT), ("accordionDataView", "_dataViewControl", Constant.FUNCTION_DATAGROUP),
+                    ("accordionAutoExecute", "_autoExeCute", Constant.FUNCTION_AUTOEXECUTE), ("accordionLowSystemSetting", "_settingLowSystemControl", Constant.FUNCTION_SETTING_LOWSYSTEM),
+                    ("accordionSystemSetting", "_settingSystemControl", Constant.FUNCTION_SETTING_SYSTEM), ("accordionSystemManagement", "_systemManagementControl", Constant.FUNCTION_SYSTEM_MAINTENANCE),
+                    ("accordionVersionInfo", "_versionInfoControl", Constant.FUNCTION_VERSIONINFO), ("accordionDiagnosticSetting", "_diagnosticSettingControl", ConstantAI.FUNCTION_DIAGSETTING),
+                    ("accordionDiagnosis", "_diagnosisControl", ConstantAI.FUNCTION_DIAGNOSIS),
+                };
+                var panel = Field<Control>(main, "mainPanel");
+                foreach (var (item, screen, title) in items)
+                {
+                    Click(main, item);
+                    Assert.Equal(new[] { Field<Control>(main, screen) }, panel.Controls.Cast<Control>().Where(c => c.Visible));
+                    Assert.Contains(title, main.Text);
+                }
+
+                // the bar opens and closes
+                var bar = Field<Control>(main, "accordionControl");
+                Click(main, "accordionShowHide");
+                WaitFor(() => bar.Width == Field<int>(main, "_NaviExpandWidth"));
+                Click(main, "accordionShowHide");
+                WaitFor(() => bar.Width == 54);
+                main.Hide();
+            }
+        }
+
+        /// <summary>Clicks a message box's button by its text, as a user would.</summary>
+        private static bool Answer(Form box, string button)
+        {
+            var b = box.Controls.OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == button);
+            if (b == null) return false;
+            b.PerformClick();
+            return true;
+        }
+
+        [Fact]
+        public void ClosingAsksFirstThenSavesTheAutoRunFlagsAndLogsTheShutdown()
+        {
+            int step = 0;
+            bool keptOpen = false;
+            var until = DateTime.Now.AddSeconds(60);
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var forms = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
+                var box = forms.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                var main = forms.OfType<MainForm>().FirstOrDefault();
+                var language = forms.OfType<SelectLanguage>().FirstOrDefault();
+                if (language != null)
+                {
+                    language.Controls.OfType<RadioButton>().First(r => (string)r.Tag == "en-US").Checked = true;
+                    language.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.OK).PerformClick();
+                }
+                else if (box != null && DateTime.Now > until) box.DialogResult = DialogResult.Yes;
+                else if (box != null && (step == 1 || step == 3))
+                {
+                    if (Answer(box, step == 1 ? "No" : "Yes")) step++;
+                }
+                else if (box == null && main != null && (step == 0 || step == 2 || DateTime.Now > until))
+                {
+                    keptOpen |= step == 2;
+                    main.BeginInvoke(new Action(main.Close));
+                    step++;
+                }
+            };
+            timer.Start();
+            try { typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null); }
+            finally { timer.Dispose(); }
+
+            Assert.Equal(4, step);
+            Assert.True(keptOpen);
+            string config = Program.GetConfigPath();
+            Assert.Contains("<AutoRunSettingAutoCollect>False<", File.ReadAllText(Path.Combine(config, "SystemInfo.xml")));
+            Assert.Contains("<AutoRunSettingAutoDiagnosis>False<", File.ReadAllText(Path.Combine(config, "SystemInfoDiagnosis.xml")));
+            Assert.False(File.Exists(Path.Combine(config, "SystemInfoTemp.xml")) || File.Exists(Path.Combine(config, "SystemInfoDiagnosisTemp.xml")));
+            Assert.True(ActionLogManagement.Instance.Open(Path.Combine(config, "EcoAdviserLog.db")));
+            var log = ActionLogManagement.Instance.Get(DateTime.Now.AddMinutes(-5), DateTime.Now.AddMinutes(1)).Rows.Cast<System.Data.DataRow>().Select(r => (string)r["content"]);
+            Assert.Equal(new[] { Constant.LOG_SOFTWARE_ACTIVATION, Constant.LOG_SOFTWARE_SHUTDOWN }, log.Where(c => c == Constant.LOG_SOFTWARE_ACTIVATION || c == Constant.LOG_SOFTWARE_SHUTDOWN));
         }
 
         [Fact]
