@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
@@ -303,6 +304,10 @@ namespace EdgeApp.Dashboard
             {
                 panel.DiagnosisGridCtrl.DataSource = table;
                 panel.DiagnosisGridCtrl.RefreshDataSource();
+                foreach (DevExpress.XtraGrid.Columns.GridColumn column in ((DevExpress.XtraGrid.Views.Grid.GridView)panel.DiagnosisGridCtrl.MainView).Columns)
+                {
+                    column.Caption = DiagnosisGridCaption(pd.PanelType, column.FieldName);
+                }
             }
             else if (panel.DiagnosisChart != null)
             {
@@ -463,8 +468,48 @@ namespace EdgeApp.Dashboard
                     }
                     break;
             }
-            info = string.Format("{0} {1} - {2}", ConstantAI.ENELOS01_CTRL_DIAGNOSIS_RANGE, from.ToString(format), to.ToString(format));
+            // 表示情報（設備名・期間）
+            DataTable lineInfo = pd.LineId > 0 ? setting.ExecuteQuery(DiagConstSQL.S_DIAGNOSIS_LINE_INFO, pd.LineId) : null;
+            string lineName = lineInfo != null && lineInfo.Rows.Count > 0 ? Convert.ToString(lineInfo.Rows[0]["name"]) : "";
+            string period = from.ToString(format) + " - " + to.ToString(format);
+            string before = pd.KaizenFromDate2.ToString(format) + " - " + pd.KaizenToDate2.ToString(format);
+            string[] items;
+            switch (pd.PanelType)
+            {
+                case Constant.PANEL_TYPE_WORST_ORDER:
+                    items = new[] { ConstantAI.DASHBOARD_DIAGNOSIS_PANEL_WORST_RANKING_INFO_PERIOD, period };
+                    break;
+                case Constant.PANEL_TYPE_ENERGY_LOSS:
+                    items = new[] { ConstantAI.DASHBOARD_DIAGNOSIS_PANEL_ENERGY_LOSS_INFO_LINE_NAME, lineName, ConstantAI.DASHBOARD_DIAGNOSIS_PANEL_ENERGY_LOSS_INFO_PERIOD, period };
+                    break;
+                case Constant.PANEL_TYPE_FACTOR:
+                    items = new[] { ConstantAI.DASHBOARD_DIAGNOSIS_PANEL_FACTOR_EV_INFO_LINE_NAME, lineName, ConstantAI.DASHBOARD_DIAGNOSIS_PANEL_FACTOR_EV_INFO_PERIOD, period };
+                    break;
+                case Constant.PANEL_TYPE_KAIZEN_COST:
+                    items = new[] { ConstantAI.DASHBOARD_DIAGNOSIS_PANEL_KAIZEN_EV_INFO_LINE_NAME, lineName, ConstantAI.DASHBOARD_DIAGNOSIS_PANEL_KAIZEN_EV_INFO_PERIOD_BEFORE, before, ConstantAI.DASHBOARD_DIAGNOSIS_PANEL_KAIZEN_EV_INFO_PERIOD_AFTER, period };
+                    break;
+                default:
+                    items = new[] { ConstantAI.DASHBOARD_DIAGNOSIS_PANEL_KAIZEN_FACTOR_INFO_LINE_NAME, lineName, ConstantAI.DASHBOARD_DIAGNOSIS_PANEL_KAIZEN_FACTOR_INFO_PERIOD_BEFORE, before, ConstantAI.DASHBOARD_DIAGNOSIS_PANEL_KAIZEN_FACTOR_INFO_PERIOD_AFTER, period };
+                    break;
+            }
+            info = string.Join(Environment.NewLine, Enumerable.Range(0, items.Length / 2).Select(i => items[2 * i] + " : " + items[2 * i + 1]));
             return table;
+        }
+
+        // 診断パネルの表の見出し
+        private static string DiagnosisGridCaption(int panelType, string fieldName)
+        {
+            switch (fieldName)
+            {
+                case "rank": return panelType == Constant.PANEL_TYPE_WORST_ORDER ? ConstantAI.DASHBOARD_DIAGNOSIS_PANEL_WORST_RANKING_HEADER_RANKING : ConstantAI.DASHBOARD_DIAGNOSIS_PANEL_FACTOR_EV_HEADER_RANKING;
+                case "line": return ConstantAI.DASHBOARD_DIAGNOSIS_PANEL_WORST_RANKING_HEADER_ID;
+                case "name": return ConstantAI.DASHBOARD_DIAGNOSIS_PANEL_WORST_RANKING_HEADER_LINE_NAME;
+                case "cause_id": return ConstantAI.DASHBOARD_DIAGNOSIS_PANEL_FACTOR_EV_HEADER_TYPE;
+                case "cause_detail": return ConstantAI.DASHBOARD_DIAGNOSIS_PANEL_FACTOR_EV_HEADER_DETAIL;
+                case "cause_kaizen": return ConstantAI.DASHBOARD_DIAGNOSIS_PANEL_FACTOR_EV_HEADER_EXPECT_IMPROVEMENT;
+                case "date_time": return ConstantAI.DASHBOARD_DIAGNOSIS_PANEL_ENERGY_LOSS_HEADER_DATE;
+                default: return fieldName;
+            }
         }
 
         // 要因EV種別ごとのエネルギーロス（日）の列
