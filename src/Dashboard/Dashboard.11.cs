@@ -346,8 +346,8 @@ namespace EdgeApp.Dashboard
                 case Constant.PANEL_TYPE_WORST_ORDER:
                     if (past)
                     {
-                        table = pd.DiagnosisWorstRanking ?? (pd.OpenPanel ? setting.ExecuteQuery(DiagConstSQL.S_DIAGNOSIS_WORSTRANKING_PAST, pd.PanelId, bookId, sheetId)
-                                                                           : setting.ExecuteQuery(DiagConstSQL.S_DIAGNOSIS_WORSTRANKING_PASTNEW, pd.PanelId));
+                        table = pd.OpenPanel ? setting.ExecuteQuery(DiagConstSQL.S_DIAGNOSIS_WORSTRANKING_PAST, pd.PanelId, bookId, sheetId)
+                                             : setting.ExecuteQuery(DiagConstSQL.S_DIAGNOSIS_WORSTRANKING_PASTNEW, pd.PanelId);
                     }
                     else
                     {
@@ -376,8 +376,8 @@ namespace EdgeApp.Dashboard
                 case Constant.PANEL_TYPE_FACTOR:
                     if (past)
                     {
-                        table = pd.DiagnosisRanking ?? (pd.OpenPanel ? setting.ExecuteQuery(DiagConstSQL.S_DIAGNOSIS_FACTOR_EV_PAST, pd.PanelId, bookId, sheetId)
-                                                                     : setting.ExecuteQuery(DiagConstSQL.S_DIAGNOSIS_FACTOR_EV_PASTNEW, pd.PanelId));
+                        table = pd.OpenPanel ? setting.ExecuteQuery(DiagConstSQL.S_DIAGNOSIS_FACTOR_EV_PAST, pd.PanelId, bookId, sheetId)
+                                             : setting.ExecuteQuery(DiagConstSQL.S_DIAGNOSIS_FACTOR_EV_PASTNEW, pd.PanelId);
                     }
                     else
                     {
