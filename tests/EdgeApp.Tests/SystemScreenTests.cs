@@ -67,6 +67,9 @@ namespace EdgeApp.Tests
             Assert.Equal(steps.Length, next);
         }
 
+        /// <summary>Clicks after the timer's tick returns: Mono does not tick a timer again while its handler runs, so a dialog the click opens would not be answered.</summary>
+        private static void Later(Form form, Action click) => form.BeginInvoke(click);
+
         private static Func<Form, bool> MessageBoxClick(DialogResult answer) => form =>
         {
             if (form.GetType().Name != "MessageBoxForm" || !form.Visible) return false;
@@ -80,7 +83,7 @@ namespace EdgeApp.Tests
             Field<TextBox>(form, "formatTextBox").Text = format;
             Field<ComboBox>(form, "delimiterComboBox").SelectedIndex = delimiter;
             Field<ComboBox>(form, "quotationComboBox").SelectedIndex = quote;
-            Field<Button>(form, ok ? "okButton" : "cancelButton").PerformClick();
+            Later(form, Field<Button>(form, ok ? "okButton" : "cancelButton").PerformClick);
             return true;
         };
 
@@ -154,7 +157,7 @@ namespace EdgeApp.Tests
             Assert.Equal("30", Combo(new Settings.SettingSystem(), "getCycleComboBox").Text);
         }
 
-        [Fact(Skip = "drives modal dialogs; under Mono it hangs when run in the whole suite (passes alone)")]
+        [Fact]
         public void ASystemSettingOutOfRangeIsRefused()
         {
             string file = Path.Combine(Program.GetConfigPath(), Program.GetSystemFileName());
@@ -168,7 +171,7 @@ namespace EdgeApp.Tests
             Assert.Equal(before, File.ReadAllText(file));
         }
 
-        [Fact(Skip = "drives modal dialogs; under Mono it hangs when run in the whole suite (passes alone)")]
+        [Fact]
         public void ActionLogIsListedBetweenTwoDatesAndExportedInTheChosenFormat()
         {
             DateTime day = DateTime.Today.AddDays(-2).AddHours(10).AddMinutes(5).AddSeconds(7);
@@ -196,7 +199,7 @@ namespace EdgeApp.Tests
                     var save = form.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
                     if (name == null || save == null) return false;
                     name.Text = csv;
-                    save.PerformClick();
+                    Later(form, save.PerformClick);
                     return true;
                 });
                 main.Hide();
@@ -206,7 +209,7 @@ namespace EdgeApp.Tests
             Assert.Contains("'" + day.ToString("yyyy.MM.dd HH-mm-ss") + "';'a,\"b\"';'x;y''z';''", lines);
         }
 
-        [Fact(Skip = "drives modal dialogs; under Mono it hangs when run in the whole suite (passes alone)")]
+        [Fact]
         public void ABadLogDateFormatIsRefused()
         {
             var screen = new SystemManagement();
