@@ -76,6 +76,8 @@ namespace EdgeApp.Tests
         [Fact]
         public void WorstRankingPanelDroppedFromTheListShowsTheLatestResultAndFollowsTheDashboardUpdate()
         {
+            // As on the program's UI thread, the panels' background loads come back to this thread.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             // On a new board the user switches the list to diagnosis panels and drags the saved worst-ranking panel onto the sheet.
             Call(_dash, "newButton_ItemClick", null, null);
             Get<DevExpress.XtraBars.BarButtonItem>(_dash, "diagnosisPanelButton").Down = true;
