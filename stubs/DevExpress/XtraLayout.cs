@@ -165,6 +165,15 @@ namespace DevExpress.XtraLayout
             // the layout places its controls itself: their anchors would stretch them when the control is resized
             foreach (Control c in Controls) if (c.Dock == DockStyle.None) c.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             foreach (Control c in Controls) if (c.Dock == DockStyle.None && !bounds.ContainsKey(c)) bounds[c] = c.Bounds;
+            // a layout saved scrolled down (controls above its top) is taken back to its top; its design height is then its content's
+            var above = bounds.Where(b => b.Value.Y < 0).OrderBy(b => b.Value.Y).Select(b => b.Key).FirstOrDefault();
+            var first = above == null ? null : Items.OfType<LayoutControlItem>().FirstOrDefault(i => i.Control == above && i.Parent == root);
+            if (first != null)
+            {
+                int dy = first.Location.Y + first.Padding.Top - bounds[above].Y;
+                foreach (var c in bounds.Keys.ToList()) bounds[c] = new Rectangle(bounds[c].X, bounds[c].Y + dy, bounds[c].Width, bounds[c].Height);
+                design.Height = Math.Max(design.Height, bounds.Values.Max(r => r.Bottom) + first.Padding.Bottom);
+            }
             Relayout();
         }
 
