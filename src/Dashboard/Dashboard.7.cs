@@ -198,7 +198,7 @@ namespace EdgeApp.Dashboard
                 // A plain click, without Ctrl, on a panel that is already part of a
                 // multi-selection keeps the whole group selected and only changes the primary
                 // panel. A group drag depends on this.
-                if (multSelList.Count > 1 && multSelFlg && (!System.Windows.Input.Keyboard.IsKeyDown(System.Windows.Input.Key.LeftCtrl) && !System.Windows.Input.Keyboard.IsKeyDown(System.Windows.Input.Key.RightCtrl)))
+                if (multSelList.Count > 1 && multSelFlg && (ModifierKeys & Keys.Control) == 0)
                 {
                     _selectedControl = parent;
                     _viewModel.SelectedPanel = pd;
@@ -206,7 +206,7 @@ namespace EdgeApp.Dashboard
                 }
 
                 // Cntrolキー押下時は複数選択
-                if (System.Windows.Input.Keyboard.IsKeyDown(System.Windows.Input.Key.LeftCtrl) || System.Windows.Input.Keyboard.IsKeyDown(System.Windows.Input.Key.RightCtrl))
+                if ((ModifierKeys & Keys.Control) != 0)
                 {
                     _viewModel.SelectPanel(pd, true);
                     // The control to track is found by matching its Tag against the view model's

@@ -23,7 +23,7 @@ namespace EdgeApp.Tests
     {
         private static readonly string[] Stores = { "EcoAdviser", "EcoAdviserSettings", "EcoAdviserDiagnosis", "EcoAdviserDiagnosisSettings", "EcoAdviserLog" };
         private readonly TempHome _home = new TempHome();
-        private readonly Form _host = new Form { Size = new Size(1400, 1000) };
+        private readonly EdgeApp.Main.MainForm _host = new EdgeApp.Main.MainForm { Size = new Size(1400, 1000) };
         private readonly Dashboard.Dashboard _dash;
         private readonly List<string> _messages = new List<string>();
         private readonly Timer _answerer = new Timer { Interval = 50 };
@@ -58,6 +58,7 @@ namespace EdgeApp.Tests
             _answerer.Start();
             _dash = new Dashboard.Dashboard(false) { Dock = DockStyle.Fill };
             _host.Controls.Add(_dash);
+            _dash.BringToFront();
             _host.Show();
             Application.DoEvents();
         }
@@ -80,9 +81,8 @@ namespace EdgeApp.Tests
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
             {
-                _messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                bool yesNo = f.Controls.OfType<Button>().Any(b => b.DialogResult == DialogResult.Yes);
-                f.DialogResult = yesNo ? _reply : DialogResult.OK;
+                _messages.Add(Get<string>(f, "msgbox_text"));
+                f.DialogResult = Get<MessageBoxButtons>(f, "msgbox_buttons") == MessageBoxButtons.YesNo ? _reply : DialogResult.OK;
                 f.Close();
             }
         }
@@ -110,7 +110,7 @@ namespace EdgeApp.Tests
             timer.Tick += (o, e) =>
             {
                 var form = Application.OpenForms.OfType<T>().FirstOrDefault();
-                if (form == null || acted) return;
+                if (form == null || !form.Visible || acted) return;
                 acted = true;
                 act(form);
             };
@@ -119,18 +119,21 @@ namespace EdgeApp.Tests
             finally { timer.Dispose(); }
         }
 
-        private static void Click(Form form, string name) => form.Controls.OfType<SimpleButton>().First(b => b.Name == name || b.Text == name).PerformClick();
-
-        /// <summary>The save-as dialog: pick slot No. id, type a name, press save; waits until the dialog has closed.</summary>
-        private void SaveAs(int id, string name)
+        /// <summary>The book dialog (save as / delete): pick slot No. id, type a name, press OK; a refused OK leaves it open, so it is cancelled.</summary>
+        private void Operate(string button, int id, string name = null, bool refused = false)
         {
-            Drive<DashboardOperationForm>(() => Call(_dash, "saveBarButtonItem_ItemClick", null, null), f =>
+            Drive<DashboardOperationForm>(() => Call(_dash, button, null, null), f =>
             {
-                Get<DevExpress.XtraGrid.Views.Grid.GridView>(f, "bookGridView").FocusedRowHandle = id - 1;
+                var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(f, "bookGridView");
+                view.FocusedRowHandle = id - 1;
+                view.SelectRow(id - 1);
                 Get<TextEdit>(f, "nameTextEdit").Text = name;
-                Get<SimpleButton>(f, "okButton").PerformClick();
+                Call(f, "okButton_Click", null, EventArgs.Empty);
+                if (refused) f.Close();
             });
         }
+
+        private void SaveAs(int id, string name, bool refused = false) => Operate("saveBarButtonItem_ItemClick", id, name, refused);
 
         private void DropGraphPanel(Point at)
         {
@@ -186,6 +189,107 @@ namespace EdgeApp.Tests
             PanelData picture = vm.Panels.Single(p => p.PanelType == Constant.PANEL_TYPE_IMAGE);
             Assert.Equal(new Size(40, 30), picture.Image.Size);
             Assert.Equal(vm.Dashboards[1].Id, picture.DashboardId);
+        }
+        private static SQLiteDBAccess Setting => SQLiteDBAccess.SettingInstance;
+
+        private static string[] Files(string folder) => Directory.GetFiles(folder, "*", SearchOption.AllDirectories).Select(f => f.Substring(folder.Length + 1)).OrderBy(f => f).ToArray();
+
+        [Fact]
+        public void DeleteRemovesTheRowsAndPictureFolderOfABookButRefusesTheOpenOne()
+        {
+            BuildBook();
+            SaveAs(1, "Board A");
+            string pictures = Path.Combine(DashboardCommon.ImageRootPath, "0001");
+            Assert.Single(Files(pictures));
+
+            Operate("deleteButton_ItemClick", 1, refused: true);
+            Assert.Equal(new[] { Constant.DASHBOARD_DELETE_ERROR_MESSAGE_ALREADY_OPENED }, _messages);
+            Assert.Equal(1L, Count(Setting, "dashboard_book"));
+
+            Call(_dash, "DashboardClose");
+            Operate("deleteButton_ItemClick", 1);
+            foreach (string table in new[] { "dashboard_book", "dashboard_data", "dashboard_panel_data", "dashboard_panel_point" })
+            {
+                Assert.Equal(0L, Count(Setting, table));
+            }
+            Assert.False(Directory.Exists(pictures));
+        }
+
+        [Fact]
+        public void OverwriteThatFailsLeavesTheSavedBookAndPicturesAsTheyWere()
+        {
+            BuildBook();
+            SaveAs(1, "Board A");
+            string pictures = Path.Combine(DashboardCommon.ImageRootPath, "0001");
+            Vm.Book.BookName = "Board B";
+            Vm.RemovePanel();
+            Setting.ExecuteNonQuery("CREATE TRIGGER no_points BEFORE INSERT ON dashboard_panel_point BEGIN SELECT RAISE(ABORT, 'disk full'); END");
+
+            Assert.Equal(-1, Call(_dash, "orverwriteDashboard"));
+            Assert.Equal(new[] { Constant.DASHBOARD_SAVE_ERROR_MESSAGE }, _messages);
+            Assert.Equal("Board A", Setting.ExecuteQuery("SELECT book_nm FROM dashboard_book WHERE id = 1").Rows[0][0]);
+            Assert.Equal(3L, Count(Setting, "dashboard_panel_data"));
+            Assert.Single(Files(pictures));
+
+            Setting.ExecuteNonQuery("DROP TRIGGER no_points");
+            Assert.Equal(0, Call(_dash, "orverwriteDashboard"));
+            Assert.Equal("Board B", Setting.ExecuteQuery("SELECT book_nm FROM dashboard_book WHERE id = 1").Rows[0][0]);
+            Assert.Equal(2L, Count(Setting, "dashboard_panel_data"));
+        }
+
+        [Fact]
+        public void HtmlExportWritesAPageAndPictureForEachSheetAndTheSwitchingAndParentPages()
+        {
+            BuildBook();
+            SaveAs(3, "Board A");
+            string root = Path.Combine(_home.Path, "html");
+            Directory.CreateDirectory(root);
+
+            Assert.Equal(0, Call(_dash, "htmlExport", root));
+            string book = Path.Combine(root, "0003");
+            Assert.Equal(new[] { "01/index.html", "01/index.png", "02/index.html", "02/index.png", "99/index.html", "index.html" },
+                         Files(book).Where(f => !f.EndsWith(".css")).Select(f => f.Replace('\\', '/')));
+            Assert.Contains("Second", File.ReadAllText(Path.Combine(book, "index.html")));
+            using (var png = Image.FromFile(Path.Combine(book, "01", "index.png")))
+            {
+                Assert.Equal(Vm.Dashboards[0].BoardWidth, png.Width);
+            }
+            Assert.Equal(new[] { string.Format(Constant.DASHBOARD_EXPORT_COMPLETE_MESSAGE, book) }, _messages);
+        }
+
+        [Fact]
+        public void CardPanelShowsTheLatestValueWrittenForItsPeriod()
+        {
+            Call(_dash, "newButton_ItemClick", null, null);
+            PanelData card = Card();
+            Vm.AddPanel(card);
+            Vm.UpdateCardPanel();
+            Application.DoEvents();
+            Assert.Equal(" 131.5[kW]", card.CardValue);
+            Assert.Contains(DashboardCommon.GetAllControls(_dash), c => c.Name == "value" && c.Text == card.CardValue && c.Visible);
+        }
+
+        [Fact]
+        public void PanelLimitsAndAnEmptyBookNameAreRefused()
+        {
+            Call(_dash, "newButton_ItemClick", null, null);
+            for (int i = 0; i <= SystemSettings.Instance.MaxNumDashboardGraphPanel; i++)
+            {
+                DropGraphPanel(new Point(700, 300));
+            }
+            Assert.Equal(SystemSettings.Instance.MaxNumDashboardGraphPanel, Vm.GraphPanelCount());
+            for (int i = 0; i < SystemSettings.Instance.MaxNumDashboardImagePanel; i++)
+            {
+                Vm.AddPanel(Picture());
+            }
+            Call(_dash, "imagePanelButton_ItemClick", null, null);
+            Assert.Equal(new[] { string.Format(ConstantAI.DASHBOARD_ADD_GRAPH_AND_DIAGNOSIS_PANEL_ERROR_MESSAGE, SystemSettings.Instance.MaxNumDashboardGraphPanel),
+                                 string.Format(Constant.DASHBOARD_ADD_IMAGE_PANEL_ERROR_MESSAGE, SystemSettings.Instance.MaxNumDashboardImagePanel) }, _messages);
+
+            SaveAs(1, "  ", refused: true);
+            Assert.Equal(Constant.NAME_INPUT_DIALOG_ERROR_TEXT, _messages.Last());
+            Assert.Equal(0L, Count(Setting, "dashboard_book"));
+            Assert.Equal(-1, Vm.Book.Id);
         }
     }
 }
