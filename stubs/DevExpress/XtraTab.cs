@@ -81,12 +81,19 @@ namespace DevExpress.XtraTab
         readonly ToolStrip header = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, CanOverflow = true };
         readonly Dictionary<XtraTabPage, ToolStripButton> buttons = new Dictionary<XtraTabPage, ToolStripButton>();
         XtraTabPage selected; DefaultBoolean showHeader = DefaultBoolean.Default; TabHeaderLocation location;
+        DateTime lastDown;
 
         public XtraTabControl()
         {
             TabPages = new XtraTabPageCollection(this);
             Controls.Add(header);
-            header.MouseDown += (s, e) => OnMouseDown(ToMe(e));
+            // the strip reports every press as one click, so a second press within the double-click time counts as two
+            header.MouseDown += (s, e) =>
+            {
+                int clicks = e.Button == MouseButtons.Left && e.Clicks == 1 && (DateTime.Now - lastDown).TotalMilliseconds <= SystemInformation.DoubleClickTime ? 2 : e.Clicks;
+                lastDown = clicks == 1 && e.Button == MouseButtons.Left ? DateTime.Now : DateTime.MinValue;
+                OnMouseDown(new MouseEventArgs(e.Button, clicks, ToMe(e).X, ToMe(e).Y, e.Delta));
+            };
             header.MouseMove += (s, e) => OnMouseMove(ToMe(e));
             header.MouseUp += (s, e) => OnMouseUp(ToMe(e));
             header.AllowDrop = true;
@@ -94,6 +101,8 @@ namespace DevExpress.XtraTab
             InitButtons();
         }
         partial void InitButtons();
+        // a control the caller puts on the tab control (an editor over a header) lies above the header strip
+        protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (!(e.Control is XtraTabPage) && e.Control != header) e.Control.BringToFront(); }
         MouseEventArgs ToMe(MouseEventArgs e) { var p = PointToClient(header.PointToScreen(e.Location)); return new MouseEventArgs(e.Button, e.Clicks, p.X, p.Y, e.Delta); }
 
         public XtraTabPageCollection TabPages { get; }
@@ -130,7 +139,8 @@ namespace DevExpress.XtraTab
         public int SelectedTabPageIndex
         {
             get => selected == null ? -1 : TabPages.IndexOf(selected);
-            set => SelectedTabPage = value >= 0 && value < TabPages.Count ? TabPages[value] : null;
+            // an index past the last page leaves the selection as it is
+            set { if (value < TabPages.Count) SelectedTabPage = value >= 0 ? TabPages[value] : null; }
         }
 
         public void BeginInit() { }
@@ -182,6 +192,12 @@ namespace DevExpress.XtraTab
                 at++;
             }
             RefreshButtons();
+            if (header.LayoutStyle == ToolStripLayoutStyle.VerticalStackWithOverflow)
+            {
+                // a strip on the side is as wide as its widest header
+                header.AutoSize = false;
+                header.Width = header.Items.Cast<ToolStripItem>().Select(i => i.GetPreferredSize(Size.Empty).Width).DefaultIfEmpty(20).Max() + 8;
+            }
             header.Visible = ShowTabHeader != DefaultBoolean.False;
             header.ResumeLayout();
         }

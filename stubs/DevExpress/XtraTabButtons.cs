@@ -71,6 +71,8 @@ namespace DevExpress.XtraTab
                     header.Items.Add(b);
                 }
                 b.Text = !string.IsNullOrEmpty(cb.Caption) ? cb.Caption : cb.Kind == ButtonPredefines.Close ? "×" : cb.Kind == ButtonPredefines.Plus ? "+" : cb.Kind.ToString();
+                // on a side strip the buttons follow the pages (right-aligned items there are drawn on top of each other)
+                b.Alignment = header.LayoutStyle == ToolStripLayoutStyle.VerticalStackWithOverflow ? ToolStripItemAlignment.Left : ToolStripItemAlignment.Right;
                 b.Image = cb.ImageOptions?.Image; b.Enabled = cb.Enabled; b.Visible = cb.Visible; b.ToolTipText = cb.ToolTip;
             }
         }
