@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -119,6 +118,18 @@ namespace EdgeApp.Tests
             finally { timer.Dispose(); }
         }
 
+        private static void PumpUntil(Func<bool> done)
+        {
+            for (DateTime end = DateTime.Now.AddSeconds(30); !done() && DateTime.Now < end;) Application.DoEvents();
+        }
+
+        /// <summary>Queues a scheduler entry under the name, so that the observers the screens registered for it run.</summary>
+        private static void RunTask(string name)
+        {
+            Task<int> task = new EdgeApp.Main.OneShotTask().Start(name, (t, d) => 0);
+            PumpUntil(() => task.IsCompleted);
+        }
+
         /// <summary>The book dialog (save as / delete): pick slot No. id, type a name, press OK; a refused OK leaves it open, so it is cancelled.</summary>
         private void Operate(string button, int id, string name = null, bool refused = false)
         {
@@ -192,6 +203,8 @@ namespace EdgeApp.Tests
         }
         private static SQLiteDBAccess Setting => SQLiteDBAccess.SettingInstance;
 
+        private static readonly string[] Pages = { "01/index.html", "01/index.png", "02/index.html", "02/index.png", "99/index.html", "index.html" };
+
         private static string[] Files(string folder) => Directory.GetFiles(folder, "*", SearchOption.AllDirectories).Select(f => f.Substring(folder.Length + 1)).OrderBy(f => f).ToArray();
 
         [Fact]
@@ -247,8 +260,7 @@ namespace EdgeApp.Tests
 
             Assert.Equal(0, Call(_dash, "htmlExport", root));
             string book = Path.Combine(root, "0003");
-            Assert.Equal(new[] { "01/index.html", "01/index.png", "02/index.html", "02/index.png", "99/index.html", "index.html" },
-                         Files(book).Where(f => !f.EndsWith(".css")).Select(f => f.Replace('\\', '/')));
+            Assert.Equal(Pages, Files(book).Where(f => !f.EndsWith(".css")).Select(f => f.Replace('\\', '/')));
             Assert.Contains("Second", File.ReadAllText(Path.Combine(book, "index.html")));
             using (var png = Image.FromFile(Path.Combine(book, "01", "index.png")))
             {
@@ -290,6 +302,56 @@ namespace EdgeApp.Tests
             Assert.Equal(Constant.NAME_INPUT_DIALOG_ERROR_TEXT, _messages.Last());
             Assert.Equal(0L, Count(Setting, "dashboard_book"));
             Assert.Equal(-1, Vm.Book.Id);
+        }
+
+        [Fact]
+        public void ACopiedAndRenamedSheetIsSavedWithCopiesOfItsPanels()
+        {
+            BuildBook();
+            Get<DevExpress.XtraTab.XtraTabControl>(_dash, "_dashboardTab").SelectedTabPageIndex = 0;
+            Call(_dash, "copyTabButton_ItemClick", null, null);
+            _dash.RenameEditor.Text = "Copy";
+            Call(_dash, "CheckTabRenameText");
+            SaveAs(1, "Board A");
+
+            var vm = new DashboardViewModel();
+            Assert.Equal(0, vm.Load(1));
+            Assert.Equal(new[] { "sheet1", "Second", "Copy" }, vm.Dashboards.OrderBy(d => d.DisplayIndex).Select(d => d.Name));
+            Assert.Equal(new[] { Constant.PANEL_TYPE_NUMERICAL, Constant.PANEL_TYPE_GRAPH }, vm.Panels.Where(p => p.DashboardId == vm.Dashboards[2].Id).Select(p => p.PanelType).OrderBy(t => t));
+            Assert.Equal(5, vm.Panels.Count);
+        }
+
+        [Fact]
+        public void InDisplayModeAManualCollectionRefreshesTheCards()
+        {
+            Call(_dash, "newButton_ItemClick", null, null);
+            PanelData card = Card();
+            Vm.AddPanel(card);
+            Call(_dash, "displayModeButton_ItemClick", null, null);
+            PumpUntil(() => card.CardValue == " 131.5[kW]");
+            SQLiteDBAccess.Instance.ExecuteNonQuery("UPDATE collection_data_day SET value_0001 = 140.5 WHERE date_time = '2021-03-31'");
+            RunTask("ManualAfterCollection");
+            PumpUntil(() => card.CardValue == " 140.5[kW]");
+            Assert.Equal(" 140.5[kW]", card.CardValue);
+        }
+
+        [Fact]
+        public void TheSchedulersHtmlTaskExportsTheTargetBookThroughTheMainForm()
+        {
+            BuildBook();
+            SaveAs(3, "Board A");
+            string root = Path.Combine(_home.Path, "auto");
+            SystemSettings.Instance.DashboardHTMLTargetNo = 3;
+            SystemSettings.Instance.DashboardHTMLPath = root;
+            try
+            {
+                RunTask("DashboardHTML");
+            }
+            finally
+            {
+                SystemSettings.Instance.DashboardHTMLTargetNo = 0;
+            }
+            Assert.Equal(Pages, Files(Path.Combine(root, "0003")).Where(f => !f.EndsWith(".css")).Select(f => f.Replace('\\', '/')));
         }
     }
 }
