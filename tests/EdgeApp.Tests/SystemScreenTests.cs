@@ -9,7 +9,7 @@ using Xunit;
 
 namespace EdgeApp.Tests
 {
-    /// <summary>The main window's navigation and the system screens: settings, maintenance (action log), version.</summary>
+    /// <summary>The system screens: settings, maintenance (action log), version.</summary>
     public class SystemScreenTests : IDisposable
     {
         private readonly TempHome _home = new TempHome();
@@ -67,6 +67,9 @@ namespace EdgeApp.Tests
             Assert.Equal(steps.Length, next);
         }
 
+        /// <summary>Clicks after the timer's tick returns: Mono does not tick a timer again while its handler runs, so a dialog the click opens would not be answered.</summary>
+        private static void Later(Form form, Action click) => form.BeginInvoke(click);
+
         private static Func<Form, bool> MessageBoxClick(DialogResult answer) => form =>
         {
             if (form.GetType().Name != "MessageBoxForm" || !form.Visible) return false;
@@ -80,7 +83,7 @@ namespace EdgeApp.Tests
             Field<TextBox>(form, "formatTextBox").Text = format;
             Field<ComboBox>(form, "delimiterComboBox").SelectedIndex = delimiter;
             Field<ComboBox>(form, "quotationComboBox").SelectedIndex = quote;
-            Field<Button>(form, ok ? "okButton" : "cancelButton").PerformClick();
+            Later(form, Field<Button>(form, ok ? "okButton" : "cancelButton").PerformClick);
             return true;
         };
 
@@ -96,40 +99,6 @@ namespace EdgeApp.Tests
             var until = DateTime.Now.AddSeconds(10);
             while (!done() && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
             Assert.True(done());
-        }
-
-        [Fact(Skip = "drives modal dialogs; under Mono it hangs when run in the whole suite (passes alone)")]
-        public void EachNavigationItemShowsItsScreenAndSetsTheTitle()
-        {
-            using (var main = new MainForm())
-            {
-                main.Show();
-                Application.DoEvents();
-                var items = new[]
-                {
-                    ("accordionGraph", "_graphControl", Constant.FUNCTION_GRAPH), ("accordionDashboard", "_dashboardControl", Constant.FUNCTION_DASHBOARD),
-                    ("accordionReport", "_reportControl", Constant.FUNCTION_REPORT), ("accordionDataView", "_dataViewControl", Constant.FUNCTION_DATAGROUP),
-                    ("accordionAutoExecute", "_autoExeCute", Constant.FUNCTION_AUTOEXECUTE), ("accordionLowSystemSetting", "_settingLowSystemControl", Constant.FUNCTION_SETTING_LOWSYSTEM),
-                    ("accordionSystemSetting", "_settingSystemControl", Constant.FUNCTION_SETTING_SYSTEM), ("accordionSystemManagement", "_systemManagementControl", Constant.FUNCTION_SYSTEM_MAINTENANCE),
-                    ("accordionVersionInfo", "_versionInfoControl", Constant.FUNCTION_VERSIONINFO), ("accordionDiagnosticSetting", "_diagnosticSettingControl", ConstantAI.FUNCTION_DIAGSETTING),
-                    ("accordionDiagnosis", "_diagnosisControl", ConstantAI.FUNCTION_DIAGNOSIS),
-                };
-                var panel = Field<Control>(main, "mainPanel");
-                foreach (var (item, screen, title) in items)
-                {
-                    Click(main, item);
-                    Assert.Equal(new[] { Field<Control>(main, screen) }, panel.Controls.Cast<Control>().Where(c => c.Visible));
-                    Assert.Contains(title, main.Text);
-                }
-
-                // the bar opens and closes
-                var bar = Field<Control>(main, "accordionControl");
-                Click(main, "accordionShowHide");
-                WaitFor(() => bar.Width == Field<int>(main, "_NaviExpandWidth"));
-                Click(main, "accordionShowHide");
-                WaitFor(() => bar.Width == 54);
-                main.Hide();
-            }
         }
 
         private static ComboBox Combo(Settings.SettingSystem screen, string name) => Field<ComboBox>(screen, name);
@@ -154,7 +123,7 @@ namespace EdgeApp.Tests
             Assert.Equal("30", Combo(new Settings.SettingSystem(), "getCycleComboBox").Text);
         }
 
-        [Fact(Skip = "drives modal dialogs; under Mono it hangs when run in the whole suite (passes alone)")]
+        [Fact]
         public void ASystemSettingOutOfRangeIsRefused()
         {
             string file = Path.Combine(Program.GetConfigPath(), Program.GetSystemFileName());
@@ -168,7 +137,7 @@ namespace EdgeApp.Tests
             Assert.Equal(before, File.ReadAllText(file));
         }
 
-        [Fact(Skip = "drives modal dialogs; under Mono it hangs when run in the whole suite (passes alone)")]
+        [Fact]
         public void ActionLogIsListedBetweenTwoDatesAndExportedInTheChosenFormat()
         {
             DateTime day = DateTime.Today.AddDays(-2).AddHours(10).AddMinutes(5).AddSeconds(7);
@@ -196,7 +165,7 @@ namespace EdgeApp.Tests
                     var save = form.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
                     if (name == null || save == null) return false;
                     name.Text = csv;
-                    save.PerformClick();
+                    Later(form, save.PerformClick);
                     return true;
                 });
                 main.Hide();
@@ -206,7 +175,7 @@ namespace EdgeApp.Tests
             Assert.Contains("'" + day.ToString("yyyy.MM.dd HH-mm-ss") + "';'a,\"b\"';'x;y''z';''", lines);
         }
 
-        [Fact(Skip = "drives modal dialogs; under Mono it hangs when run in the whole suite (passes alone)")]
+        [Fact]
         public void ABadLogDateFormatIsRefused()
         {
             var screen = new SystemManagement();
