@@ -78,8 +78,10 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class RibbonControl : Panel, ISupportInitialize
     {
-        readonly ToolStrip headers = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden };
-        readonly ToolStrip strip = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, LayoutStyle = ToolStripLayoutStyle.Flow };
+        readonly ToolStrip headers = new RibbonStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden };
+        readonly ToolStrip strip = new RibbonStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, LayoutStyle = ToolStripLayoutStyle.Flow };
+        // the strips are drawn parts of the ribbon: a click on them is a click on the ribbon, not on a control of its own
+        class RibbonStrip : ToolStrip { protected override void OnMouseClick(MouseEventArgs e) { (Parent as RibbonControl)?.OnMouseClick(e); } }
         readonly Dictionary<BarItemLink, ToolStripItem> made = new Dictionary<BarItemLink, ToolStripItem>();
         RibbonPage selected; bool minimized; int initCount;
 
