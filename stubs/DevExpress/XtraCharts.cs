@@ -223,7 +223,10 @@ namespace DevExpress.XtraCharts
     public class Legend
     {
         public Font Font { get; set; }
-        public DefaultBoolean Visibility { get; set; } = DefaultBoolean.Default;
+        DefaultBoolean visibility = DefaultBoolean.Default;
+        internal Action Changed;
+        // the chart is drawn again when its legend is shown or hidden
+        public DefaultBoolean Visibility { get => visibility; set { visibility = value; Changed?.Invoke(); } }
         public LegendAlignmentHorizontal AlignmentHorizontal { get; set; } = LegendAlignmentHorizontal.RightOutside;
         public LegendAlignmentVertical AlignmentVertical { get; set; } = LegendAlignmentVertical.Top;
         public LegendDirection Direction { get; set; }
