@@ -175,7 +175,15 @@ namespace DevExpress.XtraEditors
             UseMnemonic = Appearance.TextOptions.HotkeyPrefix != HKeyPrefix.None && UseMnemonic;
             AutoEllipsis = Appearance.TextOptions.Trimming == Trimming.EllipsisCharacter || Appearance.TextOptions.Trimming == Trimming.EllipsisWord;
         }
-        protected override void OnPaint(PaintEventArgs e) { ApplyAppearance(); base.OnPaint(e); }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            ApplyAppearance();
+            base.OnPaint(e);
+            // Mono draws no text whose line is taller than the label (a fixed-size header label lower than its font); it is drawn here on one line, clipped.
+            if (!AutoSize && !string.IsNullOrEmpty(Text) && TextRenderer.MeasureText(Text, Font).Height > ClientSize.Height)
+                TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis | TextFormatFlags.VerticalCenter
+                    | (((int)TextAlign & 0x222) != 0 ? TextFormatFlags.HorizontalCenter : ((int)TextAlign & 0x444) != 0 ? TextFormatFlags.Right : TextFormatFlags.Left));
+        }
         protected override void OnCreateControl() { base.OnCreateControl(); ApplyAppearance(); }
         public new Region Region { get { return base.Region; } set { base.Region = Shape.Usable(value); } }
     }
