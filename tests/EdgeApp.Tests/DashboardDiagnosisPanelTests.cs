@@ -23,17 +23,7 @@ namespace EdgeApp.Tests
         {
             EdgeApp.Main.Scheduler.Instance.Init();
             EdgeApp.Main.Scheduler.Instance.Run();
-            string config = Program.GetConfigPath();
-            Directory.CreateDirectory(config);
-            foreach (string name in new[] { "EcoAdviser", "EcoAdviserSettings", "EcoAdviserDiagnosis", "EcoAdviserDiagnosisSettings", "EcoAdviserLog" })
-            {
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", name + ".db"), Path.Combine(config, name + ".db"));
-            }
-            Assert.True(SQLiteDBAccess.Instance.DBConnect(Path.Combine(config, "EcoAdviser.db")));
-            Assert.True(SQLiteDBAccess.SettingInstance.DBConnect(Path.Combine(config, "EcoAdviserSettings.db")));
-            Assert.True(SQLiteDBAccess.DiagnosisInstance.DBConnect(Path.Combine(config, "EcoAdviserDiagnosis.db")));
-            Assert.True(SQLiteDBAccess.DiagnosisSettingInstance.DBConnect(Path.Combine(config, "EcoAdviserDiagnosisSettings.db")));
-            ActionLogManagement.Instance.Open(Path.Combine(config, "EcoAdviserLog.db"));
+            TempHome.OpenProgramStores();
             var s = SQLiteDBAccess.DiagnosisSettingInstance;
             s.ExecuteNonQuery("INSERT INTO line_info(line_id, line_name) VALUES (1, 'Press line'), (2, 'Paint line')");
             s.ExecuteNonQuery("INSERT INTO panel_data(id, type, update_datetime, title, original_from_date, original_to_date, worst_type) VALUES (1, 10, '2021-03-31 10:00:00', 'Worst lines', '2021-03-01', '2021-03-07', 0)");
@@ -49,11 +39,7 @@ namespace EdgeApp.Tests
         {
             _host.Dispose();
             EdgeApp.Main.Scheduler.Instance.Init();
-            ActionLogManagement.Instance.Close();
-            foreach (var db in new[] { SQLiteDBAccess.Instance, SQLiteDBAccess.SettingInstance, SQLiteDBAccess.DiagnosisInstance, SQLiteDBAccess.DiagnosisSettingInstance })
-            {
-                db.DBDisconnect();
-            }
+            TempHome.CloseProgramStores();
             _home.Dispose();
         }
 

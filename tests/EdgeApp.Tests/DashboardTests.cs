@@ -20,7 +20,6 @@ namespace EdgeApp.Tests
     /// <summary>The dashboard screen on a board it builds itself: books, sheets, panels, HTML export.</summary>
     public class DashboardTests : IDisposable
     {
-        private static readonly string[] Stores = { "EcoAdviser", "EcoAdviserSettings", "EcoAdviserDiagnosis", "EcoAdviserDiagnosisSettings", "EcoAdviserLog" };
         private readonly TempHome _home = new TempHome();
         private readonly EdgeApp.Main.MainForm _host = new EdgeApp.Main.MainForm { Size = new Size(1400, 1000) };
         private readonly Dashboard.Dashboard _dash;
@@ -32,17 +31,7 @@ namespace EdgeApp.Tests
         {
             EdgeApp.Main.Scheduler.Instance.Init();
             EdgeApp.Main.Scheduler.Instance.Run();
-            string config = Program.GetConfigPath();
-            Directory.CreateDirectory(config);
-            foreach (string name in Stores)
-            {
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", name + ".db"), Path.Combine(config, name + ".db"));
-            }
-            Assert.True(SQLiteDBAccess.Instance.DBConnect(Path.Combine(config, "EcoAdviser.db")));
-            Assert.True(SQLiteDBAccess.SettingInstance.DBConnect(Path.Combine(config, "EcoAdviserSettings.db")));
-            Assert.True(SQLiteDBAccess.DiagnosisInstance.DBConnect(Path.Combine(config, "EcoAdviserDiagnosis.db")));
-            Assert.True(SQLiteDBAccess.DiagnosisSettingInstance.DBConnect(Path.Combine(config, "EcoAdviserDiagnosisSettings.db")));
-            ActionLogManagement.Instance.Open(Path.Combine(config, "EcoAdviserLog.db"));
+            TempHome.OpenProgramStores();
             var s = SQLiteDBAccess.SettingInstance;
             s.ExecuteNonQuery("INSERT INTO system_info(low_system_id, low_system_name, acquisition) VALUES (1, 'Plant A', 1)");
             s.ExecuteNonQuery("INSERT INTO point_info VALUES (1, 1, 'Line 1 power', 'kW', 2, 1, 1.0, 1, 0)");
@@ -67,11 +56,7 @@ namespace EdgeApp.Tests
             _answerer.Dispose();
             _host.Dispose();
             EdgeApp.Main.Scheduler.Instance.Init();
-            ActionLogManagement.Instance.Close();
-            foreach (var db in new[] { SQLiteDBAccess.Instance, SQLiteDBAccess.SettingInstance, SQLiteDBAccess.DiagnosisInstance, SQLiteDBAccess.DiagnosisSettingInstance })
-            {
-                db.DBDisconnect();
-            }
+            TempHome.CloseProgramStores();
             _home.Dispose();
         }
 

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using EdgeApp.Common;
 using EdgeApp.Main;
 using Xunit;
+using static EdgeApp.Tests.ScreenDriver;
 
 namespace EdgeApp.Tests
 {
@@ -73,22 +74,6 @@ namespace EdgeApp.Tests
             SystemSettings.Instance.Language = "en-US";
             Assert.True(ReadSettingsAnswering("en-US", DialogResult.Cancel));
             Assert.Equal("ja-JP", SystemSettings.Instance.Language);
-        }
-
-        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-
-        private static void Click(MainForm main, string item)
-        {
-            var element = Field<DevExpress.XtraBars.Navigation.AccordionControlElement>(main, item);
-            element.GetType().GetMethod("PerformClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(element, null);
-            Application.DoEvents();
-        }
-
-        private static void WaitFor(Func<bool> done)
-        {
-            var until = DateTime.Now.AddSeconds(10);
-            while (!done() && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
-            Assert.True(done());
         }
 
         [Fact]

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using EdgeApp.Common;
 using EdgeApp.Main;
 using Xunit;
+using static EdgeApp.Tests.ScreenDriver;
 
 namespace EdgeApp.Tests
 {
@@ -44,7 +45,6 @@ namespace EdgeApp.Tests
         }
 
         private static bool Run(string name) => (bool)typeof(Program).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         private static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
 
         /// <summary>Answers the dialogs that action opens, in turn, as a user would: each step acts on an open form and says whether it did.</summary>
@@ -86,20 +86,6 @@ namespace EdgeApp.Tests
             Later(form, Field<Button>(form, ok ? "okButton" : "cancelButton").PerformClick);
             return true;
         };
-
-        private static void Click(MainForm main, string item)
-        {
-            var element = Field<DevExpress.XtraBars.Navigation.AccordionControlElement>(main, item);
-            element.GetType().GetMethod("PerformClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(element, null);
-            Application.DoEvents();
-        }
-
-        private static void WaitFor(Func<bool> done)
-        {
-            var until = DateTime.Now.AddSeconds(10);
-            while (!done() && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
-            Assert.True(done());
-        }
 
         private static ComboBox Combo(Settings.SettingSystem screen, string name) => Field<ComboBox>(screen, name);
 

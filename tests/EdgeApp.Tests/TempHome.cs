@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using EdgeApp.Common;
+using Xunit;
 
 namespace EdgeApp.Tests
 {
@@ -25,6 +27,34 @@ namespace EdgeApp.Tests
             string target = System.IO.Path.Combine(Path, name + ".db");
             File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", name + ".db"), target);
             return target;
+        }
+
+        /// <summary>
+        /// Copies the templates into the program's own config folder (where the dashboard keeps its image files) and
+        /// opens the stores and the action log there, as the program does at start.
+        /// </summary>
+        public static void OpenProgramStores()
+        {
+            string config = Program.GetConfigPath();
+            Directory.CreateDirectory(config);
+            foreach (string name in new[] { "EcoAdviser", "EcoAdviserSettings", "EcoAdviserDiagnosis", "EcoAdviserDiagnosisSettings", "EcoAdviserLog" })
+            {
+                File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", name + ".db"), System.IO.Path.Combine(config, name + ".db"));
+            }
+            Assert.True(SQLiteDBAccess.Instance.DBConnect(System.IO.Path.Combine(config, "EcoAdviser.db")));
+            Assert.True(SQLiteDBAccess.SettingInstance.DBConnect(System.IO.Path.Combine(config, "EcoAdviserSettings.db")));
+            Assert.True(SQLiteDBAccess.DiagnosisInstance.DBConnect(System.IO.Path.Combine(config, "EcoAdviserDiagnosis.db")));
+            Assert.True(SQLiteDBAccess.DiagnosisSettingInstance.DBConnect(System.IO.Path.Combine(config, "EcoAdviserDiagnosisSettings.db")));
+            ActionLogManagement.Instance.Open(System.IO.Path.Combine(config, "EcoAdviserLog.db"));
+        }
+
+        public static void CloseProgramStores()
+        {
+            ActionLogManagement.Instance.Close();
+            foreach (var db in new[] { SQLiteDBAccess.Instance, SQLiteDBAccess.SettingInstance, SQLiteDBAccess.DiagnosisInstance, SQLiteDBAccess.DiagnosisSettingInstance })
+            {
+                db.DBDisconnect();
+            }
         }
 
         private static void ClearProgramFolder()
