@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
@@ -408,22 +407,23 @@ namespace EdgeApp.Dashboard
                     }
                     table = new DataTable();
                     table.PrimaryKey = new[] { table.Columns.Add("date_time", typeof(string)) };
-                    foreach (KeyValuePair<PanelData.Ev_Type, string> ev in DiagnosisEvColumns)
+                    foreach (PanelData.Ev_Type ev in DiagnosisEvTypes)
                     {
-                        bool basic3 = ev.Key >= PanelData.Ev_Type.STOP_POWER;
-                        if (basic3 != (pd.EnergylossType == PanelData.Energyloss_Type.BASIC3) || !IsDiagnosisEvVisible(pd, ev.Key))
+                        bool basic3 = ev >= PanelData.Ev_Type.STOP_POWER;
+                        if (basic3 != (pd.EnergylossType == PanelData.Energyloss_Type.BASIC3) || !IsDiagnosisEvVisible(pd, ev))
                         {
                             continue;
                         }
-                        DataTable values = diag.ExecuteQuery(string.Format(DiagConstSQL.S_DIAGNOSIS_ENERGYLOSS_DATA, "energyloss_data_day", ev.Value), pd.LineId, from.ToString(format), to.ToString(format));
+                        string column = DiagnosisEvColumn(ev);
+                        DataTable values = diag.ExecuteQuery(string.Format(DiagConstSQL.S_DIAGNOSIS_ENERGYLOSS_DATA, "energyloss_data_day", column), pd.LineId, from.ToString(format), to.ToString(format));
                         if (values == null)
                         {
                             return null;
                         }
-                        table.Columns.Add(ev.Value, typeof(double));
+                        table.Columns.Add(column, typeof(double));
                         foreach (DataRow row in values.Rows)
                         {
-                            (table.Rows.Find(row["date_time"]) ?? table.Rows.Add(row["date_time"]))[ev.Value] = row["value"];
+                            (table.Rows.Find(row["date_time"]) ?? table.Rows.Add(row["date_time"]))[column] = row["value"];
                         }
                     }
                     break;
@@ -439,7 +439,7 @@ namespace EdgeApp.Dashboard
                     bool cost = pd.PanelType == Constant.PANEL_TYPE_KAIZEN_COST;
                     Func<DateTime, DateTime, DataTable> query = (f, t) => cost
                         ? diag.ExecuteQuery(DiagConstSQL.S_DIAGNOSIS_KAIZEN_EV_EL_DAY_DATA, pd.LineId, f.ToString(format), t.ToString(format))
-                        : diag.ExecuteQuery(string.Format(DiagConstSQL.S_DIAGNOSIS_ENERGYLOSS_DATA, "energyloss_data_day", DiagnosisEvColumns[pd.KaizenFactorEvtype]), pd.LineId, f.ToString(format), t.ToString(format));
+                        : diag.ExecuteQuery(string.Format(DiagConstSQL.S_DIAGNOSIS_ENERGYLOSS_DATA, "energyloss_data_day", DiagnosisEvColumn(pd.KaizenFactorEvtype)), pd.LineId, f.ToString(format), t.ToString(format));
                     DataTable[] periods = { query(pd.KaizenFromDate2, pd.KaizenToDate2), query(from, to) };
                     DateTime[] starts = { pd.KaizenFromDate2, from };
                     if (periods[0] == null || periods[1] == null)
@@ -512,15 +512,14 @@ namespace EdgeApp.Dashboard
             }
         }
 
-        // 要因EV種別ごとのエネルギーロス（日）の列
-        private static readonly Dictionary<PanelData.Ev_Type, string> DiagnosisEvColumns = new Dictionary<PanelData.Ev_Type, string>
+        // 要因EV種別（番号は診断ラインのポイント番号と同じ）と、そのエネルギーロス（日）の列
+        private static readonly PanelData.Ev_Type[] DiagnosisEvTypes =
         {
-            { PanelData.Ev_Type.STARTUP, "ev_startup" }, { PanelData.Ev_Type.SHUTDOWN, "ev_shutdown" },
-            { PanelData.Ev_Type.UTIL_STARTUP, "ev_util_startup" }, { PanelData.Ev_Type.UTIL_SHUTDOWN, "ev_util_shutdown" },
-            { PanelData.Ev_Type.ONRATE, "ev_onrate" }, { PanelData.Ev_Type.SPCON, "ev_spcon" },
-            { PanelData.Ev_Type.STOP_POWER, "line_standby_power" }, { PanelData.Ev_Type.UTILOFF_POWER, "util_standby_power" },
-            { PanelData.Ev_Type.BREAKTIME_POWER, "breaktimesum_line_power" }, { PanelData.Ev_Type.UTIL_BREAKTIME_POWER, "breaktimesum_util_power" },
+            PanelData.Ev_Type.STARTUP, PanelData.Ev_Type.SHUTDOWN, PanelData.Ev_Type.UTIL_STARTUP, PanelData.Ev_Type.UTIL_SHUTDOWN, PanelData.Ev_Type.ONRATE,
+            PanelData.Ev_Type.SPCON, PanelData.Ev_Type.STOP_POWER, PanelData.Ev_Type.UTILOFF_POWER, PanelData.Ev_Type.BREAKTIME_POWER, PanelData.Ev_Type.UTIL_BREAKTIME_POWER,
         };
+
+        private static string DiagnosisEvColumn(PanelData.Ev_Type ev) => new Models.PointId(0, (int)ev).DBLineColumnName;
 
         // 視点設定（表示する要因EV）
         private static bool IsDiagnosisEvVisible(PanelData pd, PanelData.Ev_Type ev)
