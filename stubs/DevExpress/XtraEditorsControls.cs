@@ -195,7 +195,13 @@ namespace DevExpress.XtraEditors.Controls
     {
         public event EventHandler CollectionChanged;
         public void AddRange(RadioGroupItem[] items) { foreach (var i in items) Add(i); }
-        public int GetItemIndexByValue(object value) { for (int i = 0; i < Count; i++) if (Equals(this[i].Value, value)) return i; return -1; }
+        // a value read from a database (long, string) finds the item of the same value given as another type
+        public int GetItemIndexByValue(object value)
+        {
+            for (int i = 0; i < Count; i++) if (Equals(this[i].Value, value)) return i;
+            for (int i = 0; i < Count && value != null; i++) if (Convert.ToString(this[i].Value) == Convert.ToString(value)) return i;
+            return -1;
+        }
         public void BeginUpdate() { }
         public void EndUpdate() { CollectionChanged?.Invoke(this, EventArgs.Empty); }
         protected override void InsertItem(int index, RadioGroupItem item) { base.InsertItem(index, item); CollectionChanged?.Invoke(this, EventArgs.Empty); }

@@ -68,7 +68,6 @@ namespace DevExpress.XtraGrid
             e.Paint(e.CellBounds, DataGridViewPaintParts.Border);
             int n = radio.Items.Count, cols = radio.Columns > 0 ? radio.Columns : n, rows = (n + cols - 1) / cols;
             int w = e.CellBounds.Width / cols, h = e.CellBounds.Height / rows, at = radio.Items.GetItemIndexByValue(value);
-            for (int i = 0; i < n && at < 0 && value != null; i++) if (Convert.ToString(radio.Items[i].Value) == Convert.ToString(value)) at = i;
             for (int i = 0; i < n; i++)
             {
                 var r = new Rectangle(e.CellBounds.X + i % cols * w, e.CellBounds.Y + i / cols * h, w, h);
