@@ -74,6 +74,8 @@ namespace DevExpress.Utils
         public virtual string GetDisplayText(object val)
         {
             if (val == null || val is DBNull) return "";
+            // a custom formatter given as the provider turns the value into text itself
+            if (Format?.GetFormat(typeof(ICustomFormatter)) is ICustomFormatter custom) return custom.Format(FormatString ?? "", val, Format);
             if (FormatType == FormatType.None || string.IsNullOrEmpty(FormatString)) return Convert.ToString(val);
             var fs = FormatString.Contains("{") ? FormatString : "{0:" + FormatString + "}";
             try { return string.Format(Format, fs, val); } catch (FormatException) { return Convert.ToString(val); }

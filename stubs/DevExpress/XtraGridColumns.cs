@@ -81,19 +81,6 @@ namespace DevExpress.XtraGrid.Columns
         public void BestFit() { }
         public void ClearFilter() { if (View != null && View.ActiveFilter.RemoveAll(f => f.Column == this) > 0) View.RefreshData(); }
 
-        internal string FormatValue(object v)
-        {
-            if (v == null || v == DBNull.Value) return "";
-            var f = DisplayFormat;
-            if (f.Format is IFormatProvider p && v is IFormattable pf) return pf.ToString(f.FormatString, p);
-            if (!string.IsNullOrEmpty(f.FormatString) && v is IFormattable fv)
-            {
-                try { return f.FormatString.Contains("{") ? string.Format(f.FormatString, v) : fv.ToString(f.FormatString, null); }
-                catch (FormatException) { }
-            }
-            return Convert.ToString(v);
-        }
-
         public override string ToString() => GetCaption();
     }
 

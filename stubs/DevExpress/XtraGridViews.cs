@@ -379,7 +379,7 @@ namespace DevExpress.XtraGrid.Views.Base
             int src = GetDataSourceRowIndex(rowHandle);
             var v = GetListSourceRowCellValue(src, column);
             var item = column.ColumnEdit;
-            string text = item == null || !column.DisplayFormat.IsEmpty ? column.FormatValue(v) : item.GetDisplayText(v);
+            string text = item == null || !column.DisplayFormat.IsEmpty ? column.DisplayFormat.GetDisplayText(v) : item.GetDisplayText(v);
             if (CustomColumnDisplayText != null)
             {
                 var e = new CustomColumnDisplayTextEventArgs(column, v, text, src);

@@ -119,7 +119,7 @@ namespace DevExpress.XtraTreeList.Nodes
             var c = column as TreeListColumn ?? (column is int i ? TreeList?.Columns[i] : TreeList?.Columns[column as string]);
             var v = c != null ? GetValue(c) : GetValue(column);
             if (c?.ColumnEdit != null && c.Format.IsEmpty) return c.ColumnEdit.GetDisplayText(v);
-            return c != null ? c.FormatValue(v) : (v == null || v == DBNull.Value ? "" : Convert.ToString(v));
+            return c != null ? c.Format.GetDisplayText(v) : (v == null || v == DBNull.Value ? "" : Convert.ToString(v));
         }
 
 
@@ -257,17 +257,6 @@ namespace DevExpress.XtraTreeList.Columns
             TreeList.LayoutChanged();
         }
         public void BestFit() { }
-
-        internal string FormatValue(object v)
-        {
-            if (v == null || v == DBNull.Value) return "";
-            if (!string.IsNullOrEmpty(Format.FormatString) && v is IFormattable fv)
-            {
-                try { return Format.FormatString.Contains("{") ? string.Format(Format.FormatString, v) : fv.ToString(Format.FormatString, Format.Format); }
-                catch (FormatException) { }
-            }
-            return Convert.ToString(v);
-        }
 
         public override string ToString() => GetCaption();
     }
