@@ -155,24 +155,26 @@ namespace DevExpress.XtraGrid
             base.OnCellFormatting(e);
             var v = View; var c = Col(e.ColumnIndex);
             if (v == null || c == null || e.RowIndex < 0 || e.RowIndex >= v.RowCount) return;
-            // HTML の表示文字列は文字だけを、色・右寄せ・下線を付けて出す
-            if (e.Value is string html && html.StartsWith("<") && Tag.IsMatch(html))
-            {
-                var style = html.ToLowerInvariant().Replace(" ", "");
-                e.Value = System.Net.WebUtility.HtmlDecode(Tag.Replace(html, ""));
-                e.FormattingApplied = true;
-                if (style.Contains("color:red")) e.CellStyle.ForeColor = Color.Red;
-                if (style.Contains("text-align:right")) e.CellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                if (style.Contains("underline")) e.CellStyle.Font = underline ?? (underline = new Font(e.CellStyle.Font ?? Font, FontStyle.Underline));
-            }
+            if (e.Value is string html && Markup(html, e.CellStyle) is string text) { e.Value = text; e.FormattingApplied = true; }
             CellStyles.Apply(v.CellAppearance(e.RowIndex, c), e.CellStyle, Font);
+        }
+
+        // HTML の表示文字列は文字だけを返し、色・右寄せ・下線をセルのスタイルに付ける（HTML でなければ null）
+        internal string Markup(string html, DataGridViewCellStyle cellStyle)
+        {
+            if (!html.StartsWith("<") || !Tag.IsMatch(html)) return null;
+            var style = html.ToLowerInvariant().Replace(" ", "");
+            if (style.Contains("color:red")) cellStyle.ForeColor = cellStyle.SelectionForeColor = Color.Red;
+            if (style.Contains("text-align:right")) cellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            if (style.Contains("underline")) cellStyle.Font = underline ?? (underline = new Font(cellStyle.Font ?? Font, FontStyle.Underline));
+            return System.Net.WebUtility.HtmlDecode(Tag.Replace(html, ""));
         }
 
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
             base.OnCellPainting(e);
             var v = View; var c = Col(e.ColumnIndex);
-            if (v != null && c != null && e.RowIndex >= 0 && e.RowIndex < v.RowCount && (v.CustomDrawCellHandled(e.Graphics, e.CellBounds, e.RowIndex, c, e.CellStyle)
+            if (v != null && c != null && e.RowIndex >= 0 && e.RowIndex < v.RowCount && (v.CustomDrawCellHandled(e)
                 || CellEditorHost.PaintInPlace(e, v.CellEdit(e.RowIndex, c), v.GetRowCellValue(e.RowIndex, c))))
                 e.Handled = true;
         }

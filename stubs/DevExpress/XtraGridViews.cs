@@ -831,13 +831,28 @@ namespace DevExpress.XtraGrid.Views.Grid
             return app;
         }
 
-        internal bool CustomDrawCellHandled(Graphics g, Rectangle bounds, int rowHandle, GridColumn c, DataGridViewCellStyle style)
+        internal bool CustomDrawCellHandled(DataGridViewCellPaintingEventArgs pe)
         {
             if (CustomDrawCell == null) return false;
+            Graphics g = pe.Graphics; Rectangle bounds = pe.CellBounds; DataGridViewCellStyle style = pe.CellStyle;
+            int rowHandle = pe.RowIndex; var c = (GridColumn)Display.Columns[pe.ColumnIndex].Tag;
             var app = new AppearanceObject { BackColor = style.BackColor, ForeColor = style.ForeColor, Font = style.Font };
-            var e = new RowCellCustomDrawEventArgs(g, bounds, app, rowHandle, c, GetRowCellValue(rowHandle, c), GetRowCellDisplayText(rowHandle, c));
+            string shown = GetRowCellDisplayText(rowHandle, c);
+            var e = new RowCellCustomDrawEventArgs(g, bounds, app, rowHandle, c, GetRowCellValue(rowHandle, c), shown);
             CustomDrawCell(this, e);
             if (e.Handled) return true;
+            // 表示文字列を置き換えたセルはその文字列を（HTML なら色・寄せ・下線を付けて）描く
+            if (e.DisplayText != shown)
+            {
+                var s = new DataGridViewCellStyle(style);
+                string text = Display.Markup(e.DisplayText ?? "", s) ?? e.DisplayText;
+                bool sel = (pe.State & DataGridViewElementStates.Selected) != 0;
+                pe.Paint(bounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+                var flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix
+                    | (s.Alignment.ToString().EndsWith("Right") ? TextFormatFlags.Right : s.Alignment.ToString().EndsWith("Center") ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left);
+                TextRenderer.DrawText(g, text, s.Font, Rectangle.Inflate(bounds, -2, 0), sel ? s.SelectionForeColor : s.ForeColor, flags);
+                return true;
+            }
             // 編集部品の表示情報に置かれた画像はセルの左に描く
             if (e.Cell.ViewInfo?.GetType().GetProperty("ContextImage")?.GetValue(e.Cell.ViewInfo) is Image img)
             {
