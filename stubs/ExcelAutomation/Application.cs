@@ -5,6 +5,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Runtime.InteropServices;
 using ClosedXML.Excel;
@@ -174,11 +175,23 @@ namespace ExcelAutomation
             {
                 case null: cell.Clear(XLClearOptions.Contents); break;
                 case string s when s.StartsWith("="): cell.FormulaA1 = s.Substring(1); break;
+                case string s when cell.Style.NumberFormat.Format != "@" && cell.Style.NumberFormat.NumberFormatId != 49 && AsTyped(s, out object typed): Set(cell, typed); break;
                 case string s: cell.SetValue(s); break;
                 case DateTime d: cell.SetValue(d); break;
+                // a time of day in a General cell shows as Excel shows a typed one (h:mm), not in ClosedXML's [h]:mm:ss
+                case TimeSpan t: cell.SetValue(t); if (cell.Style.NumberFormat.NumberFormatId == 46) cell.Style.NumberFormat.NumberFormatId = 20; break;
                 case bool b: cell.SetValue(b); break;
                 default: cell.SetValue(Convert.ToDouble(value)); break;
             }
+        }
+
+        /// <summary>What Excel makes of text written to a cell not formatted as text, as if typed: a number, a date (with its time) or a time of day.</summary>
+        private static bool AsTyped(string s, out object value)
+        {
+            value = null;
+            if (double.TryParse(s, NumberStyles.Float, CultureInfo.CurrentCulture, out double n) && !double.IsNaN(n) && !double.IsInfinity(n)) value = n;
+            else if (DateTime.TryParse(s, CultureInfo.CurrentCulture, DateTimeStyles.NoCurrentDateDefault, out DateTime d)) value = d.Date == DateTime.MinValue ? (object)d.TimeOfDay : d;
+            return value != null;
         }
     }
 }

@@ -88,12 +88,12 @@ namespace EdgeApp.Tests
             return Report.LoadSettings().Select("id = " + id).Single();
         }
 
-        /// <summary>The filled cells of one sheet of a saved workbook, by address.</summary>
+        /// <summary>The filled cells of one sheet of a saved workbook, by address (a date as yyyy-MM-dd HH:mm; a time of day is a date of 1899-12-30).</summary>
         private static System.Collections.Generic.Dictionary<string, string> Cells(string path, string sheet)
         {
             using (var book = new ClosedXML.Excel.XLWorkbook(path))
             {
-                return book.Worksheet(sheet).CellsUsed().Select(c => (c.Address.ToString(), Convert.ToString(c.Value, System.Globalization.CultureInfo.InvariantCulture)))
+                return book.Worksheet(sheet).CellsUsed().Select(c => (c.Address.ToString(), c.Value is DateTime d ? d.ToString("yyyy-MM-dd HH:mm") : Convert.ToString(c.Value, System.Globalization.CultureInfo.InvariantCulture)))
                     .Where(c => c.Item2 != "").ToDictionary(c => c.Item1, c => c.Item2);
             }
         }
@@ -153,8 +153,8 @@ namespace EdgeApp.Tests
             DataRow setting = SaveSetting(1, false);
             Assert.Equal(0, Task.Run(() => new ReportOutput().OutputReport(setting, ReportCommon.REPORT_TYPE.DAY, Day, Day, null)).Result);
             var cells = Cells(ReportCommon.DayReportPath(1, Day) + ".xlsx", "Day1");
-            Assert.Equal(("01:00", "1", "1"), (cells["A12"], cells["B12"], cells["C12"]));
-            Assert.Equal(("00:00", "24", "24"), (cells["A35"], cells["B35"], cells["C35"]));
+            Assert.Equal(("1899-12-30 01:00", "1", "1"), (cells["A12"], cells["B12"], cells["C12"]));
+            Assert.Equal(("1899-12-30 00:00", "24", "24"), (cells["A35"], cells["B35"], cells["C35"]));
             Assert.Equal("300", cells["B36"]);   // energy total
             Assert.Equal(new[] { "24", "1", "12.5" }, new[] { "C37", "C38", "C39" }.Select(a => cells[a]));  // temperature max, min, average
         }
@@ -162,13 +162,13 @@ namespace EdgeApp.Tests
         [Theory]
         [InlineData(ReportCommon.REPORT_TYPE.MONTH, "Month1", "12")]   // day 1 of April
         [InlineData(ReportCommon.REPORT_TYPE.YEAR, "Year1", "15")]     // April of 2020
-        public void MonthlyAndYearlyReportsSumTheDayIntoItsRow(ReportCommon.REPORT_TYPE type, string sheet, string row)
+        public void MonthlyAndYearlyReportsSumTheDayIntoItsDatedRow(ReportCommon.REPORT_TYPE type, string sheet, string row)
         {
             DataRow setting = SaveSetting(1, false);
             DateTime from = Report.PeriodStart(type, Day);
             Assert.Equal(0, Task.Run(() => new ReportOutput().OutputReport(setting, type, from, from, null)).Result);
             var cells = Cells((type == ReportCommon.REPORT_TYPE.MONTH ? ReportCommon.MonthReportPath(1, from) : ReportCommon.YearReportPath(1, from)) + ".xlsx", sheet);
-            Assert.Equal(("300", "12.5"), (cells["B" + row], cells["C" + row]));
+            Assert.Equal(("2020-04-01 00:00", "300", "12.5"), (cells["A" + row], cells["B" + row], cells["C" + row]));
             Assert.False(cells.ContainsKey("B" + (int.Parse(row) + 1)));
         }
 
