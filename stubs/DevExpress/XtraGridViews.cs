@@ -848,9 +848,19 @@ namespace DevExpress.XtraGrid.Views.Grid
                 string text = Display.Markup(e.DisplayText ?? "", s) ?? e.DisplayText;
                 bool sel = (pe.State & DataGridViewElementStates.Selected) != 0;
                 pe.Paint(bounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
-                var flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix
-                    | (s.Alignment.ToString().EndsWith("Right") ? TextFormatFlags.Right : s.Alignment.ToString().EndsWith("Center") ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left);
-                TextRenderer.DrawText(g, text, s.Font, Rectangle.Inflate(bounds, -2, 0), sel ? s.SelectionForeColor : s.ForeColor, flags);
+                string al = s.Alignment.ToString();
+                var flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix | TextFormatFlags.NoPadding
+                    | (al.EndsWith("Right") ? TextFormatFlags.Right : al.EndsWith("Center") ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left);
+                Rectangle r = Rectangle.Inflate(bounds, -2, 0);
+                Color color = sel ? s.SelectionForeColor : s.ForeColor;
+                TextRenderer.DrawText(g, text, s.Font, r, color, flags);
+                // 下線のフォントでも Mono は線を引かないので、文字の下に引く
+                if (s.Font.Underline)
+                {
+                    var size = TextRenderer.MeasureText(g, text, s.Font, r.Size, flags);
+                    int x = al.EndsWith("Right") ? r.Right - size.Width : al.EndsWith("Center") ? r.X + (r.Width - size.Width) / 2 : r.X, y = r.Y + (r.Height + size.Height) / 2 - 2;
+                    using (var pen = new Pen(color)) g.DrawLine(pen, x, y, x + size.Width, y);
+                }
                 return true;
             }
             // 編集部品の表示情報に置かれた画像はセルの左に描く
