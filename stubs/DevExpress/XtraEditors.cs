@@ -233,12 +233,17 @@ namespace DevExpress.XtraEditors
         protected override void OnPaint(PaintEventArgs pevent)
         {
             if (Appearance.Options.UseBackColor && !Appearance.BackColor.IsEmpty && BackColor != Appearance.BackColor) { UseVisualStyleBackColor = false; BackColor = Appearance.BackColor; }
-            base.OnPaint(pevent);
-            // Mono hides a text that doesn't fit its text area (a button lower than 23 px, or a text that must wrap); such a text is drawn on one line instead.
-            if (Image == null && !string.IsNullOrEmpty(Text) && (Height < 23 || TextRenderer.MeasureText(Text, Font).Width > Width - 16))
-                TextRenderer.DrawText(pevent.Graphics, Text, Font, new Rectangle(4, 0, Width - 8, Height), Enabled ? ForeColor : SystemColors.GrayText,
-                    TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis | TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+            painting = true;
+            try { base.OnPaint(pevent); } finally { painting = false; }
+            // Mono hides a caption that doesn't fit its text area (a button up to 23 px high, a text that must wrap) and draws some
+            // Japanese captions blank, while labels draw them: Mono's button paints no caption, and it is drawn here, once, unwrapped (too long, it ends in an ellipsis).
+            if (string.IsNullOrEmpty(Text)) return;
+            int left = Image == null ? 4 : Image.Width + 8;
+            TextRenderer.DrawText(pevent.Graphics, Text, Font, new Rectangle(left, 0, Width - left - 4, Height), Enabled ? ForeColor : SystemColors.GrayText,
+                TextFormatFlags.EndEllipsis | TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
+        bool painting;
+        public override string Text { get { return painting ? "" : base.Text; } set { base.Text = value; } }
     }
 
 

@@ -219,20 +219,26 @@ namespace DevExpress.XtraEditors
             SetEditValue(value);
             if (TextBox.Focused && sel <= TextBox.TextLength) TextBox.SelectionStart = sel;
         }
-        /// <summary>Whether the text can still become a match of a regular-expression mask.</summary>
+        /// <summary>Whether the text can still become a match of a regular-expression mask: each character the mask matches (a
+        /// literal, an escape, a class) may instead be the text's end, so the pattern matches the texts that begin a match.</summary>
         bool IsAllowedText(string text)
         {
             var m = Properties.Mask;
             if (m.MaskType != Mask.MaskType.RegEx || string.IsNullOrEmpty(m.EditMask) || string.IsNullOrEmpty(text)) return true;
-            string pattern = "^(?:" + m.EditMask.Replace(@"\R.", @"\.").Replace(@"\R:", ":").Replace(@"\R/", "/").Replace(@"\R,", ",") + ")$";
-            try
+            string mask = m.EditMask.Replace(@"\R.", @"\.").Replace(@"\R:", ":").Replace(@"\R/", "/").Replace(@"\R,", ",");
+            var pattern = new System.Text.StringBuilder("^(?:");
+            for (int i = 0; i < mask.Length; i++)
             {
-                var rx = new System.Text.RegularExpressions.Regex(pattern);
-                if (rx.IsMatch(text)) return true;
-                foreach (var tail in new[] { "0", "1", "5", "00", "10", "000", ".0", "0.0", "00.0", "a", "a.a" })
-                    if (rx.IsMatch(text + tail)) return true;
-                return false;
+                char c = mask[i]; int end = i;
+                if (c == '\\') end = i + 1;
+                else if (c == '[') { end = i + (i + 2 < mask.Length && mask[i + 1] == '^' ? 2 : 1); while (end + 1 < mask.Length && mask[end + 1] != ']') end += mask[end + 1] == '\\' ? 2 : 1; end++; }
+                else if (c == '{' || c == '(' && i + 1 < mask.Length && mask[i + 1] == '?') { end = mask.IndexOfAny(c == '{' ? new[] { '}' } : new[] { ':', '>' }, i); if (end < 0) end = mask.Length - 1; pattern.Append(mask, i, end - i + 1); i = end; continue; }
+                else if ("()|?*+^$".IndexOf(c) >= 0) { pattern.Append(c); continue; }
+                end = Math.Min(end, mask.Length - 1);
+                pattern.Append("(?:").Append(mask, i, end - i + 1).Append(@"|\z)");
+                i = end;
             }
+            try { return System.Text.RegularExpressions.Regex.IsMatch(text, pattern.Append(")$").ToString()); }
             catch (ArgumentException) { return true; }
         }
         protected override void UpdateInner()
@@ -569,7 +575,7 @@ namespace DevExpress.XtraEditors
         protected DateTimePicker Picker { get { return InnerControl as DateTimePicker; } }
         protected override Control CreateInnerControl()
         {
-            var p = new DateTimePicker { Format = DateTimePickerFormat.Custom };
+            var p = new FieldPicker { Format = DateTimePickerFormat.Custom };
             p.ValueChanged += (s, e) => { if (updating == 0) SetEditValue(p.Value); };
             p.DropDown += (s, e) => RaisePopup();
             p.CloseUp += (s, e) => RaiseClosed(PopupCloseMode.Normal);
@@ -615,6 +621,28 @@ namespace DevExpress.XtraEditors
         protected override void OnInnerTextChanged() { }
     }
 
+    /// <summary>The date and time editors' picker. Mono's picker takes typed digits and Up/Down only into a field the user
+    /// clicked: focused by Tab or by a click beside its fields, the keyboard changed nothing. The first field is then chosen,
+    /// as the Windows picker does. Its drop-down calendar draws a day number only where the number's line fits a cell one
+    /// font height high (libgdiplus lays most sizes a pixel taller): the calendar takes the nearest smaller size that fits.</summary>
+    sealed class FieldPicker : DateTimePicker
+    {
+        static readonly System.Reflection.MethodInfo selectedField = typeof(DateTimePicker).GetMethod("GetSelectedPartIndex", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic),
+            nextField = typeof(DateTimePicker).GetMethod("SelectNextPart", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+        public FieldPicker() { OnFontChanged(EventArgs.Empty); }
+        void ChooseField() { if (selectedField != null && nextField != null && (int)selectedField.Invoke(this, null) < 0) nextField.Invoke(this, null); }
+        protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); ChooseField(); }
+        protected override void OnMouseDown(MouseEventArgs e) { base.OnMouseDown(e); if (Focused) ChooseField(); }
+        protected override void OnFontChanged(EventArgs e)
+        {
+            base.OnFontChanged(e);
+            var f = Font;
+            using (var b = new Bitmap(1, 1)) using (var g = Graphics.FromImage(b))
+                while (f.SizeInPoints > 6 && g.MeasureString("30", f).Height > f.Height) f = new Font(f.FontFamily, f.SizeInPoints - 0.25f, f.Style, GraphicsUnit.Point);
+            CalendarFont = f;
+        }
+    }
+
     public class BaseSpinEdit : ButtonEdit
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemBaseSpinEdit(); }
@@ -630,7 +658,7 @@ namespace DevExpress.XtraEditors
         protected override object DefaultEditValue { get { return DateTime.Today; } }
         protected override Control CreateInnerControl()
         {
-            var p = new DateTimePicker { Format = DateTimePickerFormat.Custom, ShowUpDown = true };
+            var p = new FieldPicker { Format = DateTimePickerFormat.Custom, ShowUpDown = true };
             p.ValueChanged += (s, e) => { if (updating == 0) SetEditValue(p.Value); };
             return p;
         }
@@ -772,6 +800,8 @@ namespace DevExpress.XtraEditors
             foreach (Control c in t.Controls) c.Dispose();
             t.Controls.Clear(); t.ColumnStyles.Clear(); t.RowStyles.Clear();
             int n = Properties.Items.Count;
+            // with no item chosen (or its item gone), the item of the value is chosen: a null value chooses an item whose value is null
+            if (selectedIndex < 0 || selectedIndex >= n) selectedIndex = Properties.Items.GetItemIndexByValue(EditValue);
             int cols = Properties.Columns > 0 ? Properties.Columns : Math.Max(n, 1);
             int rows = Math.Max(1, (n + cols - 1) / cols);
             t.ColumnCount = cols; t.RowCount = rows;
