@@ -267,6 +267,26 @@ namespace EdgeApp.Tests
         }
 
         [Fact]
+        public void TheCardDialogOpensOnNowAndItsCardShowsTheNewestValue()
+        {
+            SQLiteDBAccess.Instance.ExecuteNonQuery("INSERT INTO collection_data(low_system_id, date_time, value_0001) VALUES (1, ?, 131.5)", DateTime.Now.AddMinutes(-30).ToString("yyyy-MM-dd HH:mm"));
+            Call(_dash, "newButton_ItemClick", null, null);
+            Drive<CreatePanelForm>(() => Call(_dash, "cardPanelButton_ItemClick", null, null), f =>
+            {
+                var card = f.Controls.OfType<CreateCardPanel>().Single();
+                var points = Get<DevExpress.XtraTreeList.TreeList>(card, "measurementPointTreeList");
+                PumpUntil(() => points.Nodes.Count > 0 && points.Nodes[0].Nodes.Count > 0);
+                points.FocusedNode = points.Nodes[0].Nodes[0];
+                Call(card, "targetItemTreeList_DragDrop", Get<DevExpress.XtraTreeList.TreeList>(card, "targetItemTreeList"), new DragEventArgs(null, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                Assert.Equal(0, Get<RadioGroup>(card, "dataDisplayPeriodRadioGroup").SelectedIndex);
+                Call(card, "okButton_Click", null, EventArgs.Empty);
+            });
+            Application.DoEvents();
+            Assert.Equal(PanelData.DataPeriod.NOW, Assert.Single(Vm.Panels).DataDisplayPeriod);
+            Assert.Contains(DashboardCommon.GetAllControls(_dash), c => c.Name == "value" && c.Text == " 131.5[kW]" && c.Visible);
+        }
+
+        [Fact]
         public void PanelLimitsAndAnEmptyBookNameAreRefused()
         {
             Call(_dash, "newButton_ItemClick", null, null);

@@ -105,6 +105,23 @@ namespace EdgeApp.Tests
         }
 
         [Fact]
+        public void TheWizardsHostFieldTakesAnIPv4AddressTypedDigitByDigit()
+        {
+            const System.Reflection.BindingFlags Private = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            using (var form = new SettingCreatePointsWizardForm())
+            {
+                form.Show();
+                var page = typeof(SettingCreatePointsWizardForm).GetField("_firstView", Private).GetValue(form);
+                var host = ((SettingCreatePointsWizardControl1)page).ecoserverHostText;
+                var box = host.Controls.OfType<System.Windows.Forms.TextBox>().Single();
+                foreach (char c in "192.168.1.10x.")
+                    box.Text += c;
+                Assert.Equal("192.168.1.10", box.Text);
+                Assert.Equal("192.168.1.10", ((SettingCreatePointsViewModel)typeof(SettingCreatePointsWizardForm).GetField("_viewModel", Private).GetValue(form)).HostText);
+            }
+        }
+
+        [Fact]
         public async Task FormulaPointIsCheckedAndSaved()
         {
             var model = new SettingOperationPointModel();
