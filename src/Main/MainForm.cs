@@ -82,8 +82,6 @@ namespace EdgeApp.Main
         private bool _maximizedFlag;
         //dashboardControlフルサイズ化前のサイズ
         private Size _mainPanelSize;
-        // Where mainPanel stood before full-screen mode (Mono keeps the docked bounds when Dock goes back to None).
-        private Point _mainPanelLocation;
 
         #endregion
 
@@ -666,7 +664,6 @@ namespace EdgeApp.Main
             bool maximized = false;
 
             Size mainPanelSize = mainPanel.Size;
-            _mainPanelLocation = mainPanel.Location;
 
             AppUtils.BeginControlUpdate(this);
 
@@ -712,7 +709,6 @@ namespace EdgeApp.Main
             // Docking was switched off above, so the anchors are set again so that the panel
             // follows later resizes.
             mainPanel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            mainPanel.Location = _mainPanelLocation;
             mainPanel.Size = mainPanelSize;
 
             AppUtils.EndControlUpdate(this);

@@ -251,16 +251,32 @@ namespace DevExpress.XtraEditors
         {
             Appearance.Changed += (s, e) => AppearanceHelper.Apply(Appearance, this);
             LookAndFeel = new UserLookAndFeel(this);
-            base.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            SetStyle(ControlStyles.ResizeRedraw, true);
         }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; }
+        // The panel draws its border inside its bounds, as the suite's panel does: changing a WinForms border under Mono
+        // recreates the panel's handle and those of all its controls, so the screens in it ran their Load again.
         public new BorderStyles BorderStyle
         {
             get { return borderStyle; }
-            set { borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : value == BorderStyles.Style3D ? System.Windows.Forms.BorderStyle.Fixed3D : System.Windows.Forms.BorderStyle.FixedSingle; }
+            set { borderStyle = value; PerformLayout(); Invalidate(); }
         }
-        protected override void OnPaint(PaintEventArgs e) { AppearanceHelper.Apply(Appearance, this); base.OnPaint(e); }
+        // Undocked, the panel goes back to the bounds it had before docking: Mono restores the bounds but leaves the window
+        // where docking put it, so the window is moved there.
+        public override DockStyle Dock
+        {
+            get { return base.Dock; }
+            set { Rectangle docked = Bounds; base.Dock = value; Rectangle undocked = Bounds; if (value == DockStyle.None && undocked != docked) { UpdateBounds(docked.X, docked.Y, docked.Width, docked.Height); Bounds = undocked; } }
+        }
+        int BorderWidth { get { return borderStyle == BorderStyles.NoBorder ? 0 : borderStyle == BorderStyles.Style3D ? 2 : 1; } }
+        public override Rectangle DisplayRectangle { get { Rectangle r = base.DisplayRectangle; r.Inflate(-BorderWidth, -BorderWidth); return r; } }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            AppearanceHelper.Apply(Appearance, this); base.OnPaint(e);
+            if (borderStyle == BorderStyles.Style3D) ControlPaint.DrawBorder3D(e.Graphics, ClientRectangle, Border3DStyle.Sunken);
+            else if (borderStyle != BorderStyles.NoBorder) ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.WindowFrame, ButtonBorderStyle.Solid);
+        }
         public new Region Region { get { return base.Region; } set { base.Region = Shape.Usable(value); } }
         public void BeginInit() { }
         public void EndInit() { }
