@@ -321,6 +321,40 @@ namespace EdgeApp.Tests
         }
 
         [Fact]
+        public void EscapeLeavesDisplayModeWithAndWithoutFullScreenAndTheScreenIsBackBesideTheNavigationBar()
+        {
+            ScreenDriver.Click(_host, "accordionDashboard");
+            var dash = ScreenDriver.Field<Dashboard.Dashboard>(_host, "_dashboardControl");
+            var ribbon = Get<DevExpress.XtraBars.Ribbon.RibbonControl>(dash, "dashboardRibbonControl");
+            var mainPanel = ScreenDriver.Field<PanelControl>(_host, "mainPanel");
+            Point beside = mainPanel.Location;
+            Call(dash, "newButton_ItemClick", null, null);
+            foreach (bool fullScreen in new[] { false, true })
+            {
+                Get<DashboardViewModel>(dash, "_viewModel").DashboardModel.FullScreenChecked = fullScreen;
+                Call(dash, "displayModeButton_ItemClick", null, null);
+                PumpUntil(() => EdgeApp.Main.Scheduler.Instance.GetTask("DashboardUpdate") == null && !EdgeApp.Main.Scheduler.Instance.IsExecutingTask("DashboardUpdate"));
+                Assert.False(ribbon.Enabled);
+                PressEscape();
+                Assert.True(ribbon.Enabled);
+                Assert.Equal(beside, mainPanel.Location);
+            }
+        }
+
+        /// <summary>Esc as the message loop hands it to the focused control: the key, then its character, each previewed by the form.</summary>
+        private void PressEscape()
+        {
+            Control focused = _host;
+            while (focused is ContainerControl c && c.ActiveControl != null) focused = c.ActiveControl;
+            foreach (Message key in new[] { Message.Create(focused.Handle, 0x100, (IntPtr)Keys.Escape, IntPtr.Zero), Message.Create(focused.Handle, 0x102, (IntPtr)27, IntPtr.Zero) })
+            {
+                Message m = key;
+                if (!focused.PreProcessMessage(ref m)) focused.WindowTarget.OnMessage(ref m);
+            }
+            Application.DoEvents();
+        }
+
+        [Fact]
         public void TheSchedulersHtmlTaskExportsTheTargetBookThroughTheMainForm()
         {
             BuildBook();
