@@ -19,6 +19,7 @@ namespace EdgeApp
         private const string FILE_COLLECT = "EcoAdviser.db";
         private const string FILE_SETTING = "EcoAdviserSettings.db";
         private const string FILE_SYSTEMINFO_TEMP = "SystemInfoTemp.xml";
+        private const string FILE_LOCK = "EcoAdviser.lock";
 
         private const string FILE_SYSTEMINFO_DIAGNOSIS = "SystemInfoDiagnosis.xml";
         private const string FILE_SYSTEMINFO_DIAGNOSIS_TEMP = "SystemInfoDiagnosisTemp.xml";
@@ -48,6 +49,11 @@ namespace EdgeApp
         /// アプリケーション再起動フラグ
         /// </summary>
         public static bool RestartFlag { get; set; } = false;
+
+        /// <summary>
+        /// 多重起動防止のロックファイル（Mutexと共に取得・解放）
+        /// </summary>
+        private static FileStream _lockFile;
 
 
         /// <summary>
@@ -182,6 +188,26 @@ namespace EdgeApp
                 checkMutex = true;
             }
 
+            // Under Mono a named mutex is seen only inside its own process, so an exclusive lock on
+            // a file in the settings folder makes the check hold between processes as well.
+            if (checkMutex)
+            {
+                FileStream lockFile = null;
+                try
+                {
+                    Directory.CreateDirectory(GetConfigPath());
+                    lockFile = new FileStream(Path.Combine(GetConfigPath(), FILE_LOCK), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
+                    lockFile.Lock(0, 1);
+                    _lockFile = lockFile;
+                }
+                catch (IOException)
+                {
+                    lockFile?.Dispose();
+                    mutexApp.ReleaseMutex();
+                    checkMutex = false;
+                }
+            }
+
             // 生成に失敗した場合
             if (!checkMutex)
             {
@@ -205,6 +231,8 @@ namespace EdgeApp
             mutexApp.ReleaseMutex();
             mutexApp.Close();
             mutexApp.Dispose();
+            _lockFile.Dispose();
+            _lockFile = null;
         }
 
         /// <summary>

@@ -167,6 +167,27 @@ namespace EdgeApp.Tests
         }
 
         [Fact]
+        public void ASecondStartExitsWhileTheFirstHoldsTheLock()
+        {
+            var flags = BindingFlags.NonPublic | BindingFlags.Static;
+            object first = typeof(Program).GetMethod("CreateMutex", flags).Invoke(null, null);
+            Assert.NotNull(first);
+            bool asked = false;   // a second start that got past the check asks for a language: cancelling it ends that start
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<SelectLanguage>().FirstOrDefault();
+                if (form == null) return;
+                asked = true;
+                form.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.Cancel).PerformClick();
+            };
+            timer.Start();
+            try { typeof(Program).GetMethod("Main", flags).Invoke(null, null); }
+            finally { timer.Dispose(); typeof(Program).GetMethod("ReleaseMutex", flags).Invoke(null, new[] { first }); }
+            Assert.False(asked);
+        }
+
+        [Fact]
         public void CancellingTheLanguageDialogCreatesNothing()
         {
             Assert.False(ReadSettingsAnswering("en-US", DialogResult.Cancel));
