@@ -94,6 +94,10 @@ namespace EdgeApp
             targetSubPointTreeList.Visible = scatter;
             scatterXLabel.Visible = scatter;
             scatterYLabel.Visible = scatter;
+            var scatterVisibility = scatter ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            layoutControlItem3.Visibility = scatterVisibility;
+            layoutControlItem4.Visibility = scatterVisibility;
+            layoutControlItem5.Visibility = scatterVisibility;
 
             // グラフ種類の変更は時系列のみ
             graphTypeChangeButtonItem.Enabled = GraphData.Graph == PanelData.GraphType.TIME_SERIES;

@@ -522,9 +522,9 @@ namespace EdgeApp
             itemPanelBottomCheckItem.Caption = Constant.GRAPH_MENU_POSITION_BOTTOM;
             itemPanelLeftCheckItem.Caption = Constant.GRAPH_MENU_POSITION_LEFT;
             itemPanelRightCheckItem.Caption = Constant.GRAPH_MENU_POSITION_RIGHT;
-            // The edit value is set before the items are added, and the items list holds different
-            // constants from the one used for the edit value.
-            measurePointComboBox.EditValue = Constant.SETTING_TREELIST_COMBO_ITEM_ALL;
+            // The edit value is set before the items are added; it is the first item, so the list
+            // starts on the individual points, as the reload path leaves it.
+            measurePointComboBox.EditValue = Constant.GRAPH_CREATE_ITEM_ALL_POINT;
             measurePointComboBox.Properties.Items.AddRange(new string[] { Constant.GRAPH_CREATE_ITEM_ALL_POINT,
                                                                           Constant.GRAPH_CREATE_ITEM_MODEL });
 

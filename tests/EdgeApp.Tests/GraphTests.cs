@@ -313,6 +313,54 @@ namespace EdgeApp.Tests
         }
 
         [Fact]
+        public void APointDraggedIntoATileRightAfterTheScreenOpensIsAdded()
+        {
+            EDGChart chart = NewGraph(PanelData.GraphType.TIME_SERIES, PanelData.Axis.ITEM, PanelData.Axis.COMP_POINT, 1, new DateTime(2021, 3, 1), new DateTime(2021, 3, 31), 1);
+            var tree = (DevExpress.XtraTreeList.TreeList)Field(_graph, "measurePointTreeList");
+            PumpUntil(() => tree.Nodes.Count == 1 && tree.Nodes[0].Nodes.Count == 3);
+            tree.Selection.Add(tree.Nodes[0].Nodes[1]);
+            var target = Field(_graph, "targetPointTreeList");
+            var drag = new DragEventArgs(new DataObject(tree.Nodes[0].Nodes[1]), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None);
+            Click(_graph, "targetPointTreeList_DragOver", target, drag);
+            Assert.Equal(DragDropEffects.Copy, drag.Effect);
+            Click(_graph, "targetPointTreeList_DragDrop", target, drag);
+            PumpUntil(() => Values(chart) == "Power A[kWh]:" + Days(d => d) + " | Power B[kWh]:" + Days(d => 2 * d));
+        }
+
+        [Fact]
+        public void TheScatterWizardTakesAPointDroppedOnEachOfItsTwoLists()
+        {
+            Answer<CreateNewItemForm>(form =>
+            {
+                var first = form.Controls.OfType<CreateNewItemControlFirst>().Single();
+                ((DevExpress.XtraEditors.RadioGroup)Field(first, "typeRadioGroup")).SelectedIndex = 4;    // scatter
+                Click(first, "simpleButtonNext_Click");
+                Click(form.Controls.OfType<CreateNewItemControlSecond>().Single(), "simpleButtonNext_Click");
+                var third = form.Controls.OfType<CreateNewItemControlThird>().Single();
+                var tree = (DevExpress.XtraTreeList.TreeList)Field(third, "measurePointTreeList");
+                PumpUntil(() => tree.Nodes.Count == 1 && tree.Nodes[0].Nodes.Count == 3);
+                var layout = (Control)Field(third, "layoutControl1");
+                foreach (var (list, point) in new[] { ("targetPointTreeList", 0), ("targetSubPointTreeList", 1) })
+                {
+                    // dropped on the list that shows where this list is placed, as a user would
+                    var bounds = ((Control)Field(third, list)).Bounds;
+                    var at = layout.GetChildAtPoint(new System.Drawing.Point(bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2), GetChildAtPointSkip.Invisible);
+                    tree.Selection.Clear();
+                    tree.Selection.Add(tree.Nodes[0].Nodes[point]);
+                    Click(third, "targetPointTreeList_DragDrop", at, new DragEventArgs(null, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                }
+                Click(third, "okButton_Click");
+                if (form.Visible) form.Close();   // OK refused: no tile
+            });
+            using (new MessageBoxes())
+            {
+                Call("newButton_ItemClick", null, null);
+            }
+            PumpUntil(() => Panels.Count == 1);
+            Assert.Equal(new[] { (1, false), (2, true) }, Selected.PointList.Select(p => (p.Id, p.IsAxisY)).ToArray());
+        }
+
+        [Fact]
         public void TheWizardRefusesNoPointAndTooManyPointsAndSaveAsRefusesAGraphWithoutPoints()
         {
             using (var boxes = new MessageBoxes())
