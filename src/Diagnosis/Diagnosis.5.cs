@@ -85,6 +85,11 @@ namespace EdgeApp.Diagnosis
             this.sortTypeComboBox.EditValue = this.sortTypeComboBox.Properties.Items[1];
             this.layoutControlItem13.Text = ConstantAI.ENELOS01_CTRL_POINT_VIEW;
             this.factorDiagnosisButton.Text = ConstantAI.ENELOS01_CTRL_ENELOS_DIAGNOSIS_BUTTON;
+            // ダッシュボード登録ボタン（開くパネル保存画面の題名）
+            this.dashboardRegisterButton1.Text = ConstantAI.ENELOS01_CTRL_DIAGNOSIS_PANEL;
+            this.dashboardRegisterButton2.Text = ConstantAI.ENELOS01_CTRL_DIAGNOSIS_PANEL;
+            this.dashboardRegisterButton3.Text = ConstantAI.ENELOS01_CTRL_DIAGNOSIS_PANEL;
+            this.dashboardRegisterButton4.Text = ConstantAI.ENELOS01_CTRL_DIAGNOSIS_PANEL;
             // 自動閾値チェックボックス
             this.automaticThresholdCheckEdit.Text = ConstantAI.ENELOS01_CTRL_AUTO_THRESHOLD;
             // 自動閾値区分設定

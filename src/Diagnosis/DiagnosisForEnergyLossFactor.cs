@@ -191,6 +191,7 @@ namespace EdgeApp.Diagnosis
 			diagnosisTargetNameLabelEnergyLoss.Text = ConstantAI.ENELOS08_CTRL_DIAGNOSIS_TARGET;		// 診断対象
 			perspectivePageGroup.Text = ConstantAI.ENELOS08_CTRL_POINT_VIEW;							// 視点
 			closeButton.Text = ConstantAI.ENELOS08_CTRL_CLOSE_BUTTON;									// 閉じる
+			dashboardRegisterButton.Text = ConstantAI.ENELOS01_CTRL_DIAGNOSIS_PANEL;					// ダッシュボード登録（パネル保存画面の題名）
 			displayButton.Text = ConstantAI.ENELOS08_CTRL_PLUS_BUTTON;									// Hideボタン(+ボタンで仕様変更対応)
 			evaluationBtn.Text = ConstantAI.ENELOS08_CTRL_EVALUATIONBTN;										// 評価実施
 

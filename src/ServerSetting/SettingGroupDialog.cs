@@ -101,7 +101,7 @@ namespace EdgeApp.ServerSetting
 
         private static SimpleButton CreateButton(string text, EventHandler handler)
         {
-            var button = new SimpleButton { Text = text, Size = new Size(100, 24) };
+            var button = new SimpleButton { Text = text, AutoSize = true, MinimumSize = new Size(100, 24) };
             button.Click += handler;
             return button;
         }

@@ -100,6 +100,9 @@ namespace EdgeApp.Settings
             this.scrollPanel.Controls.AddRange(new Control[] { applyButton, cancelButton, discardButton });
 
             this.Controls.Add(this.scrollPanel);
+            // 一覧の行は1行分の高さが収まる時だけ描かれる（Mono）。日本語・中国語名は代替フォントで行が高いため、名前の行の高さに合わせる
+            this.languageComboBox.ItemHeight = Math.Max(this.languageComboBox.ItemHeight,
+                this.languageComboBox.Items.Cast<string>().Max(x => TextRenderer.MeasureText(x, this.languageComboBox.Font).Height));
             this.Name = "SettingSystem";
             this.Size = new Size(700, 600);
             this.ResumeLayout(false);
