@@ -1,6 +1,7 @@
 // Stand-in for DevExpress (not available here): the layout control. It hosts its controls where the designer
-// placed them, scales them with its own size, shows the items' and groups' captions as labels, and hides the
-// control of an item (or group) whose Visibility is Never (a neighbour in the same column takes its height).
+// placed them, scales them with its own size (a layout whose content is taller than it scrolls instead of shrinking),
+// shows the items' and groups' captions as labels, and hides the control of an item (or group) whose Visibility is
+// Never (a neighbour in the same column takes its height).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -143,13 +144,20 @@ namespace DevExpress.XtraLayout
         public bool UseDefaultDragAndDropRendering { get; set; }
     }
 
-    /// <summary>Hosts its controls at the designer's places, scaled with its size; hides the controls of hidden items.</summary>
+    /// <summary>Hosts its controls at the designer's places, scaled with its size (scrolled when lower than its content); hides the controls of hidden items.</summary>
     public class LayoutControl : Panel, ISupportInitialize
     {
-        LayoutControlGroup root; bool init; Size design;
+        LayoutControlGroup root; bool init, scroll; Size design;
+        readonly VScrollBar bar = new VScrollBar { Dock = DockStyle.Right, Visible = false };
         readonly Dictionary<Control, Rectangle> bounds = new Dictionary<Control, Rectangle>(), applied = new Dictionary<Control, Rectangle>();
         readonly Dictionary<BaseLayoutItem, Label> captions = new Dictionary<BaseLayoutItem, Label>();
-        public LayoutControl() { HiddenItems = new HiddenItemCollection(this); }
+        public LayoutControl()
+        {
+            HiddenItems = new HiddenItemCollection(this);
+            bar.ValueChanged += (s, e) => PerformLayout();
+            // Mono restacks a child only when its index changes: the shown bar goes over the controls
+            bar.VisibleChanged += (s, e) => { if (bar.Visible) { bar.SendToBack(); bar.BringToFront(); } };
+        }
         public LayoutControlGroup Root { get => root; set { root = value; if (root != null) root.owner = this; Relayout(); } }
         public bool AllowCustomization { get; set; }
         public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
@@ -173,6 +181,13 @@ namespace DevExpress.XtraLayout
                 int dy = first.Location.Y + first.Padding.Top - bounds[above].Y;
                 foreach (var c in bounds.Keys.ToList()) bounds[c] = new Rectangle(bounds[c].X, bounds[c].Y + dy, bounds[c].Width, bounds[c].Height);
                 design.Height = Math.Max(design.Height, bounds.Values.Max(r => r.Bottom) + first.Padding.Bottom);
+            }
+            // a root group taller than the control (items designed below its bottom) scrolls: its design height is then its content's
+            if (root != null && root.Size.Height > Size.Height && bounds.Count > 0)
+            {
+                design.Height = Math.Max(design.Height, bounds.Values.Max(r => r.Bottom) + root.Padding.Bottom);
+                scroll = true;
+                Controls.Add(bar);
             }
             Relayout();
         }
@@ -274,8 +289,12 @@ namespace DevExpress.XtraLayout
         {
             base.OnLayout(e);
             if (init || design.Width <= 0 || design.Height <= 0) return;
-            float sx = (float)ClientSize.Width / design.Width, sy = (float)ClientSize.Height / design.Height;
-            Rectangle Unscaled(Control c) => new Rectangle((int)(c.Left / sx), (int)(c.Top / sy), c is Label ? c.Width : (int)(c.Width / sx), c.Height > 60 ? (int)(c.Height / sy) : c.Height);
+            // a scrolling layout lower than its content shows its bar instead of shrinking
+            bar.Visible = scroll && ClientSize.Height < design.Height;
+            if (bar.Visible) { bar.Maximum = design.Height; bar.LargeChange = ClientSize.Height; bar.Value = Math.Min(bar.Value, design.Height - ClientSize.Height); }
+            int top = bar.Visible ? bar.Value : 0;
+            float sx = (float)(ClientSize.Width - (bar.Visible ? bar.Width : 0)) / design.Width, sy = (float)Math.Max(ClientSize.Height, scroll ? design.Height : 0) / design.Height;
+            Rectangle Unscaled(Control c) => new Rectangle((int)(c.Left / sx), (int)((c.Top + top) / sy), c is Label ? c.Width : (int)(c.Width / sx), c.Height > 60 ? (int)(c.Height / sy) : c.Height);
             foreach (Control c in Controls)
                 if (!bounds.ContainsKey(c) && c.Dock == DockStyle.None) bounds[c] = Unscaled(c);
             foreach (var c in bounds.Keys.ToList())
@@ -285,7 +304,7 @@ namespace DevExpress.XtraLayout
                 if (applied.TryGetValue(c, out var last) && last != c.Bounds) bounds[c] = Unscaled(c);
                 var r = Stretched(c, bounds[c]);
                 int h = r.Height > 60 ? (int)(r.Height * sy) : r.Height;
-                c.Bounds = new Rectangle((int)(r.X * sx), (int)(r.Y * sy), c is Label ? r.Width : (int)(r.Width * sx), h);
+                c.Bounds = new Rectangle((int)(r.X * sx), (int)(r.Y * sy) - top, c is Label ? r.Width : (int)(r.Width * sx), h);
                 applied[c] = c.Bounds;
             }
         }
