@@ -191,9 +191,12 @@ namespace DevExpress.XtraBars
             try { editor = Edit?.CreateEditor(); } catch (Exception) { editor = null; }
             if (editor == null) return Track(new ToolStripTextBox { Width = EditWidth, ReadOnly = true });
             var panel = new Panel { Height = Math.Max(editor.Height, 22) };
-            panel.Controls.Add(new Label { AutoSize = true, Location = new Point(2, 5) });
+            var label = new Label { AutoSize = true, Location = new Point(2, 5) };
+            panel.Controls.Add(label);
             panel.Controls.Add(editor);
             var host = new ToolStripControlHost(panel) { AutoSize = false };
+            // the caption grows when the panel takes the strip's font: the editor moves beside it again
+            label.SizeChanged += (s, e) => Sync(host);
             // Mono の ToolStripControlHost は帯に載っても中のコントロールを帯の子にしないことがある
             host.OwnerChanged += (s, e) => { if (host.Owner != null && panel.Parent != host.Owner) host.Owner.Controls.Add(panel); };
             Track(host);
