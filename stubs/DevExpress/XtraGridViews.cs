@@ -379,7 +379,7 @@ namespace DevExpress.XtraGrid.Views.Base
             int src = GetDataSourceRowIndex(rowHandle);
             var v = GetListSourceRowCellValue(src, column);
             var item = column.ColumnEdit;
-            string text = item == null || !column.DisplayFormat.IsEmpty ? column.FormatValue(v) : item.GetDisplayText(v);
+            string text = item == null || !column.DisplayFormat.IsEmpty ? column.DisplayFormat.GetDisplayText(v) : item.GetDisplayText(v);
             if (CustomColumnDisplayText != null)
             {
                 var e = new CustomColumnDisplayTextEventArgs(column, v, text, src);
@@ -831,13 +831,38 @@ namespace DevExpress.XtraGrid.Views.Grid
             return app;
         }
 
-        internal bool CustomDrawCellHandled(Graphics g, Rectangle bounds, int rowHandle, GridColumn c, DataGridViewCellStyle style)
+        internal bool CustomDrawCellHandled(DataGridViewCellPaintingEventArgs pe)
         {
             if (CustomDrawCell == null) return false;
+            Graphics g = pe.Graphics; Rectangle bounds = pe.CellBounds; DataGridViewCellStyle style = pe.CellStyle;
+            int rowHandle = pe.RowIndex; var c = (GridColumn)Display.Columns[pe.ColumnIndex].Tag;
             var app = new AppearanceObject { BackColor = style.BackColor, ForeColor = style.ForeColor, Font = style.Font };
-            var e = new RowCellCustomDrawEventArgs(g, bounds, app, rowHandle, c, GetRowCellValue(rowHandle, c), GetRowCellDisplayText(rowHandle, c));
+            string shown = GetRowCellDisplayText(rowHandle, c);
+            var e = new RowCellCustomDrawEventArgs(g, bounds, app, rowHandle, c, GetRowCellValue(rowHandle, c), shown);
             CustomDrawCell(this, e);
             if (e.Handled) return true;
+            // 表示文字列を置き換えたセルはその文字列を（HTML なら色・寄せ・下線を付けて）描く
+            if (e.DisplayText != shown)
+            {
+                var s = new DataGridViewCellStyle(style);
+                string text = Display.Markup(e.DisplayText ?? "", s) ?? e.DisplayText;
+                bool sel = (pe.State & DataGridViewElementStates.Selected) != 0;
+                pe.Paint(bounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+                string al = s.Alignment.ToString();
+                var flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix | TextFormatFlags.NoPadding
+                    | (al.EndsWith("Right") ? TextFormatFlags.Right : al.EndsWith("Center") ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left);
+                Rectangle r = Rectangle.Inflate(bounds, -2, 0);
+                Color color = sel ? s.SelectionForeColor : s.ForeColor;
+                TextRenderer.DrawText(g, text, s.Font, r, color, flags);
+                // 下線のフォントでも Mono は線を引かないので、文字の下に引く
+                if (s.Font.Underline)
+                {
+                    var size = TextRenderer.MeasureText(g, text, s.Font, r.Size, flags);
+                    int x = al.EndsWith("Right") ? r.Right - size.Width : al.EndsWith("Center") ? r.X + (r.Width - size.Width) / 2 : r.X, y = r.Y + (r.Height + size.Height) / 2 - 2;
+                    using (var pen = new Pen(color)) g.DrawLine(pen, x, y, x + size.Width, y);
+                }
+                return true;
+            }
             // 編集部品の表示情報に置かれた画像はセルの左に描く
             if (e.Cell.ViewInfo?.GetType().GetProperty("ContextImage")?.GetValue(e.Cell.ViewInfo) is Image img)
             {
