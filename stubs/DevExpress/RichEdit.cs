@@ -1,5 +1,6 @@
 // Stand-in for DevExpress (not available here): the rich text editor on a RichTextBox. Its text, caret
-// and text insertion are the box's; view, ruler and capability options are kept and otherwise ignored.
+// and text insertion are the box's; the Drop capability lets it take drops; view, ruler and the other
+// capability options are kept and otherwise ignored.
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraRichEdit.API.Native;
@@ -15,7 +16,9 @@ namespace DevExpress.XtraRichEdit
 
     public class BehaviorOptions
     {
-        public DocumentCapability Drop { get; set; }
+        DocumentCapability drop;
+        internal System.Action DropChanged;
+        public DocumentCapability Drop { get => drop; set { drop = value; DropChanged?.Invoke(); } }
         public DocumentCapability OfficeScrolling { get; set; }
         public DocumentCapability ShowPopupMenu { get; set; }
         public DocumentCapability Zooming { get; set; }
@@ -85,7 +88,12 @@ namespace DevExpress.XtraRichEdit
 
     public class RichEditControl : RichTextBox
     {
-        public RichEditControl() { Document = new Document(this); }
+        public RichEditControl()
+        {
+            Document = new Document(this);
+            // drops are taken (DragEnter/DragOver/DragDrop raised) where the Drop capability is on
+            Options.Behavior.DropChanged = () => AllowDrop = Options.Behavior.Drop != DocumentCapability.Disabled && Options.Behavior.Drop != DocumentCapability.Hidden;
+        }
         public Document Document { get; }
         public RichEditControlOptions Options { get; } = new RichEditControlOptions();
         public RichEditViewRepository Views { get; } = new RichEditViewRepository();
@@ -106,6 +114,14 @@ namespace DevExpress.XtraRichEdit
 
         protected override bool IsInputKey(Keys keyData)
             => (keyData & Keys.KeyCode) == Keys.Escape && !AcceptsEscape ? false : base.IsInputKey(keyData);
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            // a click focuses the editor: Mono gives it the focus only while its form holds the focus, which a form
+            // disabled and enabled again around a message box no longer does
+            if (!Focused) Focus();
+            base.OnMouseDown(e);
+        }
 
         protected override void OnKeyDown(KeyEventArgs e)
         {

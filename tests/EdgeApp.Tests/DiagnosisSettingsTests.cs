@@ -183,6 +183,26 @@ namespace EdgeApp.Tests
         }
 
         [Fact]
+        public void BreakTimesOfTheFocusedLineAreAppliedToAllLines()
+        {
+            for (int id = 1; id <= 3; id++)
+                DSet.ExecuteNonQuery("INSERT INTO line_info (line_id, line_name, ene_lowsystem_id, ene_id, p_setting, takt_time, shift_time, startup_mask_time, shutdowm_mask_time, holiday_prdct_num, ene_thsh, util_thsh, work_start_time, work_end_time) VALUES (?, ?, 1, 1, 0, 60, 0, 0, 0, 0, 2, 2, '08:00', '17:00')", id, "L" + id);
+            foreach (var b in new[] { "1,10:00,10:10", "2,12:00,13:00", "3,15:00,15:10" })
+                DSet.ExecuteNonQuery("INSERT INTO break_time_info (line_id, break_id, break_start_time, break_end_time) VALUES (1, ?, ?, ?)", b.Split(','));
+            DSet.ExecuteNonQuery("INSERT INTO break_time_info (line_id, break_id, break_start_time, break_end_time) VALUES (2, 1, '09:00', '09:30')");
+            _screen.GetType().GetMethod("InitializeLineInfo", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_screen, null);
+            Grid("diagnosisTargetDataGridView").FocusedRowHandle = 1;
+            Pump(200);
+            Grid("diagnosisTargetDataGridView").FocusedRowHandle = 0;
+            Pump(300);
+            Click(_screen, "syncDiagnosisBreakTimeButton_Click", 0);
+            ScreenDriver.WaitFor(() => Scheduler.Instance.GetTask("syncDiagnosisBreakTimeProcess") == null);
+            Pump(500);
+            var breaks = DSet.ExecuteQuery("SELECT line_id, break_id, break_start_time, break_end_time FROM break_time_info ORDER BY line_id, break_id").Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray));
+            Assert.Equal(Enumerable.Range(1, 3).SelectMany(l => new[] { l + ",1,10:00,10:10", l + ",2,12:00,13:00", l + ",3,15:00,15:10" }), breaks);
+        }
+
+        [Fact]
         public void CauseRowIsEditedInItsDialogAndDeleted()
         {
             SaveLine1("60");

@@ -148,6 +148,32 @@ namespace EdgeApp.Tests
         }
 
         [Fact]
+        public void APointDraggedFromTheTreeIsInsertedInTheFormulaAndASourceIsRefused()
+        {
+            const System.Reflection.BindingFlags Private = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            using (var dialog = new SettingOperationDialogView())
+            {
+                dialog.Show();
+                var tree = (DevExpress.XtraTreeList.TreeList)typeof(SettingOperationDialogView).GetField("pointTreeList", Private).GetValue(dialog);
+                var box = (System.Windows.Forms.Control)typeof(SettingOperationDialogView).GetField("operationText", Private).GetValue(dialog);
+                var end = DateTime.Now.AddSeconds(10);
+                while (tree.Nodes.Count == 0 && DateTime.Now < end) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(5); }
+                box.Text = "*2";
+                // the drop as the editor raises it: DragEnter decides, DragDrop inserts at the caret (the text's start)
+                System.Windows.Forms.DragEventArgs Drag(string raise, DevExpress.XtraTreeList.Nodes.TreeListNode node)
+                {
+                    var e = new System.Windows.Forms.DragEventArgs(new System.Windows.Forms.DataObject(node), 0, 0, 0, System.Windows.Forms.DragDropEffects.All, System.Windows.Forms.DragDropEffects.None);
+                    typeof(System.Windows.Forms.Control).GetMethod(raise, Private).Invoke(box, new object[] { e });
+                    return e;
+                }
+                Assert.Equal(System.Windows.Forms.DragDropEffects.None, Drag("OnDragEnter", tree.Nodes[0]).Effect);
+                Assert.Equal(System.Windows.Forms.DragDropEffects.Copy, Drag("OnDragEnter", tree.Nodes[0].Nodes[2]).Effect);
+                Drag("OnDragDrop", tree.Nodes[0].Nodes[2]);
+                Assert.Equal("[001_0003]*2", box.Text);
+            }
+        }
+
+        [Fact]
         public async Task DeletingAPointUsedByAFormulaListsItAsAReferenceError()
         {
             Set.ExecuteNonQuery("INSERT INTO operation_point_info(point_id,point_name,point_unit,point_type,operation,decimal_point) VALUES (1,'sum','kWh',1,'[001_0001]+[001_0002]',2)");
