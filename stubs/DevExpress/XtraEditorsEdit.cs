@@ -83,7 +83,9 @@ namespace DevExpress.XtraEditors
             return true;
         }
         /// <summary>Loads a value without raising the change events (in-place editors of grids and trees).</summary>
-        internal void LoadEditValue(object value) { editValue = value; OldEditValue = value; UpdateDisplay(); }
+        internal void LoadEditValue(object value) { editValue = ParseEditValue(value); OldEditValue = editValue; UpdateDisplay(); }
+        /// <summary>The value as the editor holds it: a date or time editor turns text into its time.</summary>
+        protected virtual object ParseEditValue(object value) { return value; }
         protected virtual void OnEditValueChanging(ChangingEventArgs e) { EditValueChanging?.Invoke(this, e); Properties.RaiseEditValueChanging(this, e); }
         protected virtual void OnEditValueChanged()
         {
@@ -590,8 +592,9 @@ namespace DevExpress.XtraEditors
         public override object EditValue
         {
             get { return base.EditValue; }
-            set { if (value is string s) { DateTime d; value = DateTime.TryParse(s, out d) ? (object)d : null; } base.EditValue = value; }
+            set { base.EditValue = ParseEditValue(value); }
         }
+        protected override object ParseEditValue(object value) { DateTime d; return value is string s ? (DateTime.TryParse(s, out d) ? (object)d : null) : value; }
         protected override void ApplyProperties()
         {
             var p = Picker; if (p == null) return;
@@ -666,8 +669,9 @@ namespace DevExpress.XtraEditors
         public override object EditValue
         {
             get { return base.EditValue; }
-            set { if (value is TimeSpan ts) value = DateTime.Today + ts; else if (value is string s) { DateTime d; value = DateTime.TryParse(s, out d) ? (object)d : null; } base.EditValue = value; }
+            set { base.EditValue = ParseEditValue(value); }
         }
+        protected override object ParseEditValue(object value) { DateTime d; return value is TimeSpan ts ? DateTime.Today + ts : value is string s ? (DateTime.TryParse(s, out d) ? (object)d : null) : value; }
         protected override void ApplyProperties() { }
         protected override void UpdateInner()
         {

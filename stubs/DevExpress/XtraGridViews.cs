@@ -818,6 +818,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (!ve.Valid) { if (!string.IsNullOrEmpty(ve.ErrorText)) MessageBox.Show(ve.ErrorText); return; }
                 value = ve.Value;
             }
+            // 文字列の列には編集部品の値をその編集書式の文字列で返す（時刻なら "15:00"）
+            if (ColumnType(c) == typeof(string) && value != null && !(value is string) && CellEdit(rowHandle, c) is RepositoryItem item && !item.EditFormat.IsEmpty) value = item.EditFormat.GetDisplayText(value);
             try { value = ConvertTo(value, ColumnType(c)); } catch (Exception) { return; }
             RaiseCellValueChanging(rowHandle, c, value);
             SetRowCellValue(rowHandle, c, value);
