@@ -247,6 +247,8 @@ namespace DevExpress.XtraLayout
                     var r = Design(li.Control);
                     at = li.TextLocation == Locations.Top ? new Rectangle(r.X, r.Y - li.TextSize.Height - 4, r.Width, li.TextSize.Height)
                         : new Rectangle(Math.Max(0, r.X - Math.Max(li.TextSize.Width, TextRenderer.MeasureText(text, Font).Width) - 5), r.Y + 3, li.TextSize.Width, r.Height);
+                    // a caption left of its control is no wider than the room before the control (see OnLayout)
+                    if (li.TextLocation != Locations.Top) { label.AutoSize = false; label.AutoEllipsis = true; label.Tag = li.Control; }
                 }
                 else if (item.Parent != null && Origin(item.Parent, pos) is Point o)
                 {
@@ -304,7 +306,8 @@ namespace DevExpress.XtraLayout
                 if (applied.TryGetValue(c, out var last) && last != c.Bounds) bounds[c] = Unscaled(c);
                 var r = Stretched(c, bounds[c]);
                 int h = r.Height > 60 ? (int)(r.Height * sy) : r.Height;
-                c.Bounds = new Rectangle((int)(r.X * sx), (int)(r.Y * sy) - top, c is Label ? r.Width : (int)(r.Width * sx), h);
+                int w = !(c is Label) ? (int)(r.Width * sx) : c.Tag is Control ctl && bounds.TryGetValue(ctl, out var cr) ? Math.Max(0, Math.Min(((Label)c).PreferredWidth, (int)(cr.X * sx) - (int)(r.X * sx) - 2)) : r.Width;
+                c.Bounds = new Rectangle((int)(r.X * sx), (int)(r.Y * sy) - top, w, h);
                 applied[c] = c.Bounds;
             }
         }
