@@ -336,7 +336,8 @@ namespace EdgeApp.Tests
                     shown = grid.RowCount;
                     form.BeginInvoke((Action)(() => form.GetType().GetMethod("dashboardRegisterButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty })));
                 }
-                else if (shown > 0 && DSet.ExecuteQueryForString("SELECT COUNT(*) FROM panel_data WHERE type = 12") == "1") form.Close();
+                // closed once the register has committed (its transaction ended), so nothing of it runs into the next test
+                else if (shown > 0 && DSet.ExecuteQueryForString("SELECT COUNT(*) FROM panel_data WHERE type = 12") == "1" && Field<object>(DSet, "_transaction") == null) form.Close();
             };
             screen.Call("manualDiagnosisFactorBtnClick");
             screen.Until(() => !Application.OpenForms.OfType<Diagnosis.DiagnosisForEnergyLossFactor>().Any());
