@@ -156,8 +156,10 @@ namespace EdgeApp.Tests
                 dialog.Show();
                 var tree = (DevExpress.XtraTreeList.TreeList)typeof(SettingOperationDialogView).GetField("pointTreeList", Private).GetValue(dialog);
                 var box = (System.Windows.Forms.Control)typeof(SettingOperationDialogView).GetField("operationText", Private).GetValue(dialog);
+                var id = (System.Windows.Forms.Control)typeof(SettingOperationDialogView).GetField("idText", Private).GetValue(dialog);
                 var end = DateTime.Now.AddSeconds(10);
-                while (tree.Nodes.Count == 0 && DateTime.Now < end) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(5); }
+                // the tree and the dialog's own load (it ends with the new id) done, so none of it runs after the dialog is gone
+                while ((tree.Nodes.Count == 0 || id.Text.Length == 0) && DateTime.Now < end) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(5); }
                 box.Text = "*2";
                 // the drop as the editor raises it: DragEnter decides, DragDrop inserts at the caret (the text's start)
                 System.Windows.Forms.DragEventArgs Drag(string raise, DevExpress.XtraTreeList.Nodes.TreeListNode node)
