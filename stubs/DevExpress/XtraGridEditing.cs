@@ -92,7 +92,9 @@ namespace DevExpress.XtraGrid
                 if (e.KeyCode == Keys.Enter) { e.Handled = true; Close(true); }
                 else if (e.KeyCode == Keys.Escape) { e.Handled = true; Close(false); }
             };
-            ed.Leave += (s, e) => { if (editor == ed && !ed.ContainsFocus) owner.BeginInvoke((Action)(() => { if (editor == ed && !ed.ContainsFocus) Close(true); })); };
+            // focus leaving the editor posts its value at once (a click on a button reads the cell before the editor closes);
+            // Mono still counts the editor as holding the focus while it raises Leave, so the editor closes once the focus has moved
+            ed.Leave += (s, e) => { if (editor != ed) return; if (ed.IsModified) { ed.IsModified = false; commit?.Invoke(ed.EditValue); } owner.BeginInvoke((Action)(() => { if (editor == ed && !ed.ContainsFocus) Close(true); })); };
             owner.Controls.Add(ed);
             ed.Focus();
         }
