@@ -94,7 +94,7 @@ namespace DevExpress.XtraGrid
             };
             // focus leaving the editor posts its value at once (a click on a button reads the cell before the editor closes);
             // Mono still counts the editor as holding the focus while it raises Leave, so the editor closes once the focus has moved
-            ed.Leave += (s, e) => { if (editor != ed) return; if (ed.IsModified) { ed.IsModified = false; commit?.Invoke(ed.EditValue); } owner.BeginInvoke((Action)(() => { if (editor == ed && !ed.ContainsFocus) Close(true); })); };
+            ed.Leave += (s, e) => { if (editor != ed) return; if (ed.IsModified) { ed.IsModified = false; commit?.Invoke(ed.EditValue); } if (owner.IsHandleCreated) owner.BeginInvoke((Action)(() => { if (editor == ed && !ed.ContainsFocus) Close(true); })); };
             owner.Controls.Add(ed);
             ed.Focus();
         }
