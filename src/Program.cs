@@ -19,7 +19,6 @@ namespace EdgeApp
         private const string FILE_COLLECT = "EcoAdviser.db";
         private const string FILE_SETTING = "EcoAdviserSettings.db";
         private const string FILE_SYSTEMINFO_TEMP = "SystemInfoTemp.xml";
-        private const string FILE_LOCK = "EcoAdviser.lock";
 
         private const string FILE_SYSTEMINFO_DIAGNOSIS = "SystemInfoDiagnosis.xml";
         private const string FILE_SYSTEMINFO_DIAGNOSIS_TEMP = "SystemInfoDiagnosisTemp.xml";
@@ -189,14 +188,15 @@ namespace EdgeApp
             }
 
             // Under Mono a named mutex is seen only inside its own process, so an exclusive lock on
-            // a file in the settings folder makes the check hold between processes as well.
+            // a file named after the mutex in the system's temporary folder (machine-wide, like the
+            // mutex's name) makes the check hold between processes as well. It creates no settings
+            // folder, so a first start cancelled in the language dialog leaves nothing behind.
             if (checkMutex)
             {
                 FileStream lockFile = null;
                 try
                 {
-                    Directory.CreateDirectory(GetConfigPath());
-                    lockFile = new FileStream(Path.Combine(GetConfigPath(), FILE_LOCK), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
+                    lockFile = new FileStream(Path.Combine(Path.GetTempPath(), MUTEX_NAME.Replace('\\', '_') + ".lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
                     lockFile.Lock(0, 1);
                     _lockFile = lockFile;
                 }

@@ -34,11 +34,11 @@ namespace EdgeApp.Tests
 
         private static bool Run(string name)
         {
-            return (bool)typeof(Program).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            return typeof(Program).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null) is bool done && done;
         }
 
         /// <summary>Answers the first-start language dialog as a user would: picks a language, then OK or Cancel.</summary>
-        private static bool ReadSettingsAnswering(string language, DialogResult answer)
+        private static bool ReadSettingsAnswering(string language, DialogResult answer, string start = "ReadSystemSettings")
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -50,7 +50,7 @@ namespace EdgeApp.Tests
                 form.Controls.OfType<Button>().First(b => b.DialogResult == answer).PerformClick();
             };
             timer.Start();
-            try { return Run("ReadSystemSettings"); }
+            try { return Run(start); }
             finally { timer.Dispose(); }
         }
 
@@ -192,6 +192,9 @@ namespace EdgeApp.Tests
         {
             Assert.False(ReadSettingsAnswering("en-US", DialogResult.Cancel));
             Assert.False(Directory.Exists(Program.GetConfigPath()));
+            // nor does a whole first start (Main, its single-instance lock included): the next start is again a first start
+            ReadSettingsAnswering("en-US", DialogResult.Cancel, "Main");
+            Assert.False(Directory.Exists(Path.GetDirectoryName(Program.GetConfigPath())));
         }
     }
 }
