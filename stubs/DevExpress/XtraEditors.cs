@@ -381,8 +381,21 @@ namespace DevExpress.XtraEditors
             var a = new List<Control>(); foreach (Control c in Panel1.Controls) a.Add(c);
             var b = new List<Control>(); foreach (Control c in Panel2.Controls) b.Add(c);
             Panel1.Controls.Clear(); Panel2.Controls.Clear();
-            Panel1.Controls.AddRange(b.ToArray()); Panel2.Controls.AddRange(a.ToArray());
+            Panel1.Controls.AddRange(Refit(b, Panel2, Panel1)); Panel2.Controls.AddRange(Refit(a, Panel1, Panel2));
             var t = Panel1.Text; Panel1.Text = Panel2.Text; Panel2.Text = t;
+        }
+        /// <summary>Undocked children keep their margins in the panel they move to: a side they are anchored to stays as far
+        /// from that panel's edge as it was from the old panel's (anchored to both sides they stretch, to neither they stay centred).</summary>
+        static Control[] Refit(List<Control> children, Control from, Control to)
+        {
+            int dw = to.ClientSize.Width - from.ClientSize.Width, dh = to.ClientSize.Height - from.ClientSize.Height;
+            foreach (var c in children)
+            {
+                if (c.Dock != DockStyle.None) continue;
+                bool l = (c.Anchor & AnchorStyles.Left) != 0, r = (c.Anchor & AnchorStyles.Right) != 0, tp = (c.Anchor & AnchorStyles.Top) != 0, bt = (c.Anchor & AnchorStyles.Bottom) != 0;
+                c.SetBounds(c.Left + (l ? 0 : r ? dw : dw / 2), c.Top + (tp ? 0 : bt ? dh : dh / 2), c.Width + (l && r ? dw : 0), c.Height + (tp && bt ? dh : 0));
+            }
+            return children.ToArray();
         }
         // 初期化中は内側パネルの配置を止め、アンカー付きの子の余白を最終サイズで測らせる
         void ISupportInitialize.BeginInit() { Panel1.SuspendLayout(); Panel2.SuspendLayout(); }

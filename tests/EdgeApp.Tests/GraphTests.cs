@@ -361,6 +361,19 @@ namespace EdgeApp.Tests
         }
 
         [Fact]
+        public void TheItemPanelMovedToTheOtherSideLeavesTheTileFillingItsArea()
+        {
+            NewGraph(PanelData.GraphType.TIME_SERIES, PanelData.Axis.ITEM, PanelData.Axis.COMP_POINT, 1, new DateTime(2021, 3, 1), new DateTime(2021, 3, 31), 1);
+            var graphPanel = (Control)Field(_graph, "graphPanel");
+            Func<string> margins = () => { var b = graphPanel.Bounds; var p = graphPanel.Parent.ClientSize; return $"{b.Left},{b.Top},{p.Width - b.Right},{p.Height - b.Bottom}"; };
+            string before = margins();
+            ((DevExpress.XtraBars.BarCheckItem)Field(_graph, "itemPanelRightCheckItem")).Checked = true;   // left to right: the split container swaps its panels
+            Assert.Same(((SplitContainerControl)Field(_graph, "splitContainerControl")).Panel1, graphPanel.Parent);
+            Assert.Equal(before, margins());
+            Assert.Equal(graphPanel.ClientRectangle, Panels[0].Bounds);   // the tile, with its menu and close buttons, within reach
+        }
+
+        [Fact]
         public void TheWizardRefusesNoPointAndTooManyPointsAndSaveAsRefusesAGraphWithoutPoints()
         {
             using (var boxes = new MessageBoxes())
