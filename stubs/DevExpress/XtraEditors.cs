@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
@@ -70,6 +71,22 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; }
         public XtraForm() { LookAndFeel = new UserLookAndFeel(this); if (WindowsFormsSettings.IsDefaultFontSet) Font = WindowsFormsSettings.DefaultFont; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        // A closed modal dialog gives the focus back to the form it was shown over, as activating the owner does on Windows: with no
+        // window manager Mono activates no window and left the focus on the closed dialog's destroyed window, where keys reached no form.
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            if (Modal) FocusActiveControl(Owner ?? TopForm(this));
+        }
+        /// <summary>The topmost open form that can take the focus, other than the given one.</summary>
+        internal static Form TopForm(Form except) { return Application.OpenForms.Cast<Form>().LastOrDefault(f => f != except && f.Visible && f.Enabled); }
+        /// <summary>Focuses the form's active control (the innermost one that can take the focus), as the form's activation does.</summary>
+        internal static void FocusActiveControl(Form form)
+        {
+            Control focus = form;
+            while (focus is ContainerControl c && c.ActiveControl != null && c.ActiveControl.CanFocus) focus = c.ActiveControl;
+            focus?.Focus();
+        }
     }
 
     /// <summary>Base user control.</summary>
@@ -283,6 +300,15 @@ namespace DevExpress.XtraEditors
             else if (borderStyle != BorderStyles.NoBorder) ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.WindowFrame, ButtonBorderStyle.Solid);
         }
         public new Region Region { get { return base.Region; } set { base.Region = Shape.Usable(value); } }
+        // A panel taken off its parent with the focus in it leaves the focus to that parent, whose container then moves it on as on
+        // Windows: Mono moves it only while the container still holds it, so it stayed on the panel (its window then destroyed).
+        Control parentBefore;
+        protected override void OnParentChanged(EventArgs e)
+        {
+            if (Parent == null && parentBefore != null && ContainsFocus) (parentBefore.CanFocus ? parentBefore : parentBefore.FindForm())?.Focus();
+            parentBefore = Parent;
+            base.OnParentChanged(e);
+        }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -441,18 +467,20 @@ namespace DevExpress.XtraEditors
     /// <summary>Message box with the suite's look: the WinForms MessageBox underneath.</summary>
     public static class XtraMessageBox
     {
-        public static DialogResult Show(string text) { return MessageBox.Show(text); }
-        public static DialogResult Show(string text, string caption) { return MessageBox.Show(text, caption); }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(text, caption, buttons); }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) { return MessageBox.Show(text, caption, buttons, icon, defaultButton); }
-        public static DialogResult Show(IWin32Window owner, string text) { return MessageBox.Show(owner, text); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption) { return MessageBox.Show(owner, text, caption); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(owner, text, caption, buttons); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(owner, text, caption, buttons, icon); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) { return MessageBox.Show(owner, text, caption, buttons, icon, defaultButton); }
-        public static DialogResult Show(UserLookAndFeel lookAndFeel, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
-        public static DialogResult Show(UserLookAndFeel lookAndFeel, IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(owner, text, caption, buttons, icon); }
+        // once the box has closed, the form beneath gets the focus back, as after any modal dialog (see XtraForm)
+        static DialogResult Back(DialogResult result) { XtraForm.FocusActiveControl(XtraForm.TopForm(null)); return result; }
+        public static DialogResult Show(string text) { return Back(MessageBox.Show(text)); }
+        public static DialogResult Show(string text, string caption) { return Back(MessageBox.Show(text, caption)); }
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { return Back(MessageBox.Show(text, caption, buttons)); }
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return Back(MessageBox.Show(text, caption, buttons, icon)); }
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) { return Back(MessageBox.Show(text, caption, buttons, icon, defaultButton)); }
+        public static DialogResult Show(IWin32Window owner, string text) { return Back(MessageBox.Show(owner, text)); }
+        public static DialogResult Show(IWin32Window owner, string text, string caption) { return Back(MessageBox.Show(owner, text, caption)); }
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) { return Back(MessageBox.Show(owner, text, caption, buttons)); }
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return Back(MessageBox.Show(owner, text, caption, buttons, icon)); }
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) { return Back(MessageBox.Show(owner, text, caption, buttons, icon, defaultButton)); }
+        public static DialogResult Show(UserLookAndFeel lookAndFeel, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return Back(MessageBox.Show(text, caption, buttons, icon)); }
+        public static DialogResult Show(UserLookAndFeel lookAndFeel, IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return Back(MessageBox.Show(owner, text, caption, buttons, icon)); }
     }
 
     /// <summary>Global settings of the suite: default fonts and look, kept as plain values.</summary>

@@ -154,6 +154,7 @@ namespace DevExpress.XtraTab
         }
         internal void Detach(XtraTabPage page, int index)
         {
+            bool focused = page.ContainsFocus;
             Controls.Remove(page);
             page.TabControl = null;
             if (buttons.TryGetValue(page, out var b)) { header.Items.Remove(b); buttons.Remove(page); }
@@ -166,14 +167,21 @@ namespace DevExpress.XtraTab
                 else { ShowSelected(); SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(page, null)); }
             }
             else RefreshHeader();
+            if (focused && page.ContainsFocus) TakeFocus();
         }
 
         void ShowSelected()
         {
+            bool focused = TabPages.Any(p => p != selected && p.ContainsFocus);
             foreach (var p in TabPages) p.Visible = p == selected;
             selected?.BringToFront();
             RefreshHeader();
+            if (focused) TakeFocus();
         }
+        // A page that is hidden or removed with the focus in it leaves the focus to the tab control, as in the suite, whose
+        // page headers take the focus: Mono left it on the hidden page (keys typed into an unseen editor) or on the removed
+        // page's destroyed window (keys reached no control).
+        void TakeFocus() { if (CanFocus) Focus(); else FindForm()?.Focus(); }
 
         internal void RefreshHeader()
         {

@@ -340,32 +340,85 @@ namespace EdgeApp.Tests
             Assert.Equal(" 140.5[kW]", card.CardValue);
         }
 
-        [Fact]
-        public void EscapeLeavesDisplayModeWithAndWithoutFullScreenAndTheScreenIsBackBesideTheNavigationBar()
+        /// <summary>The main window's own dashboard screen, opened from the navigation bar, with a new book.</summary>
+        private Dashboard.Dashboard MainDashboard()
         {
             ScreenDriver.Click(_host, "accordionDashboard");
             var dash = ScreenDriver.Field<Dashboard.Dashboard>(_host, "_dashboardControl");
+            Call(dash, "newButton_ItemClick", null, null);
+            return dash;
+        }
+
+        /// <summary>Display mode on the main window's dashboard, then Esc: true when Esc left it (the ribbon is back).</summary>
+        private bool EscapeLeavesDisplayMode(Dashboard.Dashboard dash, bool fullScreen)
+        {
             var ribbon = Get<DevExpress.XtraBars.Ribbon.RibbonControl>(dash, "dashboardRibbonControl");
+            Get<DashboardViewModel>(dash, "_viewModel").DashboardModel.FullScreenChecked = fullScreen;
+            Call(dash, "displayModeButton_ItemClick", null, null);
+            PumpUntil(() => EdgeApp.Main.Scheduler.Instance.GetTask("DashboardUpdate") == null && !EdgeApp.Main.Scheduler.Instance.IsExecutingTask("DashboardUpdate"));
+            Assert.False(ribbon.Enabled);
+            PressEscape();
+            return ribbon.Enabled;
+        }
+
+        [Fact]
+        public void EscapeLeavesDisplayModeAfterSaveAsWithAndWithoutFullScreenAndTheScreenIsBackBesideTheNavigationBar()
+        {
+            var dash = MainDashboard();
             var mainPanel = ScreenDriver.Field<PanelControl>(_host, "mainPanel");
             Point beside = mainPanel.Location;
-            Call(dash, "newButton_ItemClick", null, null);
+            // the user types the book's name into the save-as dialog, which has the focus when it closes
+            Drive<DashboardOperationForm>(() => Call(dash, "saveBarButtonItem_ItemClick", null, null), f =>
+            {
+                var name = Get<TextEdit>(f, "nameTextEdit");
+                name.Focus();
+                name.Text = "Board A";
+                Call(f, "okButton_Click", null, EventArgs.Empty);
+            });
             foreach (bool fullScreen in new[] { false, true })
             {
-                Get<DashboardViewModel>(dash, "_viewModel").DashboardModel.FullScreenChecked = fullScreen;
-                Call(dash, "displayModeButton_ItemClick", null, null);
-                PumpUntil(() => EdgeApp.Main.Scheduler.Instance.GetTask("DashboardUpdate") == null && !EdgeApp.Main.Scheduler.Instance.IsExecutingTask("DashboardUpdate"));
-                Assert.False(ribbon.Enabled);
-                PressEscape();
-                Assert.True(ribbon.Enabled);
+                Assert.True(EscapeLeavesDisplayMode(dash, fullScreen));
                 Assert.Equal(beside, mainPanel.Location);
             }
         }
 
-        /// <summary>Esc as the message loop hands it to the focused control: the key, then its character, each previewed by the form.</summary>
+        [Fact]
+        public void APanelAndASheetDeletedWithTheFocusInThemLeaveItInTheWindowAndEscapeLeavesDisplayMode()
+        {
+            var dash = MainDashboard();
+            var vm = Get<DashboardViewModel>(dash, "_viewModel");
+            var tabs = Get<DevExpress.XtraTab.XtraTabControl>(dash, "_dashboardTab");
+            PanelData card = Card();
+            card.PanelTitleVisible = true;
+            vm.AddPanel(card);
+            Control panel = dash.GetAllControls("EdgePanel").Single(c => c.Tag == card);
+            panel.GetAllControls("cardTitle").Single().Focus();
+            Assert.True(panel.ContainsFocus);
+            Call(dash, "CloseClick", panel.GetAllControls("closebtn").Single(), EventArgs.Empty);
+            Assert.Empty(vm.Panels);
+            Assert.True(_host.ContainsFocus);
+
+            Call(dash, "dashboardTab_CustomHeaderButtonClick", null, new CustomHeaderButtonEventArgs(new CustomHeaderButton(ButtonPredefines.Plus)));
+            var sheet = tabs.SelectedTabPage;
+            sheet.GetAllControls("dashboardTitle").Single().Focus();
+            Assert.True(sheet.ContainsFocus);
+            tabs.SelectedTabPageIndex = 0;
+            Assert.False(sheet.ContainsFocus);
+            tabs.SelectedTabPage = sheet;
+            sheet.GetAllControls("dashboardTitle").Single().Focus();
+            Call(dash, "dashboardTab_CustomHeaderButtonClick", null, new CustomHeaderButtonEventArgs(new CustomHeaderButton(ButtonPredefines.Close)));
+            Assert.Equal(1, tabs.TabPages.Count);
+            Assert.True(_host.ContainsFocus);
+            Assert.True(EscapeLeavesDisplayMode(dash, false));
+        }
+
+        /// <summary>Esc as Mono's message loop hands it on: to the control that holds the keyboard focus (none when the focus is on
+        /// a window that no control of the main window owns), the key and then its character, each previewed by the form.</summary>
         private void PressEscape()
         {
+            if (!_host.ContainsFocus) return;
             Control focused = _host;
-            while (focused is ContainerControl c && c.ActiveControl != null) focused = c.ActiveControl;
+            while (focused.Controls.Cast<Control>().FirstOrDefault(c => c.ContainsFocus) is Control inner) focused = inner;
             foreach (Message key in new[] { Message.Create(focused.Handle, 0x100, (IntPtr)Keys.Escape, IntPtr.Zero), Message.Create(focused.Handle, 0x102, (IntPtr)27, IntPtr.Zero) })
             {
                 Message m = key;
