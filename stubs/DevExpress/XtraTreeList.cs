@@ -467,12 +467,50 @@ namespace DevExpress.XtraTreeList
             BackgroundColor = SystemColors.Window;
             EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
             Editors = new CellEditorHost(this);
+            // the bar's arrows and page clicks scroll by rows, as the control does: the bar takes the row's offset,
+            // and the grid follows the bar when the scroll ends
+            VerticalScrollBar.Scroll += (s, e) =>
+            {
+                if (e.Type > ScrollEventType.LargeIncrement || RowCount == 0) return;
+                int page = Math.Max(1, DisplayedRowCount(false));
+                e.NewValue = RowOffset(e.Type == ScrollEventType.SmallIncrement ? 1 : e.Type == ScrollEventType.SmallDecrement ? -1 : e.Type == ScrollEventType.LargeIncrement ? page : -page);
+            };
         }
 
         TreeListColumn Col(int i) => i >= 0 && i < Columns.Count ? Columns[i].Tag as TreeListColumn : null;
         TreeListNode Row(int i) => i >= 0 && i < rows.Count ? rows[i] : null;
         internal List<TreeListNode> ShownNodes => rows;
         internal TreeListNode NodeAt(Point pt) { var h = HitTest(pt.X, pt.Y); return h.RowIndex >= 0 ? Row(h.RowIndex) : null; }
+
+        // Mono's grid scrolls by pixels: the bar's offset names the row at the top, and its arrows and wheel step the
+        // offset by a row but by no more than the bar's page, which in a list lower than its header and two rows (the
+        // graph screen's period list) is a few pixels: a click did nothing and a notch did nothing or skipped a row.
+        /// <summary>The bar's offset that puts at the top the row step rows below (above, when negative) the top row,
+        /// going no further than the first of the last rows that fit.</summary>
+        int RowOffset(int step)
+        {
+            int fit = ClientSize.Height - (ColumnHeadersVisible ? ColumnHeadersHeight : 0) - (HorizontalScrollBar.Visible ? HorizontalScrollBar.Height : 0);
+            int last = RowCount - 1, rest = Rows.SharedRow(last).Height;
+            while (last > 0 && rest + Rows.SharedRow(last - 1).Height <= fit) rest += Rows.SharedRow(--last).Height;
+            int row = 0, top = 0, offset = VerticalScrollBar.Value;
+            while (row < last && top + Rows.SharedRow(row).Height <= offset) top += Rows.SharedRow(row++).Height;
+            for (int to = Math.Max(0, Math.Min(last, row + step)); row != to; ) top += row < to ? Rows.SharedRow(row++).Height : -Rows.SharedRow(--row).Height;
+            return Math.Min(VerticalScrollBar.Maximum, top);
+        }
+
+        // a wheel notch scrolls the system's wheel lines of rows, a page at most (as Windows lists do): the bar takes
+        // the offset, and the grid, which moves the bar by its small change a line, gets no step (the grid sets the
+        // small change again when it next draws) and shows the row the offset names
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            if (RowCount > 0 && VerticalScrollBar.Visible)
+            {
+                int rows = Math.Min(SystemInformation.MouseWheelScrollLines, Math.Max(1, DisplayedRowCount(false)));
+                VerticalScrollBar.Value = RowOffset(e.Delta < 0 ? rows : -rows);
+                VerticalScrollBar.SmallChange = 0;
+            }
+            base.OnMouseWheel(e);
+        }
 
         internal void Rebuild()
         {

@@ -393,5 +393,41 @@ namespace EdgeApp.Tests
                 Assert.Equal(new[] { Common.Constant.GRAPH_CREATE_MSG_EMPTY_POINT, string.Format(Common.Constant.GRAPH_CREATE_MSG_MAX_POINT, 1), Common.Constant.GRAPH_MSG_ERROR_NOTHING_POINT }, boxes.Texts);
             }
         }
+
+        [Fact]
+        public void ThePeriodListScrollsARowAnArrowClickOrWheelNotchAndAClickChecksTheThirdPeriod()
+        {
+            EDGChart chart = NewGraph(PanelData.GraphType.TIME_SERIES, PanelData.Axis.ITEM, PanelData.Axis.COMP_DATE, 1, new DateTime(2021, 3, 1), new DateTime(2021, 3, 31), 1);
+            _main.Show();
+            var list = (DevExpress.XtraTreeList.TreeList)Field(_graph, "periodTreeList");
+            var grid = list.Controls.OfType<DataGridView>().Single();
+            var bar = grid.Controls.OfType<VScrollBar>().Single();
+            PumpUntil(() => bar.Visible);   // the list is one row high: its bar shows once it is drawn
+            int TopRow() => grid.HitTest(grid.RowHeadersWidth + 5, grid.ColumnHeadersHeight + 5).RowIndex;
+            void Mouse(Control c, string name, int x, int y, int delta = 0) =>
+                typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, delta) });
+
+            var rows = new List<int>();
+            foreach (var (x, y) in new[] { (bar.Width / 2, bar.Height - 3), (bar.Width / 2, bar.Height - 3), (bar.Width / 2, 3) })   // the bar's arrows: down, down, up
+            {
+                Mouse(bar, "OnMouseDown", x, y);
+                Mouse(bar, "OnMouseUp", x, y);
+                Application.DoEvents();
+                rows.Add(TopRow());
+            }
+            foreach (int delta in new[] { -120, 120, -120 })   // wheel notches: down, up, down
+            {
+                Mouse(grid, "OnMouseWheel", 50, 30, delta);
+                Application.DoEvents();
+                rows.Add(TopRow());
+            }
+            Assert.Equal(new[] { 1, 2, 1, 2, 1, 2 }, rows);
+
+            var cell = grid.GetCellDisplayRectangle(0, 2, false);   // the third period's check box, on the row shown
+            Mouse(grid, "OnMouseDown", cell.X + 8, cell.Y + cell.Height / 2);
+            Mouse(grid, "OnMouseUp", cell.X + 8, cell.Y + cell.Height / 2);
+            Assert.True(Selected.ExistDate3);
+            PumpUntil(() => chart.Series.Count == 3);
+        }
     }
 }
