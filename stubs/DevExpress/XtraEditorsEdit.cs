@@ -409,6 +409,9 @@ namespace DevExpress.XtraEditors
             Closed?.Invoke(this, e); Properties.RaiseClosed(this, e);
         }
         protected override bool IsOwnButton(EditorButton b) { return b.Kind == ButtonPredefines.Combo && !(InnerControl is TextBox); }
+        /// <summary>Mono draws a list row only where its text's line fits, and Japanese and Chinese text comes from a taller
+        /// fallback font: the rows are made as high as their items' lines (they were drawn blank).</summary>
+        protected static void FitItemHeight(ComboBox c) { foreach (var it in c.Items) c.ItemHeight = Math.Max(c.ItemHeight, TextRenderer.MeasureText(c.GetItemText(it), c.Font).Height); }
     }
 
     /// <summary>A combo box editor (WinForms ComboBox): Properties.Items, SelectedIndex, SelectedItem.</summary>
@@ -422,6 +425,7 @@ namespace DevExpress.XtraEditors
         protected override Control CreateInnerControl()
         {
             var c = new ComboBox { DropDownStyle = ComboBoxStyle.DropDown, IntegralHeight = false };
+            c.FontChanged += (s, e) => FitItemHeight(c);
             c.SelectedIndexChanged += (s, e) => { if (updating == 0 && c.SelectedIndex >= 0) SelectedIndex = c.SelectedIndex; };
             c.TextChanged += (s, e) => { if (updating == 0 && !TextLocked && c.SelectedIndex < 0) SetEditValue(c.Text); };
             c.KeyPress += (s, e) => { if (TextLocked) e.Handled = true; };
@@ -458,7 +462,7 @@ namespace DevExpress.XtraEditors
             {
                 c.BeginUpdate(); c.Items.Clear();
                 foreach (var it in Properties.Items) c.Items.Add(it ?? "");
-                c.EndUpdate();
+                c.EndUpdate(); FitItemHeight(c);
             }
         }
         /// <summary>Whether typing is blocked (the list alone sets the value). The box stays a drop-down so that a value
@@ -498,6 +502,7 @@ namespace DevExpress.XtraEditors
         protected override Control CreateInnerControl()
         {
             var c = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+            c.FontChanged += (s, e) => FitItemHeight(c);
             c.SelectedIndexChanged += (s, e) => { if (updating == 0 && c.SelectedIndex >= 0 && c.SelectedIndex < rows.Count) EditValue = RepositoryItemLookUpEditBase.GetMember(rows[c.SelectedIndex], Properties.ValueMember); };
             c.DropDown += (s, e) => RaisePopup();
             c.DropDownClosed += (s, e) => RaiseClosed(PopupCloseMode.Normal);
@@ -509,7 +514,7 @@ namespace DevExpress.XtraEditors
             rows = Properties.GetRows();
             c.BeginUpdate(); c.Items.Clear();
             foreach (var r in rows) c.Items.Add(Convert.ToString(RepositoryItemLookUpEditBase.GetMember(r, Properties.DisplayMember)) ?? "");
-            c.EndUpdate();
+            c.EndUpdate(); FitItemHeight(c);
             c.MaxDropDownItems = Math.Max(1, Properties.DropDownRows);
         }
         int IndexOfValue(object v) { for (int i = 0; i < rows.Count; i++) if (Equals(RepositoryItemLookUpEditBase.GetMember(rows[i], Properties.ValueMember), v)) return i; return -1; }
