@@ -618,7 +618,8 @@ namespace DevExpress.XtraEditors
             var p = Picker; if (p == null) return;
             if (EditValue is DateTime d)
             {
-                p.CustomFormat = Properties.GetDateFormat();
+                // Mono's picker does not repaint for a new format alone: the old text stayed until another change
+                if (p.CustomFormat != Properties.GetDateFormat()) { p.CustomFormat = Properties.GetDateFormat(); p.Invalidate(); }
                 if (d < p.MinDate) d = p.MinDate; if (d > p.MaxDate) d = p.MaxDate;
                 if (p.Value != d) p.Value = d;
             }
