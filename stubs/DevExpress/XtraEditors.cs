@@ -78,6 +78,19 @@ namespace DevExpress.XtraEditors
             base.OnFormClosed(e);
             if (Modal) FocusActiveControl(Owner ?? TopForm(this));
         }
+        // A click in a form that has lost the focus first gives it back, as the window's activation by a click does on Windows: the
+        // platform's own file and folder dialogs left it on their closed window, and Mono moves the focus to a clicked control only
+        // while its form holds it, so after such a dialog no key reached the program (typing into a field did nothing).
+        static XtraForm() { Application.AddMessageFilter(new ClickActivation()); }
+        sealed class ClickActivation : IMessageFilter
+        {
+            public bool PreFilterMessage(ref Message m)
+            {
+                var form = m.Msg == 0x201 || m.Msg == 0x204 ? Control.FromHandle(m.HWnd)?.FindForm() as XtraForm : null;   // left or right button down
+                if (form != null && !form.ContainsFocus && !Application.OpenForms.Cast<Form>().Any(f => f.Modal && f != form && f.Visible)) FocusActiveControl(form);
+                return false;
+            }
+        }
         /// <summary>The topmost open form that can take the focus, other than the given one.</summary>
         internal static Form TopForm(Form except) { return Application.OpenForms.Cast<Form>().LastOrDefault(f => f != except && f.Visible && f.Enabled); }
         /// <summary>Focuses the form's active control (the innermost one that can take the focus), as the form's activation does.</summary>
