@@ -92,17 +92,17 @@ namespace EdgeApp.Diagnosis
             this.layoutControl1.Root = this.Root;
             this.layoutControl1.Size = new System.Drawing.Size(984, 761);
             this.diagnosisTargetNameLabelEnergyLoss.Location = new System.Drawing.Point(12, 12);
-            this.diagnosisTargetNameLabelEnergyLoss.Size = new System.Drawing.Size(90, 20);
-            this.diagnosisTargetNameLbl.Location = new System.Drawing.Point(106, 12);
-            this.diagnosisTargetNameLbl.Size = new System.Drawing.Size(200, 20);
-            this.diagnosisPeriodLabel.Location = new System.Drawing.Point(320, 12);
-            this.diagnosisPeriodLabel.Size = new System.Drawing.Size(90, 20);
-            this.diagnosisPeriodLbl.Location = new System.Drawing.Point(414, 12);
-            this.diagnosisPeriodLbl.Size = new System.Drawing.Size(220, 20);
-            this.perspectivePageGroup.Location = new System.Drawing.Point(648, 12);
-            this.perspectivePageGroup.Size = new System.Drawing.Size(60, 20);
-            this.perspectivePageGroupLbl.Location = new System.Drawing.Point(712, 12);
-            this.perspectivePageGroupLbl.Size = new System.Drawing.Size(260, 20);
+            this.diagnosisTargetNameLabelEnergyLoss.Size = new System.Drawing.Size(134, 20);
+            this.diagnosisTargetNameLbl.Location = new System.Drawing.Point(150, 12);
+            this.diagnosisTargetNameLbl.Size = new System.Drawing.Size(170, 20);
+            this.diagnosisPeriodLabel.Location = new System.Drawing.Point(330, 12);
+            this.diagnosisPeriodLabel.Size = new System.Drawing.Size(136, 20);
+            this.diagnosisPeriodLbl.Location = new System.Drawing.Point(470, 12);
+            this.diagnosisPeriodLbl.Size = new System.Drawing.Size(180, 20);
+            this.perspectivePageGroup.Location = new System.Drawing.Point(660, 12);
+            this.perspectivePageGroup.Size = new System.Drawing.Size(76, 20);
+            this.perspectivePageGroupLbl.Location = new System.Drawing.Point(740, 12);
+            this.perspectivePageGroupLbl.Size = new System.Drawing.Size(232, 20);
             // 
             // EnergyLossGrid
             // 
