@@ -239,6 +239,9 @@ namespace EdgeApp.Tests
             Assert.Equal(1, screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>("worstRankingDataGridView").RowCount);
             Assert.Equal(14, screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>("diagnosisDataGridView").RowCount);
             Assert.Equal("3", Diag.ExecuteQueryForString("SELECT DISTINCT state_001 FROM energyloss_status_data"));
+            // the line's name and the period are shown beside their captions, not under them
+            foreach (var pair in new[] { Tuple.Create("diagnosisTargetNameLabelEnergyLoss", "diagnosisTargetEnergyLoss"), Tuple.Create("diagnosisPeriodLabel", "diagnosisPeriod") })
+                Assert.True(screen.Get<Control>(pair.Item1).Right <= screen.Get<Control>(pair.Item2).Left, pair.Item1);
         }
 
         [Fact]
