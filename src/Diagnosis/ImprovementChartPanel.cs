@@ -19,7 +19,7 @@ namespace EdgeApp.Diagnosis
         {
             LayoutControl = new LayoutControl { Dock = DockStyle.Fill };
             LayoutControlGroup = new LayoutControlGroup { GroupBordersVisible = false, TextVisible = false };
-            ChartControl = new ChartControl { Location = new Point(4, 4), Size = new Size(592, 300) };
+            ChartControl = new ChartControl { Location = new Point(4, 4), Size = new Size(592, 200) };
             ChartControl.Series.Add(new Series("Before", ViewType.Line));
             ChartControl.Series.Add(new Series("After", ViewType.Line));
             ChartControl.Legend.Visibility = DevExpress.Utils.DefaultBoolean.True;
@@ -27,16 +27,17 @@ namespace EdgeApp.Diagnosis
             LayoutControlGroup.Items.Add(new LayoutControlItem(LayoutControl, ChartControl) { TextVisible = false });
             for (int i = 0; i < 4; i++)
             {
-                titles[i] = new LabelControl { Location = new Point(4 + 148 * i, 310), Size = new Size(144, 20) };
-                values[i] = new LabelControl { Location = new Point(4 + 148 * i, 332), Size = new Size(144, 20) };
+                // a title longer than its column is wrapped onto a second line (the four stand side by side)
+                titles[i] = new LabelControl { Location = new Point(4 + 148 * i, 210), Size = new Size(144, 34), AutoSizeMode = LabelAutoSizeMode.Vertical };
+                values[i] = new LabelControl { Location = new Point(4 + 148 * i, 250), Size = new Size(144, 20) };
                 values[i].Appearance.Font = new Font(Common.Constant.FONT_NAME, 12, FontStyle.Bold);
                 LayoutControlGroup.Items.Add(new LayoutControlItem(LayoutControl, titles[i]) { TextVisible = false });
                 LayoutControlGroup.Items.Add(new LayoutControlItem(LayoutControl, values[i]) { TextVisible = false });
             }
-            LayoutControl.Size = new Size(600, 360);
+            LayoutControl.Size = new Size(600, 280);
             LayoutControl.Root = LayoutControlGroup;
             LayoutControl.EndInit();
-            Size = new Size(600, 360);
+            Size = new Size(600, 280);
             Controls.Add(LayoutControl);
         }
 
