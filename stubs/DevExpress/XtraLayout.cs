@@ -148,7 +148,8 @@ namespace DevExpress.XtraLayout
     public class LayoutControl : Panel, ISupportInitialize
     {
         LayoutControlGroup root; bool init, scroll; Size design;
-        readonly VScrollBar bar = new VScrollBar { Dock = DockStyle.Right, Visible = false };
+        // an arrow click scrolls by about one row of items, not by one pixel
+        readonly VScrollBar bar = new VScrollBar { Dock = DockStyle.Right, Visible = false, SmallChange = 24 };
         readonly Dictionary<Control, Rectangle> bounds = new Dictionary<Control, Rectangle>(), applied = new Dictionary<Control, Rectangle>();
         readonly Dictionary<BaseLayoutItem, Label> captions = new Dictionary<BaseLayoutItem, Label>();
         public LayoutControl()
@@ -284,6 +285,13 @@ namespace DevExpress.XtraLayout
                 else if (h.Y + h.Height == li.Y) { r.Y -= h.Height; r.Height += h.Height; }
             }
             return r;
+        }
+
+        /// <summary>The wheel scrolls a scrolling layout by three rows a notch.</summary>
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            if (bar.Visible) bar.Value = Math.Max(0, Math.Min(design.Height - ClientSize.Height, bar.Value - Math.Sign(e.Delta) * 3 * bar.SmallChange));
+            base.OnMouseWheel(e);
         }
 
         /// <summary>Scales the designer's places with the control's size (heights only for tall controls).</summary>
