@@ -145,6 +145,8 @@ namespace DevExpress.XtraEditors
             ImageOptions.Changed += (s, e) => { Image = ImageOptions.Image; };
         }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        /// <summary>The label's font is its appearance's font: a font set here stays when the appearance's font is marked used.</summary>
+        public override Font Font { get { return base.Font; } set { base.Font = value; Appearance.Font = value; } }
         public LabelControlImageOptions ImageOptions { get; } = new LabelControlImageOptions();
         public object StyleController { get; set; }
         public bool AllowHtmlString { get; set; }

@@ -340,6 +340,20 @@ namespace EdgeApp.Tests
             Assert.Equal(" 140.5[kW]", card.CardValue);
         }
 
+        [Fact]
+        public void InDisplayModeTheBoardAndPanelTitlesAreShownInTheirOwnFonts()
+        {
+            Call(_dash, "newButton_ItemClick", null, null);
+            DropGraphPanel(new Point(700, 300));
+            PanelData panel = Vm.Panels.Single();
+            Call(_dash, "displayModeButton_ItemClick", null, null);
+            PumpUntil(() => EdgeApp.Main.Scheduler.Instance.GetTask("DashboardUpdate") == null && !EdgeApp.Main.Scheduler.Instance.IsExecutingTask("DashboardUpdate"));
+            // the copies shown in place of the titles are drawn as the user sees them
+            var copies = Get<LabelControl[]>(_dash, "_dashboardTitleLabels").Concat(Get<List<LabelControl>>(_dash, "_panelTitleLabels")).ToList();
+            copies.ForEach(l => l.DrawToBitmap(new Bitmap(l.Width, l.Height), new Rectangle(0, 0, l.Width, l.Height)));
+            Assert.Equal(new[] { Vm.CurrentTab.TitleFont.Size, panel.PanelTitleFont.Size }, copies.Select(l => l.Font.Size));
+        }
+
         /// <summary>The main window's own dashboard screen, opened from the navigation bar, with a new book.</summary>
         private Dashboard.Dashboard MainDashboard()
         {
