@@ -127,7 +127,8 @@ namespace DevExpress.XtraEditors.Repository
         public MaskProperties Mask { get; } = new MaskProperties();
         public int MaxLength { get { return maxLength; } set { maxLength = value; OnPropertiesChanged(); } }
         public DefaultBoolean AllowNullInput { get; set; }
-        public string EditMask { get { return Mask.EditMask; } set { Mask.EditMask = value; } }
+        // a new mask reaches the editor already shown (the graph ribbon's period editors change it with the tile's interval)
+        public string EditMask { get { return Mask.EditMask; } set { Mask.EditMask = value; OnPropertiesChanged(); } }
         public override string EditorTypeName { get { return "TextEdit"; } }
         protected override BaseEdit CreateEditorCore() { return new TextEdit(); }
         protected override string FormatValue(FormatInfo format, object editValue)
