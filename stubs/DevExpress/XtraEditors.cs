@@ -93,12 +93,25 @@ namespace DevExpress.XtraEditors
         }
         /// <summary>The topmost open form that can take the focus, other than the given one.</summary>
         internal static Form TopForm(Form except) { return Application.OpenForms.Cast<Form>().LastOrDefault(f => f != except && f.Visible && f.Enabled); }
-        /// <summary>Focuses the form's active control (the innermost one that can take the focus), as the form's activation does.</summary>
-        internal static void FocusActiveControl(Form form)
+        /// <summary>Gives the focus back to the control (its form where it can't take the focus) or, in a container, to its innermost active
+        /// control, as the form's activation does. A container whose active control can't take the focus (disabled, hidden, or no longer in
+        /// it: a removed panel's button) gives it to the first control in it that can, or else to the form: focused itself, such a container
+        /// had Mono's focus message select that active control, which threw for one no longer in it.</summary>
+        internal static void FocusActiveControl(Control from)
         {
-            Control focus = form;
-            while (focus is ContainerControl c && c.ActiveControl != null && c.ActiveControl.CanFocus) focus = c.ActiveControl;
+            Control focus = from != null && !from.CanFocus ? from.FindForm() : from;
+            while (focus is ContainerControl c && c.ActiveControl != null)
+            {
+                focus = c.ActiveControl.CanFocus && c.Contains(c.ActiveControl) ? c.ActiveControl : FirstFocusable(c);
+                if (focus == null) { focus = c.FindForm(); break; }
+            }
             focus?.Focus();
+        }
+        static Control FirstFocusable(Control c)
+        {
+            for (Control next = c.GetNextControl(null, true); next != null; next = c.GetNextControl(next, true))
+                if (next.CanSelect && next.CanFocus) return next;
+            return null;
         }
     }
 
@@ -320,7 +333,7 @@ namespace DevExpress.XtraEditors
         Control parentBefore;
         protected override void OnParentChanged(EventArgs e)
         {
-            if (Parent == null && parentBefore != null && ContainsFocus) (parentBefore.CanFocus ? parentBefore : parentBefore.FindForm())?.Focus();
+            if (Parent == null && parentBefore != null && ContainsFocus) XtraForm.FocusActiveControl(parentBefore);
             parentBefore = Parent;
             base.OnParentChanged(e);
         }

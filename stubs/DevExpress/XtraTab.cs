@@ -181,7 +181,7 @@ namespace DevExpress.XtraTab
         // A page that is hidden or removed with the focus in it leaves the focus to the tab control, as in the suite, whose
         // page headers take the focus: Mono left it on the hidden page (keys typed into an unseen editor) or on the removed
         // page's destroyed window (keys reached no control).
-        void TakeFocus() { if (CanFocus) Focus(); else FindForm()?.Focus(); }
+        void TakeFocus() { DevExpress.XtraEditors.XtraForm.FocusActiveControl(this); }
 
         internal void RefreshHeader()
         {

@@ -167,6 +167,44 @@ namespace EdgeApp.Tests
         }
 
         [Fact]
+        public void DeleteCancelledBeforeItsTaskStartsKeepsTheLineAndTheNextDeleteRuns()
+        {
+            for (int id = 1; id <= 3; id++)
+            {
+                DSet.ExecuteNonQuery("INSERT INTO line_info (line_id, line_name, ene_lowsystem_id, ene_id, p_setting, takt_time, shift_time, startup_mask_time, shutdowm_mask_time, holiday_prdct_num, ene_thsh, util_thsh, work_start_time, work_end_time) VALUES (?, ?, 1, 1, 0, 60, 0, 0, 0, 0, 2, 2, '08:00', '17:00')", id, "L" + id);
+                Diag.ExecuteNonQuery("INSERT INTO el_day_data (line_id, date_time) VALUES (?, '2020-07-01')", id);
+            }
+            _screen.GetType().GetMethod("InitializeLineInfo", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_screen, null);
+            Grid("diagnosisTargetDataGridView").FocusedRowHandle = 1;
+            Pump(300);
+            var errors = new List<Exception>();
+            ThreadExceptionEventHandler onError = (s, e) => errors.Add(e.Exception);
+            Application.ThreadException += onError;
+            // the scheduler is busy with another task, so the delete's task still waits when the user presses the wait panel's cancel
+            var busy = new ManualResetEventSlim();
+            Scheduler.Instance.AddTask(new Scheduler.TaskInfo { TaskName = "Busy", ExecuteTime = DateTime.Now, ExecuteProcess = t => { busy.Wait(); return 0; } });
+            try
+            {
+                ScreenDriver.WaitFor(() => Scheduler.Instance.GetTask("Busy")?.IsExecuting == true);
+                Click(_screen, "deleteButtonFromLineinfo_Click");
+                var cancel = _screen.Controls.Find("apputilWaitPanel", false).Single().Controls.OfType<SimpleButton>().Single();
+                cancel.Focus();   // as the click on it does
+                cancel.PerformClick();
+                busy.Set();
+                ScreenDriver.WaitFor(() => _messages.Last() == ConstantAI.LINEINFO_CANCEL_DELETE_MESSAGE);
+                Pump(300);
+                Assert.Empty(errors);
+                Assert.Equal(2, Count(DSet, "SELECT COUNT(*) FROM line_info WHERE line_id = 2") + Count(Diag, "SELECT COUNT(*) FROM el_day_data WHERE line_id = 2"));
+                Grid("diagnosisTargetDataGridView").FocusedRowHandle = 2;
+                Pump(300);
+                Assert.Equal(ConstantAI.LINEINFO_SUCCESS_DELETE_MESSAGE, Click(_screen, "deleteButtonFromLineinfo_Click", 2));
+                Assert.Equal(0, Count(DSet, "SELECT COUNT(*) FROM line_info WHERE line_id = 3") + Count(Diag, "SELECT COUNT(*) FROM el_day_data WHERE line_id = 3"));
+                Assert.Equal(1, DiagnosisActionLogManagement.Instance.Get(DateTime.Now.AddHours(-1), DateTime.Now.AddHours(1)).Rows.Count);
+            }
+            finally { busy.Set(); Application.ThreadException -= onError; }
+        }
+
+        [Fact]
         public void WorkTimesOfTheFocusedLineAreAppliedToAllLinesWithoutProductionCount()
         {
             foreach (var l in new[] { Tuple.Create(1, 0, "08:00", "17:00"), Tuple.Create(2, 0, "09:30", "18:30"), Tuple.Create(3, 1, "06:00", "15:00") })
