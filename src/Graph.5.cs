@@ -689,6 +689,7 @@ namespace EdgeApp
             using (var form = new GraphPanelListDialog(GraphPanelListDialog.Mode.SAVE, _viewModel))
             {
                 form.GraphData = _selectedGraphData;
+                form.DeleteId = _deleteId;
 
                 if (form.ShowDialog() == DialogResult.OK)
                 {
