@@ -1,5 +1,5 @@
-// Stand-in for DevExpress (not available here): skins as plain values; a skin's colours are those of the plain light
-// look in which the stand-in's controls are drawn, whatever the skin's name.
+// Stand-in for DevExpress (not available here): skins as plain values; a skin's colours are a light or a dark set
+// picked from its name (names with Dark or Black in them are dark).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -18,18 +18,19 @@ namespace DevExpress.Skins
         public const string DisabledText = "DisabledText";
     }
 
-    /// <summary>The colours of a skin: the stand-in's controls (charts, panels, grids) are drawn light whatever the skin, so
-    /// a dark skin's light text colour, which the program draws with, was near-white on them (box-plot whiskers, panel titles).</summary>
+    /// <summary>The colours of a skin.</summary>
     public class SkinColors
     {
+        readonly bool dark;
+        internal SkinColors(bool dark) { this.dark = dark; }
         public Color GetColor(string name)
         {
             switch (name)
             {
-                case CommonColors.Window: return Color.White;
-                case CommonColors.WindowText: return Color.FromArgb(38, 38, 38);
-                case CommonColors.Control: return Color.FromArgb(243, 243, 243);
-                case CommonColors.DisabledText: return Color.FromArgb(160, 160, 160);
+                case CommonColors.Window: return dark ? Color.FromArgb(37, 37, 37) : Color.White;
+                case CommonColors.WindowText: return dark ? Color.FromArgb(240, 240, 240) : Color.FromArgb(38, 38, 38);
+                case CommonColors.Control: return dark ? Color.FromArgb(54, 54, 54) : Color.FromArgb(243, 243, 243);
+                case CommonColors.DisabledText: return dark ? Color.FromArgb(128, 128, 128) : Color.FromArgb(160, 160, 160);
                 default: return Color.Empty;
             }
         }
@@ -61,10 +62,11 @@ namespace DevExpress.Skins
     public class Skin
     {
         readonly Dictionary<string, SkinElement> elements = new Dictionary<string, SkinElement>();
-        public Skin(string name) { Name = name ?? ""; }
+        public Skin(string name) { Name = name ?? ""; Colors = new SkinColors(IsDark(Name)); }
         public string Name { get; }
-        public SkinColors Colors { get; } = new SkinColors();
+        public SkinColors Colors { get; }
         public SkinElement this[string elementName] { get { if (!elements.TryGetValue(elementName ?? "", out var e)) elements[elementName ?? ""] = e = new SkinElement(elementName); return e; } }
+        internal static bool IsDark(string name) { return name != null && (name.IndexOf("Dark", StringComparison.OrdinalIgnoreCase) >= 0 || name.IndexOf("Black", StringComparison.OrdinalIgnoreCase) >= 0); }
         internal static Skin Get(UserLookAndFeel lookAndFeel) { return new Skin((lookAndFeel ?? UserLookAndFeel.Default).ActiveSkinName); }
     }
 

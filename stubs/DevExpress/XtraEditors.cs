@@ -308,6 +308,8 @@ namespace DevExpress.XtraEditors
         }
         int BorderWidth { get { return borderStyle == BorderStyles.NoBorder ? 0 : borderStyle == BorderStyles.Style3D ? 2 : 1; } }
         public override Rectangle DisplayRectangle { get { Rectangle r = base.DisplayRectangle; r.Inflate(-BorderWidth, -BorderWidth); return r; } }
+        // a see-through panel passes a change of the colour it shows through on to its controls (an editor on it takes that colour)
+        protected override void OnParentBackColorChanged(EventArgs e) { base.OnParentBackColorChanged(e); if (BackColor.A < 255) OnBackColorChanged(e); }
         protected override void OnPaint(PaintEventArgs e)
         {
             AppearanceHelper.Apply(Appearance, this); base.OnPaint(e);

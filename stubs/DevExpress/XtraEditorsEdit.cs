@@ -170,10 +170,11 @@ namespace DevExpress.XtraEditors
         public override bool AllowDrop { get { return base.AllowDrop; } set { base.AllowDrop = value; if (InnerControl != null) InnerControl.AllowDrop = value; } }
         public override Color BackColor { get { return base.BackColor; } set { base.BackColor = value; if (InnerControl != null && !value.IsEmpty && value.A == 255) InnerControl.BackColor = value; } }
         public override Color ForeColor { get { return base.ForeColor; } set { base.ForeColor = value; if (InnerControl != null) InnerControl.ForeColor = value; } }
-        // a text box cannot be see-through: with a transparent appearance it takes the colour of what lies under it
+        // a text box cannot be see-through: with a transparent appearance it takes the colour of what lies under it (seen through
+        // see-through panels: a dashboard panel's title, drawn in the skin's text colour, lies on a transparent strip of the panel)
         protected override void OnParentBackColorChanged(EventArgs e) { base.OnParentBackColorChanged(e); ShowParentColor(); }
         protected override void OnParentChanged(EventArgs e) { base.OnParentChanged(e); ShowParentColor(); }
-        void ShowParentColor() { var a = Properties.Appearance.BackColor; if (InnerControl != null && Parent != null && !a.IsEmpty && a.A == 0 && Parent.BackColor.A == 255) InnerControl.BackColor = Parent.BackColor; }
+        void ShowParentColor() { var a = Properties.Appearance.BackColor; var under = Parent; while (under != null && under.BackColor.A < 255) under = under.Parent; if (InnerControl != null && under != null && !a.IsEmpty && a.A == 0) BackColor = under.BackColor; }
         protected override void OnTabStopChanged(EventArgs e) { base.OnTabStopChanged(e); if (InnerControl != null) InnerControl.TabStop = TabStop; }
         public override ContextMenu ContextMenu { get { return base.ContextMenu; } set { base.ContextMenu = value; if (InnerControl != null) InnerControl.ContextMenu = value; } }
         public override ContextMenuStrip ContextMenuStrip { get { return base.ContextMenuStrip; } set { base.ContextMenuStrip = value; if (InnerControl != null) InnerControl.ContextMenuStrip = value; } }

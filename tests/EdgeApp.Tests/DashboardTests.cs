@@ -363,6 +363,34 @@ namespace EdgeApp.Tests
             return dash;
         }
 
+        [Fact]
+        public void AThemeAppliedOnTheSettingsScreenRecoloursTheBoardAndCardsWhoseColourWasNeverSetAndKeepsAChosenOne()
+        {
+            // the settings files the first start writes, which the settings screen saves to
+            SystemSettings.Instance.WriteInitiaFile(Path.Combine(Program.GetConfigPath(), Program.GetSystemFileName()), "en-US");
+            SystemSettingsDiagnosis.Instance.WriteInitiaFile(Path.Combine(Program.GetConfigPath(), Program.GetSystemDiagnosisFileName()));
+            var dash = MainDashboard();
+            var vm = Get<DashboardViewModel>(dash, "_viewModel");
+            PanelData plain = Card(), chosen = Card();
+            chosen.CardBackColor = Color.Gold;
+            chosen.ChangeCardBackColorFlg = true;
+            vm.AddPanel(plain);
+            vm.AddPanel(chosen);
+            Control board = dash.GetAllControls("dashboardPanel").Single();
+            Control Panel(PanelData card) => dash.GetAllControls("EdgePanel").Single(c => c.Tag == card);
+            ScreenDriver.Click(_host, "accordionSystemSetting");
+            var settings = ScreenDriver.Field<EdgeApp.Settings.SettingSystem>(_host, "_settingSystemControl");
+            bool Dark(Control c) => c.BackColor.GetBrightness() < 0.5;
+            foreach (var (theme, dark) in new[] { (SystemSettings.THEME_GREY, true), (SystemSettings.THEME_WHITE, false), (SystemSettings.THEME_BLACK, true) })
+            {
+                ScreenDriver.Field<ComboBox>(settings, "themeComboBox").SelectedItem = theme;
+                Call(settings, "applyButton_Click", null, EventArgs.Empty);
+                // the card's title, in the skin's text colour, lies on the card's colour
+                Assert.Equal((dark, dark, dark), (Dark(board), Dark(Panel(plain)), Dark(Panel(plain).GetAllControls("cardTitle").Single())));
+                Assert.Equal(Color.Gold, Panel(chosen).BackColor);
+            }
+        }
+
         /// <summary>Display mode on the main window's dashboard, then Esc: true when Esc left it (the ribbon is back).</summary>
         private bool EscapeLeavesDisplayMode(Dashboard.Dashboard dash, bool fullScreen)
         {
