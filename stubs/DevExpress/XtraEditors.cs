@@ -173,6 +173,14 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         /// <summary>The label's font is its appearance's font: a font set here stays when the appearance's font is marked used.</summary>
         public override Font Font { get { return base.Font; } set { base.Font = value; Appearance.Font = value; } }
+        /// <summary>A text colour the program leaves unset is the skin's text colour where the label lies on a dark surface (a graph tile the
+        /// program tints from a dark skin's Window colour); elsewhere the stand-in's surfaces stay light, and so the plain text colour stays.</summary>
+        public override Color ForeColor
+        {
+            get { Control under = this; while (under != null && under.BackColor.A < 255) under = under.Parent; return foreColorSet || under == null || under.BackColor.GetBrightness() >= 0.5f ? base.ForeColor : DevExpress.Skins.CommonSkins.GetSkin(null).Colors.GetColor(DevExpress.Skins.CommonColors.WindowText); }
+            set { foreColorSet = !value.IsEmpty; base.ForeColor = value; }
+        }
+        bool foreColorSet;
         public LabelControlImageOptions ImageOptions { get; } = new LabelControlImageOptions();
         public object StyleController { get; set; }
         public bool AllowHtmlString { get; set; }
