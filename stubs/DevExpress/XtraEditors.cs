@@ -156,6 +156,8 @@ namespace DevExpress.XtraEditors
         }
         static int ColOf(ContentAlignment a) { int v = (int)a; while (v >= 16) v >>= 4; return v == 1 ? 0 : v == 2 ? 1 : 2; }
         static int RowOf(ContentAlignment a) { int v = (int)a; return v < 16 ? 0 : v < 256 ? 1 : 2; }
+        /// <summary>The control itself or the first one under it whose colour is not see-through: the surface it is seen on.</summary>
+        public static Control Surface(Control c) { while (c != null && c.BackColor.A < 255) c = c.Parent; return c; }
         public static HorizontalAlignment HAlign(HorzAlignment h) { return h == HorzAlignment.Center ? HorizontalAlignment.Center : h == HorzAlignment.Far ? HorizontalAlignment.Right : HorizontalAlignment.Left; }
     }
 
@@ -177,7 +179,7 @@ namespace DevExpress.XtraEditors
         /// program tints from a dark skin's Window colour); elsewhere the stand-in's surfaces stay light, and so the plain text colour stays.</summary>
         public override Color ForeColor
         {
-            get { Control under = this; while (under != null && under.BackColor.A < 255) under = under.Parent; return foreColorSet || under == null || under.BackColor.GetBrightness() >= 0.5f ? base.ForeColor : DevExpress.Skins.CommonSkins.GetSkin(null).Colors.GetColor(DevExpress.Skins.CommonColors.WindowText); }
+            get { Control under = AppearanceHelper.Surface(this); return foreColorSet || under == null || under.BackColor.GetBrightness() >= 0.5f ? base.ForeColor : DevExpress.Skins.CommonSkins.GetSkin(null).Colors.GetColor(DevExpress.Skins.CommonColors.WindowText); }
             set { foreColorSet = !value.IsEmpty; base.ForeColor = value; }
         }
         bool foreColorSet;

@@ -174,7 +174,7 @@ namespace DevExpress.XtraEditors
         // see-through panels: a dashboard panel's title, drawn in the skin's text colour, lies on a transparent strip of the panel)
         protected override void OnParentBackColorChanged(EventArgs e) { base.OnParentBackColorChanged(e); ShowParentColor(); }
         protected override void OnParentChanged(EventArgs e) { base.OnParentChanged(e); ShowParentColor(); }
-        void ShowParentColor() { var a = Properties.Appearance.BackColor; var under = Parent; while (under != null && under.BackColor.A < 255) under = under.Parent; if (InnerControl != null && under != null && !a.IsEmpty && a.A == 0) BackColor = under.BackColor; }
+        void ShowParentColor() { var a = Properties.Appearance.BackColor; var under = AppearanceHelper.Surface(Parent); if (InnerControl != null && under != null && !a.IsEmpty && a.A == 0) BackColor = under.BackColor; }
         protected override void OnTabStopChanged(EventArgs e) { base.OnTabStopChanged(e); if (InnerControl != null) InnerControl.TabStop = TabStop; }
         public override ContextMenu ContextMenu { get { return base.ContextMenu; } set { base.ContextMenu = value; if (InnerControl != null) InnerControl.ContextMenu = value; } }
         public override ContextMenuStrip ContextMenuStrip { get { return base.ContextMenuStrip; } set { base.ContextMenuStrip = value; if (InnerControl != null) InnerControl.ContextMenuStrip = value; } }
