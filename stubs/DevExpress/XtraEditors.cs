@@ -95,8 +95,9 @@ namespace DevExpress.XtraEditors
         internal static Form TopForm(Form except) { return Application.OpenForms.Cast<Form>().LastOrDefault(f => f != except && f.Visible && f.Enabled); }
         /// <summary>Gives the focus back to the control (its form where it can't take the focus) or, in a container, to its innermost active
         /// control, as the form's activation does. A container whose active control can't take the focus (disabled, hidden, or no longer in
-        /// it: a removed panel's button) gives it to the first control in it that can, or else to the form: focused itself, such a container
-        /// had Mono's focus message select that active control, which threw for one no longer in it.</summary>
+        /// it: a removed panel's button) gives it to the first control in it that can, or else to the form. Focused, a container has Mono's
+        /// focus message select its active control, which throws for one no longer in it (Mono forgets a removed panel only after the
+        /// panel has heard of its removal); so a target whose chain of active controls holds such a control is left unfocused.</summary>
         internal static void FocusActiveControl(Control from)
         {
             Control focus = from != null && !from.CanFocus ? from.FindForm() : from;
@@ -105,6 +106,8 @@ namespace DevExpress.XtraEditors
                 focus = c.ActiveControl.CanFocus && c.Contains(c.ActiveControl) ? c.ActiveControl : FirstFocusable(c);
                 if (focus == null) { focus = c.FindForm(); break; }
             }
+            for (Control active = focus; active is ContainerControl c && c.ActiveControl != null; active = c.ActiveControl)
+                if (!c.ActiveControl.CanFocus || !c.Contains(c.ActiveControl)) return;
             focus?.Focus();
         }
         static Control FirstFocusable(Control c)

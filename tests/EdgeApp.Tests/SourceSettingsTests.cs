@@ -105,6 +105,54 @@ namespace EdgeApp.Tests
         }
 
         [Fact]
+        public void TheWizardsRegisterButtonSavesTheSourceAndLeavesTheProgramRunning()
+        {
+            string csv = Path.Combine(_home.Path, "points.csv");
+            File.WriteAllText(csv, "No,Terminal,Model,Name,Unit,2026/12/15 00:00,2026/12/15 00:01\r\n1,T1,MES3,Line A power,kWh,12.5,13.25\r\n3,T2,MES3,Flow,m3/h,100,101\r\n", new UTF8Encoding(false));
+            var errors = new List<Exception>();
+            System.Threading.ThreadExceptionEventHandler onError = (s, e) => errors.Add(e.Exception);
+            var context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+            System.Windows.Forms.Application.ThreadException += onError;
+            var answer = new System.Windows.Forms.Timer { Interval = 50 };   // each message box is answered Yes, as the user does
+            answer.Tick += (s, e) =>
+            {
+                foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal && f.GetType().Name.Contains("MessageBox")).ToArray())
+                { box.DialogResult = System.Windows.Forms.DialogResult.Yes; box.Close(); }
+            };
+            answer.Start();
+            try
+            {
+                using (var form = new SettingCreatePointsWizardForm())
+                {
+                    form.Show();
+                    var vm = ScreenDriver.Field<SettingCreatePointsViewModel>(form, "_viewModel");
+                    ScreenDriver.WaitFor(() => vm.LowSystemIdText == "2");
+                    vm.LowSystemNameText = "Press line"; vm.LowSystemType = 0; vm.Acquisition = 1; vm.ModelName = "MES3-255C";
+                    vm.CollectPathText = _home.Path; vm.CollectionPoint = 0; vm.PointDataFilePath = csv; vm.Encoding = "UTF-8";
+                    ScreenDriver.Field<DevExpress.XtraEditors.SimpleButton>(ScreenDriver.Field<object>(form, "_firstView"), "nextButton").PerformClick();
+                    var page = ScreenDriver.Field<object>(form, "_secondView");
+                    ScreenDriver.WaitFor(() => vm.AfterPointData?.Rows.Count == 2);
+                    var register = ScreenDriver.Field<DevExpress.XtraEditors.SimpleButton>(page, "completeButton");
+                    register.Focus();   // as the click on it does
+                    register.PerformClick();
+                    ScreenDriver.WaitFor(() => !form.Visible);
+                    for (var end = DateTime.Now.AddMilliseconds(300); DateTime.Now < end; ) System.Windows.Forms.Application.DoEvents();
+                    Assert.Empty(errors);
+                    Assert.Equal(System.Windows.Forms.DialogResult.OK, form.DialogResult);
+                }
+            }
+            finally
+            {
+                answer.Dispose();
+                System.Windows.Forms.Application.ThreadException -= onError;
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+            }
+            Assert.Equal("Press line", Query("SELECT low_system_name FROM system_info WHERE low_system_id=2").Rows[0][0]);
+            Assert.Equal(2, Query("SELECT point_id FROM point_info WHERE low_system_id=2").Rows.Count);
+        }
+
+        [Fact]
         public void TheWizardsHostFieldTakesAnIPv4AddressTypedDigitByDigit()
         {
             const System.Reflection.BindingFlags Private = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
