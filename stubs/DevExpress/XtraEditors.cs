@@ -97,8 +97,11 @@ namespace DevExpress.XtraEditors
         /// control, as the form's activation does. A container whose active control can't take the focus (disabled, hidden, or no longer in
         /// it: a removed panel's button) gives it to the first control in it that can, or else to the form. Focused, a container has Mono's
         /// focus message select its active control, which throws for one no longer in it (Mono forgets a removed panel only after the
-        /// panel has heard of its removal); so a target whose chain of active controls holds such a control is left unfocused.</summary>
-        internal static void FocusActiveControl(Control from)
+        /// panel has heard of its removal); so a target whose chain of active controls holds such a control is not focused now, but tried
+        /// again once the code at work is done (a wait panel's owner enables its controls after removing it) if the form's focus is then
+        /// nowhere or parked on a container (where no key reached a control): a container with no active control gives it to its first.</summary>
+        internal static void FocusActiveControl(Control from) { FocusActiveControl(from, true); }
+        static void FocusActiveControl(Control from, bool later)
         {
             Control focus = from != null && !from.CanFocus ? from.FindForm() : from;
             while (focus is ContainerControl c && c.ActiveControl != null)
@@ -107,9 +110,17 @@ namespace DevExpress.XtraEditors
                 if (focus == null) { focus = c.FindForm(); break; }
             }
             for (Control active = focus; active is ContainerControl c && c.ActiveControl != null; active = c.ActiveControl)
-                if (!c.ActiveControl.CanFocus || !c.Contains(c.ActiveControl)) return;
+                if (!c.ActiveControl.CanFocus || !c.Contains(c.ActiveControl))
+                {
+                    Form form = focus.FindForm();
+                    if (later && form != null && form.IsHandleCreated)
+                        form.BeginInvoke((Action)(() => { if (!form.IsDisposed && (!form.ContainsFocus || Focused(form) is ContainerControl)) FocusActiveControl(from, false); }));
+                    return;
+                }
+            if (!later && focus is ContainerControl empty && empty.ActiveControl == null) focus = FirstFocusable(empty) ?? focus;
             focus?.Focus();
         }
+        static Control Focused(Control c) { return c.Focused ? c : c.Controls.Cast<Control>().Select(Focused).FirstOrDefault(f => f != null); }
         static Control FirstFocusable(Control c)
         {
             for (Control next = c.GetNextControl(null, true); next != null; next = c.GetNextControl(next, true))

@@ -118,7 +118,7 @@ namespace EdgeApp.Tests
         }
 
         [Fact]
-        public void TheWizardsRegisterButtonSavesTheSourceAndLeavesTheProgramRunning()
+        public void TheWizardsRegisterButtonSavesTheSourceAndLeavesTheProgramRunningAndAnsweredNoLeavesTheKeysOnTheWizard()
         {
             string csv = Path.Combine(_home.Path, "points.csv");
             File.WriteAllText(csv, "No,Terminal,Model,Name,Unit,2026/12/15 00:00,2026/12/15 00:01\r\n1,T1,MES3,Line A power,kWh,12.5,13.25\r\n3,T2,MES3,Flow,m3/h,100,101\r\n", new UTF8Encoding(false));
@@ -128,11 +128,12 @@ namespace EdgeApp.Tests
             var thisThread = new ThisThreadContext();   // the handler's awaits come back to this thread, as to the program's UI thread
             System.Threading.SynchronizationContext.SetSynchronizationContext(thisThread);
             System.Windows.Forms.Application.ThreadException += onError;
-            var answer = new System.Windows.Forms.Timer { Interval = 50 };   // each message box is answered Yes, as the user does
+            var answer = new System.Windows.Forms.Timer { Interval = 50 };   // each message box is answered as the user does: No first, then Yes
+            var reply = System.Windows.Forms.DialogResult.No;
             answer.Tick += (s, e) =>
             {
                 foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal && f.GetType().Name.Contains("MessageBox")).ToArray())
-                { box.DialogResult = System.Windows.Forms.DialogResult.Yes; box.Close(); }
+                { box.DialogResult = reply; box.Close(); reply = System.Windows.Forms.DialogResult.Yes; }
             };
             answer.Start();
             try
@@ -149,6 +150,13 @@ namespace EdgeApp.Tests
                     ScreenDriver.WaitFor(() => vm.AfterPointData?.Rows.Count == 2);
                     var register = ScreenDriver.Field<DevExpress.XtraEditors.SimpleButton>(page, "completeButton");
                     register.Focus();   // as the click on it does
+                    register.PerformClick();
+                    ScreenDriver.WaitFor(() => reply == System.Windows.Forms.DialogResult.Yes && register.Enabled);
+                    for (var end = DateTime.Now.AddMilliseconds(300); DateTime.Now < end; ) System.Windows.Forms.Application.DoEvents();
+                    Func<System.Windows.Forms.Control, System.Windows.Forms.Control> focused = null;
+                    focused = c => c.Focused ? c : c.Controls.Cast<System.Windows.Forms.Control>().Select(focused).FirstOrDefault(f => f != null);
+                    Assert.True(focused((System.Windows.Forms.Control)page) is System.Windows.Forms.Control key && key != page, "no control of the page has the keys");
+                    register.Focus();
                     register.PerformClick();
                     ScreenDriver.WaitFor(() => !form.Visible);
                     for (var end = DateTime.Now.AddMilliseconds(300); DateTime.Now < end; ) System.Windows.Forms.Application.DoEvents();
