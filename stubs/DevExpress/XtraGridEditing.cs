@@ -109,9 +109,11 @@ namespace DevExpress.XtraGrid
             var c = commit;
             commit = null;
             if (save && ed.IsModified) c?.Invoke(ed.EditValue);
+            // the grid takes the focus back only from its editor: one closed because the user went on to another control leaves it there
+            bool focused = ed.ContainsFocus;
             owner.Controls.Remove(ed);
             ed.Dispose();
-            if (owner.CanFocus) owner.Focus();
+            if (focused && owner.CanFocus) owner.Focus();
         }
     }
 
