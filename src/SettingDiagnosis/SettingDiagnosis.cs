@@ -49,14 +49,15 @@ namespace EdgeApp.SettingDiagnosis
 
       // SQLite DB関連の排他制御を行うため。
       SQLiteDBAccess.DiagnosisSettingInstance.AddMonitorTable("line_info");
-      // The line_info and the two user_fbp tables are watched so the observers below run after
-      // changes to them, keeping the grids in step with the database.
-      SQLiteDBAccess.DiagnosisSettingInstance.AddMonitorTable("user_fbpA_data");
-      SQLiteDBAccess.DiagnosisSettingInstance.AddMonitorTable("user_fbpB_data");
+      // The line_info and the two user_fbp tables (kept in the diagnosis database) are watched so
+      // the observers below run after changes to them, keeping the grids in step with the database.
+      SQLiteDBAccess.DiagnosisInstance.AddMonitorTable("user_fbpA_data");
+      SQLiteDBAccess.DiagnosisInstance.AddMonitorTable("user_fbpB_data");
       // The observers are added after the initial load above, so they only react to changes made
       // from this point on.
       SQLiteDBAccess.DiagnosisSettingInstance.AddObserver(InitializeLineinfoFromAddinfoByObserver);
       SQLiteDBAccess.DiagnosisSettingInstance.AddObserver(InitializeLineinfoFromEvaluateByObserver);
+      SQLiteDBAccess.DiagnosisInstance.AddObserver(InitializeLineinfoFromEvaluateByObserver);
     }
 
     /// <summary>

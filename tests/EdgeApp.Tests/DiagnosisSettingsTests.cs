@@ -304,6 +304,7 @@ namespace EdgeApp.Tests
             C<CheckEdit>("checkEdit1").Checked = true;
             Pump(200);
             Assert.True(C<Control>("partUpdateButton").Enabled);
+            Assert.True(C<Control>("simpleButton1").Enabled);   // weights learned after the screen opened can be reset for all lines
             Assert.Equal(ConstantAI.LSTG06_MSG_EQUIPMENT_RESET_END, Click(_screen, "resetButtonFromEquipmentSetting_Click", 2));
             foreach (var table in new[] { "user_fbpA_data", "user_fbpB_data" })
                 Assert.Equal("1,1", string.Join(",", Diag.ExecuteQuery(string.Format("SELECT line_id, ev_type FROM {0} WHERE point = 1", table)).Rows.Cast<DataRow>().Select(r => r[0] + "," + r[1])));
