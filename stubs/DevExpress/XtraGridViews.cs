@@ -752,6 +752,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             SetFocusedSilently(rowHandle);
             OnFocusedRowChanged(prev, rowHandle);
             if (!OptionsSelection.MultiSelect) SelectionDone();
+            // a handler that moved the focus on (back to the old row after a "No") is shown once the click's own move is done: the grid refuses a nested move
+            var d = Display;
+            if (FocusedRowHandle != rowHandle && d != null && d.IsHandleCreated)
+                d.BeginInvoke((Action)(() => { d.Syncing = true; try { d.ClearSelection(); d.CurrentCell = null; } finally { d.Syncing = false; } SyncFocus(); SyncSelection(); }));
         }
 
         internal void SelectionFromDisplay()
