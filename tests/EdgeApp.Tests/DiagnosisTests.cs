@@ -79,6 +79,17 @@ namespace EdgeApp.Tests
                 Assert.True(Count(Diag, table) > 0, table);
             Assert.Equal("3", Diag.ExecuteQueryForString("SELECT DISTINCT state_001 FROM energyloss_status_data"));
         }
+
+        [Fact]
+        public void LineWithoutProductionCountStartsUpFromPowerOnToTheWorkStartUnderTheStoredMonthlyThreshold()
+        {
+            MakeLine(3);
+            DSet.ExecuteNonQuery("UPDATE line_info SET p_lowsystem_id = NULL, p_id = NULL, util_lowsystem_id = NULL, util_id = NULL, ene_thsh = 1, p_setting = 0, work_start_time = '08:00', work_end_time = '17:00'");
+            // the automatic threshold an earlier extraction stored for the month
+            Diag.ExecuteNonQuery("INSERT INTO energy_data (line_id, date_time, stop_power_thsh) VALUES (1, '2020-07', 2.0)");
+            Assert.True(RunExtract(3));
+            Assert.Equal("61", Diag.ExecuteQueryForString("SELECT CAST(evaluation_value AS INTEGER) FROM el_startup_data WHERE line_id = 1 AND strtup_date_time LIKE '2020-07-01%'"));
+        }
         private static EdgeApp.Main.EdgeScheduler.ManualDiagnosisData Request(int days) => new EdgeApp.Main.EdgeScheduler.ManualDiagnosisData
         {
             LineId = "1", StartDate = From.ToString("yyyy-MM-dd"), EndDate = From.AddDays(days - 1).ToString("yyyy-MM-dd"),
