@@ -400,6 +400,11 @@ namespace EdgeApp.EnergylossExtract
                         //表示用に更新
                         _energylossDateInfo.AddThsh(targetDate, lineInfo.Id,eneThsh,utilThsh);
                     }
+                    // Thresholds an earlier run stored are handed on too: GetThsh reads only what was added here.
+                    else if (dtEnegyData.Rows.Count > 0)
+                    {
+                        _energylossDateInfo.AddThsh(targetDate, lineInfo.Id, dtEnegyData.Rows[0].Field<double?>("stop_power_thsh"), dtEnegyData.Rows[0].Field<double?>("utiloff_power_thsh"));
+                    }
 
 
                 }

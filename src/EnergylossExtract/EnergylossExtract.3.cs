@@ -614,10 +614,9 @@ namespace EdgeApp.EnergylossExtract
         //10. 省エネ重点5視点の算出
         private void EnergySavingEmphasis5ViewpointCalculation(DateTime targetDate, LineInfo lineInfo)
         {
-            // The monthly threshold is the default (energy_data, as the state estimation reads it). It
-            // is replaced below only for lines set to use their own value.
-            DataTable dtMonthThsh = SQLiteDBAccess.DiagnosisInstance.ExecuteQuery("SELECT stop_power_thsh FROM energy_data WHERE line_id = ? AND date_time = ?", lineInfo.Id, targetDate.ToString(Constant.TIME_FORMAT_YYYYMM));
-            Double energyThreshold = dtMonthThsh != null && dtMonthThsh.Rows.Count > 0 ? dtMonthThsh.Rows[0].Field<double?>("stop_power_thsh") ?? 0 : 0;
+            // The monthly threshold is the default. It is replaced below only for lines set to use
+            // their own value.
+            Double energyThreshold = _energylossDateInfo.GetThsh(targetDate, lineInfo.Id, 0);
 
             //該当日の計測データの情報がない場合
             Dictionary<string, EnergylossData1Min> data1MinDict = _energylossDateInfo.GetData1MinDictByDateLineId(targetDate.ToString(Constant.TIME_FORMAT_YYYYMMDD), lineInfo.Id);
