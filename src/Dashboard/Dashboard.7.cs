@@ -539,7 +539,7 @@ namespace EdgeApp.Dashboard
                 pd.PanelTitle = "Panel";
                 pd.PanelWidth = 400;
                 pd.PanelHeight = 400;
-                pd.PanelTitleWidth = 665;
+                pd.PanelTitleWidth = 365;
                 pd.PanelTitleFont = new Font(Constant.FONT_NAME, 12);
                 pd.DiagnosisInfoFont = new Font(Constant.FONT_NAME, 9);
                 pd.DataDisplayPeriod = PanelData.DataPeriod.NOW;

@@ -75,6 +75,8 @@ namespace EdgeApp.Tests
             var panel = AppUtils.GetAllControls(_dash, "EdgePanel").OfType<CustomPanel>().Single();
             Assert.Equal(new[] { "Paint line", "Press line" }, ShownLines(panel));
             Assert.Contains("2021-03-31", panel.DiagnosisInfo.Text);
+            // its title lies within the panel, as on the other panel kinds
+            Assert.InRange(panel.Title.Right, 0, panel.TitlePanel.ClientSize.Width);
 
             // A new automatic diagnosis puts the press line first; the dashboard's update shows it.
             SQLiteDBAccess.DiagnosisInstance.ExecuteNonQuery("UPDATE attention_line_data SET variation = 20 WHERE line_id = 1");
