@@ -53,6 +53,19 @@ namespace EdgeApp.Tests
 
         private static DataTable Query(string sql) => Set.ExecuteQuery(sql);
 
+        /// <summary>Posts to the thread that made it. Mono's WindowsFormsSynchronizationContext posts through one control made on
+        /// the first thread that touched the type, which in this test host is another test's thread: nothing pumps its queue
+        /// here, so an await in a handler never came back.</summary>
+        private sealed class ThisThreadContext : System.Threading.SynchronizationContext, IDisposable
+        {
+            private readonly System.Windows.Forms.Control _to = new System.Windows.Forms.Control();
+            public ThisThreadContext() { _to.CreateControl(); }
+            public override void Post(System.Threading.SendOrPostCallback d, object state) { _to.BeginInvoke(d, state); }
+            public override void Send(System.Threading.SendOrPostCallback d, object state) { _to.Invoke(d, state); }
+            public override System.Threading.SynchronizationContext CreateCopy() { return this; }
+            public void Dispose() { _to.Dispose(); }
+        }
+
         [Fact]
         public void ScreenOpensOnTheFirstSourceWithItsPoints()
         {
@@ -112,7 +125,8 @@ namespace EdgeApp.Tests
             var errors = new List<Exception>();
             System.Threading.ThreadExceptionEventHandler onError = (s, e) => errors.Add(e.Exception);
             var context = System.Threading.SynchronizationContext.Current;
-            System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+            var thisThread = new ThisThreadContext();   // the handler's awaits come back to this thread, as to the program's UI thread
+            System.Threading.SynchronizationContext.SetSynchronizationContext(thisThread);
             System.Windows.Forms.Application.ThreadException += onError;
             var answer = new System.Windows.Forms.Timer { Interval = 50 };   // each message box is answered Yes, as the user does
             answer.Tick += (s, e) =>
@@ -147,6 +161,7 @@ namespace EdgeApp.Tests
                 answer.Dispose();
                 System.Windows.Forms.Application.ThreadException -= onError;
                 System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+                thisThread.Dispose();
             }
             Assert.Equal("Press line", Query("SELECT low_system_name FROM system_info WHERE low_system_id=2").Rows[0][0]);
             Assert.Equal(2, Query("SELECT point_id FROM point_info WHERE low_system_id=2").Rows.Count);
