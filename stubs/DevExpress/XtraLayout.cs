@@ -1,7 +1,8 @@
 // Stand-in for DevExpress (not available here): the layout control. It hosts its controls where the designer
 // placed them, scales them with its own size (a layout whose content is taller than it scrolls instead of shrinking),
 // shows the items' and groups' captions as labels, and hides the control of an item (or group) whose Visibility is
-// Never (a neighbour in the same column takes its height).
+// Never (a neighbour in the same column takes its height). With its automatic tab order on (the default), Tab follows
+// the items across and then down.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -209,8 +210,20 @@ namespace DevExpress.XtraLayout
                 }
                 else if (label != null) label.Visible = item.Shown;
             }
+            if (OptionsFocus.EnableAutoTabOrder)
+            {
+                int index = 0;
+                foreach (var c in TabOrder(root)) if (c.Parent == this) c.TabIndex = index++;
+            }
             PerformLayout();
         }
+
+        /// <summary>The automatic tab order: a group's items across and then down (by their places in the group), a group inside
+        /// it as one block at its place. The items' controls had kept their own TabIndex (the designers' 0 for all on the source
+        /// wizard's first page), so Tab went from the ID field to the type box and reached the name field last.</summary>
+        static IEnumerable<Control> TabOrder(LayoutControlGroup g) =>
+            g.Items.OrderBy(i => i.Location.Y).ThenBy(i => i.Location.X).SelectMany(i =>
+                i is LayoutControlGroup sub ? TabOrder(sub) : i is LayoutControlItem li && li.Control != null ? new[] { li.Control } : Enumerable.Empty<Control>());
 
         // Where a group's inner area starts on this control, found from a hosted control inside it.
         Point? Origin(LayoutControlGroup g, Dictionary<LayoutControlGroup, Point> pos)
