@@ -91,6 +91,32 @@ namespace DevExpress.XtraEditors
                 return false;
             }
         }
+        // A result given to a shown modal dialog closes it once the code that gave it is done, as the dialog's message loop does on
+        // Windows, so closing is asked once (FormClosing) and a cancelled close clears the result: Mono closed it at once, and a button
+        // that gave the result and then called Close (or has a result and calls Close) asked the settings dialogs' discard question twice.
+        static readonly System.Reflection.FieldInfo dialogResult = typeof(Form).GetField("dialog_result", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+        public new DialogResult DialogResult
+        {
+            get { return base.DialogResult; }
+            set
+            {
+                if (!Modal || value == DialogResult.None || dialogResult == null) { base.DialogResult = value; return; }
+                dialogResult.SetValue(this, value);
+                EventHandler close = null;
+                close = (s, e) => { Application.Idle -= close; if (!IsDisposed && Visible && base.DialogResult != DialogResult.None) Close(); };
+                Application.Idle += close;
+            }
+        }
+        // Enter clicks the accept button where the focus is (a button clicks itself), and leaves the focus there, as on Windows: Mono
+        // moved it to the accept button first, so after the button's message (a name dialog's "enter a name") typing reached no field.
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            Control focus = ActiveControl;
+            while (focus is ContainerControl c && c.ActiveControl != null) focus = c.ActiveControl;
+            if (keyData != Keys.Enter || AcceptButton == null || focus is Button) return base.ProcessDialogKey(keyData);
+            AcceptButton.PerformClick();
+            return true;
+        }
         /// <summary>The topmost open form that can take the focus, other than the given one.</summary>
         internal static Form TopForm(Form except) { return Application.OpenForms.Cast<Form>().LastOrDefault(f => f != except && f.Visible && f.Enabled); }
         /// <summary>Gives the focus back to the control (its form where it can't take the focus) or, in a container, to its innermost active
@@ -283,6 +309,15 @@ namespace DevExpress.XtraEditors
         public ToolTipController ToolTipController { get; set; }
         public new Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
         public new Region Region { get { return base.Region; } set { base.Region = Shape.Usable(value); } }
+        // the button's result reaches its dialog as the dialog's own code gives it (XtraForm.DialogResult), before the click handlers run
+        protected override void OnClick(EventArgs e)
+        {
+            var result = DialogResult;
+            var form = result != DialogResult.None ? FindForm() as XtraForm : null;
+            if (form == null) { base.OnClick(e); return; }
+            DialogResult = DialogResult.None;
+            try { form.DialogResult = result; base.OnClick(e); } finally { DialogResult = result; }
+        }
         void ApplyImage()
         {
             base.Image = ImageOptions.Image;

@@ -148,6 +148,45 @@ namespace EdgeApp.Tests
         }
 
         [Fact]
+        public void CancellingThePageDialogAsksOnceAndNoKeepsItOpen()
+        {
+            var pages = new BindingList<ReportSetting.ReportPage>(Enumerable.Range(1, SystemSettings.Instance.ReportPageEachLimit).Select(n => new ReportSetting.ReportPage { Cycle_type = 1, PageNumber = n }).ToList());
+            int asked = 0, askedAfterNo = -1, ticks = 0;
+            bool openAfterNo = false;
+            using (var dialog = new ReportSettingPageDialog(pages, 0))
+            using (var boxes = new System.Windows.Forms.Timer { Interval = 50 })
+            using (var user = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                // the first question is answered No, the next Yes
+                boxes.Tick += (s, e) =>
+                {
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToArray())
+                    {
+                        box.DialogResult = ++asked == 1 ? DialogResult.No : DialogResult.Yes;
+                    }
+                };
+                // Cancel is pressed, and once more a second later
+                var cancel = Field<DevExpress.XtraEditors.SimpleButton>(dialog, "cancelButton");
+                user.Tick += (s, e) =>
+                {
+                    if (++ticks == 25)
+                    {
+                        (askedAfterNo, openAfterNo) = (asked, dialog.Visible);
+                    }
+                    if (ticks == 5 || ticks == 25)
+                    {
+                        dialog.BeginInvoke((Action)cancel.PerformClick);
+                    }
+                };
+                boxes.Start();
+                user.Start();
+                Assert.Equal(DialogResult.Cancel, dialog.ShowDialog());
+            }
+            Assert.Equal((1, true), (askedAfterNo, openAfterNo));
+            Assert.Equal(2, asked);
+        }
+
+        [Fact]
         public void ADailyReportHoldsTheHourlyValuesAndTheDaysTotals()
         {
             DataRow setting = SaveSetting(1, false);
