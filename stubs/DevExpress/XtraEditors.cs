@@ -91,21 +91,20 @@ namespace DevExpress.XtraEditors
                 return false;
             }
         }
-        // A result given to a shown modal dialog closes it once the code that gave it is done, as the dialog's message loop does on
-        // Windows, so closing is asked once (FormClosing) and a cancelled close clears the result: Mono closed it at once, and a button
-        // that gave the result and then called Close (or has a result and calls Close) asked the settings dialogs' discard question twice.
-        static readonly System.Reflection.FieldInfo dialogResult = typeof(Form).GetField("dialog_result", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-        public new DialogResult DialogResult
+        // Mono asks a modal dialog's closing question (FormClosing) as soon as the dialog is given a result, so code that gives the result
+        // and then calls Close (or a button with a result whose handler calls Close) asked it twice; on Windows the dialog is closed, and
+        // asked, once that code is done. A close refused here holds for the rest of that code: asked again before the program is idle, it
+        // is refused without asking.
+        bool closeRefused;
+        protected override void OnFormClosing(FormClosingEventArgs e)
         {
-            get { return base.DialogResult; }
-            set
-            {
-                if (!Modal || value == DialogResult.None || dialogResult == null) { base.DialogResult = value; return; }
-                dialogResult.SetValue(this, value);
-                EventHandler close = null;
-                close = (s, e) => { Application.Idle -= close; if (!IsDisposed && Visible && base.DialogResult != DialogResult.None) Close(); };
-                Application.Idle += close;
-            }
+            if (closeRefused) { e.Cancel = true; return; }
+            base.OnFormClosing(e);
+            if (!e.Cancel || !Modal) return;
+            closeRefused = true;
+            EventHandler idle = null;
+            idle = (s, a) => { Application.Idle -= idle; closeRefused = false; };
+            Application.Idle += idle;
         }
         // Enter clicks the accept button where the focus is (a button clicks itself), and leaves the focus there, as on Windows: Mono
         // moved it to the accept button first, so after the button's message (a name dialog's "enter a name") typing reached no field.
@@ -320,15 +319,6 @@ namespace DevExpress.XtraEditors
         public ToolTipController ToolTipController { get; set; }
         public new Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
         public new Region Region { get { return base.Region; } set { base.Region = Shape.Usable(value); } }
-        // the button's result reaches its dialog as the dialog's own code gives it (XtraForm.DialogResult), before the click handlers run
-        protected override void OnClick(EventArgs e)
-        {
-            var result = DialogResult;
-            var form = result != DialogResult.None ? FindForm() as XtraForm : null;
-            if (form == null) { base.OnClick(e); return; }
-            DialogResult = DialogResult.None;
-            try { form.DialogResult = result; base.OnClick(e); } finally { DialogResult = result; }
-        }
         void ApplyImage()
         {
             base.Image = ImageOptions.Image;
