@@ -131,11 +131,11 @@ namespace DevExpress.XtraEditors
             Control focus = from != null && !from.CanFocus ? from.FindForm() : from;
             while (focus is ContainerControl c && c.ActiveControl != null)
             {
-                focus = c.ActiveControl.CanFocus && c.Contains(c.ActiveControl) ? c.ActiveControl : FirstFocusable(c);
+                focus = Holds(c) ? c.ActiveControl : FirstFocusable(c);
                 if (focus == null) { focus = c.FindForm(); break; }
             }
             for (Control active = focus; active is ContainerControl c && c.ActiveControl != null; active = c.ActiveControl)
-                if (!c.ActiveControl.CanFocus || !c.Contains(c.ActiveControl))
+                if (!Holds(c))
                 {
                     Form form = focus.FindForm();
                     if (later && form != null && form.IsHandleCreated)
@@ -145,6 +145,8 @@ namespace DevExpress.XtraEditors
             if (!later && focus is ContainerControl empty && empty.ActiveControl == null) focus = FirstFocusable(empty) ?? focus;
             focus?.Focus();
         }
+        /// <summary>The container's active control can take the focus and is still in it.</summary>
+        static bool Holds(ContainerControl c) { return c.ActiveControl.CanFocus && c.Contains(c.ActiveControl); }
         static Control Focused(Control c) { return c.Focused ? c : c.Controls.Cast<Control>().Select(Focused).FirstOrDefault(f => f != null); }
         static Control FirstFocusable(Control c)
         {
