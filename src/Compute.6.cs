@@ -223,7 +223,7 @@ namespace EdgeApp
                 foreach (KeyValuePair<string, double?> item in ids)
                 {
                     string s1 = '[' + item.Key + ']';
-                    string s2 = item.Value.ToString();
+                    string s2 = item.Value?.ToString(System.Globalization.CultureInfo.InvariantCulture);
                     // The replacement is plain text and follows dictionary order. An id whose
                     // bracketed form appears inside another id's token could be substituted too
                     // early.

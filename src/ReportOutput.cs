@@ -1779,7 +1779,7 @@ namespace EdgeApp
                         // the whole result for that row becomes null instead of being computed
                         // with a gap.
                         string parsedStr = resultRow.Table.Columns.Contains(refStr)
-                                            ? resultRow.Field<double?>(refStr)?.ToString()
+                                            ? resultRow.Field<double?>(refStr)?.ToString(System.Globalization.CultureInfo.InvariantCulture)
                                             : "(0.0)";
                         if (parsedStr == null)
                         {

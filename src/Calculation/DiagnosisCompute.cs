@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 using EdgeApp.Common;
@@ -58,9 +59,9 @@ namespace EdgeApp.Calculation
             foreach (var keyValuePair in signalValueList)
             {
                 var needReplacedFlag = string.Concat('[', keyValuePair.Key, ']');
-                // The nullable double is written with the current culture, so a culture using a
-                // comma decimal separator would change the expression text.
-                var toReplaceValue = keyValuePair.Value.ToString();
+                // The value is written with the invariant culture, so the expression text always
+                // uses a dot as the decimal separator.
+                var toReplaceValue = keyValuePair.Value.Value.ToString(CultureInfo.InvariantCulture);
                 _expressions = _expressions.Replace(needReplacedFlag, toReplaceValue);
             }
 
