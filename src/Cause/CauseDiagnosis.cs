@@ -342,7 +342,7 @@ public class CauseDiagnosis
                                         // Quantitative money is computed over the rows whose value
                                         // lies in [minRange, maxRange). A value that is missing or
                                         // cannot be parsed counts as 0 there.
-                                        var money = MakeImprovementMoneyQuanlity(filterMapData[key], key, maxRange, minRange, compareValue, System.Int32.Parse(diagnosisData.LineId), diagnosisData.EvId, DateTime.Parse(diagnosisData.StartDate), DateTime.Parse(diagnosisData.EndDate));
+                                        var money = MakeImprovementMoneyQuanlity(filterMapData[key], key, maxRange, minRange, compareValue, System.Int32.Parse(diagnosisData.LineId), diagnosisData.EvId, ParseDateOr(diagnosisData.StartDate, DateTime.MinValue), ParseDateOr(diagnosisData.EndDate, DateTime.MaxValue));
                                         resultList.Add(new CauseDiagnosisResultModel
                                         { EnergyLoseCondition = key, 
                                             EnergyLoseConditionId = TEMP, 
@@ -414,7 +414,7 @@ public class CauseDiagnosis
                                     {
                                         // Qualitative money uses only the rows of this group as
                                         // the current rows.
-                                        var money = MakeImprovementMoney(filterMapData[key], item.ToList(), key, compareValue, System.Int32.Parse(diagnosisData.LineId), diagnosisData.EvId, DateTime.Parse(diagnosisData.StartDate), DateTime.Parse(diagnosisData.EndDate));
+                                        var money = MakeImprovementMoney(filterMapData[key], item.ToList(), key, compareValue, System.Int32.Parse(diagnosisData.LineId), diagnosisData.EvId, ParseDateOr(diagnosisData.StartDate, DateTime.MinValue), ParseDateOr(diagnosisData.EndDate, DateTime.MaxValue));
                                         resultList.Add(new CauseDiagnosisResultModel { EnergyLoseCondition = key, EnergyLoseConditionId = item.Key, ImproveEffectMoney = money.ToString(), DataParamter = conditionNum,EnergyLoseCategoryOrder = (int)key, EvValue = EV });
                                     }
                                 }
@@ -1918,6 +1918,13 @@ public class CauseDiagnosis
         var result = string.Empty;
         result = dayStart.ToString().PadLeft(2, '0') + ":00";
         return result;
+    }
+    /// <summary>
+    /// Parses a date, or returns the fallback when the text is empty or not a date.
+    /// </summary>
+    private static DateTime ParseDateOr(string value, DateTime fallback)
+    {
+        return DateTime.TryParse(value, out DateTime parsed) ? parsed : fallback;
     }
     /// <summary>
     /// 評価値
