@@ -30,7 +30,7 @@ namespace EdgeApp.Cause
             // copy of the view row by row.
             if (blankFlag)
             {
-                var sortArray = sort.Split(',').ToList();
+                var sortArray = sort.Split(',').Select(SortColumn).ToList();
                 // Each sort column pairs with one key value by position, so a count mismatch gives
                 // an empty list.
                 if (sortArray.Count != key.Count())
@@ -43,20 +43,40 @@ namespace EdgeApp.Cause
                     var rtn = new List<DataRow>();
                     foreach (DataRow dr in dv.ToTable().Rows)
                     {
-                        // A row is added once for every column that matches its key, so a row can
-                        // appear more than once.
+                        // A row is added once, only when every column matches its key.
+                        var match = true;
                         for (int i = 0; i < sortArray.Count; i++)
                         {
-                            if (dr[sortArray[i]].ToString() == key[i].ToString())
+                            if (dr[sortArray[i]].ToString() != key[i].ToString())
                             {
-                                rtn.Add(dr);
+                                match = false;
+                                break;
                             }
+                        }
+                        if (match)
+                        {
+                            rtn.Add(dr);
                         }
                     }
                     return rtn;
                 }
             }
             return dv.FindRows(key).Select(x => x.Row).ToList();
+        }
+
+        private static string SortColumn(string part)
+        {
+            var name = part.Trim();
+            var upper = name.ToUpperInvariant();
+            if (upper.EndsWith(" DESC"))
+            {
+                name = name.Substring(0, name.Length - 5).TrimEnd();
+            }
+            else if (upper.EndsWith(" ASC"))
+            {
+                name = name.Substring(0, name.Length - 4).TrimEnd();
+            }
+            return name;
         }
     }
 
