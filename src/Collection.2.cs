@@ -349,7 +349,7 @@ namespace EdgeApp
                                     updateParameters[updateParameters.Length - 2] = _lowSystemID;
                                     updateParameters[updateParameters.Length - 1] = collectionFileDate.ToString(TIME_FORMAT_YYYYMMDDHHMM);
 
-                                    if (SQLiteDBAccess.Instance.ExecuteNonQuery(" UPDATE collection_data" +
+                                    if (fileType == FileType.DEMAND_LOG_DATA && SQLiteDBAccess.Instance.ExecuteNonQuery(" UPDATE collection_data" +
                                                                                 " SET    " +
                                                                                 "value_1001 = ?,value_1032 = ?,value_1033 = ?,value_1034 = ?,value_1035 = ?,value_1036 = ?,value_1037 = ?,value_1038 = ?,value_1039 = ?,value_1040 = ?," +
                                                                                 "value_1041 = ?,value_1183 = ?,value_1186 = ?,value_1235 = ?,value_1236 = ?,value_1237 = ?,value_1238 = ?,value_1241 = ?,value_1242 = ?,value_1243 = ?," +
