@@ -134,7 +134,7 @@ namespace EdgeApp
                         // A row marked with SECOND_TIME belongs to the following day. currentDate
                         // is moved forward permanently, so every later row is also dated on that
                         // new day.
-                        currentDate = currentDate.AddDays(1);
+                        currentDate = _collectionStartDateTime.Last().Date.AddDays(1);
                     }
                     else
                     {

@@ -372,12 +372,12 @@ namespace EdgeApp
                     if (demandRow.Field<string>(0).Contains(SECOND_TIME))
                     {
                         // A marked row is a repeated time belonging to the next day. dateTimeHour
-                        // is not reset between rows, so each marked row moves all following rows
-                        // one more day forward.
+                        // is not reset between rows, so the first marked row moves all following
+                        // rows one day forward, and later marked rows keep that same day.
                         addOneDay = true;
                         column0 = demandRow.Field<string>(0).Replace(SECOND_TIME, "");
                         //重複するので日付を+1日に設定
-                        dateTimeHour = dateTimeHour.AddDays(1);
+                        dateTimeHour = _aiCollectionStartDateTime.Last().Date.AddDays(1);
                     }
                     else
                     {
