@@ -56,7 +56,7 @@ namespace EdgeApp
 										{
 											// The (1.0) factor makes DataTable.Compute evaluate in
 											// floating point.
-											var s = $"(1.0)*{value}-{before}";
+											var s = System.FormattableString.Invariant($"(1.0)*{value}-{before}");
 											result = double.Parse(dt.Compute(s, "").ToString());
 										}
 										else
@@ -67,7 +67,7 @@ namespace EdgeApp
 											// give 9999+1+3-9995 = 8.
 											var beforeLength = System.Math.Truncate(System.Math.Abs(before)).ToString().Length;
 											var number = System.Convert.ToDouble("9".PadRight(beforeLength, '9'));
-											var s = $"(1.0)*{number}+1+{value}-{before}";
+											var s = System.FormattableString.Invariant($"(1.0)*{number}+1+{value}-{before}");
 											result = double.Parse(dt.Compute(s, "").ToString());
 										}
 
