@@ -498,14 +498,14 @@ namespace EdgeApp
 
                 // Rows outside the window from workStartDate to createEndDate are left out. The
                 // rest are sorted by original timestamp and grouped by rounded minute. Groups are
-                // imported in order of their latest original timestamp, and every row of a group
-                // is imported.
+                // imported in order of their latest original timestamp, and only the latest row of
+                // each group is imported.
                 foreach (var rows in indicatedDataAI.AsEnumerable().Where(row => MainModel.Instance.AICollectDataDateTimeCanBeLeaved(DateTime.Parse(row.Field<String>("beforedatetime")), workStartDate, createEndDate))
                                                             .OrderBy(row => row.Field<String>("beforedatetime"))
                                                             .GroupBy(row => row.Field<String>("datetime"))
                                                             .Select(grp => new { Records = grp, MaxTime = grp.Last().Field<String>("beforedatetime") })
                                                             .OrderBy(x => x.MaxTime)
-                                                            .Select(x => new { x.MaxTime, MaxRecord = x.Records.AsEnumerable() }))
+                                                            .Select(x => new { x.MaxTime, MaxRecord = new[] { x.Records.Last() } }))
                 {
 
                     foreach (DataRow dr in rows.MaxRecord)
