@@ -1112,6 +1112,7 @@ namespace EdgeApp
                 .Where(x => Path.GetFileName(x).Length == searchPattern.Length             // 探索パターン
                             && pattern.IsMatch(Path.GetFileName(x))          // 正規表現パターン
                             && !Path.GetFileName(x).StartsWith(exclusionFilename)) // 検索除外ファイル
+                .OrderBy(x => Path.GetFileName(x), StringComparer.Ordinal)
                 .ToArray();
 
             // ファイルが確認できなかった場合
@@ -1140,7 +1141,7 @@ namespace EdgeApp
             }
 
             // Both FFFFFFFF.csv and 00000001.csv present means the numbering has wrapped, so the
-            // highest name is not the newest; instead the files are walked in enumeration order
+            // highest name is not the newest; instead the files are walked in name order
             // and a match is taken only while each name equals the running counter 00000001,
             // 00000002, ..., keeping the last match.
             if (isFullFiles && isFinalFile)
@@ -1151,7 +1152,7 @@ namespace EdgeApp
                 // ファイル名の16進8桁
                 var lastFileNumber = 1;
                 // The counter advances once per file whether or not it matched, so the result
-                // depends on Directory.GetFiles order; a file counts only if it sits at the
+                // depends on the name order above; a file counts only if it sits at the
                 // position its number names, e.g. the third file counts only if it is named
                 // prefix_00000003.csv.
                 foreach (var matchedFile in matchedFiles)
@@ -1191,8 +1192,8 @@ namespace EdgeApp
                 }
             }
 
-            // matchedFiles is non-empty here, but in the wrapped branch newTargetFile stays null
-            // when no file lines up with its counter position.
+            // matchedFiles is non-empty here, and in the wrapped branch the first file in name
+            // order is 00000001, which lines up with its counter position.
             return newTargetFile.FullName;
         }
 
@@ -1285,6 +1286,13 @@ namespace EdgeApp
             }
             // 不正な列位置を指定されて取り込んでしまった場合(データ型変換で例外が発生してしまうため)
             catch (IndexOutOfRangeException e)
+            {
+                ActionLogManagement.Instance.AddLog(DateTime.Now, Constant.LOG_ERROR_FILE_READ, originalFilePath, e.Message);
+
+                _collectionErrorType = CollectionErrorType.FILE_READ;
+                return false;
+            }
+            catch (MalformedLineException e)
             {
                 ActionLogManagement.Instance.AddLog(DateTime.Now, Constant.LOG_ERROR_FILE_READ, originalFilePath, e.Message);
 

@@ -265,7 +265,7 @@ AND    execution_type = ?",
                                     // ファイル名正規表現にマッチ
                                     filenameRegex.IsMatch(Path.GetFileName(x)) &&
                                     // 除外ファイル名以外
-                                    !Path.GetFileName(x).StartsWith(exclusionFilename)).ToArray();
+                                    !Path.GetFileName(x).StartsWith(exclusionFilename)).OrderBy(x => Path.GetFileName(x), StringComparer.Ordinal).ToArray();
 
                                 // If no numbered file is present, that counts as a failure, not as
                                 // nothing to collect.
