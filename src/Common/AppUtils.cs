@@ -1109,15 +1109,20 @@ namespace EdgeApp.Common
                         // decide the new state.
                         if (dataExistCheckFieldName == null || gridView.GetRowCellValue(i, gridView.Columns[dataExistCheckFieldName]) != null)
                         {
+                            bool? cellState = gridView.GetRowCellValue(i, changeCol) as bool?;
+                            if (cellState == null)
+                            {
+                                continue;
+                            }
+
                             //実行フラグのセットを作る
                             flgParameterRow.Add(i);
 
                             //最初の値を取って置く
                             if (!targetChangeState)
                             {
-                                // The unboxing cast requires a bool in the cell. A null value here
-                                // throws.
-                                targetChangeState = !(bool)gridView.GetRowCellValue(i, changeCol);
+                                // Rows whose checkbox value is null were skipped above.
+                                targetChangeState = !cellState.Value;
                             }
                         }
                     }
