@@ -324,9 +324,9 @@ namespace EdgeApp
                         // so the first term sets a floating-point type for the computation.
                         expression.Append("0.0 + ");
                     }
-                    // Each value is appended using the current culture's number format. If that
-                    // culture writes a decimal comma, the expression may not parse.
-                    expression.Append(row.Field<double?>(pointIndex));
+                    // Each value is appended using the invariant culture's number format, so the
+                    // expression always uses a decimal point.
+                    expression.Append(row.Field<double?>(pointIndex).Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 }
             }
 
