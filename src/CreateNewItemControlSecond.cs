@@ -281,7 +281,7 @@ namespace EdgeApp
             {
                 // Only the comparison-date entry switches the X axis to TIME. Any other selection
                 // is treated as ITEM.
-                if (axisXLookUpEdit.EditValue.Equals(Constant.GRAPH_CREATE_ITEM_COMPARISON_DATE))
+                if (object.Equals(axisXLookUpEdit.EditValue, Constant.GRAPH_CREATE_ITEM_COMPARISON_DATE))
                 {
                     // 時系列：時刻選択時
                     _viewModel.ChangeAxisX(PanelData.Axis.TIME);
@@ -296,13 +296,13 @@ namespace EdgeApp
             {
                 // COMP_POINT is tested before COMP_DATE. A value that matches neither falls
                 // through to ITEM.
-                if (axisYLookUpEdit.EditValue.Equals(Constant.GRAPH_CREATE_ITEM_COMPARISON_POINT))
+                if (object.Equals(axisYLookUpEdit.EditValue, Constant.GRAPH_CREATE_ITEM_COMPARISON_POINT))
                 {
                     // 項目：比較点
                     _viewModel.ChangeAxisY(PanelData.Axis.COMP_POINT);
                     return;
                 }
-                if (axisYLookUpEdit.EditValue.Equals(Constant.GRAPH_CREATE_ITEM_COMPARISON_DATE))
+                if (object.Equals(axisYLookUpEdit.EditValue, Constant.GRAPH_CREATE_ITEM_COMPARISON_DATE))
                 {
                     // 項目：比較日
                     _viewModel.ChangeAxisY(PanelData.Axis.COMP_DATE);
