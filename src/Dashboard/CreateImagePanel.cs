@@ -104,7 +104,8 @@ namespace EdgeApp.Dashboard
                         }
                         else
                         {
-                            previewPictureEdit.Image = image;
+                            previewPictureEdit.Image = new Bitmap(image);
+                            image.Dispose();
                         }
                     }
                 }
