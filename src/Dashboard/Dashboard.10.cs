@@ -252,6 +252,11 @@ namespace EdgeApp.Dashboard
                     }
                     else
                     {
+                        //ダイアグロールバック
+                        SQLiteDBAccess.DiagnosisSettingInstance.RollBack();
+                        //基板ロールバック
+                        SQLiteDBAccess.SettingInstance.RollBack();
+
                         DashboardCommon.RollbackFolder(dashboard_id, backupDbPath);
 
                         _orverwriteTask = null;
