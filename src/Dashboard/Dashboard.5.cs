@@ -175,15 +175,18 @@ namespace EdgeApp.Dashboard
                             Bitmap newBit = new Bitmap(fs);
                             // Images wider than 1920 or taller than 1080 are compressed, and the
                             // source bitmap is disposed once the compressed copy exists. Smaller
-                            // bitmaps are handed over as they are and stay in use as the
-                            // background.
+                            // bitmaps are copied, so the background does not depend on the file
+                            // stream, and the source bitmap is disposed.
                             if (newBit.Width > 1920 || newBit.Height > 1080)
                             {
                                 _viewModel.ChangeBackImage(AppUtils.CompressionImage(newBit));
                                 newBit.Dispose();
                             }
                             else
-                                _viewModel.ChangeBackImage(newBit);
+                            {
+                                _viewModel.ChangeBackImage(new Bitmap(newBit));
+                                newBit.Dispose();
+                            }
                             Control[] databordPanel = AppUtils.GetAllControls(_dashboardTab.SelectedTabPage, "dashboardPanel");
                             databordPanel[0].BackgroundImage = _viewModel.CurrentTab.BackImage;
                         }
