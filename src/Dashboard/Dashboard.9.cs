@@ -287,7 +287,7 @@ namespace EdgeApp.Dashboard
                 (t, d) =>
                 {
                     //10個未満で追加ボタン有効
-                    if (_dashboardTab.TabPages.Count < MAX_RETENTION_PERIOD)
+                    if (_dashboardTab.TabPages.Count <= MAX_RETENTION_PERIOD)
                     {
                         _dashboardTab.CustomHeaderButtons[0].Enabled = true;
                     }
