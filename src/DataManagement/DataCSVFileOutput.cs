@@ -162,15 +162,15 @@ namespace EdgeApp.DataManagement
 
             //秒未満合成変換
             return SystemSettings.Instance.DataFileCsvDateFormat.
-                Replace(".sssssssss", dataDate.Millisecond.ToString("000") + "000000").
-                Replace(".ssssssss", dataDate.Millisecond.ToString("000") + "00000").
-                Replace(".sssssss", dataDate.Millisecond.ToString("000") + "0000").
-                Replace(".ssssss", dataDate.Millisecond.ToString("000") + "000").
-                Replace(".sssss", dataDate.Millisecond.ToString("000") + "00").
-                Replace(".ssss", dataDate.Millisecond.ToString("000") + "0").
-                Replace(".sss", dataDate.Millisecond.ToString("000")).
-                Replace(".ss", (dataDate.Millisecond / 10).ToString("00")).
-                Replace(".s", (dataDate.Millisecond / 100).ToString("0")).
+                Replace(".sssssssss", "." + dataDate.Millisecond.ToString("000") + "000000").
+                Replace(".ssssssss", "." + dataDate.Millisecond.ToString("000") + "00000").
+                Replace(".sssssss", "." + dataDate.Millisecond.ToString("000") + "0000").
+                Replace(".ssssss", "." + dataDate.Millisecond.ToString("000") + "000").
+                Replace(".sssss", "." + dataDate.Millisecond.ToString("000") + "00").
+                Replace(".ssss", "." + dataDate.Millisecond.ToString("000") + "0").
+                Replace(".sss", "." + dataDate.Millisecond.ToString("000")).
+                Replace(".ss", "." + (dataDate.Millisecond / 10).ToString("00")).
+                Replace(".s", "." + (dataDate.Millisecond / 100).ToString("0")).
                  //日レベル合成変換
                 Replace("YYYY", dataDate.Year.ToString("0000")).
                 Replace("YY", (dataDate.Year % 100).ToString("00")).
