@@ -218,8 +218,8 @@ namespace EdgeApp.DataManagement
                     }
                 }
 
-                DateTime firstRowDate = readTable.Rows[0].Field<DateTime>("date_time");
-                DateTime lastRowDate = readTable.Rows[readTable.Rows.Count - 1].Field<DateTime>("date_time");
+                DateTime firstRowDate = rows[0].Field<DateTime>("date_time");
+                DateTime lastRowDate = rows[rows.Count - 1].Field<DateTime>("date_time");
                 var fitedTimeSpan = new TimeSpan(lastRowDate.Ticks - firstRowDate.Ticks);
                 // A span of exactly 44640 minutes is already rejected, so the data must cover less
                 // than 31 days.
