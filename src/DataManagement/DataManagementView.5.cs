@@ -271,10 +271,10 @@ namespace EdgeApp.DataManagement
             HideWaitPanel();
             if (result == 0)
             {
-                // CopyToDataTable throws on an empty sequence. That happens when start is after
-                // end, because ComplementTimeRows then returns no rows.
+                // ComplementTimeRows returns no rows when start is after end, and CopyToDataTable
+                // throws on an empty sequence, so an empty table of the same columns is shown then.
                 var completedDataRows = ComplementTimeRows(_collectDataModel.DataSource, extractionIntervalComboBox.SelectedIndex, startDate, endDate);
-                UpdateGridViewToEdit(completedDataRows.CopyToDataTable(), _selectedPointList);
+                UpdateGridViewToEdit(completedDataRows.Count > 0 ? completedDataRows.CopyToDataTable() : _collectDataModel.DataSource.Clone(), _selectedPointList);
             }
             else if (result == 1)
             {
