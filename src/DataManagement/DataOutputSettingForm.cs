@@ -624,7 +624,7 @@ namespace EdgeApp.DataManagement
             // Swallows clicks on the check column for unnamed rows, so the checkbox on an empty
             // slot cannot be toggled. This reads ghi.Column, which is only set when the click
             // lands on a cell.
-            if(string.IsNullOrEmpty(clickedModel.Name) && (ghi.Column.FieldName == CHECKBOX_COLUMN_NAME))
+            if(string.IsNullOrEmpty(clickedModel.Name) && ghi.Column != null && (ghi.Column.FieldName == CHECKBOX_COLUMN_NAME))
             {
                 ((DevExpress.Utils.DXMouseEventArgs)e).Handled = true;
             }
@@ -693,7 +693,7 @@ namespace EdgeApp.DataManagement
             // _settingList.
             if (OpenMode == Mode.List)
             {
-                DataSettingModel model = (DataSettingModel)gridView.GetRow(e.ListSourceRow);
+                DataSettingModel model = _settingList[e.ListSourceRow];
                 if (model != null)
                 {
                     e.Visible = false;
