@@ -580,7 +580,7 @@ namespace EdgeApp.Diagnosis
 
                 var rows2 = dt2.Select("date_time='" + compareDate2.ToString(this.dataFormatList[1]) + "'");
 
-                if (rows2.Length > 0 && !(rows2[0][columnName] is DBNull))
+                if (maxDate.Subtract(this.fromDateAfter).Days >= i && rows2.Length > 0 && !(rows2[0][columnName] is DBNull))
                 {
                     sum2 = sum2 + Convert.ToDecimal(rows2[0][columnName]);
                     newrow2["value"] = Convert.ToDecimal(rows2[0][columnName]);

@@ -386,7 +386,7 @@ namespace EdgeApp.Diagnosis
 
 
                         row2["date_time"] = timeSum;
-                        dataFindRows = dtAfter.Select(dtAfter.Columns[1].ColumnName + "='" + toDateBefore2.ToString(dataFormatList[1]) + "'");
+                        dataFindRows = maxDate.Subtract(fromDateAfter).Days >= iDay ? dtAfter.Select(dtAfter.Columns[1].ColumnName + "='" + toDateBefore2.ToString(dataFormatList[1]) + "'") : new DataRow[0];
                         if (dataFindRows.Length > 0 && !(dataFindRows[0]["wait_minutes"] is DBNull) && !(dataFindRows[0]["work_minutes"] is DBNull))
                         {
                             toSangyouOfWaitSum += Convert.ToDecimal(dataFindRows[0]["wait_minutes"]);
@@ -520,7 +520,7 @@ namespace EdgeApp.Diagnosis
 
 
                         row2["date_time"] = timeSum;
-                        dataFindRows = dtAfter.Select(dtAfter.Columns[1].ColumnName + "='" + toDateBefore2.ToString(dataFormatList[1]) + "'");
+                        dataFindRows = maxDate.Subtract(fromDateAfter).Days >= iDay ? dtAfter.Select(dtAfter.Columns[1].ColumnName + "='" + toDateBefore2.ToString(dataFormatList[1]) + "'") : new DataRow[0];
                         if (dataFindRows.Length > 0 && !(dataFindRows[0]["specific_power"] is DBNull) && !(dataFindRows[0]["prdct_num"] is DBNull))
                         {
                             toSpecificOfHank += Convert.ToDecimal(dataFindRows[0]["specific_power"]);
