@@ -456,12 +456,12 @@ namespace EdgeApp.Diagnosis
 						{
 							// The maximum starts from the first reading, not from zero, so a day
 							// whose readings are all negative still gets its true maximum.
-							graphMaxValue1 = Convert.ToDecimal(datarows1[0]["evaluationValue"]);
+							graphMaxValue1 = Convert.ToDecimal(datarows1.Select(r => r["evaluationValue"]).FirstOrDefault(v => v != DBNull.Value) ?? 0m);
 						}
 						foreach (System.Data.DataRow itemRow in datarows1)
 						{
 							graphSumValue1 += itemRow["evaluationValue"] == DBNull.Value ? 0 : Convert.ToDecimal(itemRow["evaluationValue"]);
-							if (graphMaxValue1 < Convert.ToDecimal(itemRow["evaluationValue"]))
+							if (itemRow["evaluationValue"] != DBNull.Value && graphMaxValue1 < Convert.ToDecimal(itemRow["evaluationValue"]))
 							{
 								graphMaxValue1 = Convert.ToDecimal(itemRow["evaluationValue"]);
 							}
@@ -484,12 +484,12 @@ namespace EdgeApp.Diagnosis
 						System.Data.DataRow[] datarows2 = diagnosisData.Select(string.Format("dataType = '2' and dailyDate > '{0}' and dailyDate <= '{1}'", startDateString, endDateString));
 						if (datarows2.Length > 0)
 						{
-							graphMaxValue2 = Convert.ToDecimal(datarows2[0]["evaluationValue"]);
+							graphMaxValue2 = Convert.ToDecimal(datarows2.Select(r => r["evaluationValue"]).FirstOrDefault(v => v != DBNull.Value) ?? 0m);
 						}
 						foreach (System.Data.DataRow itemRow in datarows2)
 						{
 							graphSumValue2 += itemRow["evaluationValue"] == DBNull.Value ? 0 : Convert.ToDecimal(itemRow["evaluationValue"]);
-							if (graphMaxValue2 < Convert.ToDecimal(itemRow["evaluationValue"]))
+							if (itemRow["evaluationValue"] != DBNull.Value && graphMaxValue2 < Convert.ToDecimal(itemRow["evaluationValue"]))
 							{
 								graphMaxValue2 = Convert.ToDecimal(itemRow["evaluationValue"]);
 							}
@@ -511,12 +511,12 @@ namespace EdgeApp.Diagnosis
 							System.Data.DataRow[] datarows3 = diagnosisData.Select(string.Format("dataType = '3' and dailyDate > '{0}' and dailyDate <= '{1}'", startDateString, endDateString));
 							if (datarows3.Length > 0)
 							{
-								graphMaxValue3 = Convert.ToDecimal(datarows3[0]["evaluationValue"]);
+								graphMaxValue3 = Convert.ToDecimal(datarows3.Select(r => r["evaluationValue"]).FirstOrDefault(v => v != DBNull.Value) ?? 0m);
 							}
 							foreach (System.Data.DataRow itemRow in datarows3)
 							{
 								graphSumValue3 += itemRow["evaluationValue"] == DBNull.Value ? 0 : Convert.ToDecimal(itemRow["evaluationValue"]);
-								if (graphMaxValue3 < Convert.ToDecimal(itemRow["evaluationValue"]))
+								if (itemRow["evaluationValue"] != DBNull.Value && graphMaxValue3 < Convert.ToDecimal(itemRow["evaluationValue"]))
 								{
 									graphMaxValue3 = Convert.ToDecimal(itemRow["evaluationValue"]);
 								}
@@ -535,12 +535,12 @@ namespace EdgeApp.Diagnosis
 							System.Data.DataRow[] datarows4 = diagnosisData.Select(string.Format("dataType = '4' and dailyDate > '{0}' and dailyDate <= '{1}'", startDateString, endDateString));
 							if (datarows4.Length > 0)
 							{
-								graphMaxValue4 = Convert.ToDecimal(datarows4[0]["evaluationValue"]);
+								graphMaxValue4 = Convert.ToDecimal(datarows4.Select(r => r["evaluationValue"]).FirstOrDefault(v => v != DBNull.Value) ?? 0m);
 							}
 							foreach (System.Data.DataRow itemRow in datarows4)
 							{
 								graphSumValue4 += itemRow["evaluationValue"] == DBNull.Value ? 0 : Convert.ToDecimal(itemRow["evaluationValue"]);
-								if (graphMaxValue4 < Convert.ToDecimal(itemRow["evaluationValue"]))
+								if (itemRow["evaluationValue"] != DBNull.Value && graphMaxValue4 < Convert.ToDecimal(itemRow["evaluationValue"]))
 								{
 									graphMaxValue4 = Convert.ToDecimal(itemRow["evaluationValue"]);
 								}
