@@ -23,7 +23,7 @@ namespace EdgeApp.Diagnosis
             {
                 if (this.worstRankingDataGridView.FocusedRowHandle >= 0)
                 {
-                    int rowIndex = this.worstRankingDataGridView.FocusedRowHandle;
+                    int rowIndex = this.worstRankingDataGridView.GetDataSourceRowIndex(this.worstRankingDataGridView.FocusedRowHandle);
                     // A focused row whose line_id is empty has no line to diagnose, so the method
                     // returns here and leaves the labels and layout untouched.
                     if ((this.worstRainkDataTable.Rows[rowIndex]["line_id"]).ToString() == "")
