@@ -81,7 +81,7 @@ namespace EdgeApp.Diagnosis
                         automaticThresholdCheckEdit.Checked = true;
 
                         // 自動閾値選択コンボボックスに取得値を設定
-                        automaticThresholdComboBox.SelectedIndex = Convert.ToInt16(lastThresholdDT.Rows[0]["deteriorationId"]);
+                        automaticThresholdComboBox.SelectedIndex = lastThresholdDT.Rows[0]["deteriorationId"] != DBNull.Value ? Convert.ToInt16(lastThresholdDT.Rows[0]["deteriorationId"]) : 1;
 
                         // 手動閾値入力テキスト活性化しない
                         manualThresholdTextEdit.Enabled = false;
