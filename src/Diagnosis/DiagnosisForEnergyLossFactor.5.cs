@@ -133,8 +133,12 @@ namespace EdgeApp.Diagnosis
                     this.energylossLabel.Appearance.TextOptions.HotkeyPrefix = HKeyPrefix.None;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AppUtils.HideWaitPanel(this);
+                this.layoutControlGroup1.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
+                this.layoutControlGroup2.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
+                EdgeApp.Common.AppUtils.ShowErrorMessage(ex.Message);
             }
             finally
             {
