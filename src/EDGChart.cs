@@ -2001,7 +2001,7 @@ namespace EdgeApp
                     // and the next drawn row overwrites that slot. For example, the third drawn
                     // box sits at X = 20000 and takes label index 2.
                     long labelIdx = X / BOX_WHISLER_ITEM_X_STEP;
-                    _boxWhiskerAxisXLabels[labelIdx] = (string)row["Name"];
+                    _boxWhiskerAxisXLabels[labelIdx] = row["Name"] as string;
                     //計測データが入っている行に対して箱ひげ図の生成処理を行う
                     if (row["Name"] != System.DBNull.Value && row["median"] != System.DBNull.Value && row["Quartile1"] != System.DBNull.Value &&
                         row["Quartile3"] != System.DBNull.Value && row["min"] != System.DBNull.Value && row["max"] != System.DBNull.Value &&
