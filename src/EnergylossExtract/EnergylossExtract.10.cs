@@ -136,10 +136,10 @@ namespace EdgeApp.EnergylossExtract
                             {
                                 double dblWorkPower = DiagnosisUtils.CheckOverFlow(DiagnosisUtils.SumValue(dtLine, 4) ?? 0);
                                 double dblWaitPower = DiagnosisUtils.CheckOverFlow(DiagnosisUtils.SumValue(dtLine, 3) ?? 0);
-                                // Field<long> throws when SUM returns NULL, which happens if every
-                                // matching wait_minutes or work_minutes value is NULL.
-                                long lngWorkMinutes = dt.Rows[0].Field<long>("work_minutes");
-                                long lngWaitMinutes = dt.Rows[0].Field<long>("wait_minutes");
+                                // A NULL SUM, which happens if every matching wait_minutes or
+                                // work_minutes value is NULL, is read as zero.
+                                long lngWorkMinutes = dt.Rows[0].Field<long?>("work_minutes") ?? 0;
+                                long lngWaitMinutes = dt.Rows[0].Field<long?>("wait_minutes") ?? 0;
 
                                 // With a PId, standby power is the wait power per wait minute.
                                 // Without one, work and wait energy are pooled: for example, (300
@@ -270,7 +270,9 @@ namespace EdgeApp.EnergylossExtract
                                                 SET   wait_power = ?						
                                                      ,util_on_power = ?						
                                                      WHERE  line_id = ? AND date_time = ? ",
-                                 CalWaitPower, CalUtilOnPower, lineInfo.Id, targetDate);
+                                 IsWaitPower ? (object)CalWaitPower : dtResult.Rows[0]["wait_power"],
+                                 IsUtilOnPower || !lineInfo.UtilId.HasValue ? (object)CalUtilOnPower : dtResult.Rows[0]["util_on_power"],
+                                 lineInfo.Id, targetDate);
 
                             // ExecuteNonQuery returns -1 on failure, and that aborts the whole
                             // run.

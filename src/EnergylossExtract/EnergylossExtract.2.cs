@@ -139,7 +139,7 @@ namespace EdgeApp.EnergylossExtract
                                                                     WHERE date_time IN ({0}) AND line_id = ? {1}",
                                                                     string.Join(",", targetYmdList), whereStrTmp);
                             var dtLineData = SQLiteDBAccess.DiagnosisInstance.ExecuteQuery(lineDayQuerySql, new Object[] { lineInfo.Id });
-                            long workMinutes = dtLineDayData.Rows[0].Field<Int64>("work_minutes");
+                            long workMinutes = dtLineDayData.Rows[0].Field<Int64?>("work_minutes") ?? 0;
                             if (workMinutes != 0)
                             {
                                 //閾値自動設定が指定されている場合
