@@ -410,8 +410,8 @@ namespace EdgeApp.EnergylossExtract
                         // 標準偏差
                         Nullable<double> sd = null;
                         // sum collects the squared deviations from the mean, for example values 2,
-                        // 4 and 6 give a mean of 4 and a sum of 8. sum is not turned into sd here,
-                        // so sd stays null and every stddev column is written as NULL.
+                        // 4 and 6 give a mean of 4 and a sum of 8. sd is the square root of sum
+                        // divided by the value count, and stays null when there are no values.
                         double sum = 0;
                         double average = 0;
                         Nullable<double> avgImproveEffect = null;
@@ -436,6 +436,7 @@ namespace EdgeApp.EnergylossExtract
                                     {
                                         sum = DiagnosisUtils.Add(sum, Math.Pow(dv - average, 2));
                                     }
+                                    sd = Math.Sqrt(sum / evaluationValueList.Count);
 
                                     // ImprovementEffect receives the full evaluation period
                                     // StartDate and EndDate for the five-point items. Only the
@@ -471,6 +472,7 @@ namespace EdgeApp.EnergylossExtract
                                         {
                                             sum = DiagnosisUtils.Add(sum, Math.Pow(dv - average, 2));
                                         }
+                                        sd = Math.Sqrt(sum / evaluationValueList.Count);
 
                                         avgImproveEffect = DiagnosisUtils.ImprovementEffect(line.Id, (ConstDBData.ViewPoint)i,
                                             _compare_standard,
@@ -496,6 +498,7 @@ namespace EdgeApp.EnergylossExtract
                                         {
                                             sum = DiagnosisUtils.Add(sum, Math.Pow(dv - average, 2));
                                         }
+                                        sd = Math.Sqrt(sum / evaluationValueList.Count);
                                         // _compare_value is always set from lastThsh in the
                                         // SUPPLY_CONTROL case, so it is never null at this point.
                                         // If it were null, the cast two lines below would throw.
