@@ -371,9 +371,17 @@ namespace EdgeApp.EnergylossExtract
                             return false;
                         }
                         // Re-reads energy_data so a row is updated when present and inserted
-                        // otherwise. Both null and computed thresholds are written as they stand.
+                        // otherwise. On update, a threshold not recomputed keeps its stored value.
                         if (dtEnegyData2.Rows.Count > 0)
                         {
+                            if (!isEneautoupdate)
+                            {
+                                eneThsh = dtEnegyData2.Rows[0].Field<double?>("stop_power_thsh");
+                            }
+                            if (!isUtilautoupdate)
+                            {
+                                utilThsh = dtEnegyData2.Rows[0].Field<double?>("utiloff_power_thsh");
+                            }
                             //更新
                             if (SQLiteDBAccess.DiagnosisInstance.ExecuteNonQuery(@"UPDATE energy_data 						
                                                 SET   stop_power_thsh = ?							
