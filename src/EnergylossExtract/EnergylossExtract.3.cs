@@ -631,8 +631,8 @@ namespace EdgeApp.EnergylossExtract
                 Console.WriteLine($"■■■(ｺ) 省エネ重点5視点算出（生産数計測点の登録がない場合） 開始 | （{DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss.fff")}）");
                 if (CanRunEnergySaving(targetDate, lineInfo.WorkStartTime, lineInfo.WorkEndTime))
                 {
-                    // The cast requires EneThshValue to hold a value whenever EneThsh is 2.
-                    if (lineInfo.EneThsh == 2)
+                    // The line's own value is used only when EneThsh is 2 and a value is set.
+                    if (lineInfo.EneThsh == 2 && lineInfo.EneThshValue != null)
                     {
                         energyThreshold = (double)lineInfo.EneThshValue;
                     }
