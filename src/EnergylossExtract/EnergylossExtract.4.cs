@@ -219,6 +219,7 @@ namespace EdgeApp.EnergylossExtract
             if (energylossData1Days != null)
             {
                 int foundFlg = 0;
+                int endCycleNo = 0;
                 for (int i = 0; i < cycLine.Rows.Count; i++)
                 {
                     cycleNo = cycLine.Rows[i].Field<int>("cycle_no");
@@ -248,6 +249,7 @@ namespace EdgeApp.EnergylossExtract
                         // The last matching cycle wins, so point 2 below measures from that
                         // cycle's end.
                         prdctEndTime = cycLine.Rows[i].Field<DateTime>("shtdwn_time");
+                        endCycleNo = cycleNo;
                     }
 
                 }
@@ -276,7 +278,7 @@ namespace EdgeApp.EnergylossExtract
                     DataRow tachisageLine = energylossData1Days.dtTachisageLine.NewRow();
                     tachisageLine["point_id"] = ConstDBData.ViewPoint.EMPHASISPOINT2; // ポイントID:2
                     tachisageLine["line_id"] = lineInfo.Id;                           // ライン
-                    tachisageLine["cycle_no"] = cycleNo;                              // サイクルNo
+                    tachisageLine["cycle_no"] = endCycleNo;                           // サイクルNo
                     tachisageLine["date_time"] = workEndTime;                         // 発生日時(生産終了時間)
                     tachisageLine["evaluation_value"] = everyDayEv;                   // 評価値
                     tachisageLine["shtdwn_time"] = prdctEndTime;                        // 付加情報１(停止時間)
