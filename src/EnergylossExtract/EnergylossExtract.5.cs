@@ -57,7 +57,7 @@ namespace EdgeApp.EnergylossExtract
 						//1分刻みELデータから開始時刻～終了時刻を求める
 						var listKey = energyLossData1MinDic.Keys.ToList();
                         // IndexOf of a key not found returns -1; if no minute has the exact start
-                        // time, i is -1 and listKey[-1] throws on the first pass. The walk from i
+                        // time, i is -1 and the cycle adds nothing. The walk from i
                         // to j relies on the dictionary's key order being time order.
                         var i = listKey.IndexOf(energyLossData1MinDic.FirstOrDefault(q => q.Value.ElDataTime == DateTime.Parse(start)).Key);
                         // If the end time is missing, j is -1 and the loop body never runs, so the
@@ -66,7 +66,7 @@ namespace EdgeApp.EnergylossExtract
                         var j = listKey.IndexOf(energyLossData1MinDic.FirstOrDefault(q => q.Value.ElDataTime == DateTime.Parse(end)).Key);
 						// Both ends are inclusive, so a cycle from 08:00 to 08:10 covers 11
 						// minutes.
-						for (int k = i; k <= j; k++)
+						for (int k = i; i >= 0 && k <= j; k++)
 						{
                             var ene = energyLossData1MinDic[listKey[k]];
                             // Add throws on a duplicate key, so two cal_range rows whose minute
