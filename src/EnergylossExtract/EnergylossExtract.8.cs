@@ -464,14 +464,14 @@ namespace EdgeApp.EnergylossExtract
                     // The day type is only set when the line has a plant key.
                     if (plantId != null)
                     {
-                        // isWorkDay is taken from the day before targetDate and beforeWorkDay from
-                        // the day after it. Both neighbours must have a prdct_num, or the day type
+                        // isWorkDay is taken from targetDate itself and beforeWorkDay from the day
+                        // before it. Both days must have a prdct_num, or the day type
                         // is left as it is.
                         var dtCurDayDataResult = SQLiteDBAccess.DiagnosisInstance.ExecuteQuery(elDayDataQuery
-                            , new object[] { lineId, beforeDayDateTime });
+                            , new object[] { lineId, targetDate.ToString(Constant.TIME_FORMAT_YYYYMMDD) });
 
                         var dtNextDayDataResult = SQLiteDBAccess.DiagnosisInstance.ExecuteQuery(elDayDataQuery
-                            , new object[] { lineId, nextDayDateTime });
+                            , new object[] { lineId, beforeDayDateTime });
 
                         if (dtCurDayDataResult == null || dtNextDayDataResult == null)
                         {
