@@ -429,9 +429,9 @@ namespace EdgeApp.EnergylossExtract
                 {
                     // DBアクセスに異常が発生した場合、処理を終了する
                     Console.WriteLine(string.Format("■■■詳細直近データ書き込み 終了(DB読み込み失敗orデータ無) | （{0}）", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss.fff")));
-                    // A failed existence query ends the write with 0, not -1, so the caller treats
-                    // it as success and the transaction continues.
-                    return 0;
+                    // A failed existence query ends the write with -1, so the caller treats it as
+                    // failure and the transaction is rolled back.
+                    return -1;
                 }
                 if (Convert.ToInt32(dt.Rows[0].Field<Int64>("count")) > 0)
                 {
