@@ -213,7 +213,7 @@ namespace EdgeApp
             // whether a new one is added.
             graph.Controls.Clear();
             _task = null;
-            if (rs == 0)
+            if (rs == 0 && _chartDataModelList[_chartDataModelList.Count - 1].DataSource != null)
             {
                 DataTable dt = (DataTable)_chartDataModelList[_chartDataModelList.Count - 1].DataSource;
                 // The "ZeroData" table name is checked before the row count because it has its own
@@ -250,7 +250,7 @@ namespace EdgeApp
                     graph.UpdatePanelTitle(data);
                 }
             }
-            else if (rs == -1)
+            else if (rs == -1 || rs == 0)
             {
                 graph.Series.Clear();
                 LabelControl lc = new LabelControl();
