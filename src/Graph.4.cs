@@ -535,8 +535,8 @@ namespace EdgeApp
 
         /// <summary>
         /// Handles a click on a panel's close button; the sender's parent is the panel being
-        /// closed. The list entries are dropped only when that panel is the selected one, so
-        /// closing assumes the closed panel is the selected one.
+        /// closed. The list entries at the closed panel's position are dropped, whether or not
+        /// that panel is the selected one.
         /// </summary>
         private void closeClick(object sender, System.EventArgs e)
         {
@@ -545,8 +545,10 @@ namespace EdgeApp
             // _panelList, _chartDataModelList and _cancelFlagList are kept index-aligned, so all
             // three lose the entry at _selectedIndex together; removing from only one would pair
             // later panels with the wrong chart model or cancel flag.
-            if (_panelList[_selectedIndex] == ctrl.Parent)
+            int closedIndex = _panelList.FindIndex(p => p == ctrl.Parent);
+            if (closedIndex >= 0)
             {
+                _selectedIndex = closedIndex;
                 // リストから削除
                 _panelList.Remove(_panelList[_selectedIndex]);
 
