@@ -539,7 +539,7 @@ namespace EdgeApp
                     {
                         DeleteId = new List<int>();
                     }
-                    DeleteId.AddRange(selectedRows);
+                    DeleteId.Add(index);
                 }
                 // The grid is reloaded from the database so that deleted slots show as empty.
                 setPanelList();
