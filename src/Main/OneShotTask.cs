@@ -279,22 +279,40 @@ namespace EdgeApp.Main
         /// </summary>
         private void TaskObserver(Scheduler.TaskInfo taskInfo, int result, object resultObj)
         {
-            if (taskInfo.IsCanceled == false)
+            try
             {
-                _taskResult = _userAction(this, _userDatas);
+                if (taskInfo.IsCanceled == false)
+                {
+                    _taskResult = _userAction(this, _userDatas);
+                }
             }
-
-            IsTaskComplete = true;
+            catch (Exception e)
+            {
+                Console.WriteLine($"{taskInfo.TaskName} の完了処理で例外が発生しました:{e.Message}");
+            }
+            finally
+            {
+                IsTaskComplete = true;
+            }
         }
 
         private async Task TaskObserverAsync(Scheduler.TaskInfo taskInfo, int result, object resultObj)
         {
-            if (taskInfo.IsCanceled == false)
+            try
             {
-                _taskResult = await _userActionAsync( this, _userDatas);
+                if (taskInfo.IsCanceled == false)
+                {
+                    _taskResult = await _userActionAsync( this, _userDatas);
+                }
             }
-
-            IsTaskComplete = true;
+            catch (Exception e)
+            {
+                Console.WriteLine($"{taskInfo.TaskName} の完了処理で例外が発生しました:{e.Message}");
+            }
+            finally
+            {
+                IsTaskComplete = true;
+            }
         }
     }
 
