@@ -547,7 +547,15 @@ namespace EdgeApp.Main
                         }
                         else
                         {
-                            result = ExecuteTask.ExecuteProcess(ExecuteTask);
+                            try
+                            {
+                                result = ExecuteTask.ExecuteProcess(ExecuteTask);
+                            }
+                            catch (Exception e)
+                            {
+                                Console.WriteLine($"{ExecuteTask.TaskName} の実行中に例外が発生しました:{e.Message}");
+                                result = -1;
+                            }
                         }
                         // Ticks divided by 10000 gives milliseconds; 1 tick is 100 ns.
                         Console.WriteLine($"{ExecuteTask.TaskName} の実行終了。実行時間{(DateTime.Now.Ticks / 10000) - (startTime.Ticks / 10000)}ms");
