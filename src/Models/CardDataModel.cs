@@ -272,7 +272,7 @@ namespace EdgeApp.Models
                 }
                 else
                 {
-                    dataRow["value"] = Convert.ToInt64(str.Substring(0, index)).ToString("N0") + str.Substring(index);
+                    dataRow["value"] = (str.StartsWith("-0", StringComparison.Ordinal) ? "-" : "") + Convert.ToInt64(str.Substring(0, index)).ToString("N0") + str.Substring(index);
                 }
             }
             tbl.Rows.Add(dataRow);
