@@ -165,10 +165,12 @@ namespace EdgeApp.Models
                             return iResult;
                         }
 
-                        // The weekday filter applies only to DAY and HOUR intervals. Month and
+                        // The weekday filter applies only to DAY, HOUR, HALF and QUARTER intervals. Month and
                         // year rows span many weekdays, so they are passed through unfiltered.
                         if (graphData.DisplayInterval == PanelData.Interval.DAY
-                            || graphData.DisplayInterval == PanelData.Interval.HOUR)
+                            || graphData.DisplayInterval == PanelData.Interval.HOUR
+                            || graphData.DisplayInterval == PanelData.Interval.HALF
+                            || graphData.DisplayInterval == PanelData.Interval.QUARTER)
                         {
                             DataTable dtTemp = collectTbl;
                             var isOrders = dtTemp.AsEnumerable().Where((r) => ExtractionDayOfWeek(graphData, r));
@@ -1816,7 +1818,7 @@ namespace EdgeApp.Models
                                         //中央値計算
                                         Row["median"] = table.Rows[(table.Rows.Count / 2)][point.IdString];
 
-                                        if ((table.Rows.Count / 2) % 2 == 0)
+                                        if ((table.Rows.Count / 2) % 2 == 0 && table.Rows.Count > 1)
                                         {
                                             Row["Quartile1"] = ((double)table.Rows[(table.Rows.Count / 4)][point.IdString] +
                                                                     (double)table.Rows[((table.Rows.Count / 4) - 1)][point.IdString]) / 2;
