@@ -641,7 +641,9 @@ namespace EdgeApp.Models
                             DataRow row = collectTable.Rows[cnt];
 
                             // 0分のデータのポイント値に一時間分のポイント値を加算
-                            CollectHourRow(collectTable, zeroMinRowsDic, info.DBColumnName, row);
+                            CollectHourRow(collectTable, zeroMinRowsDic,
+                                           (info.ParentId < LOW_SYSTEM_ID_LINE_BASE || info.ParentId > LOW_SYSTEM_ID_LINE_BASE + SystemSettingsDiagnosis.Instance.MaxLineDiagnosis) ? info.DBColumnName : info.DBLineColumnName,
+                                           row);
                         }
                     }
                 }
