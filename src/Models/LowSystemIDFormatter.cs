@@ -15,7 +15,7 @@ namespace EdgeApp.Models
         {
             if (format == null)
             {
-                throw new ArgumentNullException();
+                format = string.Empty;
             }
             if (arg == null)
             {

@@ -85,14 +85,13 @@ namespace EdgeApp.Models
         }
 
         /// <summary>
-        /// The format string is required to be non-null but is otherwise ignored. Only the numeric
-        /// value of arg is used.
+        /// The format string is ignored, and may be null. Only the numeric value of arg is used.
         /// </summary>
         public string Format(string format, object arg, IFormatProvider formatProvider)
         {
             if (format == null)
             {
-                throw new ArgumentNullException();
+                format = string.Empty;
             }
 
             if (arg == null)
