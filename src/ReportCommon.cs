@@ -149,7 +149,10 @@ namespace EdgeApp
             if (pageTable.Rows.Count > 0)
             {
                 // ページテーブルを削除
-                ReportPageDBDelete(sql_report_page, settingId, cycleType);
+                if (!ReportPageDBDelete(sql_report_page, settingId, cycleType))
+                {
+                    return false;
+                }
 
                 // アイテムテーブルを削除
                 for (int i = 0; i < pageTable.Rows.Count; i++)
