@@ -576,10 +576,20 @@ namespace EdgeApp
             }
 
             //ページ情報を削除
-            ReportCommon.DeletePageList(cyclenum, Setting.SettingId, true);
+            if (!ReportCommon.DeletePageList(cyclenum, Setting.SettingId, true))
+            {
+                SQLiteDBAccess.SettingInstance.RollBack();
+                AppUtils.ShowErrorMessage(Constant.REPORT_PAGE_COPY_ERROE_MESSAGE);
+                return;
+            }
 
             //ページ情報をからワークにセーブ
-            SavePageList(targetList, true);
+            if (!SavePageList(targetList, true))
+            {
+                SQLiteDBAccess.SettingInstance.RollBack();
+                AppUtils.ShowErrorMessage(Constant.REPORT_PAGE_COPY_ERROE_MESSAGE);
+                return;
+            }
             if (!SQLiteDBAccess.SettingInstance.Commit())
             {
                 AppUtils.ShowErrorMessage(Constant.REPORT_PAGE_COPY_ERROE_MESSAGE);
