@@ -218,7 +218,15 @@ namespace EdgeApp
 					{
 						if (ReportCommon.SafeCreateDirectory(pathName))
 						{
-							File.Copy(defaultPath, pathName, false);
+							try
+							{
+								File.Copy(defaultPath, pathName, false);
+							}
+							catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+							{
+								ActionLogManagement.Instance.AddLog(DateTime.Now, Constant.LOG_ERROR_FILE_WRITE, pathName, ex.Message);
+								return -2;
+							}
 						}
 						else
 						{
@@ -246,7 +254,15 @@ namespace EdgeApp
 					{
 						if (ReportCommon.SafeCreateDirectory(pathName))
 						{
-							File.Copy(defaultPath, pathName, false);
+							try
+							{
+								File.Copy(defaultPath, pathName, false);
+							}
+							catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+							{
+								ActionLogManagement.Instance.AddLog(DateTime.Now, Constant.LOG_ERROR_FILE_WRITE, pathName, ex.Message);
+								return -2;
+							}
 						}
 						else
 						{
@@ -274,7 +290,15 @@ namespace EdgeApp
 					{
 						if (ReportCommon.SafeCreateDirectory(pathName))
 						{
-							File.Copy(defaultPath, pathName, false);
+							try
+							{
+								File.Copy(defaultPath, pathName, false);
+							}
+							catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+							{
+								ActionLogManagement.Instance.AddLog(DateTime.Now, Constant.LOG_ERROR_FILE_WRITE, pathName, ex.Message);
+								return -2;
+							}
 						}
 						else
 						{
