@@ -584,7 +584,8 @@ namespace EdgeApp
                                                 AND
                                                     cycle_type = ?
                                                 AND
-                                                    page_number <= ?";
+                                                    page_number <= ?
+                                                ORDER BY page_number";
 
                 sqlItem = @"SELECT
                                                     id
@@ -637,7 +638,7 @@ namespace EdgeApp
             for (int pageCount = 0; pageCount < SystemSettings.Instance.ReportPageEachLimit; pageCount++)
             {
                 // The fill step needs pageList in ascending page_number order with no duplicate
-                // numbers. The work query enforces the order with ORDER BY. For example, with a
+                // numbers. Both queries enforce the order with ORDER BY. For example, with a
                 // limit of 5 and stored pages 2 and 4, blank pages 1 and 3 are inserted and blank
                 // page 5 is appended, giving pages 1 to 5.
                 if (settedPageCount > pageCount)
