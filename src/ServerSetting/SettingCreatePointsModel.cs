@@ -1962,9 +1962,9 @@ namespace EdgeApp.ServerSetting
             }
 
             // 実際に取得処理
-            Uri adress = new Uri(uri);
             try
             {
+                Uri adress = new Uri(uri);
                 this._isHTTPTimeout = false;
                 // A new timer is created for each file, so every file gets its own 30-second
                 // limit. The timer is stopped and disposed in the completion callback, or in the
@@ -1975,7 +1975,7 @@ namespace EdgeApp.ServerSetting
                 this._webTimer.Start();
                 this._webClientForPointData.DownloadFileAsync(adress, path);
             }
-            catch (WebException ex)
+            catch (Exception ex) when (ex is WebException || ex is UriFormatException)
             {
                 ActionLogManagement.Instance.AddLog(DateTime.Now, Constant.LOG_ERROR_HTTP_COMMUNICATION, HostIPAdress, ex.Message);
                 // FinishDownloadFile clears the queue, so any remaining files are skipped once one
