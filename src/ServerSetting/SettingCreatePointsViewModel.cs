@@ -592,8 +592,8 @@ namespace EdgeApp.ServerSetting
         public void GetEcoServerModel()
         {
             // HostText goes into the URL unchecked. A value that does not form a valid URI makes
-            // the Uri constructor throw, and that happens outside the try below. It also happens
-            // after _webClient has been assigned, so later calls keep returning early.
+            // the Uri constructor throw inside the try below, which reports it like a web error
+            // and clears _webClient so later calls can run again.
             string url = "http://" + HostText + "/AppInformation";
 
             // Only one model request can be in flight. While _webClient is set, a second call
@@ -606,9 +606,9 @@ namespace EdgeApp.ServerSetting
             _webClient = new WebClient();
             _webClient.DownloadStringCompleted += this.WebClientDownloadStringCompleted;
 
-            Uri statusUri = new Uri(url);
             try
             {
+                Uri statusUri = new Uri(url);
                 this._isHTTPTimeout = false;
 
                 _webTimer = new System.Timers.Timer();
@@ -621,7 +621,7 @@ namespace EdgeApp.ServerSetting
                 _webTimer.Start();
                 _webClient.DownloadStringAsync(statusUri);
             }
-            catch (WebException ex)
+            catch (Exception ex) when (ex is WebException || ex is UriFormatException)
             {
                 _webClient = null;
                 ActionLogManagement.Instance.AddLog(System.DateTime.Now, Constant.LOG_ERROR_HTTP_COMMUNICATION, HostText, ex.Message);
