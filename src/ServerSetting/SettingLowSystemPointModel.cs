@@ -1872,8 +1872,8 @@ namespace EdgeApp.ServerSetting
                     return new CheckErrorInfo() { ErrorCode = CheckErrorInfo.ErrorCodeType.MISMATCH, ErrorColumn = CheckErrorInfo.ErrorColumnType.LOWSYS_ID, ErrorRow = dat.index + 2 };
                 }
 
-                // The duplicate check only sees ids recorded below, and only ids that already
-                // exist in the DB are recorded.
+                // The duplicate check sees every id recorded below, whether or not it already
+                // exists in the DB.
                 if (updatedPointIds.Contains(parsedPointId))
                 {
                     return new CheckErrorInfo() { ErrorCode = CheckErrorInfo.ErrorCodeType.DUPRICATE, ErrorColumn = CheckErrorInfo.ErrorColumnType.POINT_ID, ErrorRow = dat.index + 2 };
@@ -1905,6 +1905,10 @@ namespace EdgeApp.ServerSetting
 
                 // ecoServerDataTableに有る要素の場合は処理済みとして記録
                 if (ecoServerDataTable.AsEnumerable().Where(x => x.Field<long>("point_id") == parsedPointId).Count() >= 1)
+                {
+                    updatedPointIds.Add(parsedPointId);
+                }
+                else
                 {
                     updatedPointIds.Add(parsedPointId);
                 }
