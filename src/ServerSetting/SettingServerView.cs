@@ -808,13 +808,15 @@ namespace EdgeApp.ServerSetting
 
             this.pointGridView.ActiveFilter.Clear();
 
-            // With several source rows selected, only the last one in selection order decides the
-            // delete button, so a mix of a real source and a fixed group can leave it enabled or
-            // disabled depending on order.
+            // With several source rows selected, any fixed group among them disables the delete
+            // button.
             foreach (int lowSysID in this.GetFocusedLowSystemIdArray())
             {
                 if (lowSysID >= 1000) // 収集元以外
+                {
                     this.lowSystemDeleteButton.Enabled = false;
+                    break;
+                }
                 else
                     this.lowSystemDeleteButton.Enabled = true;
             }
