@@ -110,24 +110,26 @@ namespace EdgeApp.SettingDiagnosis
                     // build the character ranges. For example, 47 gives tens 4 and units 7.
                     int leftMostNum = (limitPointPoint % 100) / 10;
                     int rightMostNum = limitPointPoint % 10;
+                    string lowerTens = leftMostNum > 1 ? "[1-" + (leftMostNum - 1) + "][0-9]|" : string.Empty;
                     // A units digit of 0 cannot be the top of a [0-n] range, so the mask covers
                     // the lower tens fully and adds the limit itself as a literal. For example, 40
                     // gives ([1-9]|[1-3][0-9]|40).
                     if (rightMostNum == 0) {
                         int leftMostNumSub = leftMostNum - 1;
-                        string maskId = @"([1-9]|[1-{0}][0-9]|{1})";  // Format: ([1-9]|[1-{0}][0-9]|{1})
+                        string maskId = @"([1-9]|{0}{1})";  // Format: ([1-9]|{0}{1})
                         idText.Properties.Mask.EditMask = string.Format(
                             maskId,
-                            leftMostNumSub.ToString(),
+                            lowerTens,
                             limitPointPoint);
                     }
                     else {
-                        // With a non-zero units digit the pattern is [1-tens][0-units]. For
-                        // example, 47 gives ([1-9]|[1-4][0-7]), which accepts 1-9 and 10-17,
-                        // 20-27, 30-37 and 40-47, but not 18 or 39.
-                        string maskId = @"([1-9]|[1-{0}][0-{1}])"; // Format: ([1-9]|[1-{0}][0-{1}])
+                        // With a non-zero units digit the lower tens are covered fully and the top
+                        // tens up to the units digit. For example, 47 gives
+                        // ([1-9]|[1-3][0-9]|4[0-7]), which accepts 1-9 and 10-47.
+                        string maskId = @"([1-9]|{0}{1}[0-{2}])"; // Format: ([1-9]|{0}{1}[0-{2}])
                         idText.Properties.Mask.EditMask = string.Format(
                             maskId,
+                            lowerTens,
                             leftMostNum.ToString(),
                             rightMostNum.ToString());
                     }
@@ -135,14 +137,16 @@ namespace EdgeApp.SettingDiagnosis
                 else if (lenMaxNum == 3) {
                     // For a three-digit limit below 150, the pattern assumes a leading 1 and uses
                     // the middle digit and the units digit. For example, 125 gives
-                    // ([1-9]|[1-9][0-9]|1[0-2][0-5]|125).
+                    // ([1-9]|[1-9][0-9]|1[0-1][0-9]|12[0-5]|125).
                     int secondLeftMostNum = (limitPointPoint % 100) / 10;
                     int rightMostNum = limitPointPoint % 10;
-                    string maskId = @"([1-9]|[1-9][0-9]|1[0-{0}][0-{1}]|{2})"; // Format: ([1-9]|[1-9][0-9]|1[0-{0}][0-{1}]|{2})
+                    string lowerTens = secondLeftMostNum > 0 ? "1[0-" + (secondLeftMostNum - 1) + "][0-9]|" : string.Empty;
+                    string maskId = @"([1-9]|[1-9][0-9]|{3}1{0}[0-{1}]|{2})"; // Format: ([1-9]|[1-9][0-9]|{3}1{0}[0-{1}]|{2})
                     idText.Properties.Mask.EditMask = string.Format(maskId,
                                                                     secondLeftMostNum.ToString(),
                                                                     rightMostNum.ToString(),
-                                                                    limitPointPoint.ToString());
+                                                                    limitPointPoint.ToString(),
+                                                                    lowerTens);
                 }
             }
 
