@@ -117,6 +117,13 @@ namespace EdgeApp.SettingDiagnosis
             }
             catch (System.Exception)
             {
+                MainForm parentForm = Parent != null ? Parent.Parent as MainForm : null;
+                if (parentForm != null)
+                {
+                    parentForm.NaviBarEnabled(true);
+                }
+                settingDiagnosisPane.Enabled = true;
+                AppUtils.HideWaitPanel(this);
                 AppUtils.ShowErrorMessage(Constant.SETTING_MSG_ERROR_DB_WRITE);
             }
 
