@@ -64,6 +64,7 @@ namespace EdgeApp.SettingDiagnosis
                 // would throw.
                 if (cnt == null)
                 {
+                    SQLiteDBAccess.DiagnosisSettingInstance.RollBack();
                     return -1;
                 }
                 
@@ -184,11 +185,16 @@ namespace EdgeApp.SettingDiagnosis
                                 breakTime3EndValue = breaktimeend;
                             }
 
-                            recordNo += SQLiteDBAccess.DiagnosisSettingInstance.ExecuteNonQuery("INSERT INTO break_time_info (line_id, break_id, break_start_time, break_end_time) values(?,?,?,?)",
+                            int breakInsertResult = SQLiteDBAccess.DiagnosisSettingInstance.ExecuteNonQuery("INSERT INTO break_time_info (line_id, break_id, break_start_time, break_end_time) values(?,?,?,?)",
                                                _gridViewCurrentFocusLineId,
                                                rowIndex + 1,
                                                breaktimestart,
                                                breaktimeend);
+                            if (breakInsertResult < 0)
+                            {
+                                throw new SQLiteException();
+                            }
+                            recordNo += breakInsertResult;
                         }
                     }
                 }
@@ -528,9 +534,10 @@ namespace EdgeApp.SettingDiagnosis
                 //Commit
                 if (!SQLiteDBAccess.DiagnosisSettingInstance.Commit())
                 {
-                    // A failed commit is rolled back here, but the method still goes on to update
-                    // the grid and write logs, and then returns 0.
+                    // A failed commit is rolled back here, and the method returns -1 without
+                    // updating the grid or writing logs.
                     SQLiteDBAccess.DiagnosisSettingInstance.RollBack();
+                    return -1;
                 }
 
                 // Change the value to the line name column
