@@ -163,12 +163,12 @@ namespace EdgeApp.SettingDiagnosis
             }
 
             //Check work datetime.
-            if (!startupDateEdit.ReadOnly && string.IsNullOrEmpty(startupDateEdit.EditValue.ToString()))
+            if (!startupDateEdit.ReadOnly && string.IsNullOrEmpty(Convert.ToString(startupDateEdit.EditValue)))
             {
                 AppUtils.ShowMessageOK(string.Format(ConstantAI.SETTING_LOWSYSTEM_MSG_NULL, ConstantAI.LSTG01_CTRL_START_WORK_TIME));
                 return false;
             }
-            if (!startupDateEdit.ReadOnly && string.IsNullOrEmpty(shutdownDateEdit.EditValue.ToString()))
+            if (!startupDateEdit.ReadOnly && string.IsNullOrEmpty(Convert.ToString(shutdownDateEdit.EditValue)))
             {
                 AppUtils.ShowMessageOK(string.Format(ConstantAI.SETTING_LOWSYSTEM_MSG_NULL, ConstantAI.LSTG01_CTRL_END_WORK_TIME));
                 return false;
