@@ -764,14 +764,14 @@ namespace EdgeApp.SettingDiagnosis
                 return dataChange;
             }
 
-            if (dt == null && _gridviewPeriodSource.Rows.Count > 0)
+            if (dt == null)
             {
-                dataChange = true;
+                dataChange = _gridviewPeriodSource.Rows.Count > 0;
                 return dataChange;
             }
-            if (dt.Rows.Count > 0 && _gridviewPeriodSource == null)
+            if (_gridviewPeriodSource == null)
             {
-                dataChange = true;
+                dataChange = dt.Rows.Count > 0;
                 return dataChange;
             }
 
