@@ -134,11 +134,11 @@ namespace EdgeApp.SettingDiagnosis
         /// </summary>
         private void loadAddinfoByFocus()
         {
-            string lineId = targetEquipmentGridView.GetFocusedRowCellValue("line_id").ToString();
+            string lineId = Convert.ToString(targetEquipmentGridView.GetFocusedRowCellValue("line_id"));
             // An empty line_name marks an equipment slot with no registered equipment. For that
             // slot the detail grid is cleared and both buttons are disabled instead of listing
             // causes.
-            if (string.IsNullOrEmpty(targetEquipmentGridView.GetFocusedRowCellValue("line_name").ToString()))
+            if (string.IsNullOrEmpty(Convert.ToString(targetEquipmentGridView.GetFocusedRowCellValue("line_name"))))
             {
                 addInfoGridControl.DataSource = null;
                 AppUtils.AddMessageLabel(addInfoGridControl, ConstantAI.LSTG02_CTRL_ADD_INFO_NONE);
@@ -161,7 +161,7 @@ namespace EdgeApp.SettingDiagnosis
 
             // The delete button is only enabled when the focused slot has a name. Empty slots have
             // nothing to delete.
-            if (string.IsNullOrEmpty(addInfoGridView.GetFocusedRowCellValue("cause_name").ToString()))
+            if (string.IsNullOrEmpty(Convert.ToString(addInfoGridView.GetFocusedRowCellValue("cause_name"))))
             {
                 addInfoRemoveButton.Enabled = false;
             }
@@ -670,13 +670,13 @@ namespace EdgeApp.SettingDiagnosis
             partUpdateButton.Enabled = false;
 
             // 対象機器名称取得
-            string lineName = evaluateInfoGridView.GetFocusedRowCellValue("line_name").ToString();
+            string lineName = Convert.ToString(evaluateInfoGridView.GetFocusedRowCellValue("line_name"));
 
             // The database is only queried when at least one evaluation type is checked.
             if (getEditValue())
             {
                 // 対象機器ID取得
-                string lineIDKEy = evaluateInfoGridView.GetFocusedRowCellValue("line_id").ToString();
+                string lineIDKEy = Convert.ToString(evaluateInfoGridView.GetFocusedRowCellValue("line_id"));
 
                 DataTable dataTableA = SQLiteDBAccess.DiagnosisInstance.ExecuteQuery("SELECT * FROM user_fbpA_data WHERE line_id = ?", lineIDKEy);
                 DataTable dataTableB = SQLiteDBAccess.DiagnosisInstance.ExecuteQuery("SELECT * FROM user_fbpB_data WHERE line_id = ?", lineIDKEy);
