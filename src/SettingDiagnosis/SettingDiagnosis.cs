@@ -455,9 +455,9 @@ namespace EdgeApp.SettingDiagnosis
       }
       else
       {
-        // Text that cannot be parsed as a decimal also counts as a change, so the button stays
-        // enabled while the field holds such input.
-        bChange = true;
+        // Text that cannot be parsed as a decimal cannot be applied, so the button stays
+        // disabled while the field holds such input.
+        bChange = false;
       }
 
       this.priceApplyButton.Enabled = bChange;
