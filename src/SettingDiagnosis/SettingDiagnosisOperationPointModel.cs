@@ -76,10 +76,10 @@ namespace EdgeApp.SettingDiagnosis
             //地点情報を取得する。
             await Task.Run(() =>
             {
-                // This reads operation_point_info through SettingInstance, while the other methods
-                // read d_operation_point_info through DiagnosisSettingInstance. Every row gets the
+                // This reads d_operation_point_info through DiagnosisSettingInstance, like the other
+                // methods. Every row gets the
                 // fixed low_system_id 1002.
-                OperationPointDataTable = SQLiteDBAccess.SettingInstance.ExecuteQuery(
+                OperationPointDataTable = SQLiteDBAccess.DiagnosisSettingInstance.ExecuteQuery(
                     @"SELECT point_id
                                                             ,point_name
                                                             ,point_unit
@@ -87,7 +87,7 @@ namespace EdgeApp.SettingDiagnosis
                                                             ,operation
                                                             ,decimal_point
                                                             ,1002 AS low_system_id 
-                                                    FROM     operation_point_info
+                                                    FROM     d_operation_point_info
                                                    ORDER BY  point_id"
                 );
 
