@@ -69,14 +69,22 @@ namespace EdgeApp.Settings
             // label's placeholder text.
             InitializeText();
 
-            // The panel subscribes to static scheduler events and never unsubscribes, so the
-            // scheduler keeps this panel alive after it is closed.
+            // The panel subscribes to static scheduler events and unsubscribes from them when it
+            // is disposed.
             EdgeScheduler.ObserverStartAutoCollect += StartAutoCollectEvent;
             EdgeScheduler.ObserverStartDashboardUpdate += StartDashboardUpdateEvent;
             EdgeScheduler.ObserverStopDashboardUpdate += StopDashboardUpdateEvent;
 
             //自動診断
             EdgeScheduler.ObserverStartAutoDiagnosis += StartAutoDiagnosisEvent;
+
+            this.Disposed += (s, ev) =>
+            {
+                EdgeScheduler.ObserverStartAutoCollect -= StartAutoCollectEvent;
+                EdgeScheduler.ObserverStartDashboardUpdate -= StartDashboardUpdateEvent;
+                EdgeScheduler.ObserverStopDashboardUpdate -= StopDashboardUpdateEvent;
+                EdgeScheduler.ObserverStartAutoDiagnosis -= StartAutoDiagnosisEvent;
+            };
 
             //初期値を設定
             autoCollectSwitch.EditValue = SystemSettings.Instance.AutoRunSettingAutoCollect;
