@@ -1178,6 +1178,12 @@ namespace EdgeApp
             {
                 buf2.Append(string.Format(Constant.RESTORE_FILE_ERROR));
             }
+            else if (buf.Length > 0)
+            {
+                buf2.Append(string.Format(Constant.RESTORE_FILE_ERROR));
+                buf2.Append("\r\n");
+                buf2.Append(buf.ToString());
+            }
 
             if (buf2.Length > 0)
             {
@@ -1435,18 +1441,18 @@ namespace EdgeApp
         private string ConvertDateFormat(DateTime logDate)
         {
             // Longer fractional tokens are replaced before shorter ones, so ".sss" is consumed
-            // before ".ss" or ".s" could match part of it. With 123 ms, ".sss" gives "123", ".ss"
-            // gives "12" and ".s" gives "1". Forms longer than three digits are padded with zeros,
+            // before ".ss" or ".s" could match part of it. With 123 ms, ".sss" gives ".123", ".ss"
+            // gives ".12" and ".s" gives ".1". Forms longer than three digits are padded with zeros,
             // because only millisecond precision is held.
-            return (SystemSettings.Instance.LogDateFormat.Replace(".sssssssss", logDate.Millisecond.ToString("000") + "000000")
-                                                        .Replace(".ssssssss", logDate.Millisecond.ToString("000") + "00000")
-                                                        .Replace(".sssssss", logDate.Millisecond.ToString("000") + "0000")
-                                                        .Replace(".ssssss", logDate.Millisecond.ToString("000") + "000")
-                                                        .Replace(".sssss", logDate.Millisecond.ToString("000") + "00")
-                                                        .Replace(".ssss", logDate.Millisecond.ToString("000") + "0")
-                                                        .Replace(".sss", logDate.Millisecond.ToString("000"))
-                                                        .Replace(".ss", (logDate.Millisecond / 10).ToString("00"))
-                                                        .Replace(".s", (logDate.Millisecond / 100).ToString("0"))
+            return (SystemSettings.Instance.LogDateFormat.Replace(".sssssssss", "." + logDate.Millisecond.ToString("000") + "000000")
+                                                        .Replace(".ssssssss", "." + logDate.Millisecond.ToString("000") + "00000")
+                                                        .Replace(".sssssss", "." + logDate.Millisecond.ToString("000") + "0000")
+                                                        .Replace(".ssssss", "." + logDate.Millisecond.ToString("000") + "000")
+                                                        .Replace(".sssss", "." + logDate.Millisecond.ToString("000") + "00")
+                                                        .Replace(".ssss", "." + logDate.Millisecond.ToString("000") + "0")
+                                                        .Replace(".sss", "." + logDate.Millisecond.ToString("000"))
+                                                        .Replace(".ss", "." + (logDate.Millisecond / 10).ToString("00"))
+                                                        .Replace(".s", "." + (logDate.Millisecond / 100).ToString("0"))
                                                         .Replace("YYYY", logDate.Year.ToString("0000"))
                                                         .Replace("YY", (logDate.Year % 100).ToString("00"))
                                                         .Replace("MM", logDate.Month.ToString("00"))
