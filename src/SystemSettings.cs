@@ -1015,11 +1015,13 @@ namespace EdgeApp
             if (node["ReportAutoCreateTimeDaily"] != null)
             {
                 _isSaveTarget["ReportAutoCreateTimeDaily"] = true;
-                // DateTime.Parse uses the current culture, and Save writes this value with
-                // ToString() in the current culture. The stored text therefore depends on the
-                // culture active at save time. Example: the default 00:15 is written as "1/1/0001
-                // 12:15:00 AM" under en-US. A parse failure sends the whole Load back to defaults.
-                ReportAutoCreateTimeDaily = DateTime.Parse(node.SelectSingleNode("ReportAutoCreateTimeDaily").InnerText);
+                // Save writes this value with ToString() in the culture active at save time, which
+                // need not be the culture active now. The invariant culture reads the default
+                // formats of all three languages; other text is parsed with the current culture.
+                // A parse failure sends the whole Load back to defaults.
+                string dailyText = node.SelectSingleNode("ReportAutoCreateTimeDaily").InnerText;
+                DateTime dailyTime;
+                ReportAutoCreateTimeDaily = DateTime.TryParse(dailyText, CultureInfo.InvariantCulture, DateTimeStyles.None, out dailyTime) ? dailyTime : DateTime.Parse(dailyText);
             }
             if (node["ReportAutoCreateTimeMonthly"] != null)
             {
