@@ -90,6 +90,35 @@ namespace EdgeApp.Tests
             Assert.True(RunExtract(3));
             Assert.Equal("61", Diag.ExecuteQueryForString("SELECT CAST(evaluation_value AS INTEGER) FROM el_startup_data WHERE line_id = 1 AND strtup_date_time LIKE '2020-07-01%'"));
         }
+
+        [Fact]
+        public void ExtractionStoresTheStandardDeviationOfTheStartupTimes()
+        {
+            MakeLine(7);
+            Assert.True(RunExtract(7));
+            Assert.NotNull(Diag.ExecuteQueryForString("SELECT stddev_startup FROM attention_line_data WHERE line_id = 1"));
+        }
+
+        [Fact]
+        public void DayWithoutProductionIsTypedFromItselfAndTheDayBefore()
+        {
+            MakeLine(5);
+            Diag.ExecuteNonQuery("UPDATE collection_data_1min SET value_0002 = 0 WHERE date_time LIKE '2020-07-03%'");
+            Assert.True(RunExtract(5));
+            // the idle day itself gets no row; the day before it works after a working day, the day after it works after an idle one
+            Assert.Equal("1|2", Diag.ExecuteQueryForString("SELECT group_concat(day_type, '|') FROM (SELECT day_type FROM el_day_cause_data WHERE line_id = 1 AND date_time IN ('2020-07-02', '2020-07-04') ORDER BY date_time)"));
+        }
+
+        [Fact]
+        public void ExtractionKeepsTheMonthlyValuesAlreadyStored()
+        {
+            MakeLine(3);
+            DSet.ExecuteNonQuery("UPDATE line_info SET ene_thsh = 1, util_thsh = 1");
+            Diag.ExecuteNonQuery("INSERT INTO energy_data (line_id, date_time, wait_power, stop_power_thsh) VALUES (1, '2020-07', 3.0, 2.0)");
+            Assert.True(RunExtract(3));
+            Assert.Equal("3.0|2.0", Diag.ExecuteQueryForString("SELECT wait_power || '|' || stop_power_thsh FROM energy_data WHERE line_id = 1 AND date_time = '2020-07'"));
+        }
+
         private static EdgeApp.Main.EdgeScheduler.ManualDiagnosisData Request(int days) => new EdgeApp.Main.EdgeScheduler.ManualDiagnosisData
         {
             LineId = "1", StartDate = From.ToString("yyyy-MM-dd"), EndDate = From.AddDays(days - 1).ToString("yyyy-MM-dd"),
