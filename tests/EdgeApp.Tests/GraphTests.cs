@@ -286,6 +286,33 @@ namespace EdgeApp.Tests
             Assert.True(((DevExpress.XtraBars.BarButtonItem)Field(_graph, "overWriteButton")).Enabled);
         }
 
+        [Fact]
+        public void SlotsDeletedTogetherAndOneSavedAgainLeaveThatGraphOverwritable()
+        {
+            NewGraph(PanelData.GraphType.TIME_SERIES, PanelData.Axis.ITEM, PanelData.Axis.COMP_POINT, 1, new DateTime(2021, 3, 1), new DateTime(2021, 3, 31), 1);
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<NameInputDialog>().FirstOrDefault(f => f.Visible);
+                if (dialog == null) return;
+                ((TextEdit)Field(dialog, "nameTextEdit")).Text = "Kept graph";
+                dialog.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.None).PerformClick();
+            };
+            timer.Start();
+            ListDialog("saveAsButton_ItemClick", 0);
+            ListDialog("saveAsButton_ItemClick", 1);
+            using (var boxes = new MessageBoxes())
+            {
+                ListDialog("deleteButton_ItemClick", 0, 1);   // slots 1 and 2 together
+            }
+            ListDialog("saveAsButton_ItemClick", 0);   // slot 1 again
+            timer.Dispose();
+            NewGraph(PanelData.GraphType.TIME_SERIES, PanelData.Axis.ITEM, PanelData.Axis.COMP_POINT, 1, new DateTime(2021, 3, 1), new DateTime(2021, 3, 31), 3);
+            Call("panel_MouseDown", Panels[0], new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));   // the saved tile selected again
+            Assert.Equal(1, Selected.PanelId);
+            Assert.True(((DevExpress.XtraBars.BarButtonItem)Field(_graph, "overWriteButton")).Enabled);
+        }
+
         private static string FirstValues(EDGChart chart, int n) => string.Join(",", chart.Series[0].Points.Cast<SeriesPoint>().Take(n).Select(p => p.Values[0]));
 
         [Fact]
