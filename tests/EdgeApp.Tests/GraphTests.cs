@@ -313,6 +313,14 @@ namespace EdgeApp.Tests
             Assert.True(((DevExpress.XtraBars.BarButtonItem)Field(_graph, "overWriteButton")).Enabled);
         }
 
+        [Fact]
+        public void ABoxPlotShowsTheBoxOfAPointWithASingleValue()
+        {
+            SQLiteDBAccess.Instance.ExecuteNonQuery("UPDATE collection_data SET value_0003 = NULL WHERE date_time <> ?", "2021-03-30 05:00");
+            EDGChart chart = NewGraph(PanelData.GraphType.BOX, PanelData.Axis.ITEM, PanelData.Axis.ITEM, 0, new DateTime(2021, 3, 30), new DateTime(2021, 3, 31), 3);
+            Assert.Equal("001_0003:0=2,-1500=2,1500=2,0=2,0=2,0=2,0=2,-1500=2,1500=2,0=2 | 第1 四分位数:0=2/2 | 第3 四分位数:0=2/2 | 中央値:0=2/2 | 平均:0=2", Values(chart));
+        }
+
         private static string FirstValues(EDGChart chart, int n) => string.Join(",", chart.Series[0].Points.Cast<SeriesPoint>().Take(n).Select(p => p.Values[0]));
 
         [Fact]
