@@ -310,6 +310,21 @@ namespace EdgeApp.Tests
         }
 
         [Fact]
+        public void DeletingASheetOfAFullBookLetsASheetBeAddedAgain()
+        {
+            Call(_dash, "newButton_ItemClick", null, null);
+            var tabs = Get<DevExpress.XtraTab.XtraTabControl>(_dash, "_dashboardTab");
+            for (int i = 1; i < 10; i++)
+            {
+                Call(_dash, "dashboardTab_CustomHeaderButtonClick", null, new CustomHeaderButtonEventArgs(new CustomHeaderButton(ButtonPredefines.Plus)));
+            }
+            Assert.False(tabs.CustomHeaderButtons[0].Enabled);   // ten sheets, the most a book holds
+            Call(_dash, "dashboardTab_CustomHeaderButtonClick", null, new CustomHeaderButtonEventArgs(new CustomHeaderButton(ButtonPredefines.Close)));
+            Assert.Equal(9, tabs.TabPages.Count);
+            Assert.True(tabs.CustomHeaderButtons[0].Enabled);
+        }
+
+        [Fact]
         public void ACopiedAndRenamedSheetIsSavedWithCopiesOfItsPanels()
         {
             BuildBook();
