@@ -110,6 +110,27 @@ namespace EdgeApp.Tests
         }
 
         [Fact]
+        public void SettingsSavedInTheChosenLanguageAreReadBackAtAStartInAnotherCulture()
+        {
+            // saved after the start applied English; read by the next start before the language is applied, here on a Thai system
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
+                SystemSettings.Instance.GetCycle = 30;
+                Assert.Equal(0, SystemSettings.Instance.Save());
+                SystemSettings.Instance.GetCycle = 15;
+                System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("th-TH");
+                Assert.Equal(0, SystemSettings.Instance.Load(Path.Combine(Program.GetConfigPath(), Program.GetSystemFileName())));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.Equal((30, new DateTime(1, 1, 1, 0, 15, 0)), (SystemSettings.Instance.GetCycle, SystemSettings.Instance.ReportAutoCreateTimeDaily));
+        }
+
+        [Fact]
         public void ASystemSettingOutOfRangeIsRefused()
         {
             string file = Path.Combine(Program.GetConfigPath(), Program.GetSystemFileName());
