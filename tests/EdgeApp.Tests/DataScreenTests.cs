@@ -204,6 +204,17 @@ namespace EdgeApp.Tests
         }
 
         [Fact]
+        public void CsvOutputKeepsThePointBeforeFractionalSeconds()
+        {
+            Assert.Equal(0, SystemSettings.Instance.WriteInitiaFile(Path.Combine(_home.Path, Program.GetSystemFileName()), SystemSettings.Instance.Language));
+            SystemSettings.Instance.DataFileCsvDateFormat = "hh:mm:ss.sss";
+            ExtractQuarterHours();
+            string csv = Path.Combine(_home.Path, "out.csv");
+            Assert.Equal(0, DataCSVFileOutput.OutPutDataFile(csv, (DataTable)Call("ExtractDataGridToDataTable")));
+            Assert.Equal("10:00:00.000", File.ReadAllLines(csv)[1].Split(',')[0]);
+        }
+
+        [Fact]
         public void ASavedSettingOpensWithItsPointsAndInterval()
         {
             Mode("barCheckExtraction");
