@@ -215,6 +215,26 @@ namespace EdgeApp.Tests
         }
 
         [Fact]
+        public void AnImportedSheetSpansOnlyTheRowsInsideTheSavePeriod()
+        {
+            ExtractQuarterHours();
+            string xlsx = Path.Combine(_home.Path, "data.xlsx");
+            Assert.True(DataExcelExportImport.Export(Grid, xlsx));
+            using (var wb = new ClosedXML.Excel.XLWorkbook(xlsx))
+            {
+                // a first row from before the save period (ten years), left in the sheet
+                var ws = wb.Worksheet(1);
+                ws.Row(2).InsertRowsAbove(1);
+                ws.Cell(2, 1).Value = new DateTime(2011, 3, 30, 10, 0, 0);
+                ws.Cell(2, 2).Value = 1;
+                ws.Cell(2, 3).Value = 2;
+                wb.Save();
+            }
+            Assert.True(DataExcelExportImport.Import(xlsx, out DataTable imported, out _, out _, out var error), error?.ErrType.ToString());
+            Assert.Equal(5, imported.Rows.Count);
+        }
+
+        [Fact]
         public void ASavedSettingOpensWithItsPointsAndInterval()
         {
             Mode("barCheckExtraction");
