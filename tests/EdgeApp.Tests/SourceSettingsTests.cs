@@ -342,5 +342,20 @@ namespace EdgeApp.Tests
             }
             Assert.NotNull(new SettingImportPointsWizarControl(1, path).LoadImportData());
         }
+
+        [Fact]
+        public void ImportWithANewPointIdOnTwoRowsIsRefusedAsDuplicate()
+        {
+            string path = Path.Combine(_home.Path, "points.xlsx");
+            Assert.True(SettingLowSystemPointModel.ExportLowSystemPointToExcelFile(path, 1));
+            using (var wb = new ClosedXML.Excel.XLWorkbook(path))
+            {
+                wb.Worksheet("PointList").Cell(3, 2).Value = 4;
+                wb.Worksheet("PointList").Cell(4, 2).Value = 4;
+                wb.Save();
+            }
+            var duplicate = new CheckErrorInfo { ErrorCode = CheckErrorInfo.ErrorCodeType.DUPRICATE, ErrorColumn = CheckErrorInfo.ErrorColumnType.POINT_ID, ErrorRow = 4 };
+            Assert.Equal(SettingImportPointsWizarControl.CreateErrorMessage(duplicate), new SettingImportPointsWizarControl(1, path).LoadImportData());
+        }
     }
 }
