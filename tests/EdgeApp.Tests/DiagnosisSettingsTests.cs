@@ -142,6 +142,15 @@ namespace EdgeApp.Tests
         }
 
         [Fact]
+        public void ClearedWorkStartTimeIsAskedForWhenSaving()
+        {
+            C<CheckEdit>("productNumNoneExistCheckEdit").Checked = true;
+            C<BaseEdit>("startupDateEdit").EditValue = null;
+            Assert.Equal(string.Format(ConstantAI.SETTING_LOWSYSTEM_MSG_NULL, ConstantAI.LSTG01_CTRL_START_WORK_TIME), SaveLine1("60"));
+            Assert.Equal(0, Count(DSet, "SELECT COUNT(*) FROM line_info"));
+        }
+
+        [Fact]
         public void TaktTimeOutOfRangeIsRefused()
         {
             Assert.NotEqual(ConstantAI.LSTG05_MSG_APPLY_OK, SaveLine1("1441"));
