@@ -72,5 +72,35 @@ namespace EdgeApp.Tests
             Assert.True(done.Wait(10000));
             Assert.Equal(42, done.Result);
         }
+
+        [Fact]
+        public void ATaskThatThrowsEndsWithMinusOneAndLaterTasksStillRun()
+        {
+            var scheduler = Scheduler.Instance;
+            var results = new List<int>();
+            scheduler.AddObserver("throwing", (t, result, o) => { lock (results) results.Add(result); });
+            scheduler.AddTask(new TaskInfo
+            {
+                TaskName = "throwing", ExecuteTime = DateTime.Now.AddMinutes(-1), Priority = 1,
+                ExecuteProcess = t => { throw new InvalidOperationException("no source"); }
+            });
+            scheduler.AddTask(Task("after", DateTime.Now.AddMinutes(-1), 2));
+            scheduler.Run();
+            WaitFor(() => { lock (_ran) return _ran.Count >= 1; });
+            lock (_ran) Assert.Equal(new[] { "after" }, _ran);
+            lock (results) Assert.Equal(new[] { -1 }, results);
+        }
+
+        [Fact]
+        public void AOneShotActionThatThrowsReturnsMinusOneAndTheSchedulerGoesOn()
+        {
+            Scheduler.Instance.Run();
+            var failed = new OneShotTask().Start("failing-one-shot", (t, d) => { throw new InvalidOperationException("no data"); });
+            Assert.True(failed.Wait(10000));
+            Assert.Equal(-1, failed.Result);
+            var next = new OneShotTask().Start("next-one-shot", (t, d) => 5);
+            Assert.True(next.Wait(10000));
+            Assert.Equal(5, next.Result);
+        }
     }
 }
