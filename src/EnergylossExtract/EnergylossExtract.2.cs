@@ -139,7 +139,7 @@ namespace EdgeApp.EnergylossExtract
                                                                     WHERE date_time IN ({0}) AND line_id = ? {1}",
                                                                     string.Join(",", targetYmdList), whereStrTmp);
                             var dtLineData = SQLiteDBAccess.DiagnosisInstance.ExecuteQuery(lineDayQuerySql, new Object[] { lineInfo.Id });
-                            long workMinutes = dtLineDayData.Rows[0].Field<Int64>("work_minutes");
+                            long workMinutes = dtLineDayData.Rows[0].Field<Int64?>("work_minutes") ?? 0;
                             if (workMinutes != 0)
                             {
                                 //閾値自動設定が指定されている場合
@@ -371,9 +371,17 @@ namespace EdgeApp.EnergylossExtract
                             return false;
                         }
                         // Re-reads energy_data so a row is updated when present and inserted
-                        // otherwise. Both null and computed thresholds are written as they stand.
+                        // otherwise. On update, a threshold not recomputed keeps its stored value.
                         if (dtEnegyData2.Rows.Count > 0)
                         {
+                            if (!isEneautoupdate)
+                            {
+                                eneThsh = dtEnegyData2.Rows[0].Field<double?>("stop_power_thsh");
+                            }
+                            if (!isUtilautoupdate)
+                            {
+                                utilThsh = dtEnegyData2.Rows[0].Field<double?>("utiloff_power_thsh");
+                            }
                             //更新
                             if (SQLiteDBAccess.DiagnosisInstance.ExecuteNonQuery(@"UPDATE energy_data 						
                                                 SET   stop_power_thsh = ?							
