@@ -52,7 +52,7 @@ namespace EdgeApp
                     // Subtracting 364 days from a date this close to DateTime.MinValue would throw
                     // ArgumentOutOfRangeException. Here From is only reset to the earliest day,
                     // and only when it lies after To.
-                    if (_selectedGraphData.ToDate1 < DateTime.MinValue.AddDays(364))
+                    if (_selectedGraphData.ToDate1 < DateTime.MinValue.AddDays(MAX_PERIOD_DAY))
                     {
                         if (_selectedGraphData.FromDate1 > _selectedGraphData.ToDate1)
                         {
@@ -64,7 +64,7 @@ namespace EdgeApp
                     {
                         // For the day interval the earliest allowed From is 364 days before To.
                         // For example, To 2024-12-31 gives a limit of 2024-01-02.
-                        DateTime max = _selectedGraphData.ToDate1.AddDays(-364);
+                        DateTime max = _selectedGraphData.ToDate1.AddDays(-MAX_PERIOD_DAY);
                         // From is pulled back to the limit both when it reaches too far into the
                         // past and when it ends up after To. The model and the tree cell are
                         // updated together so they stay in step.
@@ -128,9 +128,9 @@ namespace EdgeApp
                     // Hourだけ時間単位のため項目が異なる
                     int hour = _selectedGraphData.FromDate1.Hour;
 
-                    // For the hour interval the window is 6 days. This guard keeps AddDays(-6)
-                    // from going under DateTime.MinValue.
-                    if (_selectedGraphData.ToDate1 < DateTime.MinValue.AddDays(6))
+                    // For the hour interval the window is 6 days. This guard keeps
+                    // AddDays(-MAX_PERIOD_HOUR) from going under DateTime.MinValue.
+                    if (_selectedGraphData.ToDate1 < DateTime.MinValue.AddDays(MAX_PERIOD_HOUR))
                     {
                         if (_selectedGraphData.FromDate1 > _selectedGraphData.ToDate1)
                         {
@@ -141,7 +141,7 @@ namespace EdgeApp
                     else
                     {
                         // For example, To 2024-03-10 15:00 gives a limit of 2024-03-04 15:00.
-                        DateTime max = _selectedGraphData.ToDate1.AddDays(-6);
+                        DateTime max = _selectedGraphData.ToDate1.AddDays(-MAX_PERIOD_HOUR);
                         if (_selectedGraphData.FromDate1 < max || _selectedGraphData.FromDate1 > _selectedGraphData.ToDate1)
                         {
                             _selectedGraphData.FromDate1 = max;
@@ -163,7 +163,7 @@ namespace EdgeApp
                 // グラフ表示間隔に沿ってFromを修正する
                 if (_selectedGraphData.DisplayInterval == PanelData.Interval.DAY)
                 {
-                    if (_selectedGraphData.ToDate2 < DateTime.MinValue.AddDays(364))
+                    if (_selectedGraphData.ToDate2 < DateTime.MinValue.AddDays(MAX_PERIOD_DAY))
                     {
                         if (_selectedGraphData.FromDate2 > _selectedGraphData.ToDate2)
                         {
@@ -173,7 +173,7 @@ namespace EdgeApp
                     }
                     else
                     {
-                        DateTime max = _selectedGraphData.ToDate2.AddDays(-364);
+                        DateTime max = _selectedGraphData.ToDate2.AddDays(-MAX_PERIOD_DAY);
                         if (_selectedGraphData.FromDate2 < max || _selectedGraphData.FromDate2 > _selectedGraphData.ToDate2)
                         {
                             _selectedGraphData.FromDate2 = max;
@@ -226,7 +226,7 @@ namespace EdgeApp
                     // Hourだけ時間単位のため項目が異なる
                     int hour = _selectedGraphData.FromDate2.Hour;
 
-                    if (_selectedGraphData.ToDate2 < DateTime.MinValue.AddDays(6))
+                    if (_selectedGraphData.ToDate2 < DateTime.MinValue.AddDays(MAX_PERIOD_HOUR))
                     {
                         if (_selectedGraphData.FromDate2 > _selectedGraphData.ToDate2)
                         {
@@ -236,7 +236,7 @@ namespace EdgeApp
                     }
                     else
                     {
-                        DateTime max = _selectedGraphData.ToDate2.AddDays(-6);
+                        DateTime max = _selectedGraphData.ToDate2.AddDays(-MAX_PERIOD_HOUR);
                         if (_selectedGraphData.FromDate2 < max || _selectedGraphData.FromDate2 > _selectedGraphData.ToDate2)
                         {
                             _selectedGraphData.FromDate2 = max;
@@ -256,7 +256,7 @@ namespace EdgeApp
                 // グラフ表示間隔に沿ってFromを修正する
                 if (_selectedGraphData.DisplayInterval == PanelData.Interval.DAY)
                 {
-                    if (_selectedGraphData.ToDate3 < DateTime.MinValue.AddDays(364))
+                    if (_selectedGraphData.ToDate3 < DateTime.MinValue.AddDays(MAX_PERIOD_DAY))
                     {
                         if (_selectedGraphData.FromDate3 > _selectedGraphData.ToDate3)
                         {
@@ -266,7 +266,7 @@ namespace EdgeApp
                     }
                     else
                     {
-                        DateTime max = _selectedGraphData.ToDate3.AddDays(-364);
+                        DateTime max = _selectedGraphData.ToDate3.AddDays(-MAX_PERIOD_DAY);
                         if (_selectedGraphData.FromDate3 < max || _selectedGraphData.FromDate3 > _selectedGraphData.ToDate3)
                         {
                             _selectedGraphData.FromDate3 = max;
@@ -319,7 +319,7 @@ namespace EdgeApp
                     // Hourだけ時間単位のため項目が異なる
                     int hour = _selectedGraphData.FromDate3.Hour;
 
-                    if (_selectedGraphData.ToDate3 < DateTime.MinValue.AddDays(6))
+                    if (_selectedGraphData.ToDate3 < DateTime.MinValue.AddDays(MAX_PERIOD_HOUR))
                     {
                         if (_selectedGraphData.FromDate3 > _selectedGraphData.ToDate3)
                         {
@@ -329,7 +329,7 @@ namespace EdgeApp
                     }
                     else
                     {
-                        DateTime max = _selectedGraphData.ToDate3.AddDays(-6);
+                        DateTime max = _selectedGraphData.ToDate3.AddDays(-MAX_PERIOD_HOUR);
                         if (_selectedGraphData.FromDate3 < max || _selectedGraphData.FromDate3 > _selectedGraphData.ToDate3)
                         {
                             _selectedGraphData.FromDate3 = max;

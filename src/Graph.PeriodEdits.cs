@@ -32,21 +32,22 @@ namespace EdgeApp
                     // When a new interval is chosen, each of the three comparison periods gets a
                     // default start derived from its own end. For the day interval the start is 30
                     // days before the end. If that would fall before DateTime.MinValue, the start
-                    // is clamped to the minimum date instead, because AddDays(-30) would throw.
-                    if (_selectedGraphData.ToDate1 < DateTime.MinValue.AddDays(30))
+                    // is clamped to the minimum date instead, because AddDays(-DEFAULT_PERIOD_DAY)
+                    // would throw.
+                    if (_selectedGraphData.ToDate1 < DateTime.MinValue.AddDays(DEFAULT_PERIOD_DAY))
                         _selectedGraphData.FromDate1 = new DateTime(DateTime.MinValue.Year, DateTime.MinValue.Month, DateTime.MinValue.Day, 0, 0, 0);
                     else
-                        _selectedGraphData.FromDate1 = _selectedGraphData.ToDate1.AddDays(-30);
+                        _selectedGraphData.FromDate1 = _selectedGraphData.ToDate1.AddDays(-DEFAULT_PERIOD_DAY);
 
-                    if (_selectedGraphData.ToDate2 < DateTime.MinValue.AddDays(30))
+                    if (_selectedGraphData.ToDate2 < DateTime.MinValue.AddDays(DEFAULT_PERIOD_DAY))
                         _selectedGraphData.FromDate2 = new DateTime(DateTime.MinValue.Year, DateTime.MinValue.Month, DateTime.MinValue.Day, 0, 0, 0);
                     else
-                        _selectedGraphData.FromDate2 = _selectedGraphData.ToDate2.AddDays(-30);
+                        _selectedGraphData.FromDate2 = _selectedGraphData.ToDate2.AddDays(-DEFAULT_PERIOD_DAY);
 
-                    if (_selectedGraphData.ToDate3 < DateTime.MinValue.AddDays(30))
+                    if (_selectedGraphData.ToDate3 < DateTime.MinValue.AddDays(DEFAULT_PERIOD_DAY))
                         _selectedGraphData.FromDate3 = new DateTime(DateTime.MinValue.Year, DateTime.MinValue.Month, DateTime.MinValue.Day, 0, 0, 0);
                     else
-                        _selectedGraphData.FromDate3 = _selectedGraphData.ToDate3.AddDays(-30);
+                        _selectedGraphData.FromDate3 = _selectedGraphData.ToDate3.AddDays(-DEFAULT_PERIOD_DAY);
 
                     //デモ専用
                     if (ClsDemo.IsDemo())
@@ -250,9 +251,9 @@ namespace EdgeApp
                     if (_selectedGraphData.DisplayInterval == PanelData.Interval.DAY)
                     {
                         // Near the top of the DateTime range the end is only kept from falling
-                        // before the start. Otherwise FromDate1.AddDays(364) below would throw
-                        // ArgumentOutOfRangeException.
-                        if (_selectedGraphData.FromDate1 > DateTime.MaxValue.AddDays(-364))
+                        // before the start. Otherwise FromDate1.AddDays(MAX_PERIOD_DAY) below would
+                        // throw ArgumentOutOfRangeException.
+                        if (_selectedGraphData.FromDate1 > DateTime.MaxValue.AddDays(-MAX_PERIOD_DAY))
                         {
                             if (_selectedGraphData.FromDate1 > _selectedGraphData.ToDate1)
                             {
@@ -266,7 +267,7 @@ namespace EdgeApp
                             // For the day interval the span is capped at 364 days after the start.
                             // If the end is past that, or now precedes the start, it is pulled to
                             // exactly start plus 364 days, keeping the start's hour.
-                            DateTime toDate = _selectedGraphData.FromDate1.AddDays(364);
+                            DateTime toDate = _selectedGraphData.FromDate1.AddDays(MAX_PERIOD_DAY);
                             if (_selectedGraphData.ToDate1 > toDate || _selectedGraphData.FromDate1 > _selectedGraphData.ToDate1)
                             {
                                 _selectedGraphData.ToDate1 = toDate;
@@ -466,9 +467,9 @@ namespace EdgeApp
                     if (_selectedGraphData.DisplayInterval == PanelData.Interval.DAY)
                     {
                         // Mirror of the start-date handler. Near DateTime.MinValue,
-                        // ToDate1.AddDays(-364) would throw, so only a start that now falls after
-                        // the end is reset.
-                        if (_selectedGraphData.ToDate1 < DateTime.MinValue.AddDays(364))
+                        // ToDate1.AddDays(-MAX_PERIOD_DAY) would throw, so only a start that now falls
+                        // after the end is reset.
+                        if (_selectedGraphData.ToDate1 < DateTime.MinValue.AddDays(MAX_PERIOD_DAY))
                         {
                             if (_selectedGraphData.FromDate1 > _selectedGraphData.ToDate1)
                             {
@@ -481,7 +482,7 @@ namespace EdgeApp
                         {
                             // The start is kept no more than 364 days before the end, and never
                             // after it.
-                            DateTime fromDate = _selectedGraphData.ToDate1.AddDays(-364);
+                            DateTime fromDate = _selectedGraphData.ToDate1.AddDays(-MAX_PERIOD_DAY);
                             if (_selectedGraphData.FromDate1 < fromDate || _selectedGraphData.FromDate1 > _selectedGraphData.ToDate1)
                             {
                                 _selectedGraphData.FromDate1 = fromDate;
@@ -504,10 +505,9 @@ namespace EdgeApp
                         }
                         else
                         {
-                            // The end-date handler pulls the start back by 119 months, but it
-                            // guards only on MAX_PERIOD_MONTH. The two numbers are separate, and
-                            // changing one does not change the other.
-                            DateTime fromDate = _selectedGraphData.ToDate1.AddMonths(-119);
+                            // The end-date handler pulls the start back by MAX_PERIOD_MONTH months,
+                            // the same number it guards on.
+                            DateTime fromDate = _selectedGraphData.ToDate1.AddMonths(-MAX_PERIOD_MONTH);
                             if (_selectedGraphData.FromDate1 < fromDate || _selectedGraphData.FromDate1 > _selectedGraphData.ToDate1)
                             {
                                 _selectedGraphData.FromDate1 = fromDate;

@@ -20,7 +20,7 @@ namespace EdgeApp {
 
                 if (_selectedGraphData.DisplayInterval == PanelData.Interval.DAY)
                 {
-                    if (_selectedGraphData.FromDate1 > DateTime.MaxValue.AddDays(-364))
+                    if (_selectedGraphData.FromDate1 > DateTime.MaxValue.AddDays(-MAX_PERIOD_DAY))
                     {
                         if (_selectedGraphData.FromDate1 > _selectedGraphData.ToDate1)
                         {
@@ -31,7 +31,7 @@ namespace EdgeApp {
                     }
                     else
                     {
-                        var dt = _selectedGraphData.FromDate1.AddDays(364);
+                        var dt = _selectedGraphData.FromDate1.AddDays(MAX_PERIOD_DAY);
 
                         if (_selectedGraphData.ToDate1 > dt || _selectedGraphData.FromDate1 > _selectedGraphData.ToDate1)
                         {
@@ -88,7 +88,7 @@ namespace EdgeApp {
                     var toDateHour1 = _selectedGraphData.ToDate1.Hour;
 
                     //以外の場合は、、、７日
-                    if (_selectedGraphData.FromDate1 > DateTime.MaxValue.AddDays(-6))
+                    if (_selectedGraphData.FromDate1 > DateTime.MaxValue.AddDays(-MAX_PERIOD_HOUR))
                     {
                         if (_selectedGraphData.FromDate1 > _selectedGraphData.ToDate1)
                         {
@@ -98,7 +98,7 @@ namespace EdgeApp {
                     }
                     else
                     {
-                        var dt = _selectedGraphData.FromDate1.AddDays(6);
+                        var dt = _selectedGraphData.FromDate1.AddDays(MAX_PERIOD_HOUR);
 
                         if (_selectedGraphData.ToDate1 > dt || _selectedGraphData.FromDate1 > _selectedGraphData.ToDate1)
                         {
@@ -117,7 +117,7 @@ namespace EdgeApp {
 
                 if (_selectedGraphData.DisplayInterval == PanelData.Interval.DAY)
                 {
-                    if (_selectedGraphData.FromDate2 > DateTime.MaxValue.AddDays(-364))
+                    if (_selectedGraphData.FromDate2 > DateTime.MaxValue.AddDays(-MAX_PERIOD_DAY))
                     {
                         if (_selectedGraphData.FromDate2 > _selectedGraphData.ToDate2)
                         {
@@ -127,7 +127,7 @@ namespace EdgeApp {
                     }
                     else
                     {
-                        var dt = _selectedGraphData.FromDate2.AddDays(364);
+                        var dt = _selectedGraphData.FromDate2.AddDays(MAX_PERIOD_DAY);
 
                         if (_selectedGraphData.ToDate2 > dt || _selectedGraphData.FromDate2 > _selectedGraphData.ToDate2)
                         {
@@ -184,7 +184,7 @@ namespace EdgeApp {
                     var toDateHour2 = _selectedGraphData.ToDate2.Hour;
 
                     //以外の場合は、、、７日
-                    if (_selectedGraphData.FromDate2 > DateTime.MaxValue.AddDays(-6))
+                    if (_selectedGraphData.FromDate2 > DateTime.MaxValue.AddDays(-MAX_PERIOD_HOUR))
                     {
                         if (_selectedGraphData.FromDate2 > _selectedGraphData.ToDate2)
                         {
@@ -194,7 +194,7 @@ namespace EdgeApp {
                     }
                     else
                     {
-                        var dt = _selectedGraphData.FromDate2.AddDays(6);
+                        var dt = _selectedGraphData.FromDate2.AddDays(MAX_PERIOD_HOUR);
 
                         if (_selectedGraphData.ToDate2 > dt || _selectedGraphData.FromDate2 > _selectedGraphData.ToDate2)
                         {
@@ -214,7 +214,7 @@ namespace EdgeApp {
                 
                 if (_selectedGraphData.DisplayInterval == PanelData.Interval.DAY)
                 {
-                    if (_selectedGraphData.FromDate3 > DateTime.MaxValue.AddDays(-364))
+                    if (_selectedGraphData.FromDate3 > DateTime.MaxValue.AddDays(-MAX_PERIOD_DAY))
                     {
                         if (_selectedGraphData.FromDate3 > _selectedGraphData.ToDate3)
                         {
@@ -224,7 +224,7 @@ namespace EdgeApp {
                     }
                     else
                     {
-                        var dt = _selectedGraphData.FromDate3.AddDays(364);
+                        var dt = _selectedGraphData.FromDate3.AddDays(MAX_PERIOD_DAY);
 
                         if (_selectedGraphData.ToDate3 > dt || _selectedGraphData.FromDate3 > _selectedGraphData.ToDate3)
                         {
@@ -281,7 +281,7 @@ namespace EdgeApp {
                     var toDateHour3 = _selectedGraphData.ToDate3.Hour;
 
                     //以外の場合は、、、７日
-                    if (_selectedGraphData.FromDate3 > DateTime.MaxValue.AddDays(-6))
+                    if (_selectedGraphData.FromDate3 > DateTime.MaxValue.AddDays(-MAX_PERIOD_HOUR))
                     {
                         if (_selectedGraphData.FromDate3 > _selectedGraphData.ToDate3)
                         {
@@ -291,7 +291,7 @@ namespace EdgeApp {
                     }
                     else
                     {
-                        var dt = _selectedGraphData.FromDate3.AddDays(6);
+                        var dt = _selectedGraphData.FromDate3.AddDays(MAX_PERIOD_HOUR);
 
                         if (_selectedGraphData.ToDate3 > dt || _selectedGraphData.FromDate3 > _selectedGraphData.ToDate3)
                         {
