@@ -114,9 +114,9 @@ namespace EdgeApp
         /// </summary>
         private void ChangeFromDateMonth(int selectedIndex)
         {
-            // The overflow guard uses 119 months while the clamp uses MAX_PERIOD_MONTH, so the two
-            // only match when that constant is 119.
-            if (this._peliodList[selectedIndex].from > DateTime.MaxValue.AddMonths(-119))
+            // The overflow guard keeps AddMonths(MAX_PERIOD_MONTH) below from passing
+            // DateTime.MaxValue.
+            if (this._peliodList[selectedIndex].from > DateTime.MaxValue.AddMonths(-MAX_PERIOD_MONTH))
             {
                 if (this._peliodList[selectedIndex].from > this._peliodList[selectedIndex].to)
                 {
@@ -291,8 +291,7 @@ namespace EdgeApp
         }
 
         /// <summary>
-        /// Month-interval clamp. The guard uses MAX_PERIOD_MONTH but the clamp uses 119 months, the
-        /// reverse of the start-date side.
+        /// Month-interval clamp: the start is kept within MAX_PERIOD_MONTH months before the end.
         /// </summary>
         private void ChangeToDateMonth(int selectedIndex)
         {
@@ -305,10 +304,10 @@ namespace EdgeApp
             }
             else
             {
-                if (this._peliodList[selectedIndex].from < this._peliodList[selectedIndex].to.AddMonths(-119)
+                if (this._peliodList[selectedIndex].from < this._peliodList[selectedIndex].to.AddMonths(-MAX_PERIOD_MONTH)
                         || this._peliodList[selectedIndex].from > this._peliodList[selectedIndex].to)
                 {
-                    this._peliodList[selectedIndex].from = this._peliodList[selectedIndex].to.AddMonths(-119);
+                    this._peliodList[selectedIndex].from = this._peliodList[selectedIndex].to.AddMonths(-MAX_PERIOD_MONTH);
                 }
             }
         }
