@@ -712,7 +712,7 @@ namespace EdgeApp.ServerSetting
             }
 
             // point_id が 1以上255以下でないレコードは削除
-            var removedRows = newPointDataTable.AsEnumerable().Where(row => 1 <= row.Field<long>("point_id") && row.Field<long>("point_id") <= 255);
+            var removedRows = newPointDataTable.AsEnumerable().Where(row => 1 <= row.Field<long>("point_id") && row.Field<long>("point_id") <= ECOSERVER_POINT_MAX_RECORDS);
             DataTable resulttable = newPointDataTable.Clone();
             foreach (var v in removedRows)
             {
@@ -794,7 +794,7 @@ namespace EdgeApp.ServerSetting
             }
 
             // point_id が 1001以上1255以下でないレコードは削除
-            var removedRows = newPointDataTable.AsEnumerable().Where(row => 1001 <= row.Field<long>("point_id") && row.Field<long>("point_id") <= 1255);
+            var removedRows = newPointDataTable.AsEnumerable().Where(row => ECOSERVER_DEMAND_POINT_ID_START <= row.Field<long>("point_id") && row.Field<long>("point_id") <= ECOSERVER_DEMAND_POINT_ID_END);
             DataTable resultData = newPointDataTable.Clone();
             foreach (var v in removedRows)
             {
@@ -962,7 +962,7 @@ namespace EdgeApp.ServerSetting
             }
 
             // point_id が 1以上256以下でないレコードは削除
-            var removedRows = newPointDataTable.AsEnumerable().Where(row => 1 <= row.Field<long>("point_id") && row.Field<long>("point_id") <= 256);
+            var removedRows = newPointDataTable.AsEnumerable().Where(row => 1 <= row.Field<long>("point_id") && row.Field<long>("point_id") <= EDGECROSS_POINT_MAX_RECORDS);
             DataTable resultTable = newPointDataTable.Clone();
             foreach (var v in removedRows)
             {
@@ -1341,7 +1341,7 @@ namespace EdgeApp.ServerSetting
             {
                 // CopyToDataTable throws on an empty sequence, so filtering is applied only when
                 // the table has rows.
-                pointDataTbl = pointDataTbl.AsEnumerable().Where(row => (1 <= row.Field<long>("point_id") && row.Field<long>("point_id") <= 255) || (1001 <= row.Field<long>("point_id") && row.Field<long>("point_id") <= 1255)).CopyToDataTable();
+                pointDataTbl = pointDataTbl.AsEnumerable().Where(row => (1 <= row.Field<long>("point_id") && row.Field<long>("point_id") <= ECOSERVER_POINT_MAX_RECORDS) || (ECOSERVER_DEMAND_POINT_ID_START <= row.Field<long>("point_id") && row.Field<long>("point_id") <= ECOSERVER_DEMAND_POINT_ID_END)).CopyToDataTable();
             }
             worksheet.Cells[0, 0].Value = Constant.POINT_LOWSYSTEM_ID;
             worksheet.Cells[0, 1].Value = Constant.POINT_ID;
@@ -1373,7 +1373,7 @@ namespace EdgeApp.ServerSetting
             if (pointDataTbl.Rows.Count > 0)
             {
                 // 最大256ポイント分のみエクセルに出力
-                pointDataTbl = pointDataTbl.AsEnumerable().Where(row => 1 <= row.Field<long>("point_id") && row.Field<long>("point_id") <= 256).CopyToDataTable();
+                pointDataTbl = pointDataTbl.AsEnumerable().Where(row => 1 <= row.Field<long>("point_id") && row.Field<long>("point_id") <= EDGECROSS_POINT_MAX_RECORDS).CopyToDataTable();
             }
 
             // データタイプだけ定型文で出力する
