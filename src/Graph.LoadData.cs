@@ -101,9 +101,9 @@ namespace EdgeApp
                 }
                 else if (_selectedGraphData.DisplayInterval == PanelData.Interval.YEAR)
                 {
-                    // This guard keeps AddYears(-9) from going under DateTime.MinValue, which
-                    // would throw.
-                    if (_selectedGraphData.ToDate1 < DateTime.MinValue.AddYears(9))
+                    // This guard keeps AddYears(-MAX_PERIOD_YEAR) from going under
+                    // DateTime.MinValue, which would throw.
+                    if (_selectedGraphData.ToDate1 < DateTime.MinValue.AddYears(MAX_PERIOD_YEAR))
                     {
                         if (_selectedGraphData.FromDate1 > _selectedGraphData.ToDate1)
                         {
@@ -115,7 +115,7 @@ namespace EdgeApp
                     {
                         // The earliest allowed From is 9 years before To. For example, To
                         // 2024-06-15 10:00 gives 2015-06-15 10:00.
-                        DateTime max = _selectedGraphData.ToDate1.AddYears(-9);
+                        DateTime max = _selectedGraphData.ToDate1.AddYears(-MAX_PERIOD_YEAR);
                         if (_selectedGraphData.FromDate1 < max || _selectedGraphData.FromDate1 > _selectedGraphData.ToDate1)
                         {
                             _selectedGraphData.FromDate1 = max;
@@ -203,7 +203,7 @@ namespace EdgeApp
                 }
                 else if (_selectedGraphData.DisplayInterval == PanelData.Interval.YEAR)
                 {
-                    if (_selectedGraphData.ToDate2 < DateTime.MinValue.AddYears(9))
+                    if (_selectedGraphData.ToDate2 < DateTime.MinValue.AddYears(MAX_PERIOD_YEAR))
                     {
                         if (_selectedGraphData.FromDate2 > _selectedGraphData.ToDate2)
                         {
@@ -213,7 +213,7 @@ namespace EdgeApp
                     }
                     else
                     {
-                        DateTime max = _selectedGraphData.ToDate2.AddYears(-9);
+                        DateTime max = _selectedGraphData.ToDate2.AddYears(-MAX_PERIOD_YEAR);
                         if (_selectedGraphData.FromDate2 < max || _selectedGraphData.FromDate2 > _selectedGraphData.ToDate2)
                         {
                             _selectedGraphData.FromDate2 = max;
@@ -296,7 +296,7 @@ namespace EdgeApp
                 }
                 else if (_selectedGraphData.DisplayInterval == PanelData.Interval.YEAR)
                 {
-                    if (_selectedGraphData.ToDate3 < DateTime.MinValue.AddYears(9))
+                    if (_selectedGraphData.ToDate3 < DateTime.MinValue.AddYears(MAX_PERIOD_YEAR))
                     {
                         if (_selectedGraphData.FromDate3 > _selectedGraphData.ToDate3)
                         {
@@ -306,7 +306,7 @@ namespace EdgeApp
                     }
                     else
                     {
-                        DateTime max = _selectedGraphData.ToDate3.AddYears(-9);
+                        DateTime max = _selectedGraphData.ToDate3.AddYears(-MAX_PERIOD_YEAR);
                         if (_selectedGraphData.FromDate3 < max || _selectedGraphData.FromDate3 > _selectedGraphData.ToDate3)
                         {
                             _selectedGraphData.FromDate3 = max;

@@ -70,23 +70,22 @@ namespace EdgeApp
                 {
                     _selectedGraphData.DisplayInterval = PanelData.Interval.MONTH;
                     this.InitPeriod(PanelData.Interval.MONTH);
-                    // For the month interval the overflow test uses DEFAULT_PERIOD_MONTH, but the
-                    // start is set 11 months back. The two numbers are separate, and changing one
-                    // does not change the other.
+                    // For the month interval the start is set DEFAULT_PERIOD_MONTH months back, the
+                    // same number the overflow test uses.
                     if (_selectedGraphData.ToDate1 < DateTime.MinValue.AddMonths(DEFAULT_PERIOD_MONTH))
                         _selectedGraphData.FromDate1 = new DateTime(DateTime.MinValue.Year, DateTime.MinValue.Month, 1, 0, 0, 0);
                     else
-                        _selectedGraphData.FromDate1 = _selectedGraphData.ToDate1.AddMonths(-11);
+                        _selectedGraphData.FromDate1 = _selectedGraphData.ToDate1.AddMonths(-DEFAULT_PERIOD_MONTH);
 
                     if (_selectedGraphData.ToDate2 < DateTime.MinValue.AddMonths(DEFAULT_PERIOD_MONTH))
                         _selectedGraphData.FromDate2 = new DateTime(DateTime.MinValue.Year, DateTime.MinValue.Month, 1, 0, 0, 0);
                     else
-                        _selectedGraphData.FromDate2 = _selectedGraphData.ToDate2.AddMonths(-11);
+                        _selectedGraphData.FromDate2 = _selectedGraphData.ToDate2.AddMonths(-DEFAULT_PERIOD_MONTH);
 
                     if (_selectedGraphData.ToDate3 < DateTime.MinValue.AddMonths(DEFAULT_PERIOD_MONTH))
                         _selectedGraphData.FromDate3 = new DateTime(DateTime.MinValue.Year, DateTime.MinValue.Month, 1, 0, 0, 0);
                     else
-                        _selectedGraphData.FromDate3 = _selectedGraphData.ToDate3.AddMonths(-11);
+                        _selectedGraphData.FromDate3 = _selectedGraphData.ToDate3.AddMonths(-DEFAULT_PERIOD_MONTH);
 
                     //デモ専用
                     if (ClsDemo.IsDemo())
@@ -108,20 +107,20 @@ namespace EdgeApp
                     this.InitPeriod(PanelData.Interval.YEAR);
                     // For the year interval the start is two years before the end. For example, an
                     // end of 2020-04-01 gives a start of 2018-04-01.
-                    if (_selectedGraphData.ToDate1 < DateTime.MinValue.AddYears(2))
+                    if (_selectedGraphData.ToDate1 < DateTime.MinValue.AddYears(DEFAULT_PERIOD_YEAR))
                         _selectedGraphData.FromDate1 = new DateTime(DateTime.MinValue.Year, 1, 1, 0, 0, 0);
                     else
-                        _selectedGraphData.FromDate1 = _selectedGraphData.ToDate1.AddYears(-2);
+                        _selectedGraphData.FromDate1 = _selectedGraphData.ToDate1.AddYears(-DEFAULT_PERIOD_YEAR);
 
-                    if (_selectedGraphData.ToDate2 < DateTime.MinValue.AddYears(2))
+                    if (_selectedGraphData.ToDate2 < DateTime.MinValue.AddYears(DEFAULT_PERIOD_YEAR))
                         _selectedGraphData.FromDate2 = new DateTime(DateTime.MinValue.Year, 1, 1, 0, 0, 0);
                     else
-                        _selectedGraphData.FromDate2 = _selectedGraphData.ToDate2.AddYears(-2);
+                        _selectedGraphData.FromDate2 = _selectedGraphData.ToDate2.AddYears(-DEFAULT_PERIOD_YEAR);
 
-                    if (_selectedGraphData.ToDate3 < DateTime.MinValue.AddYears(2))
+                    if (_selectedGraphData.ToDate3 < DateTime.MinValue.AddYears(DEFAULT_PERIOD_YEAR))
                         _selectedGraphData.FromDate3 = new DateTime(DateTime.MinValue.Year, 1, 1, 0, 0, 0);
                     else
-                        _selectedGraphData.FromDate3 = _selectedGraphData.ToDate3.AddYears(-2);
+                        _selectedGraphData.FromDate3 = _selectedGraphData.ToDate3.AddYears(-DEFAULT_PERIOD_YEAR);
 
                     //デモ専用
                     if (ClsDemo.IsDemo())
@@ -303,8 +302,9 @@ namespace EdgeApp
                     }
                     else if (_selectedGraphData.DisplayInterval == PanelData.Interval.YEAR)
                     {
-                        // Guards FromDate1.AddYears(9) against overflowing DateTime.MaxValue. Near
-                        // the upper bound only the end-before-start case is corrected.
+                        // Guards FromDate1.AddYears(MAX_PERIOD_YEAR) against overflowing
+                        // DateTime.MaxValue. Near the upper bound only the end-before-start case is
+                        // corrected.
                         if (_selectedGraphData.FromDate1 > DateTime.MaxValue.AddDays(-119))
                         {
                             if (_selectedGraphData.FromDate1 > _selectedGraphData.ToDate1)
@@ -319,7 +319,7 @@ namespace EdgeApp
                             // For the year interval the end is kept within nine years of the
                             // start. For example, a start of 2010-01-01 caps the end at
                             // 2019-01-01.
-                            DateTime toDate = _selectedGraphData.FromDate1.AddYears(9);
+                            DateTime toDate = _selectedGraphData.FromDate1.AddYears(MAX_PERIOD_YEAR);
                             if (_selectedGraphData.ToDate1 > toDate || _selectedGraphData.FromDate1 > _selectedGraphData.ToDate1)
                             {
                                 _selectedGraphData.ToDate1 = toDate;
@@ -518,7 +518,7 @@ namespace EdgeApp
                     }
                     else if (_selectedGraphData.DisplayInterval == PanelData.Interval.YEAR)
                     {
-                        if (_selectedGraphData.ToDate1 < DateTime.MinValue.AddYears(9))
+                        if (_selectedGraphData.ToDate1 < DateTime.MinValue.AddYears(MAX_PERIOD_YEAR))
                         {
                             if (_selectedGraphData.FromDate1 > _selectedGraphData.ToDate1)
                             {
@@ -531,7 +531,7 @@ namespace EdgeApp
                         {
                             // For the year interval the start is kept within nine years before the
                             // end, which matches the limit in the start-date handler.
-                            DateTime fromDate = _selectedGraphData.ToDate1.AddYears(-9);
+                            DateTime fromDate = _selectedGraphData.ToDate1.AddYears(-MAX_PERIOD_YEAR);
                             if (_selectedGraphData.FromDate1 < fromDate || _selectedGraphData.FromDate1 > _selectedGraphData.ToDate1)
                             {
                                 _selectedGraphData.FromDate1 = fromDate;

@@ -64,7 +64,7 @@ namespace EdgeApp {
                 }
                 else if (_selectedGraphData.DisplayInterval == PanelData.Interval.YEAR)
                 {
-                    if (_selectedGraphData.FromDate1 > DateTime.MaxValue.AddYears(-9))
+                    if (_selectedGraphData.FromDate1 > DateTime.MaxValue.AddYears(-MAX_PERIOD_YEAR))
                     {
                         if (_selectedGraphData.FromDate1 > _selectedGraphData.ToDate1)
                         {
@@ -74,7 +74,7 @@ namespace EdgeApp {
                     }
                     else
                     {
-                        var dt = _selectedGraphData.FromDate1.AddYears(9);
+                        var dt = _selectedGraphData.FromDate1.AddYears(MAX_PERIOD_YEAR);
 
                         if (_selectedGraphData.ToDate1 > dt || _selectedGraphData.FromDate1 > _selectedGraphData.ToDate1)
                         {
@@ -160,7 +160,7 @@ namespace EdgeApp {
                 }
                 else if (_selectedGraphData.DisplayInterval == PanelData.Interval.YEAR)
                 {
-                    if (_selectedGraphData.FromDate2 > DateTime.MaxValue.AddYears(-9))
+                    if (_selectedGraphData.FromDate2 > DateTime.MaxValue.AddYears(-MAX_PERIOD_YEAR))
                     {
                         if (_selectedGraphData.FromDate2 > _selectedGraphData.ToDate2)
                         {
@@ -170,7 +170,7 @@ namespace EdgeApp {
                     }
                     else
                     {
-                        var dt = _selectedGraphData.FromDate2.AddYears(9);
+                        var dt = _selectedGraphData.FromDate2.AddYears(MAX_PERIOD_YEAR);
 
                         if (_selectedGraphData.ToDate2 > dt || _selectedGraphData.FromDate2 > _selectedGraphData.ToDate2)
                         {
@@ -257,7 +257,7 @@ namespace EdgeApp {
                 }
                 else if (_selectedGraphData.DisplayInterval == PanelData.Interval.YEAR)
                 {
-                    if (_selectedGraphData.FromDate3 > DateTime.MaxValue.AddYears(-9))
+                    if (_selectedGraphData.FromDate3 > DateTime.MaxValue.AddYears(-MAX_PERIOD_YEAR))
                     {
                         if (_selectedGraphData.FromDate3 > _selectedGraphData.ToDate3)
                         {
@@ -267,7 +267,7 @@ namespace EdgeApp {
                     }
                     else
                     {
-                        var dt = _selectedGraphData.FromDate3.AddYears(9);
+                        var dt = _selectedGraphData.FromDate3.AddYears(MAX_PERIOD_YEAR);
 
                         if (_selectedGraphData.ToDate3 > dt || _selectedGraphData.FromDate3 > _selectedGraphData.ToDate3)
                         {
