@@ -32,21 +32,22 @@ namespace EdgeApp
                     // When a new interval is chosen, each of the three comparison periods gets a
                     // default start derived from its own end. For the day interval the start is 30
                     // days before the end. If that would fall before DateTime.MinValue, the start
-                    // is clamped to the minimum date instead, because AddDays(-30) would throw.
-                    if (_selectedGraphData.ToDate1 < DateTime.MinValue.AddDays(30))
+                    // is clamped to the minimum date instead, because AddDays(-DEFAULT_PERIOD_DAY)
+                    // would throw.
+                    if (_selectedGraphData.ToDate1 < DateTime.MinValue.AddDays(DEFAULT_PERIOD_DAY))
                         _selectedGraphData.FromDate1 = new DateTime(DateTime.MinValue.Year, DateTime.MinValue.Month, DateTime.MinValue.Day, 0, 0, 0);
                     else
-                        _selectedGraphData.FromDate1 = _selectedGraphData.ToDate1.AddDays(-30);
+                        _selectedGraphData.FromDate1 = _selectedGraphData.ToDate1.AddDays(-DEFAULT_PERIOD_DAY);
 
-                    if (_selectedGraphData.ToDate2 < DateTime.MinValue.AddDays(30))
+                    if (_selectedGraphData.ToDate2 < DateTime.MinValue.AddDays(DEFAULT_PERIOD_DAY))
                         _selectedGraphData.FromDate2 = new DateTime(DateTime.MinValue.Year, DateTime.MinValue.Month, DateTime.MinValue.Day, 0, 0, 0);
                     else
-                        _selectedGraphData.FromDate2 = _selectedGraphData.ToDate2.AddDays(-30);
+                        _selectedGraphData.FromDate2 = _selectedGraphData.ToDate2.AddDays(-DEFAULT_PERIOD_DAY);
 
-                    if (_selectedGraphData.ToDate3 < DateTime.MinValue.AddDays(30))
+                    if (_selectedGraphData.ToDate3 < DateTime.MinValue.AddDays(DEFAULT_PERIOD_DAY))
                         _selectedGraphData.FromDate3 = new DateTime(DateTime.MinValue.Year, DateTime.MinValue.Month, DateTime.MinValue.Day, 0, 0, 0);
                     else
-                        _selectedGraphData.FromDate3 = _selectedGraphData.ToDate3.AddDays(-30);
+                        _selectedGraphData.FromDate3 = _selectedGraphData.ToDate3.AddDays(-DEFAULT_PERIOD_DAY);
 
                     //デモ専用
                     if (ClsDemo.IsDemo())
@@ -69,23 +70,22 @@ namespace EdgeApp
                 {
                     _selectedGraphData.DisplayInterval = PanelData.Interval.MONTH;
                     this.InitPeriod(PanelData.Interval.MONTH);
-                    // For the month interval the overflow test uses DEFAULT_PERIOD_MONTH, but the
-                    // start is set 11 months back. The two numbers are separate, and changing one
-                    // does not change the other.
+                    // For the month interval the start is set DEFAULT_PERIOD_MONTH months back, the
+                    // same number the overflow test uses.
                     if (_selectedGraphData.ToDate1 < DateTime.MinValue.AddMonths(DEFAULT_PERIOD_MONTH))
                         _selectedGraphData.FromDate1 = new DateTime(DateTime.MinValue.Year, DateTime.MinValue.Month, 1, 0, 0, 0);
                     else
-                        _selectedGraphData.FromDate1 = _selectedGraphData.ToDate1.AddMonths(-11);
+                        _selectedGraphData.FromDate1 = _selectedGraphData.ToDate1.AddMonths(-DEFAULT_PERIOD_MONTH);
 
                     if (_selectedGraphData.ToDate2 < DateTime.MinValue.AddMonths(DEFAULT_PERIOD_MONTH))
                         _selectedGraphData.FromDate2 = new DateTime(DateTime.MinValue.Year, DateTime.MinValue.Month, 1, 0, 0, 0);
                     else
-                        _selectedGraphData.FromDate2 = _selectedGraphData.ToDate2.AddMonths(-11);
+                        _selectedGraphData.FromDate2 = _selectedGraphData.ToDate2.AddMonths(-DEFAULT_PERIOD_MONTH);
 
                     if (_selectedGraphData.ToDate3 < DateTime.MinValue.AddMonths(DEFAULT_PERIOD_MONTH))
                         _selectedGraphData.FromDate3 = new DateTime(DateTime.MinValue.Year, DateTime.MinValue.Month, 1, 0, 0, 0);
                     else
-                        _selectedGraphData.FromDate3 = _selectedGraphData.ToDate3.AddMonths(-11);
+                        _selectedGraphData.FromDate3 = _selectedGraphData.ToDate3.AddMonths(-DEFAULT_PERIOD_MONTH);
 
                     //デモ専用
                     if (ClsDemo.IsDemo())
@@ -107,20 +107,20 @@ namespace EdgeApp
                     this.InitPeriod(PanelData.Interval.YEAR);
                     // For the year interval the start is two years before the end. For example, an
                     // end of 2020-04-01 gives a start of 2018-04-01.
-                    if (_selectedGraphData.ToDate1 < DateTime.MinValue.AddYears(2))
+                    if (_selectedGraphData.ToDate1 < DateTime.MinValue.AddYears(DEFAULT_PERIOD_YEAR))
                         _selectedGraphData.FromDate1 = new DateTime(DateTime.MinValue.Year, 1, 1, 0, 0, 0);
                     else
-                        _selectedGraphData.FromDate1 = _selectedGraphData.ToDate1.AddYears(-2);
+                        _selectedGraphData.FromDate1 = _selectedGraphData.ToDate1.AddYears(-DEFAULT_PERIOD_YEAR);
 
-                    if (_selectedGraphData.ToDate2 < DateTime.MinValue.AddYears(2))
+                    if (_selectedGraphData.ToDate2 < DateTime.MinValue.AddYears(DEFAULT_PERIOD_YEAR))
                         _selectedGraphData.FromDate2 = new DateTime(DateTime.MinValue.Year, 1, 1, 0, 0, 0);
                     else
-                        _selectedGraphData.FromDate2 = _selectedGraphData.ToDate2.AddYears(-2);
+                        _selectedGraphData.FromDate2 = _selectedGraphData.ToDate2.AddYears(-DEFAULT_PERIOD_YEAR);
 
-                    if (_selectedGraphData.ToDate3 < DateTime.MinValue.AddYears(2))
+                    if (_selectedGraphData.ToDate3 < DateTime.MinValue.AddYears(DEFAULT_PERIOD_YEAR))
                         _selectedGraphData.FromDate3 = new DateTime(DateTime.MinValue.Year, 1, 1, 0, 0, 0);
                     else
-                        _selectedGraphData.FromDate3 = _selectedGraphData.ToDate3.AddYears(-2);
+                        _selectedGraphData.FromDate3 = _selectedGraphData.ToDate3.AddYears(-DEFAULT_PERIOD_YEAR);
 
                     //デモ専用
                     if (ClsDemo.IsDemo())
@@ -250,9 +250,9 @@ namespace EdgeApp
                     if (_selectedGraphData.DisplayInterval == PanelData.Interval.DAY)
                     {
                         // Near the top of the DateTime range the end is only kept from falling
-                        // before the start. Otherwise FromDate1.AddDays(364) below would throw
-                        // ArgumentOutOfRangeException.
-                        if (_selectedGraphData.FromDate1 > DateTime.MaxValue.AddDays(-364))
+                        // before the start. Otherwise FromDate1.AddDays(MAX_PERIOD_DAY) below would
+                        // throw ArgumentOutOfRangeException.
+                        if (_selectedGraphData.FromDate1 > DateTime.MaxValue.AddDays(-MAX_PERIOD_DAY))
                         {
                             if (_selectedGraphData.FromDate1 > _selectedGraphData.ToDate1)
                             {
@@ -266,7 +266,7 @@ namespace EdgeApp
                             // For the day interval the span is capped at 364 days after the start.
                             // If the end is past that, or now precedes the start, it is pulled to
                             // exactly start plus 364 days, keeping the start's hour.
-                            DateTime toDate = _selectedGraphData.FromDate1.AddDays(364);
+                            DateTime toDate = _selectedGraphData.FromDate1.AddDays(MAX_PERIOD_DAY);
                             if (_selectedGraphData.ToDate1 > toDate || _selectedGraphData.FromDate1 > _selectedGraphData.ToDate1)
                             {
                                 _selectedGraphData.ToDate1 = toDate;
@@ -302,8 +302,9 @@ namespace EdgeApp
                     }
                     else if (_selectedGraphData.DisplayInterval == PanelData.Interval.YEAR)
                     {
-                        // Guards FromDate1.AddYears(9) against overflowing DateTime.MaxValue. Near
-                        // the upper bound only the end-before-start case is corrected.
+                        // Guards FromDate1.AddYears(MAX_PERIOD_YEAR) against overflowing
+                        // DateTime.MaxValue. Near the upper bound only the end-before-start case is
+                        // corrected.
                         if (_selectedGraphData.FromDate1 > DateTime.MaxValue.AddDays(-119))
                         {
                             if (_selectedGraphData.FromDate1 > _selectedGraphData.ToDate1)
@@ -318,7 +319,7 @@ namespace EdgeApp
                             // For the year interval the end is kept within nine years of the
                             // start. For example, a start of 2010-01-01 caps the end at
                             // 2019-01-01.
-                            DateTime toDate = _selectedGraphData.FromDate1.AddYears(9);
+                            DateTime toDate = _selectedGraphData.FromDate1.AddYears(MAX_PERIOD_YEAR);
                             if (_selectedGraphData.ToDate1 > toDate || _selectedGraphData.FromDate1 > _selectedGraphData.ToDate1)
                             {
                                 _selectedGraphData.ToDate1 = toDate;
@@ -466,9 +467,9 @@ namespace EdgeApp
                     if (_selectedGraphData.DisplayInterval == PanelData.Interval.DAY)
                     {
                         // Mirror of the start-date handler. Near DateTime.MinValue,
-                        // ToDate1.AddDays(-364) would throw, so only a start that now falls after
-                        // the end is reset.
-                        if (_selectedGraphData.ToDate1 < DateTime.MinValue.AddDays(364))
+                        // ToDate1.AddDays(-MAX_PERIOD_DAY) would throw, so only a start that now falls
+                        // after the end is reset.
+                        if (_selectedGraphData.ToDate1 < DateTime.MinValue.AddDays(MAX_PERIOD_DAY))
                         {
                             if (_selectedGraphData.FromDate1 > _selectedGraphData.ToDate1)
                             {
@@ -481,7 +482,7 @@ namespace EdgeApp
                         {
                             // The start is kept no more than 364 days before the end, and never
                             // after it.
-                            DateTime fromDate = _selectedGraphData.ToDate1.AddDays(-364);
+                            DateTime fromDate = _selectedGraphData.ToDate1.AddDays(-MAX_PERIOD_DAY);
                             if (_selectedGraphData.FromDate1 < fromDate || _selectedGraphData.FromDate1 > _selectedGraphData.ToDate1)
                             {
                                 _selectedGraphData.FromDate1 = fromDate;
@@ -504,10 +505,9 @@ namespace EdgeApp
                         }
                         else
                         {
-                            // The end-date handler pulls the start back by 119 months, but it
-                            // guards only on MAX_PERIOD_MONTH. The two numbers are separate, and
-                            // changing one does not change the other.
-                            DateTime fromDate = _selectedGraphData.ToDate1.AddMonths(-119);
+                            // The end-date handler pulls the start back by MAX_PERIOD_MONTH months,
+                            // the same number it guards on.
+                            DateTime fromDate = _selectedGraphData.ToDate1.AddMonths(-MAX_PERIOD_MONTH);
                             if (_selectedGraphData.FromDate1 < fromDate || _selectedGraphData.FromDate1 > _selectedGraphData.ToDate1)
                             {
                                 _selectedGraphData.FromDate1 = fromDate;
@@ -518,7 +518,7 @@ namespace EdgeApp
                     }
                     else if (_selectedGraphData.DisplayInterval == PanelData.Interval.YEAR)
                     {
-                        if (_selectedGraphData.ToDate1 < DateTime.MinValue.AddYears(9))
+                        if (_selectedGraphData.ToDate1 < DateTime.MinValue.AddYears(MAX_PERIOD_YEAR))
                         {
                             if (_selectedGraphData.FromDate1 > _selectedGraphData.ToDate1)
                             {
@@ -531,7 +531,7 @@ namespace EdgeApp
                         {
                             // For the year interval the start is kept within nine years before the
                             // end, which matches the limit in the start-date handler.
-                            DateTime fromDate = _selectedGraphData.ToDate1.AddYears(-9);
+                            DateTime fromDate = _selectedGraphData.ToDate1.AddYears(-MAX_PERIOD_YEAR);
                             if (_selectedGraphData.FromDate1 < fromDate || _selectedGraphData.FromDate1 > _selectedGraphData.ToDate1)
                             {
                                 _selectedGraphData.FromDate1 = fromDate;
