@@ -1335,7 +1335,7 @@ namespace EdgeApp
             this.headerThirdPanel.Appearance.Options.UseBackColor = true;
             this.headerThirdPanel.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.headerThirdPanel.Controls.Add(this.headerThirdLabel);
-            this.headerThirdPanel.Location = new System.Drawing.Point(524, DEFAULT_PERIOD_MONTH);
+            this.headerThirdPanel.Location = new System.Drawing.Point(524, 11);
             this.headerThirdPanel.Name = "headerThirdPanel";
             this.headerThirdPanel.Size = new System.Drawing.Size(223, 33);
             this.headerThirdPanel.TabIndex = 31;
@@ -1372,7 +1372,7 @@ namespace EdgeApp
             this.headerFirstPanel.Appearance.Options.UseBackColor = true;
             this.headerFirstPanel.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.headerFirstPanel.Controls.Add(this.headerFirstLabel);
-            this.headerFirstPanel.Location = new System.Drawing.Point(41, DEFAULT_PERIOD_MONTH);
+            this.headerFirstPanel.Location = new System.Drawing.Point(41, 11);
             this.headerFirstPanel.Name = "headerFirstPanel";
             this.headerFirstPanel.Size = new System.Drawing.Size(245, 33);
             this.headerFirstPanel.TabIndex = 30;
@@ -1400,7 +1400,7 @@ namespace EdgeApp
             this.headerSecondPanel.Appearance.Options.UseBackColor = true;
             this.headerSecondPanel.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.headerSecondPanel.Controls.Add(this.headerSecondLabel);
-            this.headerSecondPanel.Location = new System.Drawing.Point(279, DEFAULT_PERIOD_MONTH);
+            this.headerSecondPanel.Location = new System.Drawing.Point(279, 11);
             this.headerSecondPanel.Name = "headerSecondPanel";
             this.headerSecondPanel.Size = new System.Drawing.Size(252, 33);
             this.headerSecondPanel.TabIndex = 29;
@@ -1428,7 +1428,7 @@ namespace EdgeApp
             this.headerTopPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.headerTopPanel.Location = new System.Drawing.Point(41, 0);
             this.headerTopPanel.Name = "headerTopPanel";
-            this.headerTopPanel.Size = new System.Drawing.Size(705, DEFAULT_PERIOD_MONTH);
+            this.headerTopPanel.Size = new System.Drawing.Size(705, 11);
             this.headerTopPanel.TabIndex = 25;
             //
             // headerRightPanel

@@ -274,7 +274,7 @@ namespace EdgeApp
             // saveAsButton
             // 
             this.saveAsButton.Caption = "名前を付けて保存";
-            this.saveAsButton.Id = DEFAULT_PERIOD_MONTH;
+            this.saveAsButton.Id = 11;
             this.saveAsButton.Name = "saveAsButton";
             this.saveAsButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.saveAsButton_ItemClick);
             // 
@@ -345,7 +345,7 @@ namespace EdgeApp
             this.repositoryItemFromDateEdit.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.repositoryItemFromDateEdit.Name = "repositoryItemFromDateEdit";
-            this.repositoryItemFromDateEdit.VistaCalendarViewStyle = ((DevExpress.XtraEditors.VistaCalendarViewStyle)(DEFAULT_PERIOD_MONTH));
+            this.repositoryItemFromDateEdit.VistaCalendarViewStyle = ((DevExpress.XtraEditors.VistaCalendarViewStyle)(11));
             // 
             // toDateEdit
             // 
@@ -353,7 +353,7 @@ namespace EdgeApp
             this.toDateEdit.Edit = this.repositoryItemToDateEdit;
             this.toDateEdit.EditWidth = 100;
             this.toDateEdit.Enabled = false;
-            this.toDateEdit.Id = DEFAULT_PERIOD_MONTH;
+            this.toDateEdit.Id = 11;
             this.toDateEdit.Name = "toDateEdit";
             this.toDateEdit.EditValueChanged += new System.EventHandler(this.barEditItemTo_EditValueChanged);
             // 
@@ -398,7 +398,7 @@ namespace EdgeApp
             this.intervalDayButton.Caption = "日毎";
             this.intervalDayButton.Enabled = false;
             this.intervalDayButton.GroupIndex = 1;
-            this.intervalDayButton.Id = DEFAULT_PERIOD_MONTH;
+            this.intervalDayButton.Id = 11;
             this.intervalDayButton.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("intervalDayButton.ImageOptions.Image")));
             this.intervalDayButton.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject("intervalDayButton.ImageOptions.LargeImage")));
             this.intervalDayButton.Name = "intervalDayButton";
@@ -630,7 +630,7 @@ namespace EdgeApp
             // 
             this.itemPanelTopCheckItem.Caption = "上";
             this.itemPanelTopCheckItem.GroupIndex = 3;
-            this.itemPanelTopCheckItem.Id = DEFAULT_PERIOD_MONTH;
+            this.itemPanelTopCheckItem.Id = 11;
             this.itemPanelTopCheckItem.Name = "itemPanelTopCheckItem";
             this.itemPanelTopCheckItem.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.itemPanelTopCheckItem_CheckedChanged);
             // 
@@ -1066,7 +1066,7 @@ namespace EdgeApp
             this.repositoryItemMenuButtonEdit});
             this.targetPointTreeList.SelectImageList = this.graphImageCollection;
             this.targetPointTreeList.ShowButtonMode = DevExpress.XtraTreeList.ShowButtonModeEnum.ShowAlways;
-            this.targetPointTreeList.Size = new System.Drawing.Size(372, PERIOD_WIDTH_DAY);
+            this.targetPointTreeList.Size = new System.Drawing.Size(372, 120);
             this.targetPointTreeList.StateImageList = this.graphImageCollection;
             this.targetPointTreeList.TabIndex = 2;
             this.targetPointTreeList.ViewStyle = DevExpress.XtraTreeList.TreeListViewStyle.TreeList;
@@ -1251,7 +1251,7 @@ namespace EdgeApp
             this.menuButton.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("menuButton.ImageOptions.Image")));
             this.menuButton.Location = new System.Drawing.Point(349, 4);
             this.menuButton.Name = "menuButton";
-            this.menuButton.Size = new System.Drawing.Size(DEFAULT_PERIOD_HOUR, 25);
+            this.menuButton.Size = new System.Drawing.Size(23, 25);
             this.menuButton.TabIndex = 1;
             this.menuButton.Click += new System.EventHandler(this.simpleButtonMenu_Click);
             // 

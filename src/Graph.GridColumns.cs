@@ -188,7 +188,7 @@ namespace EdgeApp
                     {
                         col.Caption = Constant.GRAPH_DATA_COLUMN_YEARS_ELAPSED;
                     }
-                    else if (SystemSettings.Instance.GetCycle == PERIOD_WIDTH_YEAR)
+                    else if (SystemSettings.Instance.GetCycle == 60)
                     {
                         col.Caption = Constant.GRAPH_DATA_COLUMN_TIME_ELAPSED_HOUR;
                     }

@@ -35,19 +35,19 @@ namespace EdgeApp
             fromDateEdit.EditWidth = PERIOD_WIDTH_DAY;
             // The month constant is cast straight to the Vista calendar view style, so its value
             // must match a member of that enum.
-            repositoryItemFromDateEdit.VistaCalendarViewStyle = (DevExpress.XtraEditors.VistaCalendarViewStyle)DEFAULT_PERIOD_MONTH;
+            repositoryItemFromDateEdit.VistaCalendarViewStyle = (DevExpress.XtraEditors.VistaCalendarViewStyle)11;
             repositoryItemFromDateEdit.VistaCalendarInitialViewStyle = DevExpress.XtraEditors.VistaCalendarInitialViewStyle.YearView;
             repositoryItemFromDateEdit.DisplayFormat.FormatString = "d";
             repositoryItemFromDateEdit.EditMask = "d";
 
             toDateEdit.EditWidth = PERIOD_WIDTH_DAY;
-            repositoryItemToDateEdit.VistaCalendarViewStyle = (DevExpress.XtraEditors.VistaCalendarViewStyle)DEFAULT_PERIOD_MONTH;
+            repositoryItemToDateEdit.VistaCalendarViewStyle = (DevExpress.XtraEditors.VistaCalendarViewStyle)11;
             repositoryItemToDateEdit.VistaCalendarInitialViewStyle = DevExpress.XtraEditors.VistaCalendarInitialViewStyle.YearView;
             repositoryItemToDateEdit.DisplayFormat.FormatString = "d";
             repositoryItemToDateEdit.EditMask = "d";
 
             //繰り返し期間(日別)
-            repositoryItemDateEditPeriodFrom.VistaCalendarViewStyle = (DevExpress.XtraEditors.VistaCalendarViewStyle)DEFAULT_PERIOD_MONTH;
+            repositoryItemDateEditPeriodFrom.VistaCalendarViewStyle = (DevExpress.XtraEditors.VistaCalendarViewStyle)11;
             repositoryItemDateEditPeriodFrom.VistaCalendarInitialViewStyle = DevExpress.XtraEditors.VistaCalendarInitialViewStyle.YearView;
             // The repeat-period editors use the "g" format (date plus short time) and turn on
             // calendar time editing, so they take a time of day. The main range editors use "d"
@@ -56,7 +56,7 @@ namespace EdgeApp
             repositoryItemDateEditPeriodFrom.EditMask = "g";
             repositoryItemDateEditPeriodFrom.CalendarTimeEditing = DevExpress.Utils.DefaultBoolean.True;
 
-            repositoryItemDateEditPeriodTo.VistaCalendarViewStyle = (DevExpress.XtraEditors.VistaCalendarViewStyle)DEFAULT_PERIOD_MONTH;
+            repositoryItemDateEditPeriodTo.VistaCalendarViewStyle = (DevExpress.XtraEditors.VistaCalendarViewStyle)11;
             repositoryItemDateEditPeriodTo.VistaCalendarInitialViewStyle = DevExpress.XtraEditors.VistaCalendarInitialViewStyle.YearView;
             repositoryItemDateEditPeriodTo.DisplayFormat.FormatString = "g";
             repositoryItemDateEditPeriodTo.EditMask = "g";

@@ -412,12 +412,11 @@ namespace EdgeApp
                 if (control.GetType().Equals(typeof(XtraTabControl)))
                 {
                     XtraTabControl tabControl = (XtraTabControl)control;
-                    // DEFAULT_PERIOD_DAY (30) is reused here as a pixel margin, so changing the
-                    // default period also changes the tab and chart sizes. For a 400x300 panel the
-                    // tab control becomes 380x270 and the chart and grid 350x215.
-                    tabControl.Size = new Size(panel.Width - 20, panel.Height - DEFAULT_PERIOD_DAY);
-                    ((EDGChart)tabControl.TabPages[0].Controls[0]).Size = new Size(tabControl.Width - DEFAULT_PERIOD_DAY, tabControl.Height - 55);
-                    ((GridControl)tabControl.TabPages[1].Controls[0]).Size = new Size(tabControl.Width - DEFAULT_PERIOD_DAY, tabControl.Height - 55);
+                    // For a 400x300 panel the tab control becomes 380x270 and the chart and grid
+                    // 350x215.
+                    tabControl.Size = new Size(panel.Width - 20, panel.Height - 30);
+                    ((EDGChart)tabControl.TabPages[0].Controls[0]).Size = new Size(tabControl.Width - 30, tabControl.Height - 55);
+                    ((GridControl)tabControl.TabPages[1].Controls[0]).Size = new Size(tabControl.Width - 30, tabControl.Height - 55);
                 }
             }
         }

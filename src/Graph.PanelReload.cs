@@ -88,8 +88,8 @@ namespace EdgeApp
 
             XtraTabControl tab = new XtraTabControl();
             tab.Location = new Point(10, 25);
-            tab.Size = new Size(panel.Width - 20, panel.Height - DEFAULT_PERIOD_DAY);
-            tab.TabPageWidth = PERIOD_WIDTH_DAY;
+            tab.Size = new Size(panel.Width - 20, panel.Height - 30);
+            tab.TabPageWidth = 120;
             tab.Font = new Font(Constant.FONT_NAME, 12.5f, FontStyle.Regular);
             tab.BorderStyle = BorderStyles.NoBorder;
 
@@ -103,7 +103,7 @@ namespace EdgeApp
             EDGChart graph = new EDGChart(data, EDGChart.Mode.GRAPH);
             graph.BorderOptions.Color = Color.White;
             graph.Location = new Point(10, 15);
-            graph.Size = new Size(tab.Width - DEFAULT_PERIOD_DAY, tab.Height - 55);
+            graph.Size = new Size(tab.Width - 30, tab.Height - 55);
             graph.BorderOptions.Visibility = DefaultBoolean.False;
 
 
@@ -158,7 +158,7 @@ namespace EdgeApp
 
             GridControl gridControl = new GridControl();
             gridControl.Location = new Point(10, 15);
-            gridControl.Size = new Size(tab.Width - DEFAULT_PERIOD_DAY, tab.Height - 55);
+            gridControl.Size = new Size(tab.Width - 30, tab.Height - 55);
             dataTab.Controls.Add(gridControl);
 
             //Grid

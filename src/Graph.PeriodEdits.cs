@@ -332,7 +332,7 @@ namespace EdgeApp
                     {
                         // For the hour interval the allowed span in days depends on the graph
                         // type. A box plot uses MaxNumGraphBoxPlotDateComp - 1 whole days, and
-                        // other graphs use DEFAULT_PERIOD_HOUR - 17.
+                        // other graphs use MAX_PERIOD_HOUR.
                         int day;
                         if (_selectedGraphData.Graph == PanelData.GraphType.BOX)
                         {
@@ -340,7 +340,7 @@ namespace EdgeApp
                         }
                         else
                         {
-                            day = DEFAULT_PERIOD_HOUR - 17;
+                            day = MAX_PERIOD_HOUR;
                         }
                         if (_selectedGraphData.FromDate1 > DateTime.MaxValue.AddDays(-day))
                         {
@@ -549,7 +549,7 @@ namespace EdgeApp
                         }
                         else
                         {
-                            day = DEFAULT_PERIOD_HOUR - 17;
+                            day = MAX_PERIOD_HOUR;
                         }
 
                         // Near DateTime.MinValue, ToDate1.AddDays(-day) would throw, so only the
