@@ -684,7 +684,7 @@ namespace EdgeApp.Dashboard
             // deleteButton
             // 
             this.deleteButton.Caption = "削除";
-            this.deleteButton.Id = MINIMUM_PANEL_WIDTH;
+            this.deleteButton.Id = 60;
             this.deleteButton.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("deleteButton.ImageOptions.Image")));
             this.deleteButton.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject("deleteButton.ImageOptions.LargeImage")));
             this.deleteButton.Name = "deleteButton";
@@ -828,7 +828,7 @@ namespace EdgeApp.Dashboard
             // legendDisplayChangeSubItem
             // 
             this.legendDisplayChangeSubItem.Caption = "凡例　表示";
-            this.legendDisplayChangeSubItem.Id = MAX_RETENTION_PERIOD;
+            this.legendDisplayChangeSubItem.Id = 10;
             this.legendDisplayChangeSubItem.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.legendOnButton),
             new DevExpress.XtraBars.LinkPersistInfo(this.legendOffButton)});
@@ -881,7 +881,7 @@ namespace EdgeApp.Dashboard
             // 
             this.legendLeftButton.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
             this.legendLeftButton.Caption = "左";
-            this.legendLeftButton.Id = C_DRAWLINE_WIDTH;
+            this.legendLeftButton.Id = 20;
             this.legendLeftButton.Name = "legendLeftButton";
             this.legendLeftButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.legendLeftButton_ItemClick);
             // 
@@ -1226,7 +1226,7 @@ namespace EdgeApp.Dashboard
             // diagnosisOrderSubItem
             // 
             this.diagnosisOrderSubItem.Caption = "順序変更";
-            this.diagnosisOrderSubItem.Id = MAX_RETENTION_PERIOD;
+            this.diagnosisOrderSubItem.Id = 10;
             this.diagnosisOrderSubItem.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.diagnosisPanelMoveFrontButton),
             new DevExpress.XtraBars.LinkPersistInfo(this.diagnosisPanelMoveFrontMostButton),
@@ -1237,7 +1237,7 @@ namespace EdgeApp.Dashboard
             // diagnosisPanelMoveFrontButton
             // 
             this.diagnosisPanelMoveFrontButton.Caption = "前面へ移動";
-            this.diagnosisPanelMoveFrontButton.Id = C_DRAWLINE_WIDTH;
+            this.diagnosisPanelMoveFrontButton.Id = 20;
             this.diagnosisPanelMoveFrontButton.Name = "diagnosisPanelMoveFrontButton";
             // 
             // diagnosisPanelMoveFrontMostButton
@@ -1279,7 +1279,7 @@ namespace EdgeApp.Dashboard
             // 
             this.diagnosisNowButton.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
             this.diagnosisNowButton.Caption = "現在";
-            this.diagnosisNowButton.Id = DASHBOARD_EMPTY_SPACE;
+            this.diagnosisNowButton.Id = 25;
             this.diagnosisNowButton.Name = "diagnosisNowButton";
             this.diagnosisNowButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.nowButton_ItemClick);
             // 
@@ -1478,7 +1478,7 @@ namespace EdgeApp.Dashboard
             this.graphPanelDeleteButton.Location = new System.Drawing.Point(255, 3);
             this.graphPanelDeleteButton.Name = "graphPanelDeleteButton";
             this.graphPanelDeleteButton.ShowFocusRectangle = DevExpress.Utils.DefaultBoolean.True;
-            this.graphPanelDeleteButton.Size = new System.Drawing.Size(24, DASHBOARD_EMPTY_SPACE);
+            this.graphPanelDeleteButton.Size = new System.Drawing.Size(24, 25);
             this.graphPanelDeleteButton.TabIndex = 3;
             this.graphPanelDeleteButton.Click += new System.EventHandler(this.graphPanelDeleteButton_Click);
             // 
@@ -1487,7 +1487,7 @@ namespace EdgeApp.Dashboard
             this.graphPanelDescriptionLabel.Appearance.Options.UseTextOptions = true;
             this.graphPanelDescriptionLabel.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
             this.graphPanelDescriptionLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.graphPanelDescriptionLabel.Location = new System.Drawing.Point(MAX_RETENTION_PERIOD, 66);
+            this.graphPanelDescriptionLabel.Location = new System.Drawing.Point(10, 66);
             this.graphPanelDescriptionLabel.Name = "graphPanelDescriptionLabel";
             this.graphPanelDescriptionLabel.Size = new System.Drawing.Size(269, 30);
             this.graphPanelDescriptionLabel.TabIndex = 1;

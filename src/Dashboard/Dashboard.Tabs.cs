@@ -231,7 +231,7 @@ namespace EdgeApp.Dashboard
                 RenameEditor.Properties.Appearance.BackColor = System.Drawing.Color.White;
                 RenameEditor.Properties.Appearance.Options.UseBackColor = true;
                 RenameEditor.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-                RenameEditor.Size = new System.Drawing.Size(100, C_DRAWLINE_WIDTH);
+                RenameEditor.Size = new System.Drawing.Size(100, 20);
                 RenameEditor.TabIndex = 0;
                 // The rename editor stays hidden until a header is double-clicked.
                 RenameEditor.Visible = false;

@@ -336,7 +336,7 @@ namespace EdgeApp.DataManagement
             this.barCheckCalculation.Caption = "演算";
             this.barCheckCalculation.CheckStyle = DevExpress.XtraBars.BarCheckStyles.Radio;
             this.barCheckCalculation.GroupIndex = 1;
-            this.barCheckCalculation.Id = DEFAULT_TILDE_WIDTH;
+            this.barCheckCalculation.Id = 22;
             this.barCheckCalculation.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("barCheckCalculation.ImageOptions.Image")));
             this.barCheckCalculation.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject("barCheckCalculation.ImageOptions.LargeImage")));
             this.barCheckCalculation.Name = "barCheckCalculation";
@@ -529,7 +529,7 @@ namespace EdgeApp.DataManagement
             this.collectionNamisenLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
             this.collectionNamisenLabel.Location = new System.Drawing.Point(197, 505);
             this.collectionNamisenLabel.Name = "collectionNamisenLabel";
-            this.collectionNamisenLabel.Size = new System.Drawing.Size(25, DEFAULT_TILDE_WIDTH);
+            this.collectionNamisenLabel.Size = new System.Drawing.Size(25, 22);
             this.collectionNamisenLabel.StyleController = this.collectionLayoutControl;
             this.collectionNamisenLabel.TabIndex = 18;
             this.collectionNamisenLabel.Text = "～";
@@ -539,7 +539,7 @@ namespace EdgeApp.DataManagement
             this.collectionButton.Enabled = false;
             this.collectionButton.Location = new System.Drawing.Point(272, 693);
             this.collectionButton.Name = "collectionButton";
-            this.collectionButton.Size = new System.Drawing.Size(136, DEFAULT_TILDE_WIDTH);
+            this.collectionButton.Size = new System.Drawing.Size(136, 22);
             this.collectionButton.StyleController = this.collectionLayoutControl;
             this.collectionButton.TabIndex = 4;
             this.collectionButton.Click += new System.EventHandler(this.collectionFileListButton_Click);
@@ -567,7 +567,7 @@ namespace EdgeApp.DataManagement
             this.collectionStartDateEdit.Properties.EditFormat.FormatString = "yyyy/MM/dd HH:mm";
             this.collectionStartDateEdit.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.collectionStartDateEdit.Properties.Mask.EditMask = "yyyy/MM/dd HH:mm";
-            this.collectionStartDateEdit.Size = new System.Drawing.Size(169, DEFAULT_TILDE_WIDTH);
+            this.collectionStartDateEdit.Size = new System.Drawing.Size(169, 22);
             this.collectionStartDateEdit.StyleController = this.collectionLayoutControl;
             this.collectionStartDateEdit.TabIndex = 5;
             this.collectionStartDateEdit.EditValueChanged += new System.EventHandler(this.DateEdit_EditValueChanged);
@@ -595,7 +595,7 @@ namespace EdgeApp.DataManagement
             this.collectionEndDateEdit.Properties.EditFormat.FormatString = "yyyy/MM/dd HH:mm";
             this.collectionEndDateEdit.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.collectionEndDateEdit.Properties.Mask.EditMask = "yyyy/MM/dd HH:mm";
-            this.collectionEndDateEdit.Size = new System.Drawing.Size(170, DEFAULT_TILDE_WIDTH);
+            this.collectionEndDateEdit.Size = new System.Drawing.Size(170, 22);
             this.collectionEndDateEdit.StyleController = this.collectionLayoutControl;
             this.collectionEndDateEdit.TabIndex = 6;
             this.collectionEndDateEdit.EditValueChanged += new System.EventHandler(this.DateEdit_EditValueChanged);
@@ -605,9 +605,9 @@ namespace EdgeApp.DataManagement
             this.collectionDataCollectButton.Enabled = false;
             this.collectionDataCollectButton.Location = new System.Drawing.Point(872, 693);
             this.collectionDataCollectButton.Name = "collectionDataCollectButton";
-            this.collectionDataCollectButton.Size = new System.Drawing.Size(136, DEFAULT_TILDE_WIDTH);
+            this.collectionDataCollectButton.Size = new System.Drawing.Size(136, 22);
             this.collectionDataCollectButton.StyleController = this.collectionLayoutControl;
-            this.collectionDataCollectButton.TabIndex = DEFAULT_TILDE_WIDTH;
+            this.collectionDataCollectButton.TabIndex = 22;
             this.collectionDataCollectButton.Text = "データ収集";
             this.collectionDataCollectButton.Click += new System.EventHandler(this.collectionDataCollectButton_Click);
             // 
@@ -760,10 +760,10 @@ namespace EdgeApp.DataManagement
             // 
             this.layoutControlItem1.Control = this.collectionButton;
             this.layoutControlItem1.Location = new System.Drawing.Point(260, 0);
-            this.layoutControlItem1.MaxSize = new System.Drawing.Size(DEFAULT_TIME_EDIT_WIDTH, 26);
-            this.layoutControlItem1.MinSize = new System.Drawing.Size(DEFAULT_TIME_EDIT_WIDTH, 26);
+            this.layoutControlItem1.MaxSize = new System.Drawing.Size(140, 26);
+            this.layoutControlItem1.MinSize = new System.Drawing.Size(140, 26);
             this.layoutControlItem1.Name = "layoutControlItem1";
-            this.layoutControlItem1.Size = new System.Drawing.Size(DEFAULT_TIME_EDIT_WIDTH, 26);
+            this.layoutControlItem1.Size = new System.Drawing.Size(140, 26);
             this.layoutControlItem1.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
             this.layoutControlItem1.TextSize = new System.Drawing.Size(0, 0);
             this.layoutControlItem1.TextVisible = false;
@@ -866,10 +866,10 @@ namespace EdgeApp.DataManagement
             // 
             this.collectionStartButtonLayoutItem.Control = this.collectionDataCollectButton;
             this.collectionStartButtonLayoutItem.Location = new System.Drawing.Point(448, 0);
-            this.collectionStartButtonLayoutItem.MaxSize = new System.Drawing.Size(DEFAULT_TIME_EDIT_WIDTH, 26);
-            this.collectionStartButtonLayoutItem.MinSize = new System.Drawing.Size(DEFAULT_TIME_EDIT_WIDTH, 26);
+            this.collectionStartButtonLayoutItem.MaxSize = new System.Drawing.Size(140, 26);
+            this.collectionStartButtonLayoutItem.MinSize = new System.Drawing.Size(140, 26);
             this.collectionStartButtonLayoutItem.Name = "collectionStartButtonLayoutItem";
-            this.collectionStartButtonLayoutItem.Size = new System.Drawing.Size(DEFAULT_TIME_EDIT_WIDTH, 26);
+            this.collectionStartButtonLayoutItem.Size = new System.Drawing.Size(140, 26);
             this.collectionStartButtonLayoutItem.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
             this.collectionStartButtonLayoutItem.TextSize = new System.Drawing.Size(0, 0);
             this.collectionStartButtonLayoutItem.TextVisible = false;
@@ -1071,7 +1071,7 @@ namespace EdgeApp.DataManagement
             "全計測点",
             "計測点モデル"});
             this.pointTreeDataComboBox.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
-            this.pointTreeDataComboBox.Size = new System.Drawing.Size(372, DEFAULT_TILDE_WIDTH);
+            this.pointTreeDataComboBox.Size = new System.Drawing.Size(372, 22);
             this.pointTreeDataComboBox.StyleController = this.extractionLayoutControl;
             this.pointTreeDataComboBox.TabIndex = 38;
             this.pointTreeDataComboBox.SelectedIndexChanged += new System.EventHandler(this.pointTreeDataComboBox_SelectedIndexChanged);
@@ -1085,7 +1085,7 @@ namespace EdgeApp.DataManagement
             this.extractionIntervalComboBox.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.extractionIntervalComboBox.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
-            this.extractionIntervalComboBox.Size = new System.Drawing.Size(372, DEFAULT_TILDE_WIDTH);
+            this.extractionIntervalComboBox.Size = new System.Drawing.Size(372, 22);
             this.extractionIntervalComboBox.StyleController = this.extractionLayoutControl;
             this.extractionIntervalComboBox.TabIndex = 21;
             this.extractionIntervalComboBox.SelectedIndexChanged += new System.EventHandler(this.intervalComboBox_SelectedIndexChanged);
@@ -1094,7 +1094,7 @@ namespace EdgeApp.DataManagement
             // 
             this.multiFunctionButton.Location = new System.Drawing.Point(272, 693);
             this.multiFunctionButton.Name = "multiFunctionButton";
-            this.multiFunctionButton.Size = new System.Drawing.Size(136, DEFAULT_TILDE_WIDTH);
+            this.multiFunctionButton.Size = new System.Drawing.Size(136, 22);
             this.multiFunctionButton.StyleController = this.extractionLayoutControl;
             this.multiFunctionButton.TabIndex = 4;
             this.multiFunctionButton.Text = "抽出";
@@ -1122,7 +1122,7 @@ namespace EdgeApp.DataManagement
             this.extractionStartDateEdit.Properties.EditFormat.FormatString = "yyyy/MM/dd HH:mm";
             this.extractionStartDateEdit.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.extractionStartDateEdit.Properties.Mask.EditMask = "yyyy/MM/dd HH:mm";
-            this.extractionStartDateEdit.Size = new System.Drawing.Size(171, DEFAULT_TILDE_WIDTH);
+            this.extractionStartDateEdit.Size = new System.Drawing.Size(171, 22);
             this.extractionStartDateEdit.StyleController = this.extractionLayoutControl;
             this.extractionStartDateEdit.TabIndex = 5;
             this.extractionStartDateEdit.EditValueChanged += new System.EventHandler(this.DateEdit_EditValueChanged);
@@ -1149,7 +1149,7 @@ namespace EdgeApp.DataManagement
             this.extractionEndDateEdit.Properties.EditFormat.FormatString = "yyyy/MM/dd HH:mm";
             this.extractionEndDateEdit.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.extractionEndDateEdit.Properties.Mask.EditMask = "yyyy/MM/dd HH:mm";
-            this.extractionEndDateEdit.Size = new System.Drawing.Size(169, DEFAULT_TILDE_WIDTH);
+            this.extractionEndDateEdit.Size = new System.Drawing.Size(169, 22);
             this.extractionEndDateEdit.StyleController = this.extractionLayoutControl;
             this.extractionEndDateEdit.TabIndex = 6;
             this.extractionEndDateEdit.EditValueChanged += new System.EventHandler(this.DateEdit_EditValueChanged);
@@ -1165,7 +1165,7 @@ namespace EdgeApp.DataManagement
             this.extractionNamisenLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
             this.extractionNamisenLabel.Location = new System.Drawing.Point(199, 627);
             this.extractionNamisenLabel.Name = "extractionNamisenLabel";
-            this.extractionNamisenLabel.Size = new System.Drawing.Size(24, DEFAULT_TILDE_WIDTH);
+            this.extractionNamisenLabel.Size = new System.Drawing.Size(24, 22);
             this.extractionNamisenLabel.StyleController = this.extractionLayoutControl;
             this.extractionNamisenLabel.TabIndex = 18;
             this.extractionNamisenLabel.Text = "～";
@@ -1201,7 +1201,7 @@ namespace EdgeApp.DataManagement
             this.dataOutputButton.Enabled = false;
             this.dataOutputButton.Location = new System.Drawing.Point(872, 693);
             this.dataOutputButton.Name = "dataOutputButton";
-            this.dataOutputButton.Size = new System.Drawing.Size(136, DEFAULT_TILDE_WIDTH);
+            this.dataOutputButton.Size = new System.Drawing.Size(136, 22);
             this.dataOutputButton.StyleController = this.extractionLayoutControl;
             this.dataOutputButton.TabIndex = 40;
             this.dataOutputButton.Text = "データ出力";
@@ -1372,10 +1372,10 @@ namespace EdgeApp.DataManagement
             // 
             this.layoutControlItem10.Control = this.multiFunctionButton;
             this.layoutControlItem10.Location = new System.Drawing.Point(260, 681);
-            this.layoutControlItem10.MaxSize = new System.Drawing.Size(DEFAULT_TIME_EDIT_WIDTH, 26);
-            this.layoutControlItem10.MinSize = new System.Drawing.Size(DEFAULT_TIME_EDIT_WIDTH, 26);
+            this.layoutControlItem10.MaxSize = new System.Drawing.Size(140, 26);
+            this.layoutControlItem10.MinSize = new System.Drawing.Size(140, 26);
             this.layoutControlItem10.Name = "layoutControlItem10";
-            this.layoutControlItem10.Size = new System.Drawing.Size(DEFAULT_TIME_EDIT_WIDTH, 26);
+            this.layoutControlItem10.Size = new System.Drawing.Size(140, 26);
             this.layoutControlItem10.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
             this.layoutControlItem10.TextSize = new System.Drawing.Size(0, 0);
             this.layoutControlItem10.TextVisible = false;
@@ -1540,10 +1540,10 @@ namespace EdgeApp.DataManagement
             // 
             this.dataOutputButtonLayout.Control = this.dataOutputButton;
             this.dataOutputButtonLayout.Location = new System.Drawing.Point(448, 0);
-            this.dataOutputButtonLayout.MaxSize = new System.Drawing.Size(DEFAULT_TIME_EDIT_WIDTH, 26);
-            this.dataOutputButtonLayout.MinSize = new System.Drawing.Size(DEFAULT_TIME_EDIT_WIDTH, 26);
+            this.dataOutputButtonLayout.MaxSize = new System.Drawing.Size(140, 26);
+            this.dataOutputButtonLayout.MinSize = new System.Drawing.Size(140, 26);
             this.dataOutputButtonLayout.Name = "dataOutputButtonLayout";
-            this.dataOutputButtonLayout.Size = new System.Drawing.Size(DEFAULT_TIME_EDIT_WIDTH, 26);
+            this.dataOutputButtonLayout.Size = new System.Drawing.Size(140, 26);
             this.dataOutputButtonLayout.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
             this.dataOutputButtonLayout.TextSize = new System.Drawing.Size(0, 0);
             this.dataOutputButtonLayout.TextVisible = false;
