@@ -199,18 +199,18 @@ namespace EdgeApp
 		{
 			foreach (DevExpress.XtraTab.XtraTabPage itab in TabControl.TabPages)
 			{
-				var pgst = FindPageSettingsControl(itab);
-				if (pgst != null)
+				var pageSettings = FindPageSettingsControl(itab);
+				if (pageSettings != null)
 				{
-					if (pgst?.CellMergeChecked == true)
+					if (pageSettings?.CellMergeChecked == true)
 					{
-						MergeLeftCheck(pgst);
+						MergeLeftCheck(pageSettings);
 					}
 					else
 					{
 						// When merging is switched off for a page, every item on it is reset, so
 						// no stale MergeCellsLeft flag is left behind.
-						foreach (ReportSetting.ReportPage.ReportItem item in pgst.Page.SetItemList)
+						foreach (ReportSetting.ReportPage.ReportItem item in pageSettings.Page.SetItemList)
 							item.MergeCellsLeft = false;
 					}
 				}

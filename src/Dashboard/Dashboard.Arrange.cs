@@ -280,11 +280,11 @@ namespace EdgeApp.Dashboard
             // The loops use <= so the last line is included. For example, a width of 100 with a
             // spacing of 20 gives lines at 0, 20, 40, 60, 80 and 100, and the lines at 0 and 100
             // are the thick ones.
-            int chikager_x = c.Width / C_DRAWLINE_WIDTH;
-            int chikager_y = c.Height / C_DRAWLINE_WIDTH;
+            int lineCountX = c.Width / C_DRAWLINE_WIDTH;
+            int lineCountY = c.Height / C_DRAWLINE_WIDTH;
 
             //縦方向
-            for (int i = 0; i <= chikager_x; i++)
+            for (int i = 0; i <= lineCountX; i++)
             {
                 Point topPointX = new Point(C_DRAWLINE_WIDTH * i, 0);
                 Point endPointX = new Point(C_DRAWLINE_WIDTH * i, c.Height);
@@ -301,7 +301,7 @@ namespace EdgeApp.Dashboard
             }
 
             //横方向
-            for (int i = 0; i <= chikager_y; i++)
+            for (int i = 0; i <= lineCountY; i++)
             {
 
                 Point topPointY = new Point(0, C_DRAWLINE_WIDTH * i);

@@ -376,29 +376,29 @@ namespace EdgeApp.Dashboard
         private SimpleButton CreatePanelSizeChangeButton(Control ctrl)
         {
             // ボタン
-            SimpleButton psbtn = new SimpleButton();
-            psbtn.ImageOptions.Image = EdgeApp.Properties.Resources.PanelSizeChange;
-            psbtn.ButtonStyle = BorderStyles.NoBorder;
-            psbtn.AllowFocus = false;
+            SimpleButton sizeButton = new SimpleButton();
+            sizeButton.ImageOptions.Image = EdgeApp.Properties.Resources.PanelSizeChange;
+            sizeButton.ButtonStyle = BorderStyles.NoBorder;
+            sizeButton.AllowFocus = false;
             // サイズ
-            psbtn.Size = new Size(EdgeApp.Properties.Resources.PanelSizeChange.Width, EdgeApp.Properties.Resources.PanelSizeChange.Height);
+            sizeButton.Size = new Size(EdgeApp.Properties.Resources.PanelSizeChange.Width, EdgeApp.Properties.Resources.PanelSizeChange.Height);
             // 位置
-            psbtn.Location = new Point(ctrl.Width - (psbtn.Width + 1), ctrl.Height - (psbtn.Height + 1));
-            psbtn.Appearance.Options.UseBackColor = true;
-            psbtn.Appearance.BackColor = Color.Transparent;
+            sizeButton.Location = new Point(ctrl.Width - (sizeButton.Width + 1), ctrl.Height - (sizeButton.Height + 1));
+            sizeButton.Appearance.Options.UseBackColor = true;
+            sizeButton.Appearance.BackColor = Color.Transparent;
             // 三角
-            Point[] points = { new Point(psbtn.Width, psbtn.Height), new Point(0, psbtn.Height), new Point(psbtn.Width, 0) };
+            Point[] points = { new Point(sizeButton.Width, sizeButton.Height), new Point(0, sizeButton.Height), new Point(sizeButton.Width, 0) };
             System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath(points, new byte[] { 1, 1, 1 });
-            psbtn.Region = new Region(path);
+            sizeButton.Region = new Region(path);
             // カーソル
-            psbtn.Cursor = Cursors.SizeNWSE;
-            psbtn.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            sizeButton.Cursor = Cursors.SizeNWSE;
+            sizeButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             // イベント
-            psbtn.MouseDown += PanelSizeChange_MouseDown;
-            psbtn.MouseMove += PanelSizeChange_MouseMove;
-            psbtn.MouseUp += PanelSizeChange_MouseUp;
+            sizeButton.MouseDown += PanelSizeChange_MouseDown;
+            sizeButton.MouseMove += PanelSizeChange_MouseMove;
+            sizeButton.MouseUp += PanelSizeChange_MouseUp;
 
-            return psbtn;
+            return sizeButton;
         }
 
         // パネル操作メニュー生成

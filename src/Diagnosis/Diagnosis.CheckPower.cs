@@ -635,11 +635,11 @@ namespace EdgeApp.Diagnosis
             // 登録ボタン押下時のDB処理
 
             //パネルテーブルへ更新
-            EdgeApp.Main.BatchOneShotTask Pickup01 = new EdgeApp.Main.BatchOneShotTask(this.savePowerPanel, null);
+            EdgeApp.Main.BatchOneShotTask saveTask = new EdgeApp.Main.BatchOneShotTask(this.savePowerPanel, null);
             // The panel save runs through BatchOneShotTask and is awaited, so the UI stays
             // responsive while SQLite is written.
-            await Pickup01.RunAsync();
-            AppUtils.CheckResultCode(Pickup01.ResultCode.Value);
+            await saveTask.RunAsync();
+            AppUtils.CheckResultCode(saveTask.ResultCode.Value);
 
 
             // プログレス表示終了
@@ -748,9 +748,9 @@ namespace EdgeApp.Diagnosis
             DialogParentControl.ShowWaitForm();
 
             //パネルテーブルへ更新
-            EdgeApp.Main.BatchOneShotTask Pickup01 = new EdgeApp.Main.BatchOneShotTask(this.saveViewpointPanel, null);
-            await Pickup01.RunAsync();
-            AppUtils.CheckResultCode(Pickup01.ResultCode.Value);
+            EdgeApp.Main.BatchOneShotTask saveTask = new EdgeApp.Main.BatchOneShotTask(this.saveViewpointPanel, null);
+            await saveTask.RunAsync();
+            AppUtils.CheckResultCode(saveTask.ResultCode.Value);
 
 
             // プログレス表示終了

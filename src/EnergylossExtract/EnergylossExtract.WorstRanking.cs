@@ -165,7 +165,7 @@ namespace EdgeApp.EnergylossExtract
             Console.WriteLine("■■■(ﾂ) ワーストランキングの抽出 開始| （{0}）",
                 DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss.fff"));
 
-            DataTable rdtb;
+            DataTable countTable;
 
             // 戻り値
             bool ret = false;
@@ -177,7 +177,7 @@ namespace EdgeApp.EnergylossExtract
                 // The existing-row count is read before any evaluation, and the INSERT versus
                 // UPDATE choice depends on it. The key is line_id plus manual_flg, so automatic
                 // and manual results for the same line are kept as separate rows.
-                rdtb = SQLiteDBAccess.DiagnosisInstance.ExecuteQuery(@"SELECT COUNT(1)
+                countTable = SQLiteDBAccess.DiagnosisInstance.ExecuteQuery(@"SELECT COUNT(1)
                                                             FROM attention_line_data 						
                                                             WHERE line_id = ?
                                                             AND manual_flg = ? ",
@@ -186,7 +186,7 @@ namespace EdgeApp.EnergylossExtract
 
                 // Only the count query is checked for null. The per-view-point queries below are
                 // used without this check.
-                if (rdtb == null)
+                if (countTable == null)
                 {
                     Console.WriteLine("DB読み込みに失敗");
                     return ret;
@@ -556,7 +556,7 @@ namespace EdgeApp.EnergylossExtract
 
                 // This uses the count read before evaluation. A row inserted for the same key by
                 // anything else during the loop would not be seen here.
-                if (Convert.ToInt32(rdtb.Rows[0][0]) == 0)
+                if (Convert.ToInt32(countTable.Rows[0][0]) == 0)
                 {
                     // The 23 placeholders must match the column list in order. Standard deviations
                     // use keys 1-6, and the kaizen and room-for columns use keys 1-6 and 10-13.

@@ -373,7 +373,7 @@ namespace EdgeApp.EnergylossExtract
             Console.WriteLine(string.Format("■■■詳細直近データ書き込み 開始 | （{0}）", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss.fff")));
 
             DateTime cur_date_time = SystemTimeUtils.Now();
-            int ret_tetote_sec = 0;
+            int affectedRows = 0;
             // 「現在日時」に対して「詳細直近データ保存保持期間」を算出
             DateTime xdt_at_start_period = 
                 cur_date_time.AddDays(-SystemSettingsDiagnosis.Instance.SavePeriodDayDetailedData);
@@ -394,7 +394,7 @@ namespace EdgeApp.EnergylossExtract
             {
                 // 詳細直近データ管理対象外のため、書き込み処理を行わない
                 Console.WriteLine(string.Format("■■■詳細直近データ書き込み 終了(詳細直近データ管理対象外) | （{0}）", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss.fff")));
-                return ret_tetote_sec;
+                return affectedRows;
             }
             string strTarget = targetDate.ToString(Constant.TIME_FORMAT_YYYYMMDD);
                 
@@ -403,7 +403,7 @@ namespace EdgeApp.EnergylossExtract
             {
                 // エネルギーロスデータ情報が存在していない場合
                 Console.WriteLine(string.Format("■■■詳細直近データ書き込み 終了(エネルギーロスデータ情報無) | （{0}）", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss.fff")));
-                return ret_tetote_sec;
+                return affectedRows;
             }
 
 
@@ -528,7 +528,7 @@ namespace EdgeApp.EnergylossExtract
                         return -1;
                     }
 
-                    ret_tetote_sec += cnt_o;
+                    affectedRows += cnt_o;
                 }
                 else
                 {
@@ -609,13 +609,13 @@ namespace EdgeApp.EnergylossExtract
                             return -1;
                         }
 
-                        ret_tetote_sec += cnt;
+                        affectedRows += cnt;
                     }
                 }
             }
 
             Console.WriteLine(string.Format("■■■詳細直近データ書き込み 終了 | （{0}）", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss.fff")));
-            return ret_tetote_sec;
+            return affectedRows;
 
         }
 

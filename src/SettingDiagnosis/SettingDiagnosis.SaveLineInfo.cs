@@ -267,13 +267,13 @@ namespace EdgeApp.SettingDiagnosis
                 }
 
                 // This flag gates points 5 and 6 and whether deterioration rows 5 and 6 are added.
-                bool _qtprocheck = false;
+                bool hasProductionPoint = false;
                 if (productNumExistCheckEdit.Checked)
                 {
                     // As with the utility flag, Split yields at least one part, so this is true
                     // whenever the "exists" box is checked.
-                    _qtprocheck = productionPointText.Text.Split(':').Count() > 0 ? true : false;
-                    if (_qtprocheck)
+                    hasProductionPoint = productionPointText.Text.Split(':').Count() > 0 ? true : false;
+                    if (hasProductionPoint)
                     {
                         // Point 5 is stored as a percentage with 1 decimal place.
                         SQLiteDBAccess.DiagnosisSettingInstance.ExecuteNonQuery(insertLinePointInfoQuery,
@@ -283,7 +283,7 @@ namespace EdgeApp.SettingDiagnosis
                             "%",
                             "1");
                     }
-                    if (_qtprocheck)
+                    if (hasProductionPoint)
                     {
                         // The unit is "energy/production". For example, "a" and "b" give "a/b". If
                         // one side is empty, the result is "a/" or "/b". If both are empty, the
@@ -438,7 +438,7 @@ namespace EdgeApp.SettingDiagnosis
 
                 if (int.Parse(countKokenInfoRecords.Rows[0][0].ToString()) == 0)
                 {
-                    if (_qtprocheck)
+                    if (hasProductionPoint)
                     {
                         SQLiteDBAccess.DiagnosisSettingInstance.ExecuteNonQuery(insertDeteriorationThshInfoQuery,
                         _gridViewCurrentFocusLineId,
@@ -465,7 +465,7 @@ namespace EdgeApp.SettingDiagnosis
 
                 if (int.Parse(countKokenInfoRecords.Rows[0][0].ToString()) == 0)
                 {
-                    if (_qtprocheck)
+                    if (hasProductionPoint)
                     {
                         SQLiteDBAccess.DiagnosisSettingInstance.ExecuteNonQuery(insertDeteriorationThshInfoQuery,
                         _gridViewCurrentFocusLineId,
