@@ -933,7 +933,7 @@ namespace EdgeApp
                     .ToList();
                 //2021/12/23----------END
 
-                //past取出値と収集データマージ 2022/3/28 #455
+                //past取出値と収集データマージ
                 if (_lastCollectedFile.StartsWith(_prefix))
                 {
                     // Merge with preserveChanges false overwrites a stored row with the CSV values

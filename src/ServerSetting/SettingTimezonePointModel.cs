@@ -69,7 +69,6 @@ namespace EdgeApp.ServerSetting
         /// 表示期間変換のポイント情報取得
         /// </summary>
         /// <returns>処理の成否</returns>
-        /// <remarks>Technote #7854, #7615 </remarks>
         public async Task<bool> LoadPointInfoDataTable()
         {
             var isSucceed = await Task.Run(() =>
@@ -160,7 +159,6 @@ namespace EdgeApp.ServerSetting
         /// </summary>
         /// <param name="message">エラー時のメッセージ(エラーが無い場合はnull)</param>
         /// <returns>処理の成否</returns>
-        /// <remarks>Technote #7854,#7615  </remarks>
         public bool CheckInsertDBTimezonePointInfomation(out string message)
         {
             // The id must lie in 1..AggLimit inclusive. For example, with AggLimit 100, ids 0 and
@@ -216,7 +214,6 @@ namespace EdgeApp.ServerSetting
         /// </summary>
         /// <param name="message">エラー時のメッセージ(エラーが無い場合はnull)</param>
         /// <returns>処理の成否</returns>
-        /// <remarks>Technote #7854,#7615 </remarks>
         public bool CheckUpdateDBTimezonePointInfomation(out string message)
         {
             // 表示名称
@@ -301,7 +298,6 @@ namespace EdgeApp.ServerSetting
         /// <param name="task">実行中のタスク</param>
         /// <param name="userParams">ユーザパラメータ</param>
         /// <returns>処理の成否</returns>
-        /// <remarks>Technote #7854,#7615</remarks>
         public int InsertDBTimezonePointInfomationTask(OneShotTask task, object[] userParams)
         {
             // The transaction starts before the write so a failed insert can be rolled back. If
@@ -355,7 +351,6 @@ namespace EdgeApp.ServerSetting
         /// <param name="task">実行中のタスク</param>
         /// <param name="userParams">ユーザパラメータ</param>
         /// <returns>処理の成否</returns>
-        /// <remarks>Technote #7854,#7615 </remarks>
         public int UpdateDBTimezonePointInfomationTask(OneShotTask task, object[] userParams)
         {
             if (SQLiteDBAccess.SettingInstance.TransactionStart() == false)

@@ -467,7 +467,7 @@ namespace EdgeApp.SettingDiagnosis
                 Common.AppUtils.ShowMessageOK(checkMessage);
                 return;
             }
-            // #0002269: 計測点情報の診断演算計測点を登録完了時に、確認メッセージが表示されるように現行（確定）の運転画面に合せる
+            // 計測点情報の診断演算計測点を登録完了時に、確認メッセージが表示されるように現行（確定）の運転画面に合せる
             if (AppUtils.ShowMessageYesNo(Constant.SETTING_MSG_RECORD, MessageBoxDefaultButton.Button1) != DialogResult.Yes)
             {
                 return;
