@@ -2640,8 +2640,7 @@ namespace EdgeApp
                 return null;
             }
             // The sum of all rows is returned. For example, values 3, 2 and 5 give 10.
-            var result = notNullCalcRow.Sum(row => row.Field<double>(point.IdString));
-            return result;
+            return notNullCalcRow.Sum(row => row.Field<double>(point.IdString));
         }
 
         /// <summary>

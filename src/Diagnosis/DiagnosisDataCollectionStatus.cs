@@ -38,8 +38,8 @@ namespace EdgeApp.Diagnosis
 
             // Overrides the designer's long 1/0: the state columns are typed int, so a long value
             // would not match and every box would show unchecked.
-            this.stateRepositoryItemCheckEdit.ValueChecked = (int)1;
-            this.stateRepositoryItemCheckEdit.ValueUnchecked = (int)0;
+            this.stateRepositoryItemCheckEdit.ValueChecked = 1;
+            this.stateRepositoryItemCheckEdit.ValueUnchecked = 0;
             DataTable table = new DataTable();
             //「状態データ」テーブルに「日付時間」列追加                                                          
             table.Columns.Add(new DataColumn("date_time", typeof(string)));

@@ -1295,8 +1295,7 @@ namespace EdgeApp.Models
             // No data returns a table with no columns at all, named "ZeroData".
             if (orderdata.Count()==0)
             {
-                DataTable Empty = new DataTable("ZeroData");
-                return Empty;
+                return new DataTable("ZeroData");
             }
 
 

@@ -350,7 +350,7 @@ namespace EdgeApp.Models
             };
             DataRow row = dt.NewRow();
             // The dummy row has PARENTID 0, which places it at the root.
-            row["PARENTID"] = (int)0;
+            row["PARENTID"] = 0;
             row["ID"] = errorId;
             row["DISPNAME"] = message;
             dt.Rows.Add(row);

@@ -115,7 +115,6 @@ namespace EdgeApp.SettingDiagnosis
                     // the lower tens fully and adds the limit itself as a literal. For example, 40
                     // gives ([1-9]|[1-3][0-9]|40).
                     if (rightMostNum == 0) {
-                        int leftMostNumSub = leftMostNum - 1;
                         string maskId = @"([1-9]|{0}{1})";  // Format: ([1-9]|{0}{1})
                         idText.Properties.Mask.EditMask = string.Format(
                             maskId,
