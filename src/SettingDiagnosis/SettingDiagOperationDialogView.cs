@@ -115,7 +115,6 @@ namespace EdgeApp.SettingDiagnosis
                     // the lower tens fully and adds the limit itself as a literal. For example, 40
                     // gives ([1-9]|[1-3][0-9]|40).
                     if (rightMostNum == 0) {
-                        int leftMostNumSub = leftMostNum - 1;
                         string maskId = @"([1-9]|{0}{1})";  // Format: ([1-9]|{0}{1})
                         idText.Properties.Mask.EditMask = string.Format(
                             maskId,
@@ -467,7 +466,7 @@ namespace EdgeApp.SettingDiagnosis
                 Common.AppUtils.ShowMessageOK(checkMessage);
                 return;
             }
-            // #0002269: 計測点情報の診断演算計測点を登録完了時に、確認メッセージが表示されるように現行（確定）の運転画面に合せる
+            // 計測点情報の診断演算計測点を登録完了時に、確認メッセージが表示されるように現行（確定）の運転画面に合せる
             if (AppUtils.ShowMessageYesNo(Constant.SETTING_MSG_RECORD, MessageBoxDefaultButton.Button1) != DialogResult.Yes)
             {
                 return;
