@@ -286,10 +286,6 @@ namespace EdgeApp.Main
                     _taskResult = _userAction(this, _userDatas);
                 }
             }
-            catch (Exception e)
-            {
-                Console.WriteLine($"{taskInfo.TaskName} の完了処理で例外が発生しました:{e.Message}");
-            }
             finally
             {
                 IsTaskComplete = true;
@@ -304,10 +300,6 @@ namespace EdgeApp.Main
                 {
                     _taskResult = await _userActionAsync( this, _userDatas);
                 }
-            }
-            catch (Exception e)
-            {
-                Console.WriteLine($"{taskInfo.TaskName} の完了処理で例外が発生しました:{e.Message}");
             }
             finally
             {

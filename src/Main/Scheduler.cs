@@ -580,19 +580,26 @@ namespace EdgeApp.Main
                         }
 
                         Console.WriteLine($"{ExecuteTask.TaskName} の完了処理実行開始");
-                        if (observer != null)
+                        try
                         {
-                            var observerStartTime = DateTime.Now;
-                            // Observers run on the scheduler thread; a slow or blocking observer
-                            // holds up every later task.
-                            observer(ExecuteTask, result, resultObj);
-                            Console.WriteLine($"{ExecuteTask.TaskName} の完了処理(同期版）終了。実行時間{(DateTime.Now.Ticks / 10000) - (observerStartTime.Ticks / 10000)}ms");
+                            if (observer != null)
+                            {
+                                var observerStartTime = DateTime.Now;
+                                // Observers run on the scheduler thread; a slow or blocking observer
+                                // holds up every later task.
+                                observer(ExecuteTask, result, resultObj);
+                                Console.WriteLine($"{ExecuteTask.TaskName} の完了処理(同期版）終了。実行時間{(DateTime.Now.Ticks / 10000) - (observerStartTime.Ticks / 10000)}ms");
+                            }
+                            if (asyncObserver != null)
+                            {
+                                var asyncObserverStartTime = DateTime.Now;
+                                await asyncObserver(ExecuteTask, result, resultObj);
+                                Console.WriteLine($"{ExecuteTask.TaskName} の完了処理(非同期版）終了。実行時間{(DateTime.Now.Ticks / 10000) - (asyncObserverStartTime.Ticks / 10000)}ms");
+                            }
                         }
-                        if (asyncObserver != null)
+                        catch (Exception e)
                         {
-                            var asyncObserverStartTime = DateTime.Now;
-                            await asyncObserver(ExecuteTask, result, resultObj);
-                            Console.WriteLine($"{ExecuteTask.TaskName} の完了処理(非同期版）終了。実行時間{(DateTime.Now.Ticks / 10000) - (asyncObserverStartTime.Ticks / 10000)}ms");
+                            Console.WriteLine($"{ExecuteTask.TaskName} の完了処理で例外が発生しました:{e.Message}");
                         }
 
                         // 次処理をキューに積む
