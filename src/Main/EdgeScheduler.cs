@@ -4250,10 +4250,11 @@ namespace EdgeApp.Main
                 int i = 0;
                 foreach (var row in collectResults)
                 {
-                    // This indexes by i rather than by the foreach row, and i only advances when
-                    // no "dm" file was seen. After a row that has a "dm" file, lowsSystemId is
-                    // read from an earlier row than the one being scanned.
-                    int lowsSystemId = collectResults[i].LowSystemID;
+                    // The ID is read from the row being scanned, so a row with a "dm" file does
+                    // not hand its ID on to the next row. Each row is one system, and only its own
+                    // dates are written to its column.
+                    int lowsSystemId = row.LowSystemID;
+                    dateTimes.Clear();
                     bool emgyFlag = false;
                     for (var idxFile = 0; idxFile < row.CreationStatusAI.Count(); idxFile++)
                     {
@@ -4339,9 +4340,8 @@ namespace EdgeApp.Main
 
                             var strSQLUpdStatus = string.Format(@"UPDATE lowsystem_status_data SET {0} = '1'
                                                              WHERE date_time = ?", state);
-                            // dateTimes builds up across all rows and files, so dates gathered for
-                            // earlier systems are updated again here, using the current system's
-                            // column.
+                            // dateTimes builds up across this system's files, so dates from its
+                            // earlier files are updated again here, in the same column.
                             foreach (DateTime dt in dateTimes)
                             {
                                 var tmpDateTm = dt.ToString(EdgeApp.Common.Constant.TIME_FORMAT_YYYYMMDD);
