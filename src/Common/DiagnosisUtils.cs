@@ -374,9 +374,9 @@ namespace EdgeApp.Common
                     {
                         for (int i = 0; i < causeEvDate.Count; i++)
                         {
-                            // Unlike the EMPHASISPOINT5 branch, a DBNull evaluation_value here
-                            // throws in Convert.ToDecimal and the catch returns 0.
-                            if (Convert.ToDecimal(causeEvDate[i]["evaluation_value"]) >= Convert.ToDecimal(standard))
+                            // A day without an evaluation value (no working or idle minutes) is
+                            // not above the standard and adds nothing.
+                            if (causeEvDate[i]["evaluation_value"] != DBNull.Value && Convert.ToDecimal(causeEvDate[i]["evaluation_value"]) >= Convert.ToDecimal(standard))
                             {
                                 decimal workTime = 0;
                                 decimal waitTime = 0;

@@ -137,6 +137,31 @@ namespace EdgeApp.Tests
             Assert.Contains(result.TakeWhile(r => r.EvValue == result[0].EvValue), r => r.EnergyLoseCondition.ToString() == "day_of_week" && r.EnergyLoseConditionId == "1");
             Assert.Equal(result.Count, Count(Diag, "diagnosis_result_data"));
         }
+
+        [Fact]
+        public void OccupancyDiagnosisCountsTheSavingOfEachMondayThatHasARate()
+        {
+            MakeLine(28);
+            DSet.ExecuteNonQuery("UPDATE deterioration_thsh_info SET deterioration_id = 10, thsh = '20' WHERE line_id = 1 AND ev_id = 5");
+            Diag.ExecuteNonQuery("INSERT INTO energy_data (line_id, date_time, wait_power) VALUES (1, '2020-07', 3.0)");
+            Assert.True(RunExtract(28));
+            // the days idle 5% of their minutes, the Mondays half of them
+            Diag.ExecuteNonQuery("UPDATE el_day_data SET wait_minutes = 30, evaluation_value_onrate = 5");
+            Diag.ExecuteNonQuery("UPDATE el_day_data SET work_minutes = 300, wait_minutes = 300, evaluation_value_onrate = 50 WHERE date_time IN ('2020-07-06', '2020-07-13', '2020-07-20', '2020-07-27')");
+            var request = Request(28);
+            request.EvId = Cause.CauseDiagnosis.EvType.OCCUPANCY_RATE;
+            SystemSettingsDiagnosis.Instance.ElectricityUnitPrice = 20;
+            try
+            {
+                double Monday() => Convert.ToDouble(new Cause.CauseDiagnosis().DiagnosisAnalysis(request).Single(r => r.CauseId == 1 && r.CauseDetId == "1").ImproveEffectMoney);
+                double four = Monday();
+                Assert.True(four > 0);
+                // one Monday has no working or idle minutes, so no rate: the other three still count
+                Diag.ExecuteNonQuery("UPDATE el_day_data SET work_minutes = 0, wait_minutes = 0, evaluation_value_onrate = NULL WHERE date_time = '2020-07-13'");
+                Assert.InRange(Monday(), four * 3 / 4 - 1, four * 3 / 4 + 1);
+            }
+            finally { SystemSettingsDiagnosis.Instance.ElectricityUnitPrice = 0; }
+        }
     
         private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
 
