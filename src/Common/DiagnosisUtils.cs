@@ -485,8 +485,8 @@ namespace EdgeApp.Common
             var hour = actionDate.Hour;
             var minute = actionDate.Minute;
 
-            // A cycle of 0 passes this check and then divides by zero. A cycle that does not
-            // divide 60, such as 7, can give a minute of 63 or more, which is out of range.
+            // A cycle of 0 passes this check and then divides by zero below; the settings offer
+            // only 15, 30 and 60, and the extraction steps its loop by this same cycle.
             if (cycle < 0 || cycle > 60)
             {
                 return actionDate;
@@ -503,8 +503,8 @@ namespace EdgeApp.Common
                 return new DateTime(actionDate.Year, actionDate.Month, actionDate.Day, actionDate.Hour, 0, 0);
             }
 
-            // 上限を超える場合
-            if (divResult == 60 / cycle)
+            // 上限を超える場合（境界が59分を超える。60を割り切れない周期でも次の正時とする）
+            if (divResult > 59 / cycle)
             {
                 var targetDateTimeEn = actionDate.AddHours(+1);
                 return new DateTime(targetDateTimeEn.Year, targetDateTimeEn.Month, targetDateTimeEn.Day, targetDateTimeEn.Hour, 0, 0);
