@@ -908,6 +908,9 @@ namespace EdgeApp.Diagnosis
                 int resultCount = 0;
                 //第2指標分析
                 this.diagnosisResultTable = new System.Data.DataTable();
+                // The columns the rows below fill, "no" first so that the row's first cell is its rank.
+                foreach (string column in new[] { "no", "cat", "category", "det", "detailscat", "details", "rate", "improvement" })
+                    this.diagnosisResultTable.Columns.Add(column);
                 // true makes this first diagnosis run store its result in the database. Later
                 // point calculations re-run it with false.
                 List<CauseDiagnosisResultModel> causeDiagnosisResulreList = getCauseDiagnosis(true);

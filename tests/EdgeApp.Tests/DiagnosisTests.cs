@@ -195,6 +195,25 @@ namespace EdgeApp.Tests
         }
 
         [Fact]
+        public void FactorDialogWithoutAStoredResultDiagnosesThePeriodAndFinishesLoading()
+        {
+            MakeLine(28);
+            RunExtract(28);
+            using var form = OpenFactorDialog(28);
+            var evaluate = Field<DevExpress.XtraEditors.SimpleButton>(form, "evaluationBtn");
+            for (var end = DateTime.Now.AddSeconds(10); DateTime.Now < end && !evaluate.Enabled;)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.True(evaluate.Enabled);
+            // the diagnosis run on opening is stored, and the production-count causes it found are listed
+            var stored = Diag.ExecuteQuery("SELECT rank, cat FROM diagnosis_result_data WHERE cat IN (30, 31) ORDER BY rank").AsEnumerable().Select(r => r[0] + "|" + r[1]);
+            Assert.NotEmpty(stored);
+            Assert.Equal(stored, Field<DataTable>(form, "diagnosisResultTable").AsEnumerable().Select(r => r["no"] + "|" + r["cat"]));
+        }
+
+        [Fact]
         public void EvaluatingACauseAsNotRelevantLowersItInTheNextRun()
         {
             MakeLine(28);
