@@ -439,7 +439,9 @@ namespace EdgeApp.Diagnosis
                             postPoint = calcPoint(currentIdx);
 
                             // For the first grid row there is no previous row, so beforePoint
-                            // stays 0 and the new point becomes 0.
+                            // stays 0. With no cause to compare with (beforePoint 0), or no cause at
+                            // this rank in the re-run diagnosis (postPoint 0), the point is scaled by
+                            // POINTA_INIT as for the top-ranked cause.
                             if (i > 0)
                             {
                                 //現原因の一つ前の原因取得
@@ -447,7 +449,8 @@ namespace EdgeApp.Diagnosis
                                 beforePoint = calcPoint(beforIdx);
                             }
                             // 取得したポイント* 一つ前の原因との対象ポイント/ターゲットの原因とのポイント
-                            decimal tmp = (Math.Round((tmpRnk * beforePoint) / postPoint, 3, MidpointRounding.AwayFromZero));
+                            decimal tmp = beforePoint == 0 || postPoint == 0 ? Math.Round(POINTA_INIT * tmpRnk, 3, MidpointRounding.AwayFromZero)
+                                : (Math.Round((tmpRnk * beforePoint) / postPoint, 3, MidpointRounding.AwayFromZero));
                             //操作対象占有率超過
                             if (tmp > Convert.ToDecimal(999999999999.999))
                             {
@@ -459,7 +462,8 @@ namespace EdgeApp.Diagnosis
                                 tmp = Convert.ToDecimal(-999999999999.999);
                             }
                             // Without a stored point, the computed value is inserted directly.
-                            // Since tmpRnk defaulted to 1, that value is beforePoint / postPoint.
+                            // Since tmpRnk defaulted to 1, that value is beforePoint / postPoint
+                            // (or POINTA_INIT).
                             if (pointDataTable == null || pointDataTable.Rows.Count == 0)
                             {
                                 //登録
@@ -650,7 +654,9 @@ namespace EdgeApp.Diagnosis
                             }
 
                             // The rank two places below is used only when at least two more rows
-                            // follow. The last two rows fall back to POINTB_INIT scaling.
+                            // follow. The last two rows fall back to POINTB_INIT scaling, and so does
+                            // a row whose rank or the rank two below has no cause in the re-run
+                            // diagnosis (its point 0).
                             if (i < (diagnosisResultTable.Rows.Count - 2))
                             {
                             
@@ -660,7 +666,8 @@ namespace EdgeApp.Diagnosis
                             tmpSubRnk = calcPoint(postIdx);
 
                             //現在改善の表示ポイント * (現在改善+2) /(現在改善) ポイントの表示順による計算
-                            decimal tmp = (Math.Round((tmpRnk * tmpSubRnk) / postPoint, 3, MidpointRounding.AwayFromZero));
+                            decimal tmp = tmpSubRnk == 0 || postPoint == 0 ? Math.Round(POINTB_INIT * tmpRnk, 3, MidpointRounding.AwayFromZero)
+                                : (Math.Round((tmpRnk * tmpSubRnk) / postPoint, 3, MidpointRounding.AwayFromZero));
                             //操作対象占有率超過
                             if (tmp > Convert.ToDecimal(999999999999.999))
                             {
@@ -791,8 +798,7 @@ namespace EdgeApp.Diagnosis
             }
             catch
             {
-                // Any exception, including division by zero, is reported as -1 so the caller rolls
-                // back and shows the DB error.
+                // Any exception is reported as -1 so the caller rolls back and shows the DB error.
                 result = -1;
                 return result;
             }

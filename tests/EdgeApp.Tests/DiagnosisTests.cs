@@ -230,6 +230,28 @@ namespace EdgeApp.Tests
             }
             Assert.True(Diagnose(28).Single(monday).EvValue < before.EvValue);
         }
+
+        [Fact]
+        public void RepeatedEvaluationsKeepSavingWhenRejectedCausesLeaveTheRanking()
+        {
+            MakeLine(28);
+            RunExtract(28);
+            Diagnose(28);
+            using var form = OpenFactorDialog(28);
+            var table = Field<DataTable>(form, "diagnosisResultTable");
+            // the user rates ranks 2 and 4 "no" and rank 5 "yes" and evaluates, three times over the same ranking;
+            // the rejected causes fall out of the re-run diagnosis, so ranks 5 and 6 are then empty there
+            for (int round = 0; round < 3; round++)
+            {
+                table.Rows[1]["rate"] = 1;
+                table.Rows[3]["rate"] = 1;
+                table.Rows[4]["rate"] = 0;
+                Assert.True(Diag.TransactionStart());
+                Assert.Equal(0, (int)form.GetType().GetMethod("saveResultInfo", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null }));
+                Assert.True(Diag.Commit());
+            }
+            Assert.Equal("0", Diag.ExecuteQueryForString("SELECT COUNT(*) FROM (SELECT point FROM user_fbpA_data UNION ALL SELECT point FROM user_fbpB_data) WHERE point <= 0"));
+        }
     
         /// <summary>The diagnosis screen in the main window, the scheduler running; message boxes are answered with OK and their texts kept.</summary>
         private sealed class Screen : IDisposable
