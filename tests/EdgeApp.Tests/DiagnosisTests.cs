@@ -137,6 +137,31 @@ namespace EdgeApp.Tests
             Assert.Contains(result.TakeWhile(r => r.EvValue == result[0].EvValue), r => r.EnergyLoseCondition.ToString() == "day_of_week" && r.EnergyLoseConditionId == "1");
             Assert.Equal(result.Count, Count(Diag, "diagnosis_result_data"));
         }
+
+        [Fact]
+        public void OccupancyDiagnosisCountsTheSavingOfEachMondayThatHasARate()
+        {
+            MakeLine(28);
+            DSet.ExecuteNonQuery("UPDATE deterioration_thsh_info SET deterioration_id = 10, thsh = '20' WHERE line_id = 1 AND ev_id = 5");
+            Diag.ExecuteNonQuery("INSERT INTO energy_data (line_id, date_time, wait_power) VALUES (1, '2020-07', 3.0)");
+            Assert.True(RunExtract(28));
+            // the days idle 5% of their minutes, the Mondays half of them
+            Diag.ExecuteNonQuery("UPDATE el_day_data SET wait_minutes = 30, evaluation_value_onrate = 5");
+            Diag.ExecuteNonQuery("UPDATE el_day_data SET work_minutes = 300, wait_minutes = 300, evaluation_value_onrate = 50 WHERE date_time IN ('2020-07-06', '2020-07-13', '2020-07-20', '2020-07-27')");
+            var request = Request(28);
+            request.EvId = Cause.CauseDiagnosis.EvType.OCCUPANCY_RATE;
+            SystemSettingsDiagnosis.Instance.ElectricityUnitPrice = 20;
+            try
+            {
+                double Monday() => Convert.ToDouble(new Cause.CauseDiagnosis().DiagnosisAnalysis(request).Single(r => r.CauseId == 1 && r.CauseDetId == "1").ImproveEffectMoney);
+                double four = Monday();
+                Assert.True(four > 0);
+                // one Monday has no working or idle minutes, so no rate: the other three still count
+                Diag.ExecuteNonQuery("UPDATE el_day_data SET work_minutes = 0, wait_minutes = 0, evaluation_value_onrate = NULL WHERE date_time = '2020-07-13'");
+                Assert.InRange(Monday(), four * 3 / 4 - 1, four * 3 / 4 + 1);
+            }
+            finally { SystemSettingsDiagnosis.Instance.ElectricityUnitPrice = 0; }
+        }
     
         private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
 
@@ -170,6 +195,25 @@ namespace EdgeApp.Tests
         }
 
         [Fact]
+        public void FactorDialogWithoutAStoredResultDiagnosesThePeriodAndFinishesLoading()
+        {
+            MakeLine(28);
+            RunExtract(28);
+            using var form = OpenFactorDialog(28);
+            var evaluate = Field<DevExpress.XtraEditors.SimpleButton>(form, "evaluationBtn");
+            for (var end = DateTime.Now.AddSeconds(10); DateTime.Now < end && !evaluate.Enabled;)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.True(evaluate.Enabled);
+            // the diagnosis run on opening is stored, and the production-count causes it found are listed
+            var stored = Diag.ExecuteQuery("SELECT rank, cat FROM diagnosis_result_data WHERE cat IN (30, 31) ORDER BY rank").AsEnumerable().Select(r => r[0] + "|" + r[1]);
+            Assert.NotEmpty(stored);
+            Assert.Equal(stored, Field<DataTable>(form, "diagnosisResultTable").AsEnumerable().Select(r => r["no"] + "|" + r["cat"]));
+        }
+
+        [Fact]
         public void EvaluatingACauseAsNotRelevantLowersItInTheNextRun()
         {
             MakeLine(28);
@@ -185,6 +229,28 @@ namespace EdgeApp.Tests
                 Assert.True(Diag.Commit());
             }
             Assert.True(Diagnose(28).Single(monday).EvValue < before.EvValue);
+        }
+
+        [Fact]
+        public void RepeatedEvaluationsKeepSavingWhenRejectedCausesLeaveTheRanking()
+        {
+            MakeLine(28);
+            RunExtract(28);
+            Diagnose(28);
+            using var form = OpenFactorDialog(28);
+            var table = Field<DataTable>(form, "diagnosisResultTable");
+            // the user rates ranks 2 and 4 "no" and rank 5 "yes" and evaluates, three times over the same ranking;
+            // the rejected causes fall out of the re-run diagnosis, so ranks 5 and 6 are then empty there
+            for (int round = 0; round < 3; round++)
+            {
+                table.Rows[1]["rate"] = 1;
+                table.Rows[3]["rate"] = 1;
+                table.Rows[4]["rate"] = 0;
+                Assert.True(Diag.TransactionStart());
+                Assert.Equal(0, (int)form.GetType().GetMethod("saveResultInfo", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null }));
+                Assert.True(Diag.Commit());
+            }
+            Assert.Equal("0", Diag.ExecuteQueryForString("SELECT COUNT(*) FROM (SELECT point FROM user_fbpA_data UNION ALL SELECT point FROM user_fbpB_data) WHERE point <= 0"));
         }
     
         /// <summary>The diagnosis screen in the main window, the scheduler running; message boxes are answered with OK and their texts kept.</summary>
