@@ -1530,10 +1530,9 @@ namespace EdgeApp.Dashboard
                     int histogramDivision = (int)panelData.DivisionNumber;
 
                     int legendPosition = (int)panelData.Legend;
-                    // legendVisible is a DefaultBoolean enum passed as the parameter. What lands
-                    // in the column depends on how the access helper converts enums, and
-                    // SetPanelData reads the column back as bool?.
-                    DefaultBoolean legendVisible = panelData.LegendExist;
+                    // Stored as a bool, which SetPanelData reads back as bool?. Any LegendExist
+                    // other than False, Default included, counts as shown.
+                    bool legendVisible = panelData.LegendExist != DefaultBoolean.False;
 
                     List<int> extractionDayOfWeeksList = new List<int>();
                     foreach (DayOfWeek dayOfWeek in panelData.ExtractionDayOfWeekList)

@@ -170,6 +170,8 @@ namespace EdgeApp.Tests
         public void BookSavedWithTwoSheetsAndThreePanelKindsReopensTheSame()
         {
             BuildBook();
+            Vm.Panels.Single(p => p.PanelType == Constant.PANEL_TYPE_NUMERICAL).LegendExist = DevExpress.Utils.DefaultBoolean.True;
+            Vm.Panels.Single(p => p.PanelType == Constant.PANEL_TYPE_GRAPH).LegendExist = DevExpress.Utils.DefaultBoolean.False;
             SaveAs(2, "Board A");
             Assert.Empty(_messages);
             Assert.Equal(2, Vm.Book.Id);
@@ -181,6 +183,8 @@ namespace EdgeApp.Tests
             Assert.Equal(new[] { Constant.PANEL_TYPE_NUMERICAL, Constant.PANEL_TYPE_GRAPH, Constant.PANEL_TYPE_IMAGE }, vm.Panels.Select(p => p.PanelType).OrderBy(t => t));
             PanelData graph = vm.Panels.Single(p => p.PanelType == Constant.PANEL_TYPE_NUMERICAL);
             Assert.Equal("1_1", string.Join(",", graph.PointList.Select(p => p.ParentId + "_" + p.Id)));
+            Assert.Equal(DevExpress.Utils.DefaultBoolean.True, graph.LegendExist);
+            Assert.Equal(DevExpress.Utils.DefaultBoolean.False, vm.Panels.Single(p => p.PanelType == Constant.PANEL_TYPE_GRAPH).LegendExist);
             Assert.Equal(new DateTime(2021, 3, 31), vm.Panels.Single(p => p.PanelType == Constant.PANEL_TYPE_GRAPH).ToDate1);
             PanelData picture = vm.Panels.Single(p => p.PanelType == Constant.PANEL_TYPE_IMAGE);
             Assert.Equal(new Size(40, 30), picture.Image.Size);
