@@ -1425,9 +1425,11 @@ namespace EdgeApp.Dashboard
                     titleVisible,
                     timestampVisible
                 );
+                if (result == -1)
+                {
+                    return result;
+                }
             }
-            // Only the last insert's result is returned. A failure on an earlier sheet is masked
-            // if a later insert succeeds.
             return result;
         }
 

@@ -234,6 +234,13 @@ namespace EdgeApp.Tests
             Assert.Single(Files(pictures));
 
             Setting.ExecuteNonQuery("DROP TRIGGER no_points");
+            // the first sheet's row fails, the second sheet's is written
+            Setting.ExecuteNonQuery("CREATE TRIGGER no_first_sheet BEFORE INSERT ON dashboard_data WHEN NEW.name = 'sheet1' BEGIN SELECT RAISE(ABORT, 'disk full'); END");
+            Assert.Equal(-1, Call(_dash, "orverwriteDashboard"));
+            Assert.Equal("Board A", Setting.ExecuteQuery("SELECT book_nm FROM dashboard_book WHERE id = 1").Rows[0][0]);
+            Assert.Equal(2L, Count(Setting, "dashboard_data"));
+
+            Setting.ExecuteNonQuery("DROP TRIGGER no_first_sheet");
             Assert.Equal(0, Call(_dash, "orverwriteDashboard"));
             Assert.Equal("Board B", Setting.ExecuteQuery("SELECT book_nm FROM dashboard_book WHERE id = 1").Rows[0][0]);
             Assert.Equal(2L, Count(Setting, "dashboard_panel_data"));
