@@ -363,8 +363,8 @@ namespace EdgeApp.Dashboard
         /// </summary>
         protected override void OnPaint(PaintEventArgs e)
         {
+            base.OnPaint(e);
             if( BorderColor != null ) {
-                base.OnPaint(e);
                 var g = e.Graphics;
                 var pen = BorderColor;
 

@@ -246,6 +246,31 @@ namespace EdgeApp.Tests
             Assert.Equal(2L, Count(Setting, "dashboard_panel_data"));
         }
 
+        /// <summary>The colour of the panel's left edge as the panel draws itself.</summary>
+        private static Color LeftEdge(Control panel)
+        {
+            using (var bitmap = new Bitmap(panel.Width, panel.Height))
+            {
+                panel.DrawToBitmap(bitmap, new Rectangle(Point.Empty, panel.Size));
+                return bitmap.GetPixel(0, panel.Height / 2);
+            }
+        }
+
+        [Fact]
+        public void AnOpenedBookDrawsItsPanelsAsWhenTheyWereMade()
+        {
+            Call(_dash, "newButton_ItemClick", null, null);
+            DropGraphPanel(new Point(700, 300));
+            SaveAs(1, "Board A");
+            Control Graph() => _dash.GetAllControls("EdgePanel").Single(c => ((PanelData)c.Tag).PanelType == Constant.PANEL_TYPE_NUMERICAL);
+            Color made = LeftEdge(Graph());
+            Call(_dash, "DashboardClose");
+
+            Operate("openButton_ItemClick", 1);
+            Assert.Equal("Board A", Vm.Book.BookName);
+            Assert.Equal(made, LeftEdge(Graph()));
+        }
+
         [Fact]
         public void HtmlExportWritesAPageAndPictureForEachSheetAndTheSwitchingAndParentPages()
         {
