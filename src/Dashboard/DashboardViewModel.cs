@@ -333,14 +333,14 @@ namespace EdgeApp.Dashboard
             // collections, not the previous book.
             if (bookTable == null)
             {
-                dashboardTable.Clear();
-                panelTable.Clear();
-                pointTable.Clear();
+                dashboardTable?.Clear();
+                panelTable?.Clear();
+                pointTable?.Clear();
                 dashboardTable = null;
                 panelTable = null;
                 pointTable = null;
 
-                diagnosisPanelTable.Clear();
+                diagnosisPanelTable?.Clear();
                 diagnosisPanelTable = null;
                 return -1;
             }
@@ -348,13 +348,13 @@ namespace EdgeApp.Dashboard
             if (dashboardTable == null)
             {
                 bookTable.Clear();
-                panelTable.Clear();
-                pointTable.Clear();
+                panelTable?.Clear();
+                pointTable?.Clear();
                 bookTable = null;
                 panelTable = null;
                 pointTable = null;
 
-                diagnosisPanelTable.Clear();
+                diagnosisPanelTable?.Clear();
                 diagnosisPanelTable = null;
                 return -1;
             }
@@ -363,12 +363,12 @@ namespace EdgeApp.Dashboard
             {
                 bookTable.Clear();
                 dashboardTable.Clear();
-                pointTable.Clear();
+                pointTable?.Clear();
                 bookTable = null;
                 dashboardTable = null;
                 pointTable = null;
 
-                diagnosisPanelTable.Clear();
+                diagnosisPanelTable?.Clear();
                 diagnosisPanelTable = null;
                 return -1;
             }
@@ -382,7 +382,7 @@ namespace EdgeApp.Dashboard
                 dashboardTable = null;
                 panelTable = null;
 
-                diagnosisPanelTable.Clear();
+                diagnosisPanelTable?.Clear();
                 diagnosisPanelTable = null;
 
                 return -1;
@@ -4479,9 +4479,9 @@ namespace EdgeApp.Dashboard
                 ("SELECT COUNT(id) AS book_count\r\n" +
                  "                                                      FROM dashboard_book");
 
-            // The query always returns one row, but a failed query returns null and this line
-            // throws.
-            if (Convert.ToInt32(dt.Rows[0]["book_count"]) > 0)
+            // The query always returns one row. A failed query returns null, which counts as no
+            // books.
+            if (Convert.ToInt32(dt?.Rows[0]["book_count"]) > 0)
             {
                 ChangeFileButtonEnabled(true, true, true);
             }

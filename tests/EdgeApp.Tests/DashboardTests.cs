@@ -257,7 +257,7 @@ namespace EdgeApp.Tests
         }
 
         [Fact]
-        public void AnOpenedBookDrawsItsPanelsAsWhenTheyWereMade()
+        public void AnOpenedBookDrawsItsPanelsAsWhenTheyWereMadeAndAStoreThatCannotBeReadIsALoadFailure()
         {
             Call(_dash, "newButton_ItemClick", null, null);
             DropGraphPanel(new Point(700, 300));
@@ -269,6 +269,19 @@ namespace EdgeApp.Tests
             Operate("openButton_ItemClick", 1);
             Assert.Equal("Board A", Vm.Book.BookName);
             Assert.Equal(made, LeftEdge(Graph()));
+            Call(_dash, "DashboardClose");
+
+            // the book is picked while the settings store can be read; it fails before OK is pressed
+            Drive<DashboardOperationForm>(() => Call(_dash, "openButton_ItemClick", null, null), f =>
+            {
+                var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(f, "bookGridView");
+                view.FocusedRowHandle = 0;
+                view.SelectRow(0);
+                Setting.DBDisconnect();
+                Call(f, "okButton_Click", null, EventArgs.Empty);
+            });
+            Assert.Equal(new[] { Constant.DASHBOARD_LOAD_FAILED_MESSAGE }, _messages);
+            Assert.True(_dash.Enabled);
         }
 
         [Fact]
