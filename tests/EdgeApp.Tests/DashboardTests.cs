@@ -170,6 +170,8 @@ namespace EdgeApp.Tests
         public void BookSavedWithTwoSheetsAndThreePanelKindsReopensTheSame()
         {
             BuildBook();
+            Vm.Panels.Single(p => p.PanelType == Constant.PANEL_TYPE_NUMERICAL).LegendExist = DevExpress.Utils.DefaultBoolean.True;
+            Vm.Panels.Single(p => p.PanelType == Constant.PANEL_TYPE_GRAPH).LegendExist = DevExpress.Utils.DefaultBoolean.False;
             SaveAs(2, "Board A");
             Assert.Empty(_messages);
             Assert.Equal(2, Vm.Book.Id);
@@ -181,6 +183,8 @@ namespace EdgeApp.Tests
             Assert.Equal(new[] { Constant.PANEL_TYPE_NUMERICAL, Constant.PANEL_TYPE_GRAPH, Constant.PANEL_TYPE_IMAGE }, vm.Panels.Select(p => p.PanelType).OrderBy(t => t));
             PanelData graph = vm.Panels.Single(p => p.PanelType == Constant.PANEL_TYPE_NUMERICAL);
             Assert.Equal("1_1", string.Join(",", graph.PointList.Select(p => p.ParentId + "_" + p.Id)));
+            Assert.Equal(DevExpress.Utils.DefaultBoolean.True, graph.LegendExist);
+            Assert.Equal(DevExpress.Utils.DefaultBoolean.False, vm.Panels.Single(p => p.PanelType == Constant.PANEL_TYPE_GRAPH).LegendExist);
             Assert.Equal(new DateTime(2021, 3, 31), vm.Panels.Single(p => p.PanelType == Constant.PANEL_TYPE_GRAPH).ToDate1);
             PanelData picture = vm.Panels.Single(p => p.PanelType == Constant.PANEL_TYPE_IMAGE);
             Assert.Equal(new Size(40, 30), picture.Image.Size);
@@ -230,9 +234,54 @@ namespace EdgeApp.Tests
             Assert.Single(Files(pictures));
 
             Setting.ExecuteNonQuery("DROP TRIGGER no_points");
+            // the first sheet's row fails, the second sheet's is written
+            Setting.ExecuteNonQuery("CREATE TRIGGER no_first_sheet BEFORE INSERT ON dashboard_data WHEN NEW.name = 'sheet1' BEGIN SELECT RAISE(ABORT, 'disk full'); END");
+            Assert.Equal(-1, Call(_dash, "orverwriteDashboard"));
+            Assert.Equal("Board A", Setting.ExecuteQuery("SELECT book_nm FROM dashboard_book WHERE id = 1").Rows[0][0]);
+            Assert.Equal(2L, Count(Setting, "dashboard_data"));
+
+            Setting.ExecuteNonQuery("DROP TRIGGER no_first_sheet");
             Assert.Equal(0, Call(_dash, "orverwriteDashboard"));
             Assert.Equal("Board B", Setting.ExecuteQuery("SELECT book_nm FROM dashboard_book WHERE id = 1").Rows[0][0]);
             Assert.Equal(2L, Count(Setting, "dashboard_panel_data"));
+        }
+
+        /// <summary>The colour of the panel's left edge as the panel draws itself.</summary>
+        private static Color LeftEdge(Control panel)
+        {
+            using (var bitmap = new Bitmap(panel.Width, panel.Height))
+            {
+                panel.DrawToBitmap(bitmap, new Rectangle(Point.Empty, panel.Size));
+                return bitmap.GetPixel(0, panel.Height / 2);
+            }
+        }
+
+        [Fact]
+        public void AnOpenedBookDrawsItsPanelsAsWhenTheyWereMadeAndAStoreThatCannotBeReadIsALoadFailure()
+        {
+            Call(_dash, "newButton_ItemClick", null, null);
+            DropGraphPanel(new Point(700, 300));
+            SaveAs(1, "Board A");
+            Control Graph() => _dash.GetAllControls("EdgePanel").Single(c => ((PanelData)c.Tag).PanelType == Constant.PANEL_TYPE_NUMERICAL);
+            Color made = LeftEdge(Graph());
+            Call(_dash, "DashboardClose");
+
+            Operate("openButton_ItemClick", 1);
+            Assert.Equal("Board A", Vm.Book.BookName);
+            Assert.Equal(made, LeftEdge(Graph()));
+            Call(_dash, "DashboardClose");
+
+            // the book is picked while the settings store can be read; it fails before OK is pressed
+            Drive<DashboardOperationForm>(() => Call(_dash, "openButton_ItemClick", null, null), f =>
+            {
+                var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(f, "bookGridView");
+                view.FocusedRowHandle = 0;
+                view.SelectRow(0);
+                Setting.DBDisconnect();
+                Call(f, "okButton_Click", null, EventArgs.Empty);
+            });
+            Assert.Equal(new[] { Constant.DASHBOARD_LOAD_FAILED_MESSAGE }, _messages);
+            Assert.True(_dash.Enabled);
         }
 
         [Fact]
