@@ -4242,27 +4242,20 @@ namespace EdgeApp.Main
         /// <returns></returns>
         private static int UpdLowSystemStatusDataProcess(List<CollectResult> collectResults, out List<UpdateStatusTarget> updStatusList)
         {
-            List<DateTime> dateTimes = new List<DateTime>();
             updStatusList = new List<UpdateStatusTarget>();
 
             if (collectResults.Count > 0)
             {
-                int i = 0;
                 foreach (var row in collectResults)
                 {
-                    // The ID is read from the row being scanned, so a row with a "dm" file does
-                    // not hand its ID on to the next row. Each row is one system, and only its own
-                    // dates are written to its column.
+                    // Each row is one system: only its own dates are written to its column.
                     int lowsSystemId = row.LowSystemID;
-                    dateTimes.Clear();
-                    bool emgyFlag = false;
+                    List<DateTime> dateTimes = new List<DateTime>();
                     for (var idxFile = 0; idxFile < row.CreationStatusAI.Count(); idxFile++)
                     {
-                        // A file name containing "dm" only sets the flag. That file adds no dates
-                        // to the status list.
+                        // A file name containing "dm" adds no dates to the status list.
                         if (row.CollectFileName[idxFile].Contains("dm"))      // メンテ用の場合
                         {
-                            emgyFlag = true;
                         }
                         else if (row.CreationStatusAI[idxFile])
                         {
@@ -4407,10 +4400,6 @@ namespace EdgeApp.Main
 
                             }
                         }
-                    }
-                    if (emgyFlag == false)
-                    {
-                        i++;
                     }
                 }
             }
